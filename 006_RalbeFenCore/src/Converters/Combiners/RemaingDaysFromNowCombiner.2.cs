@@ -1,0 +1,39 @@
+using RalbeFen.Core.Utils;
+using MvvmCross.Binding.Bindings.SourceSteps;
+using MvvmCross.Binding.Combiners;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace RalbeFen.Core.Converters.Combiners
+{
+    public partial class Combiners
+    {
+        /// <summary>
+        /// Turns the first bound DateTime? into a count of remaining days, using 0 and failure when
+        /// it is null.
+        /// </summary>
+        public class RemaingDaysFromNowCombiner : MvxValueCombiner
+        {
+            public override Type SourceType(IEnumerable<IMvxSourceStep> steps)
+            {
+                return typeof(int);
+            }
+
+            public override bool TryGetValue(IEnumerable<IMvxSourceStep> steps, out object value)
+            {
+                var stepsArray = steps.ToArray();
+
+                // This cast throws if the value is not a DateTime. Only the first step is read.
+                if (((DateTime?)stepsArray?[0]?.GetValue()).HasValue)
+                {
+                    value = TimeProvider.RemainingsDaysFromNow((DateTime)stepsArray[0]?.GetValue());
+                    return true;
+                }
+
+                value = 0;
+                return false;
+            }
+        }
+    }
+}

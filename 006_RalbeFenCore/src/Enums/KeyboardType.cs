@@ -1,0 +1,11 @@
+namespace RalbeFen.Core.Enums
+{
+    /// <summary>
+    /// Chooses text or numeric keyboard input.
+    /// </summary>
+    public enum KeyboardType
+    {
+        String,
+        Number
+    }
+}

@@ -1,0 +1,11 @@
+namespace RalbeFen.Core.Enums
+{
+    /// <summary>
+    /// The screen a search was opened from.
+    /// </summary>
+    public enum SearchParentScreenType
+    {
+        Vas,
+        Usage
+    }
+}

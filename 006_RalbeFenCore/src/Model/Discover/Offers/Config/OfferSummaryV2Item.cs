@@ -1,0 +1,9 @@
+namespace RalbeFen.Core.Model.Discover.Offers.Config
+{
+    /// <summary>
+    /// Same shape as the base summary item.
+    /// </summary>
+    public class OfferSummaryV2Item : OfferBaseSummaryItem
+    {
+    }
+}

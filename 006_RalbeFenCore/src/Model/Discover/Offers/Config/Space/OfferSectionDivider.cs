@@ -1,0 +1,8 @@
+namespace RalbeFen.Core.Model.Discover.Offers.Config.Space;
+
+/// <summary>
+/// Marker item that carries no data.
+/// </summary>
+public class OfferSectionDivider : IOfferItem
+{
+}

@@ -1,0 +1,14 @@
+using RalbeFen.Core.Model.Discover.Offers.Config.OfferRichText;
+using Newtonsoft.Json;
+
+namespace RalbeFen.Core.Model.Discover.Offers.Config.Text
+{
+    /// <summary>
+    /// Rich text used as secondary text.
+    /// </summary>
+    public class OfferSecondaryText : IOfferItem
+    {
+		[JsonProperty("text")]
+		public OfferRichTextConfig Text { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using RalbeFen.Core.Enums;
+using RalbeFen.Core.Model;
+using System.Collections.Generic;
+
+namespace RalbeFen.Core.Services.Contacts.Factory
+{
+    /// <summary>
+    /// Its signature matches the one in IChatService, so that service can pass its arguments
+    /// straight through.
+    /// </summary>
+    public interface IChatArgumentsFactory
+    {
+        string GetArgumentsForCloserChatConfig(
+            ContactProcessType contactProcessType,
+            string authorizationCode,
+            Product product = null,
+            string number = "",
+            Dictionary<string, string> diagnosticParameters = null,
+            string chatChannel = "");
+    }
+}

@@ -1,0 +1,13 @@
+using System.Threading.Tasks;
+using RalbeFen.Core.Model.DynamicLinks;
+
+namespace RalbeFen.Core.Services.Deeplink
+{
+    /// <summary>
+    /// Resolves a dynamic link URL to a link string.
+    /// </summary>
+    public interface IDynamicLinksService
+    {
+        Task<string> HandleDynamicLink(string url);
+    }
+}

@@ -1,0 +1,11 @@
+namespace RalbeFen.Core.Utils
+{
+    /// <summary>
+    /// Selects which API server set the app talks to.
+    /// </summary>
+    public enum ApiServerScenario
+    {
+        PROD,
+        DEMO,
+    }
+}

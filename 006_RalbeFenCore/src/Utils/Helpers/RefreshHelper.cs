@@ -1,0 +1,18 @@
+using System;
+using System.Net;
+using RalbeFen.Api.Online.Errors;
+
+namespace RalbeFen.Core.Utils.Helpers
+{
+    public static class RefreshHelper
+    {
+        /// <summary>
+        /// Only a 429 ApiResponseException qualifies; any other exception returns false.
+        /// </summary>
+        public static bool CanFakeRefresh(Exception ex)
+        {
+            return ex is ApiResponseException exception &&
+                   exception.Error == HttpStatusCode.TooManyRequests;
+        }
+    }
+}

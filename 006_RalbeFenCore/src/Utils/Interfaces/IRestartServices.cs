@@ -1,0 +1,10 @@
+namespace RalbeFen.Core.Utils.Interfaces
+{
+    /// <summary>
+    /// Restarts background services.
+    /// </summary>
+    public interface IRestartServices
+    {
+        void RestartServices();
+    }
+}

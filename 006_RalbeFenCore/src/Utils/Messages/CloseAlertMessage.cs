@@ -1,0 +1,10 @@
+namespace RalbeFen.Core.Utils.Messages;
+
+/// <summary>
+/// Carries no data, so subscribers react to the message type alone.
+/// </summary>
+public class CloseAlertMessage : MvxMessage
+{
+    public CloseAlertMessage(object sender) : base(sender)
+    { }
+}

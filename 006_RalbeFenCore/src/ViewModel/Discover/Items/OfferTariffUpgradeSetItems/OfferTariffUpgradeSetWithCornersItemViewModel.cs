@@ -1,0 +1,15 @@
+using RalbeFen.Core.Enums;
+using RalbeFen.Core.Model.ConfigurableTexts;
+
+namespace RalbeFen.Core.ViewModel.Discover.Items.OfferTariffUpgradeSetItems
+{
+    /// <summary>
+    /// Upgrade row variant drawn with corners; data is the same as the base row.
+    /// </summary>
+    public class OfferTariffUpgradeSetWithCornersItemViewModel : OfferTariffUpgradeSetServiceItemViewModel
+    {
+        public OfferTariffUpgradeSetWithCornersItemViewModel(RichText header, OfferIconTypes icon, RichText description, RichText value, OfferTariffUpgradeSetItemType type) : base(header, icon, description, value, type)
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace RalbeFen.Core.ViewModel.Menu.Settings.ContactDetails.Items
+{
+	/// <summary>
+	/// Header row in the address info list.
+	/// </summary>
+	public class AddressHeader: IAddressInfoItem
+	{
+		/// <summary>
+		/// Header title
+		/// </summary>
+		public string Header { get; set; }
+	}
+}

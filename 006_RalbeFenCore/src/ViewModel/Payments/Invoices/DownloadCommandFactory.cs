@@ -1,0 +1,46 @@
+namespace RalbeFen.Core.ViewModel.Payments.Invoices
+{
+	using System.Collections.Generic;
+	using RalbeFen.Core.Resources;
+	using RalbeFen.Core.Services.Analytics;
+	using RalbeFen.Core.Services.Invoices;
+	using RalbeFen.Core.ViewModel._base;
+	using RalbeFen.Core.ViewModel.Payments.Invoices.Items;
+	using MvvmCross.Commands;
+
+	/// <summary>
+	/// Builds the invoice PDF download command with analytics and error handling.
+	/// </summary>
+	public static class DownloadCommandFactory
+	{
+		public static MvxAsyncCommand<InvoiceViewModel> Create(
+			BaseViewModel viewModel,
+			IInvoiceDownloadService invoiceDownloadService,
+			IAnalyticsService analyticsService)
+		{
+			return new MvxAsyncCommand<InvoiceViewModel>(async inv =>
+				{
+					await viewModel
+						.HandleFuncAndErrors(async () =>
+						{
+							viewModel.IsProgressVisible = true;
+							// Only the page's progress is reset in the completion callback; the
+							// invoice row keeps its own flag.
+							inv.IsProgressVisible = true;
+							analyticsService.TrackButtonClick(
+								"downloadPdf",
+								viewModel.AnalyticsViewName,
+								new Dictionary<string, string>
+								{
+									{ "paymentDueDate", string.Format(Wording.DATE_FORMAT, inv.PaymentDueDate) },
+									{ "isPaid", inv.Document.IsPaid.ToString() },
+								});
+							await invoiceDownloadService.DownloadAndShowInvoicePdf(inv.Document, viewModel);
+						}, () =>
+						{
+							viewModel.IsProgressVisible = false;
+						}, Wording.PAGE_INVOICES_ALERT_TITLE, text: Wording.PAGE_INVOICES_ALERT_TEXT);
+				});
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using RalbeFen.Core.ViewModel.Usage.Account;
+using RalbeFen.Core.ViewModel.Utils.SearchProduct.Items;
+
+namespace RalbeFen.Core.ViewModel.Usage.Search
+{
+    /// <summary>
+    /// Search result row, typed as an account usage item.
+    /// </summary>
+    public class AccountUsageSearchProductItemViewModel : SearchProductItemViewModel, IAccountUsageItem
+    {
+    }
+}

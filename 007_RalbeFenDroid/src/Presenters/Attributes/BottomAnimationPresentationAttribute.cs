@@ -1,0 +1,15 @@
+using RalbeFen.Droid;
+
+namespace RalbeFen.Droid.Presenters.Attributes
+{
+    /// <summary>
+    /// Activity animation resource ids for opening and finishing. The remaining directions keep the
+    /// base values.
+    /// </summary>
+    public class BottomAnimationPresentationAttribute : BaseActivityAnimationPresentationAttribute
+    {
+        public override int OnCreateEnterAnimation { get; set; } = 2130771983;
+
+        public override int OnFinishExitAnimation { get; set; } = 2130771985;
+    }
+}

@@ -1,0 +1,25 @@
+using RalbeFen.Core.ViewModel.Recharges;
+using MvvmCross.Converters;
+using System;
+
+namespace RalbeFen.Droid.Utils.Converters
+{
+    public class RechargesPaymentMethodTypeToIconConverter : MvxValueConverter<RechargePaymentMethodType, string>
+    {
+        /// <summary>
+        /// Only two payment types map to icons; any other value throws.
+        /// </summary>
+        protected override string Convert(RechargePaymentMethodType value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            switch (value)
+            {
+                case RechargePaymentMethodType.BankTransfer:
+                    return "payment_bank_transfer";
+                case RechargePaymentMethodType.GiftCard:
+                    return "piggy_bank";
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(value), value, null);
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Menu.Settings;
+using RalbeFen.Droid.Resources;
+using RalbeFen.Droid.Views._base;
+
+namespace RalbeFen.Droid.Views.Menu.Settings
+{
+    /// <summary>
+    /// Portrait-only security settings list; only the layout and toolbar are set up, and
+    /// BindControls is not called.
+    /// </summary>
+    [Activity(Label = "SecuritySettingsView", NoHistory = false, ScreenOrientation = ScreenOrientation.Portrait)]
+    public class SecuritySettingsView : BaseView<SecurityViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+
+            SetContentView(Resource.Layout.SecurityListView);
+
+            InitToolbar();
+        }
+
+    }
+}
