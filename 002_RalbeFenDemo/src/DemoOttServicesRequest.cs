@@ -1,6 +1,5 @@
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Extensions;
-using RalbeFen.Api.Online.Management.Offer;
 using RalbeFen.Api.Online.Management.Services;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Api.Online.Model.Services.OttVases;
