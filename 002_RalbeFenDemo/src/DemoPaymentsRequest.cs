@@ -38,7 +38,7 @@ namespace RalbeFen.Demo
             var paymentStatus = new PaymentResponse
             {
                 Id = "1",
-                Status = PaymentStatusType.AuthenticationNeeded,
+                Status = PaymentStatusType.NotConfirmed,
                 BlikAmList = new List<BlikAmListItem>
                 {
                     new() { BlikAmKey = "alior", BlikAmLabel = "Alior Bank" },
@@ -50,14 +50,14 @@ namespace RalbeFen.Demo
         }
 
         /// <summary>
-        /// Simulates polling: the first call returns Transitory, the next Completed, then the
-        /// counter resets. Polls return Transitory, Completed, Transitory, Completed and so on.
+        /// Simulates polling: the first call returns Pending, the next Completed, then the
+        /// counter resets. Polls return Pending, Completed, Pending, Completed and so on.
         /// </summary>
         public Task<ApiBaseModel<PaymentResponse>> GetPayment(string paymentId, CancellationToken token)
         {
             // Built afresh on every call so the status change below never leaks into an earlier
             // response.
-            var paymentStatus = new PaymentResponse { Id = "1", Status = PaymentStatusType.Transitory, TransactionLink = "https://payments.example" };
+            var paymentStatus = new PaymentResponse { Id = "1", Status = PaymentStatusType.Pending, TransactionLink = "https://payments.example" };
             if (_paymentStatusCallCount == 0)
             {
                 _paymentStatusCallCount++;

@@ -20,5 +20,7 @@ public enum PaymentMethodType
     [EnumMember(Value = "bankCard")]
     BankCard,
     [EnumMember(Value = "bankCardOneClick")]
-    BankCardOneClick
+    BankCardOneClick,
+    New,
+    PayPal
 }

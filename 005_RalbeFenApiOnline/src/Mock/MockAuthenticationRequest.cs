@@ -3,7 +3,6 @@ using RalbeFen.Api.Online.Management.Authentication;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Api.Online.Model.Authentication;
 using RalbeFen.Api.Online.Model.OrderDispositions;
-using RalbeFen.Api.Online.Model.Payment;
 using RalbeFen.Api.Online.Utils.Helpers;
 using System.Collections.Generic;
 using System.Threading;

@@ -5,7 +5,6 @@ using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Management.Contract;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Api.Online.Model.Contract;
-using RalbeFen.Api.Online.Model.Requests;
 using RalbeFen.Api.Online.Utils.Helpers;
 
 namespace RalbeFen.Api.Online.Mock

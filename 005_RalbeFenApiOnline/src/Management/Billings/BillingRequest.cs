@@ -73,14 +73,14 @@ namespace RalbeFen.Api.Online.Management.Billings
         ///<param name="request">request to change invoice presentation</param>
         ///<param name="token">cancellation Token</param>
         public Task<ApiBaseModel<object>> ChangeInvoicePresentationForMobile(string accountId, string customerId, InvoicesMediumChangeMobileRequest request, CancellationToken token) 
-            => _apiRequest.PostJsonAsync<object>("customerManagement/v1/mobile/customer/" + customerId + "/accounts/" + accountId + "/invoiceMediumEmail", request, token, serviceName: "POST_BILLING_MOBILE_INVOICE_SETTING_URL", cacheConfig: new CacheConfig(DataStrategy.NoCache));
+            => _apiRequest.PostJsonAsync<object>("customerManagement/v1/mobile/customer/" + customerId + "/accounts/" + accountId + "/invoiceMediumEmail", request, token, apiRequestName: "POST_BILLING_MOBILE_INVOICE_SETTING_URL", cacheConfig: new CacheConfig(DataStrategy.NoCache));
 
         /// <summary>
         /// The path segment is customer without mobile, which distinguishes it from the mobile
         /// variant above. NoCache is kept because of the 304 note inline.
         /// </summary>
         public Task<ApiBaseModel<object>> ChangeInvoicePresentationForFix(string fixAccountId, string customerId, InvoicesMediumChangeRequest request, CancellationToken token)
-        => _apiRequest.PostJsonAsync<object>("customerManagement/v1/customer/" + customerId + "/accounts/" + fixAccountId + "/invoiceMediumEmail", request, token, serviceName: "POST_BILLING_FIX_INVOICE_SETTING_URL", cacheConfig: new CacheConfig(DataStrategy.NoCache /* this is important otherwise, we'll have 304 every time*/ ));
+        => _apiRequest.PostJsonAsync<object>("customerManagement/v1/customer/" + customerId + "/accounts/" + fixAccountId + "/invoiceMediumEmail", request, token, apiRequestName: "POST_BILLING_FIX_INVOICE_SETTING_URL", cacheConfig: new CacheConfig(DataStrategy.NoCache /* this is important otherwise, we'll have 304 every time*/ ));
 
         /// <summary>
         /// API with URL '/billingManagement/v1/customerBills/{customerBillType}/printout' and method GET.

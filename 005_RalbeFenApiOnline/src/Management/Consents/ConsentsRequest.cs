@@ -47,9 +47,9 @@ namespace RalbeFen.Api.Online.Management.Consents
 
         public Task<ApiBaseModel<Consent>> ChangeConsent(Consent consent, CancellationToken token)
         {
-            // This is the only call in this client that passes authenticate false. Changing it
+            // This is the only call in this client that passes needsAuth false. Changing it
             // alters which credentials are sent when a consent is created.
-            return _apiRequest.PostJsonAsync<Consent>("consentManagement/v1/consents", consent, token, "POST_CONSENT_URL", cacheConfig: new CacheConfig(DataStrategy.NoCache), authenticate: false);
+            return _apiRequest.PostJsonAsync<Consent>("consentManagement/v1/consents", consent, token, "POST_CONSENT_URL", cacheConfig: new CacheConfig(DataStrategy.NoCache), needsAuth: false);
         }
         public Task<ApiBaseModel<Consent>> ModifyConsent(Consent consent, CancellationToken token)
         {

@@ -32,7 +32,7 @@ namespace RalbeFen.Api.Online.Management.Discounts
             };
 
             return _apiRequest.GetAsync<DiscountResponse>("customerManagement/v1/welcomeDiscountDetails", token, "DISCOUNT_URL",
-                queryParams, cacheable: true, authenticate: true);
+                queryParams, needsAuth: true);
         }
     }
 }

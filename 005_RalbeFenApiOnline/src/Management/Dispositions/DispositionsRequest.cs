@@ -33,9 +33,8 @@ namespace RalbeFen.Api.Online.Management.Dispositions
         public Task<ApiBaseModel<DetailedDisposition>> GetDetailedMobileDisposition(string customerId, long dispositionId, DataStrategy dataStrategy, CancellationToken token)
         {
             // The ids are concatenated into the path without escaping, so a customerId containing
-            // '/' or '?' changes the route. cacheable is false, so the response is not stored even
-            // though a CacheConfig is passed.
-            return _apiRequest.GetAsync<DetailedDisposition>("customerManagement/v1/mobile/customer/" + customerId + "/dispositions/disposition/" + dispositionId, token, "DISPOSITION_DETAILS_MOBILE_URL", queryParams: null, postParams: null, new CacheConfig(dataStrategy), cacheable: false
+            // '/' or '?' changes the route.
+            return _apiRequest.GetAsync<DetailedDisposition>("customerManagement/v1/mobile/customer/" + customerId + "/dispositions/disposition/" + dispositionId, token, "DISPOSITION_DETAILS_MOBILE_URL", parameters: null, additionalHeaders: null, new CacheConfig(dataStrategy)
             );
         }
     }

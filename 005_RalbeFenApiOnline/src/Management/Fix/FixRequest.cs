@@ -26,7 +26,7 @@ namespace RalbeFen.Api.Online.Management.Fix
                 token,
                 "SERVICES_FIX_URL",
                 cacheConfig: new CacheConfig(dataStrategy),
-                isMSDateFormat: false);
+                useTFormatDate: false);
 
         /// <summary>
         /// The bool goes into the path as "True" or "False" through the default ToString. The cache
@@ -39,17 +39,14 @@ namespace RalbeFen.Api.Online.Management.Fix
                 token,
                 "SERVICES_WITH_ALL_ADDONS_URL",
                 cacheConfig: new CacheConfig(dataStrategy, 10080),
-                isMSDateFormat: false);
+                useTFormatDate: false);
 
-        /// <summary>
-        /// checkJson is false here, so the response body skips the JSON check that other calls get.
-        /// </summary>
         public Task<ApiBaseModel<ManageFixServiceResponse>> ManageFixService(FixServiceRequest manageService, CancellationToken token) =>
             _apiRequest.PostJsonAsync<ManageFixServiceResponse>(
                 $"customerManagement/v1/fix/manageServices",
                 manageService,
                 token,
                 "SERVICE_FIX_MANAGE_URL",
-                cacheConfig: new CacheConfig(DataStrategy.NoCache), checkJson: false);
+                cacheConfig: new CacheConfig(DataStrategy.NoCache));
     }
 }

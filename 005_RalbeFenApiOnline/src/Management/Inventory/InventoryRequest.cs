@@ -16,7 +16,7 @@ namespace RalbeFen.Api.Online.Management.Inventory
 
         public InventoryRequest(IApiRequest apiRequest) => _apiRequest = apiRequest;
 
-        public Task<ApiBaseModel<IList<Product>>> GetProducts(BillingType accountType, string accountId, CancellationToken token)
+        public Task<ApiBaseModel<IList<Model.Inventory.Product>>> GetProducts(BillingType accountType, string accountId, CancellationToken token)
         {
             // The account type is mapped to its backend name; both values go into the query
             // string.
@@ -25,7 +25,7 @@ namespace RalbeFen.Api.Online.Management.Inventory
                 { "billingAccountType", accountType.GetMSBillingType() },
                 { "billingAccountId", accountId }
             };
-            return _apiRequest.GetAsync<IList<Product>>(
+            return _apiRequest.GetAsync<IList<Model.Inventory.Product>>(
                 $"inventoryManagement/v1/products",
             token,
             "INVENTORY_MANAGEMENT_URL",

@@ -23,7 +23,7 @@ namespace RalbeFen.Api.Online.Management.MobileTv
         {
             await _apiRequest.PostJsonAsync<object>(
                 $"customerManagement/v1/otvServiceManagement/otvServices/register",
-                new()
+                new Dictionary<string, string>
                 {
                     { "cimId", customerId },
                     { "msisdn", msisdn },

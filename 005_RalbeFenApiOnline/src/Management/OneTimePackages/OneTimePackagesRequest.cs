@@ -34,7 +34,7 @@ namespace RalbeFen.Api.Online.Management.OneTimePackages
             CancellationToken token) =>
             _apiRequest.PostJsonAsync<OneTimePackageRechargeResult>(
                 $"customerManagement/v1/manageRecharge",
-                new()
+                new Dictionary<string, string>
                 {
                     { "complaint", "true" },
                     { "console", "false" },

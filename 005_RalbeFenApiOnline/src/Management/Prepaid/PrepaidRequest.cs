@@ -26,7 +26,7 @@ namespace RalbeFen.Api.Online.Management.Prepaid
         public Task<ApiBaseModel<string>> PostPiggyTransfer(string msisdn, decimal amount, PiggyTarget target, CancellationToken token) =>
             _apiRequest.PostJsonAsync<string>(
                 $"prepaid/v1/transfer/{msisdn}",
-                new()
+                new Dictionary<string, string>
                 {
                     { "amount", decimal.ToInt32(amount).ToString() },
                     { "target", target.ToName() },
@@ -93,7 +93,7 @@ namespace RalbeFen.Api.Online.Management.Prepaid
         public Task<ApiBaseModel<string>> PostExtendGeneralCash(string daysOption, string msisdn, CancellationToken token) =>
             _apiRequest.PostJsonAsync<string>(
                 $"prepaid/v1/gcExtension/{msisdn}",
-                new() { { "days", daysOption } },
+                new Dictionary<string, string> { { "days", daysOption } },
                 token,
                 "PREPAID_EXTEND_GENERAL_CASH_URL",
                 cacheConfig: new CacheConfig(DataStrategy.NoCache));
@@ -101,7 +101,7 @@ namespace RalbeFen.Api.Online.Management.Prepaid
         public Task<ApiBaseModel<string>> PostRecoveryGeneralCash(string daysOption, string msisdn, CancellationToken token) =>
             _apiRequest.PostJsonAsync<string>(
                 $"prepaid/v1/gcPaidRecovery/{msisdn}",
-                new() { { "days", daysOption } },
+                new Dictionary<string, string> { { "days", daysOption } },
                 token,
                 "PREPAID_PAID_RECOVERY_URL",
                 cacheConfig: new CacheConfig(DataStrategy.NoCache));
@@ -112,7 +112,7 @@ namespace RalbeFen.Api.Online.Management.Prepaid
         public Task<ApiBaseModel<ManageFerbConversionResponse>> PostFerbConversion(string msisdn, string daysToConvert, CancellationToken token) =>
             _apiRequest.PostJsonAsync<ManageFerbConversionResponse>(
                 $"prepaid/v1/ferb/conversion/{msisdn}",
-                new() { { "amount", daysToConvert } },
+                new Dictionary<string, string> { { "amount", daysToConvert } },
                 token,
                 "PREPAID_FERB_CONVERSION_URL",
                 cacheConfig: new CacheConfig(DataStrategy.NoCache));

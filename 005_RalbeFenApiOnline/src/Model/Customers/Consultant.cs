@@ -1,6 +1,5 @@
 using RalbeFen.Api.Online.Model.Addresses;
 using RalbeFen.Api.Online.Model.Base;
-using RalbeFen.Api.Online.Model.Offers.Commands;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

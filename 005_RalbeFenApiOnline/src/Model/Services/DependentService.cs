@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using RalbeFen.Api.Online.Enums;
-using RalbeFen.Api.Online.Model.OttOrders;
 using RalbeFen.Api.Online.Model.OttProducts;
 
 namespace RalbeFen.Api.Online.Model.Services
