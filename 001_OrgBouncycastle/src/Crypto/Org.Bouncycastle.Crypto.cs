@@ -1,7 +1,6 @@
 using System;
 using Android.Runtime;
 using Java.Interop;
-using Java.Nio;
 
 namespace Org.Bouncycastle.Crypto {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='org.bouncycastle.crypto']/interface[@name='AsymmetricBlockCipher']"

@@ -1,10 +1,8 @@
 using System;
 using Android.App;
 using Android.Content;
-using Android.Media;
 using Android.OS;
 using Android.Runtime;
-using Android.Webkit;
 using Java.Interop;
 using Android.Graphics;
 using Com.Telvilin.Sdk;

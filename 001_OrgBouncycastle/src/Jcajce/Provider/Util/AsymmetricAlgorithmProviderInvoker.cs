@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Org.Bouncycastle.Jcajce.Provider.Util {
 	// This class will be generated if not defined in source.

@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Org.Bouncycastle.Jcajce.Provider.Util {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.bouncycastle.jcajce.provider.util']/class[@name='DigestFactory']"

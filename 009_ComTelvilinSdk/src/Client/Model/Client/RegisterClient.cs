@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using Android.Runtime;
+using Java.Interop;
 using Com.Telvilin.Sdk.Core.Types.Model;
 
 namespace Com.Telvilin.Sdk.Client.Model.Client {

@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 using Android.Views;
 using Com.Telvilin.Sdk.Content.Model;
 using Com.Telvilin.Sdk.Content.Widgets;

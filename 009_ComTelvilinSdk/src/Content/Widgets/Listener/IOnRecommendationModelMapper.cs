@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 using Com.Telvilin.Sdk.Content.Widgets.DataModel;
 
 namespace Com.Telvilin.Sdk.Content.Widgets.Listener {

@@ -99,7 +99,6 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.UI {
 			return cb_close;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static void n_Close (IntPtr jnienv, IntPtr native__this)
 		{
 			// DoNotTransfer because the caller's Java frame still owns native__this.
@@ -127,7 +126,6 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.UI {
 			return cb_closeAndTrigger_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPLLL_V))]
 		static void n_CloseAndTrigger_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			var __this = global::Java.Lang.Object.GetObject<IInAppJavascript> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -170,7 +168,6 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.UI {
 			return cb_handleCustomAction_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPLL_V))]
 		static void n_HandleCustomAction_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			var __this = global::Java.Lang.Object.GetObject<IInAppJavascript> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -206,7 +203,6 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.UI {
 			return cb_openDeepLink_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPL_V))]
 		static void n_OpenDeepLink_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			var __this = global::Java.Lang.Object.GetObject<IInAppJavascript> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -238,7 +234,6 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.UI {
 			return cb_openUrl_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPL_V))]
 		static void n_OpenUrl_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			var __this = global::Java.Lang.Object.GetObject<IInAppJavascript> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -268,7 +263,6 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.UI {
 			return cb_trackCustomEvent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPLLL_V))]
 		static void n_TrackCustomEvent_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			var __this = global::Java.Lang.Object.GetObject<IInAppJavascript> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;

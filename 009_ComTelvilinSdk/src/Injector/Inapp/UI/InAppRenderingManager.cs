@@ -277,18 +277,18 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.UI
 		/// </summary>
 		WeakReference? weak_implementor_ContextFromAppRequired;
 
-		global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor? ImplContextFromAppRequired {
+		global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor? ImplContextFromAppRequired {
 			get {
 				if (weak_implementor_ContextFromAppRequired == null || !weak_implementor_ContextFromAppRequired.IsAlive)
 					return null;
-				return weak_implementor_ContextFromAppRequired.Target as global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor;
+				return weak_implementor_ContextFromAppRequired.Target as global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor;
 			}
 			set {
 				weak_implementor_ContextFromAppRequired = new WeakReference (value, true);
 			}
 		}
 
-		public global::Com.Telvilin.Sdk.Injector.Inapp.UI.InAppOnContextFromAppRequiredHandler? ContextFromAppRequired {
+		public global::Com.Telvilin.Sdk.Injector.Inapp.InAppOnContextFromAppRequiredHandler? ContextFromAppRequired {
 			get {
 				return ImplContextFromAppRequired?.OnContextFromAppRequiredHandler;
 			}
@@ -299,7 +299,7 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.UI
 				if (__v is not null)
 					__v.OnContextFromAppRequiredHandler = value;
 				else
-					ImplContextFromAppRequired = new global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor (this) {
+					ImplContextFromAppRequired = new global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor (this) {
 						OnContextFromAppRequiredHandler = value,
 					};
 			}
@@ -313,98 +313,98 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.UI
 		/// </summary>
 		WeakReference? weak_implementor_SetInAppListener;
 
-		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.UI.CustomActionEventArgs> CustomAction {
+		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.CustomActionEventArgs> CustomAction {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
 						__CreateIInAppListenerImplementor,
 						SetInAppListener,
 						(__h) => __h.OnCustomActionHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
-						global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor.__IsEmpty,
+						global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor.__IsEmpty,
 						(__v) => SetInAppListener (null),
 						(__h) => __h.OnCustomActionHandler -= value);
 			}
 		}
-		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.UI.DismissedEventArgs> Dismissed {
+		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.DismissedEventArgs> Dismissed {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
 						__CreateIInAppListenerImplementor,
 						SetInAppListener,
 						(__h) => __h.OnDismissedHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
-						global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor.__IsEmpty,
+						global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor.__IsEmpty,
 						(__v) => SetInAppListener (null),
 						(__h) => __h.OnDismissedHandler -= value);
 			}
 		}
-		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.UI.HandledOpenDeepLinkEventArgs> HandledOpenDeepLink {
+		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.HandledOpenDeepLinkEventArgs> HandledOpenDeepLink {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
 						__CreateIInAppListenerImplementor,
 						SetInAppListener,
 						(__h) => __h.OnHandledOpenDeepLinkHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
-						global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor.__IsEmpty,
+						global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor.__IsEmpty,
 						(__v) => SetInAppListener (null),
 						(__h) => __h.OnHandledOpenDeepLinkHandler -= value);
 			}
 		}
-		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.UI.HandledOpenUrlEventArgs> HandledOpenUrl {
+		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.HandledOpenUrlEventArgs> HandledOpenUrl {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
 						__CreateIInAppListenerImplementor,
 						SetInAppListener,
 						(__h) => __h.OnHandledOpenUrlHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
-						global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor.__IsEmpty,
+						global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor.__IsEmpty,
 						(__v) => SetInAppListener (null),
 						(__h) => __h.OnHandledOpenUrlHandler -= value);
 			}
 		}
-		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.UI.ShownEventArgs> Shown {
+		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.ShownEventArgs> Shown {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
 						__CreateIInAppListenerImplementor,
 						SetInAppListener,
 						(__h) => __h.OnShownHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
-						global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor.__IsEmpty,
+						global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor.__IsEmpty,
 						(__v) => SetInAppListener (null),
 						(__h) => __h.OnShownHandler -= value);
 			}
 		}
-		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.UI.ShouldShowEventArgs> ShouldShow {
+		public event global::System.EventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.ShouldShowEventArgs> ShouldShow {
 			add {
-				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
 						__CreateIInAppListenerImplementor,
 						SetInAppListener,
 						(__h) => __h.ShouldShowHandler += value);
 			}
 			remove {
-				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor>(
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListener, global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor>(
 						ref weak_implementor_SetInAppListener,
-						global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor.__IsEmpty,
+						global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor.__IsEmpty,
 						(__v) => SetInAppListener (null),
 						(__h) => __h.ShouldShowHandler -= value);
 			}
@@ -413,9 +413,9 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.UI
 		/// Each call makes a new implementor bound to this manager. EventHelper calls it only when
 		/// no live implementor is held in the weak reference.
 		/// </summary>
-		global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor __CreateIInAppListenerImplementor ()
+		global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor __CreateIInAppListenerImplementor ()
 		{
-			return new global::Com.Telvilin.Sdk.Injector.Inapp.UI.IInAppListenerImplementor (this);
+			return new global::Com.Telvilin.Sdk.Injector.Inapp.IInAppListenerImplementor (this);
 		}
 
 

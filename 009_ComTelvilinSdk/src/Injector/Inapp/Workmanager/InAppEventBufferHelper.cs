@@ -137,7 +137,6 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.Workmanager {
 			return cb_saveEventForInAppBuffer_Lcom_telvilin_sdk_event_Event_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPL_V))]
 		static void n_SaveEventForInAppBuffer_Lcom_telvilin_sdk_event_Event_ (IntPtr jnienv, IntPtr native__this, IntPtr native_e)
 		{
 			// DoNotTransfer because the references passed in still belong to the calling Java
@@ -189,7 +188,6 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.Workmanager {
 			return cb_setSavingEventCallback_Lcom_telvilin_sdk_injector_inapp_workmanager_IInAppEventBufferListener_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPL_V))]
 		static void n_SetSavingEventCallback_Lcom_telvilin_sdk_injector_inapp_workmanager_IInAppEventBufferListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Injector.Inapp.Workmanager.InAppEventBufferHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -223,7 +221,6 @@ namespace Com.Telvilin.Sdk.Injector.Inapp.Workmanager {
 			return cb_triggerCachedEvents;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static void n_TriggerCachedEvents (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Injector.Inapp.Workmanager.InAppEventBufferHelper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;

@@ -2,8 +2,6 @@ using Android.Runtime;
 using Com.Telvilin.Sdk.Promotions.Model.Promotion;
 using Java.Interop;
 using Java.Util;
-using Java.Util.Function;
-using Java.Util.Stream;
 using System;
 
 namespace Com.Telvilin.Sdk.Promotions.Model.Promotion

@@ -1,0 +1,26 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Org.Joda.Time {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.joda.time']/class[@name='MutablePeriod']"
+	[global::Android.Runtime.Register ("org/joda/time/MutablePeriod", DoNotGenerateAcw=true)]
+	public partial class MutablePeriod : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("org/joda/time/MutablePeriod", typeof (MutablePeriod));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected MutablePeriod (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

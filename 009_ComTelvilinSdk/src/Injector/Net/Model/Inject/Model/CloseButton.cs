@@ -1,0 +1,26 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Telvilin.Sdk.Injector.Net.Model.Inject.Model {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.telvilin.sdk.injector.net.model.inject.model']/class[@name='CloseButton']"
+	[global::Android.Runtime.Register ("com/telvilin/sdk/injector/net/model/inject/model/CloseButton", DoNotGenerateAcw=true)]
+	public partial class CloseButton : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/telvilin/sdk/injector/net/model/inject/model/CloseButton", typeof (CloseButton));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected CloseButton (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,79 @@
+// Stands in for the Android host (Mono.Android): android.content.Context. Activities that are
+// asked to start are queued for the host, which runs them (StartedActivities).
+using Android.Runtime;
+
+namespace Android.Content;
+
+[Register("android/content/Context", DoNotGenerateAcw = true)]
+public abstract class Context : Java.Lang.Object
+{
+	public const string InputMethodService = "input_method";
+	public const string ClipboardService = "clipboard";
+	public const string NotificationService = "notification";
+	public const string ConnectivityService = "connectivity";
+	public const string ActivityService = "activity";
+
+	static readonly Dictionary<string, Java.Lang.Object> services = new();
+
+	protected Context() { }
+	protected Context(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+	// The intents of the activities asked for, in order; the host takes them from here.
+	public static Queue<Intent> StartedActivities { get; } = new();
+
+	public virtual Context ApplicationContext => Android.App.Application.Context;
+	public virtual string PackageName => "app";
+	public virtual Res.Resources Resources => Res.Resources.System;
+	public virtual ContentResolver ContentResolver { get; } = new();
+	public virtual Res.Resources.Theme Theme { get; } = new();
+
+	public virtual void StartActivity(Intent? intent)
+	{
+		if (intent != null)
+			StartedActivities.Enqueue(intent);
+	}
+
+	public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
+
+	// A system service registered by the host under its name, if any.
+	public virtual Java.Lang.Object? GetSystemService(string name) { lock (services) return services.TryGetValue(name, out var s) ? s : null; }
+	public static void RegisterSystemService(string name, Java.Lang.Object service) { lock (services) services[name] = service; }
+
+	public string GetString(int resId) => Resources.GetString(resId);
+	public Android.Graphics.Drawables.Drawable? GetDrawable(int id) => Resources.GetDrawable(id);
+	public int GetColor(int id) => Resources.GetColor(id);
+	public virtual PackageManagerInfo PackageManager { get; } = new();
+
+	// The attributes a layout gave a view; no layout XML is read here, so none but those the host sets.
+	public Res.TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet? set, int[] attrs) => new();
+
+	readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> receivers = new();
+	public virtual Intent? RegisterReceiver(BroadcastReceiver? receiver, IntentFilter? filter) { if (receiver != null && filter != null) receivers.Add((receiver, filter)); return null; }
+	public virtual void UnregisterReceiver(BroadcastReceiver? receiver) => receivers.RemoveAll(r => r.Receiver == receiver);
+
+	// A broadcast reaches each registered receiver whose filter takes its action.
+	public virtual void SendBroadcast(Intent? intent)
+	{
+		if (intent == null)
+			return;
+		foreach (var r in receivers.ToList().Where(r => r.Filter.HasAction(intent.Action)))
+			r.Receiver.OnReceive(this, intent);
+	}
+
+	public sealed class PackageManagerInfo
+	{
+		// No other app is installed here.
+		public Intent? GetLaunchIntentForPackage(string packageName) => null;
+	}
+	public virtual void GrantUriPermission(string? toPackage, Android.Net.Uri? uri, ActivityFlags modeFlags) { }
+}
+
+[Register("android/content/ContentResolver", DoNotGenerateAcw = true)]
+public class ContentResolver : Java.Lang.Object
+{
+	// No content providers run here.
+	public Android.Database.ICursor? Query(Android.Net.Uri uri, string[]? projection, string? selection, string[]? selectionArgs, string? sortOrder) => null;
+}
+
+[Flags]
+public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x04000000, ClearTask = 0x00008000, SingleTop = 0x20000000, NoHistory = 0x40000000, GrantReadUriPermission = 1, GrantWriteUriPermission = 2 }

@@ -1,0 +1,15 @@
+// Stands in for the Android host (Mono.Android): Android.Runtime.RegisterAttribute.
+namespace Android.Runtime;
+
+[AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
+public sealed class RegisterAttribute : Attribute
+{
+	public RegisterAttribute(string name) { Name = name; }
+	public RegisterAttribute(string name, string signature, string connector) : this(name) { Signature = signature; Connector = connector; }
+
+	public string Name { get; }
+	public string? Signature { get; set; }
+	public string? Connector { get; set; }
+	public bool DoNotGenerateAcw { get; set; }
+	public int ApiSince { get; set; }
+}

@@ -1,0 +1,10 @@
+// Stands in for the Android host (Mono.Android): the peer members of a bound Java class.
+using Java.Interop;
+
+namespace Android.Runtime;
+
+public class XAPeerMembers : JniPeerMembers
+{
+	public XAPeerMembers(string jniPeerTypeName, Type managedPeerType) : base(jniPeerTypeName, managedPeerType) { }
+	public XAPeerMembers(string jniPeerTypeName, Type managedPeerType, bool isInterface) : base(jniPeerTypeName, managedPeerType, isInterface) { }
+}

@@ -1,0 +1,96 @@
+// Stands in for the Android host (Mono.Android): android.view.animation. Nothing is drawn: an
+// animation that starts tells its listener it started and ended.
+using Android.Runtime;
+using Java.Interop;
+
+namespace Android.Views.Animations;
+
+[Register("android/view/animation/Animation", DoNotGenerateAcw = true)]
+public abstract class Animation : Java.Lang.Object
+{
+	IAnimationListener? listener;
+
+	public long Duration { get; set; }
+	public IInterpolator? Interpolator { get; set; }
+
+	public void SetAnimationListener(IAnimationListener? listener) => this.listener = listener;
+
+	public void Start()
+	{
+		listener?.OnAnimationStart(this);
+		ApplyTransformation(1f, new Transformation());
+		listener?.OnAnimationEnd(this);
+	}
+
+	protected virtual void ApplyTransformation(float interpolatedTime, Transformation? t) { }
+
+	[Register("android/view/animation/Animation$AnimationListener", "", "Android.Views.Animations.Animation/IAnimationListenerInvoker")]
+	public interface IAnimationListener : IJavaObject, IJavaPeerable
+	{
+		void OnAnimationEnd(Animation? animation);
+		void OnAnimationRepeat(Animation? animation);
+		void OnAnimationStart(Animation? animation);
+	}
+}
+
+[Register("android/view/animation/Transformation", DoNotGenerateAcw = true)]
+public class Transformation : Java.Lang.Object
+{
+	public float Alpha { get; set; } = 1f;
+}
+
+[Register("android/view/animation/Interpolator", "", "Android.Views.Animations.IInterpolatorInvoker")]
+public interface IInterpolator : Android.Animation.ITimeInterpolator { }
+
+[Register("android/view/animation/AccelerateDecelerateInterpolator", DoNotGenerateAcw = true)]
+public class AccelerateDecelerateInterpolator : Java.Lang.Object, IInterpolator
+{
+	public float GetInterpolation(float input) => (float) (System.Math.Cos((input + 1) * System.Math.PI) / 2 + 0.5);
+}
+
+public enum Dimension { Absolute = 0, RelativeToSelf = 1, RelativeToParent = 2 }
+
+[Register("android/view/animation/AnimationSet", DoNotGenerateAcw = true)]
+public class AnimationSet : Animation
+{
+	public AnimationSet(bool shareInterpolator) { ShareInterpolator = shareInterpolator; }
+
+	public bool ShareInterpolator { get; }
+	public IList<Animation> Animations { get; } = new List<Animation>();
+	public void AddAnimation(Animation a) => Animations.Add(a);
+}
+
+[Register("android/view/animation/TranslateAnimation", DoNotGenerateAcw = true)]
+public class TranslateAnimation : Animation
+{
+	public TranslateAnimation(float fromXDelta, float toXDelta, float fromYDelta, float toYDelta) { FromXDelta = fromXDelta; ToXDelta = toXDelta; FromYDelta = fromYDelta; ToYDelta = toYDelta; }
+
+	public float FromXDelta { get; }
+	public float ToXDelta { get; }
+	public float FromYDelta { get; }
+	public float ToYDelta { get; }
+}
+
+[Register("android/view/animation/RotateAnimation", DoNotGenerateAcw = true)]
+public class RotateAnimation : Animation
+{
+	public RotateAnimation(float fromDegrees, float toDegrees, Dimension pivotXType, float pivotXValue, Dimension pivotYType, float pivotYValue) { FromDegrees = fromDegrees; ToDegrees = toDegrees; }
+
+	public float FromDegrees { get; }
+	public float ToDegrees { get; }
+	public bool FillAfter { get; set; }
+}
+
+[Register("android/view/animation/LinearInterpolator", DoNotGenerateAcw = true)]
+public class LinearInterpolator : Java.Lang.Object, IInterpolator
+{
+	public float GetInterpolation(float input) => input;
+}
+
+[Register("android/view/animation/OvershootInterpolator", DoNotGenerateAcw = true)]
+public class OvershootInterpolator : Java.Lang.Object, IInterpolator
+{
+	const float Tension = 2f;
+
+	public float GetInterpolation(float t) { t -= 1f; return t * t * ((Tension + 1) * t + Tension) + 1f; }
+}
