@@ -1,0 +1,72 @@
+// Stands in for Firebase Remote Config (Xamarin.Firebase.Config): no config server is reached,
+// so a fetch brings nothing and the getters answer the defaults the app set.
+using Android.Runtime;
+using System.Xml.Linq;
+
+namespace Firebase.RemoteConfig;
+
+[Register("com/google/firebase/remoteconfig/FirebaseRemoteConfig", DoNotGenerateAcw = true)]
+public class FirebaseRemoteConfig : Java.Lang.Object
+{
+	public const string DefaultValueForString = "";
+	public const long DefaultValueForLong = 0;
+	public const bool DefaultValueForBoolean = false;
+
+	readonly Dictionary<string, string> defaults = new();
+
+	FirebaseRemoteConfig() { }
+
+	public static FirebaseRemoteConfig Instance { get; } = new();
+
+	public FirebaseRemoteConfigSettings Settings { get; private set; } = new FirebaseRemoteConfigSettings.Builder().Build();
+
+	public Task SetConfigSettingsAsync(FirebaseRemoteConfigSettings settings) { Settings = settings; return Task.CompletedTask; }
+
+	// The defaults are the resource's <entry><key/><value/></entry> pairs, as in a defaults XML file.
+	public Task SetDefaultsAsync(int resourceId)
+	{
+		var xml = Android.App.Application.Context.Resources.GetString(resourceId);
+		var entries = xml.TrimStart().StartsWith('<') ? XDocument.Parse(xml).Descendants("entry") : Enumerable.Empty<XElement>();
+		return SetDefaultsAsync(entries.ToDictionary(e => (string) e.Element("key")!, e => (Java.Lang.Object) new Java.Lang.String((string?) e.Element("value") ?? "")));
+	}
+
+	public Task SetDefaultsAsync(IDictionary<string, Java.Lang.Object> defaults)
+	{
+		lock (this.defaults) {
+			this.defaults.Clear();
+			foreach (var p in defaults)
+				this.defaults[p.Key] = p.Value.ToString()!;
+		}
+		return Task.CompletedTask;
+	}
+
+	public Task FetchAsync() => Task.CompletedTask;
+	public Task FetchAsync(long minimumFetchIntervalInSeconds) => Task.CompletedTask;
+	public Task<bool> FetchAndActivateAsync() => System.Threading.Tasks.Task.FromResult(false);
+
+	// Nothing was fetched, so there is nothing to activate.
+	public bool Activate() => false;
+
+	public string GetString(string key) { lock (defaults) return defaults.TryGetValue(key, out var v) ? v : DefaultValueForString; }
+	public long GetLong(string key) => long.TryParse(GetString(key), out var v) ? v : DefaultValueForLong;
+	public double GetDouble(string key) => double.TryParse(GetString(key), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var v) ? v : 0;
+	public bool GetBoolean(string key) => GetString(key).ToLowerInvariant() is "true" or "1" or "yes" or "y" or "on";
+}
+
+[Register("com/google/firebase/remoteconfig/FirebaseRemoteConfigSettings", DoNotGenerateAcw = true)]
+public class FirebaseRemoteConfigSettings : Java.Lang.Object
+{
+	FirebaseRemoteConfigSettings(long minimumFetchInterval, long fetchTimeout) { MinimumFetchIntervalInSeconds = minimumFetchInterval; FetchTimeoutInSeconds = fetchTimeout; }
+
+	public long MinimumFetchIntervalInSeconds { get; }
+	public long FetchTimeoutInSeconds { get; }
+
+	public class Builder : Java.Lang.Object
+	{
+		long minimumFetchInterval = 43200, fetchTimeout = 60;
+
+		public Builder SetMinimumFetchIntervalInSeconds(long duration) { minimumFetchInterval = duration; return this; }
+		public Builder SetFetchTimeoutInSeconds(long duration) { fetchTimeout = duration; return this; }
+		public FirebaseRemoteConfigSettings Build() => new(minimumFetchInterval, fetchTimeout);
+	}
+}
