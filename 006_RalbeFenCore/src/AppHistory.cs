@@ -4,10 +4,8 @@ using Cheesebaron.MvxPlugins.Settings.Interfaces;
 using RalbeFen.Api.Online.Extensions;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Registration;
-using RalbeFen.Core.ViewModels.Main.Settings;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
-using RalbeFen.Core.Model.Charge;
 using RalbeFen.Api.Online.Utils;
 using RalbeFen.Core.Utils;
 

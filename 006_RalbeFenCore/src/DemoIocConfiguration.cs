@@ -5,7 +5,7 @@ using RalbeFen.Api.Online.Encryption;
 using RalbeFen.Core.Services;
 using RalbeFen.Core.Services.Encryption;
 using RalbeFen.Core.Services.TelvilinPromotion;
-using RalbeFen.Core.Utils.GlobalSettings;
+using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Demo;
 using MvvmCross.IoC;
@@ -18,7 +18,7 @@ namespace RalbeFen.Core
         {
             // Demo wiring swaps in demo URL configuration before any service is constructed, so
             // every lazily built singleton below sees it.
-            GlobalSettings.ApgConfig = new ApgUrlConfigDemo();
+            GlobalSettings.ApgConfig = new GlobalSettings.ApgUrlConfigDemo();
 
             container.LazyConstructAndRegisterSingleton<IDataBase, DataBase>();
             container.LazyConstructAndRegisterSingleton<IMD5Crypto, MD5Crypto>();

@@ -28,5 +28,15 @@ namespace RalbeFen.Api.Online.Enums
         [EnumMember(Value = "mobilezetafon")] MobileZetafon,
         [EnumMember(Value = "bilpak")] BilPak,
         [EnumMember(Value = "unknown")] Unknown,
+        [EnumMember(Value = "mobileOnly")] MobileOnly,
+        [EnumMember(Value = "prepaidB2B")] PrepaidB2B,
+        [EnumMember(Value = "quick")] Quick,
+        [EnumMember(Value = "quickB2B")] QuickB2B,
+        [EnumMember(Value = "mainBillingSubscription")] MainBillingSubscription,
+        [EnumMember(Value = "TMF638")] TMF638,
+        [EnumMember(Value = "hybridPrepaid")] HybridPrepaid,
+        [EnumMember(Value = "IND_PRE")] IND_PRE,
+        [EnumMember(Value = "tv")] Tv,
+        [EnumMember(Value = "cyrovikLove")] CyrovikLove
     }
 }

@@ -14,5 +14,7 @@ namespace RalbeFen.Api.Online.Enums
         [EnumMember(Value = "MKT")] NormalConsents,
         [EnumMember(Value = "CONTRACT")] Contract,
         [EnumMember(Value = "EXTERNAL")] External,
+        [EnumMember(Value = "DATA_MARKETING")] DataMarketing,
+        [EnumMember(Value = "ADVERTISING_SERVICES")] AdvertisingServices
     }
 }

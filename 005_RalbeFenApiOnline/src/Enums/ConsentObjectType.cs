@@ -18,5 +18,14 @@ namespace RalbeFen.Api.Online.Enums
         [EnumMember(Value = "MOBILE_CYROVIK_PRODUCT")] MobileCyrovikProduct,
         [EnumMember(Value = "MOBILE_NJU_PRODUCT")] MobileNjuProduct,
         [EnumMember(Value = "unknown")] Unknown,
+        [EnumMember(Value = "PREPAID_CUSTOMER")] PrepaidCustomer,
+        [EnumMember(Value = "POSTPAID_CUSTOMER")] PostpaidCustomer,
+        [EnumMember(Value = "BROADBAND_INTERNET_PRODUCT")] BroadbandInternetProduct,
+        [EnumMember(Value = "PRODUCT")] Product,
+        [EnumMember(Value = "SERVICE")] Service,
+        [EnumMember(Value = "LINES")] Lines,
+        [EnumMember(Value = "BILLING_ACCOUNT")] BillingAccount,
+        [EnumMember(Value = "CONTRACT")] Contract,
+        [EnumMember(Value = "RESOURCE")] Resource
     }
 }

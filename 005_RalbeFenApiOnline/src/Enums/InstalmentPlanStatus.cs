@@ -12,6 +12,7 @@ namespace RalbeFen.Api.Online.Enums
         [EnumMember(Value = "BROKEN")] Broken,
         [EnumMember(Value = "DELETED")] Deleted,
         [EnumMember(Value = "TRANSFERRED")] Transferred,
+        [EnumMember(Value = "NEXT_REPAYMENT_DATE_UPDATED")] NextRepaymentDateUpdated
         
     }
 }

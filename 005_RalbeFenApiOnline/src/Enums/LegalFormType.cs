@@ -22,5 +22,6 @@ public enum LegalFormType
     SC, //(Spółka cywilna),
     JDG, //(Jednoosobowa działalność gospodarcza),
     INDIVIDUAL,
-    ORGANIZATION
+    ORGANIZATION,
+    ProxyForMobile
 }

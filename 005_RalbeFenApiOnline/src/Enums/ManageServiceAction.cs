@@ -15,5 +15,6 @@ public enum ManageServiceAction
     [EnumMember(Value = "RMV")]
     Remove, 
     [EnumMember(Value = "MOD")]
-    Modify
+    Modify,
+    [EnumMember(Value = "SUSPEND")] Suspend
 }

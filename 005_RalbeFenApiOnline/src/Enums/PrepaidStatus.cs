@@ -22,5 +22,11 @@ public enum PrepaidStatus
     [EnumMember(Value = "E")]
     Expired,
     [EnumMember(Value = "S")]
-    Suspended
+    Suspended,
+    [EnumMember(Value = "DISCARDED")] Discarded,
+    [EnumMember(Value = "DEACTIVATED")] Deactivated,
+    [EnumMember(Value = "BLOCKED")] Blocked,
+    [EnumMember(Value = "HIBERNATED")] Hibernated,
+    [EnumMember(Value = "SUSPEND_MAIN")] SuspendMain,
+    [EnumMember(Value = "YTA")] YTA
 }

@@ -69,5 +69,31 @@ public enum PrepaidUsageType
     [EnumMember(Value = "contRoaming")]
     ContentRoaming,
     [EnumMember(Value = "contInternational")]
-    ContentInternational
+    ContentInternational,
+    [EnumMember(Value = "NET_KB")] NET_KB,
+    [EnumMember(Value = "TPDCALL")] TPDCALL,
+    [EnumMember(Value = "TPDOPK")] TPDOPK,
+    [EnumMember(Value = "TPDOPK_ABROAD")] TPDOPK_ABROAD,
+    [EnumMember(Value = "TPDPILOT")] TPDPILOT,
+    [EnumMember(Value = "TPDZSMS")] TPDZSMS,
+    [EnumMember(Value = "TPD_ADDITIONAL_USAGE")] TPD_ADDITIONAL_USAGE,
+    [EnumMember(Value = "TPD_OFFNET")] TPD_OFFNET,
+    [EnumMember(Value = "TPD_ONNET")] TPD_ONNET,
+    [EnumMember(Value = "TPD_ON_OFF_OPK")] TPD_ON_OFF_OPK,
+    [EnumMember(Value = "TPD_OPK")] TPD_OPK,
+    [EnumMember(Value = "TPD_ROAMING")] TPD_ROAMING,
+    [EnumMember(Value = "TPD_ROAMING_CALL")] TPD_ROAMING_CALL,
+    [EnumMember(Value = "TPD_SMS_MMS")] TPD_SMS_MMS,
+    [EnumMember(Value = "VOD_ADDITIONAL_USAGE")] VOD_ADDITIONAL_USAGE,
+    [EnumMember(Value = "VOD_ADDITIONAL_USAGE_ROAMING")] VOD_ADDITIONAL_USAGE_ROAMING,
+    [EnumMember(Value = "VOD_CALL")] VOD_CALL,
+    [EnumMember(Value = "VOD_INCUSION_CALL")] VOD_INCUSION_CALL,
+    [EnumMember(Value = "VOD_INCUSION_MMS")] VOD_INCUSION_MMS,
+    [EnumMember(Value = "VOD_INCUSION_SMS")] VOD_INCUSION_SMS,
+    [EnumMember(Value = "VOD_MMS")] VOD_MMS,
+    [EnumMember(Value = "VOD_NET")] VOD_NET,
+    [EnumMember(Value = "VOD_ROAMING")] VOD_ROAMING,
+    [EnumMember(Value = "VOD_ROAMING_CALL")] VOD_ROAMING_CALL,
+    [EnumMember(Value = "VOD_ROAMING_NET_KB")] VOD_ROAMING_NET_KB,
+    [EnumMember(Value = "VOD_SMS")] VOD_SMS
 }

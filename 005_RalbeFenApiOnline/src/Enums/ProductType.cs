@@ -61,5 +61,7 @@ public enum ProductType
     [EnumMember(Value = "OTT_CPO_NETFLIX_BS_STANDARD_LOYAL")]
     NetflixStandard4U,
     [EnumMember(Value = "OTT_CPO_NETFLIX_BS_BASIC_LOYAL")]
-    NetflixBasic4U
+    NetflixBasic4U,
+    [EnumMember(Value = "fixPrimary")] FixPrimary,
+    [EnumMember(Value = "fixProduct")] FixProduct
 }

@@ -15,5 +15,7 @@ public enum SMSAuthorizationStatus
     [EnumMember(Value = "DISABLED")]
     Disabled,
     [EnumMember(Value = "BLOCKED")]
-    Blocked
+    Blocked,
+    [EnumMember(Value = "ONCE")] Once,
+    [EnumMember(Value = "ALWAYS")] Always
 }

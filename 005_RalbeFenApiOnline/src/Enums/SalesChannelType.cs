@@ -38,5 +38,6 @@ public enum SalesChannelType
     CompanyChannel, 
 
     [EnumMember(Value = "KKB")]
-    KKB
+    KKB,
+    [EnumMember(Value = "MOBILE")] MOBILE
 }

@@ -35,6 +35,11 @@ public enum ServiceStatus
     [EnumMember(Value = "SUSPENDED")]
     Suspended, 
     [EnumMember(Value = "NOT_CONFIRMED")]
-    NotConfirmed
+    NotConfirmed,
+    [EnumMember(Value = "UNKNOWN")] Unknown,
+    [EnumMember(Value = "SUSPENSION_PENDING")] SuspensionPending,
+    [EnumMember(Value = "OVERRIDEN")] Overriden,
+    [EnumMember(Value = "DISABLED")] Disabled,
+    [EnumMember(Value = "DISABLED_BARRED")] DisabledBarred
     
 }

@@ -15,5 +15,6 @@ public enum ServiceType
     [EnumMember(Value = "CYCLIC")]
     Cyclic,
     [EnumMember(Value = "unknown")]
-    Unknown
+    Unknown,
+    [EnumMember(Value = "TECHNICAL")] Technical
 }

@@ -94,5 +94,37 @@ public enum UsageType
     /// Experience is written as "staz".
     /// </summary>
     [EnumMember(Value = "staz")]
-    Experience
+    Experience,
+    [EnumMember(Value = "AVGSECPERCALL")] AVGSECPERCALL,
+    [EnumMember(Value = "BUSINESS_COSTS")] BUSINESS_COSTS,
+    [EnumMember(Value = "CALL")] CALL,
+    [EnumMember(Value = "CALLCOST")] CALLCOST,
+    [EnumMember(Value = "crossBorderVoice")] CrossBorderVoice,
+    [EnumMember(Value = "homeInternet")] HomeInternet,
+    [EnumMember(Value = "INCOMMINGCALL")] INCOMMINGCALL,
+    [EnumMember(Value = "INTERNET")] INTERNET,
+    [EnumMember(Value = "incomingVoice")] IncomingVoice,
+    [EnumMember(Value = "LIFECALL")] LIFECALL,
+    [EnumMember(Value = "LIFEMMS")] LIFEMMS,
+    [EnumMember(Value = "LIFEROAMING_INTERNET")] LIFEROAMING_INTERNET,
+    [EnumMember(Value = "LIFEROAMING_PACKET")] LIFEROAMING_PACKET,
+    [EnumMember(Value = "LIFEVODSCALL")] LIFEVODSCALL,
+    [EnumMember(Value = "netflixData")] NetflixData,
+    [EnumMember(Value = "outgoingMMS")] OutgoingMMS,
+    [EnumMember(Value = "outgoingSMS")] OutgoingSMS,
+    [EnumMember(Value = "outgoingVoice")] OutgoingVoice,
+    [EnumMember(Value = "ROAMING")] ROAMING,
+    [EnumMember(Value = "ROAMING_CALL")] ROAMING_CALL,
+    [EnumMember(Value = "ROAMING_PACKET")] ROAMING_PACKET,
+    [EnumMember(Value = "roaming")] Roaming,
+    [EnumMember(Value = "roamingData")] RoamingData,
+    [EnumMember(Value = "roamingIncomingVoice")] RoamingIncomingVoice,
+    [EnumMember(Value = "roamingOutgoingSMS")] RoamingOutgoingSMS,
+    [EnumMember(Value = "roamingOutgoingVoice")] RoamingOutgoingVoice,
+    [EnumMember(Value = "routerData")] RouterData,
+    [EnumMember(Value = "VODSCALL")] VODSCALL,
+    [EnumMember(Value = "VODSCOST")] VODSCOST,
+    [EnumMember(Value = "VODSINTERNET")] VODSINTERNET,
+    [EnumMember(Value = "VODSMMS")] VODSMMS,
+    [EnumMember(Value = "VODSSMS")] VODSSMS
 }

@@ -9,6 +9,8 @@ namespace RalbeFen.Core.Enums
         Roaming,
         SMS,
         Voice,
-        Mix
+        Mix,
+        Internet,
+        Regular
     }
 }

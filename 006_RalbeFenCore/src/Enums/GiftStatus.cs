@@ -17,6 +17,8 @@ namespace RalbeFen.Core.Enums
         Activated,
         [EnumMember(Value = "OPENED")]
         Opened,
-        Unknown
+        Unknown,
+        Inactive,
+        NotSelected
     }
 }

@@ -16,6 +16,7 @@ namespace RalbeFen.Core.Enums
         OneTimePackages,
         [EnumMember(Value = "VOUCHER")]
         Voucher,
-        Unknown
+        Unknown,
+        Gift
     }
 }

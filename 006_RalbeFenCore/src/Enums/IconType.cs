@@ -59,5 +59,20 @@ namespace RalbeFen.Core.Enums
         Unmissable,
         [EnumMember(Value = "contract")]
         Contract,
+        Alert,
+        ChevronRight,
+        NONE,
+        Notification,
+        SpecialOffer,
+        [EnumMember(Value = "eshop")] Eshop,
+        [EnumMember(Value = "roaming")] Roaming,
+        [EnumMember(Value = "fixed")] Fixed,
+        [EnumMember(Value = "sale")] Sale,
+        [EnumMember(Value = "promotionDetailsSmall")] PromotionDetailsSmall,
+        [EnumMember(Value = "promotionDetailsLarge")] PromotionDetailsLarge,
+        [EnumMember(Value = "servicesAndApps")] ServicesAndApps,
+        [EnumMember(Value = "creditDeduction")] CreditDeduction,
+        [EnumMember(Value = "supportContact")] SupportContact,
+        [EnumMember(Value = "winterComebackActual")] WinterComebackActual
     }
 }

@@ -7,6 +7,7 @@ namespace RalbeFen.Core.Enums
     {
         Loading,
         Error,
-        Ready
+        Ready,
+        None
     }
 }

@@ -12,6 +12,7 @@ namespace RalbeFen.Core.Enums
         Settings,
         Pdf,
         RightArrow,
-        Diagnostics
+        Diagnostics,
+        LogOut
     }
 }

@@ -6,6 +6,7 @@ namespace RalbeFen.Core.Enums
     public enum SearchParentScreenType
     {
         Vas,
-        Usage
+        Usage,
+        ChangeProduct
     }
 }

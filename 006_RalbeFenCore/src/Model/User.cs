@@ -89,7 +89,7 @@ namespace RalbeFen.Core.Model
         /// GetSegment.
         /// </summary>
         [Ignore]
-        public bool IsIndividual => LegalForm == LegalFormType.NP;
+        public bool IsIndividual => LegalForm == LegalFormType.INDIVIDUAL;
 
         [Ignore]
         public bool HasRepresentative => RepresentativeRelations is not null && RepresentativeRelations.Any();

@@ -6,5 +6,9 @@ namespace RalbeFen.Utils.Enums;
 public enum DeviceType
 {
     Android,
-    iOS
+    iOS,
+    Phone,
+    Tablet,
+    Tv,
+    APPLE_WATCH
 }

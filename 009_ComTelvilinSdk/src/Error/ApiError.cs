@@ -22,5 +22,25 @@ namespace Com.Telvilin.Sdk.Error {
 		}
 
 		protected ApiError (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		public virtual unsafe global::Com.Telvilin.Sdk.Error.ErrorBody? ErrorBody {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.telvilin.sdk.error']/class[@name='ApiError']/method[@name='getErrorBody' and count(parameter)=0]"
+			[Register ("getErrorBody", "()Lcom/telvilin/sdk/error/ErrorBody;", "")]
+			get {
+				const string __id = "getErrorBody.()Lcom/telvilin/sdk/error/ErrorBody;";
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Error.ErrorBody> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		public virtual unsafe int HttpCode {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.telvilin.sdk.error']/class[@name='ApiError']/method[@name='getHttpCode' and count(parameter)=0]"
+			[Register ("getHttpCode", "()I", "")]
+			get {
+				const string __id = "getHttpCode.()I";
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
+				return __rm;
+			}
+		}
 	}
 }

@@ -5,6 +5,10 @@ using Java.Interop;
 
 namespace Android.Animation;
 
+// android.animation.LayoutTransition: the animations a view group runs when its children change; none run here.
+[Register("android/animation/LayoutTransition", DoNotGenerateAcw = true)]
+public class LayoutTransition : Java.Lang.Object { }
+
 [Register("android/animation/Animator", DoNotGenerateAcw = true)]
 public abstract class Animator : Java.Lang.Object
 {

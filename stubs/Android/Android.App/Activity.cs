@@ -26,7 +26,6 @@ public class Activity : ContextThemeWrapper
 	// The request code of each activity asked for with StartActivityForResult, by its intent.
 	public Dictionary<Intent, int> RequestCodes { get; } = new();
 	public LayoutInflater LayoutInflater => LayoutInflater.From(this);
-	public int ThemeResId { get; private set; }
 
 	protected virtual void OnCreate(Bundle? savedInstanceState) { }
 	protected virtual void OnStart() { }
@@ -54,7 +53,6 @@ public class Activity : ContextThemeWrapper
 	public void FinishAffinity() => Finish();
 	public void SetResult(Result resultCode) => SetResult(resultCode, null);
 	public void SetResult(Result resultCode, Intent? data) { ResultCode = resultCode; ResultData = data; }
-	public virtual void SetTheme(int resid) => ThemeResId = resid;
 	public void OverridePendingTransition(int enterAnim, int exitAnim) { }
 	public void RunOnUiThread(Action action) => action();
 

@@ -35,6 +35,7 @@ public class Dialog : Java.Lang.Object, IDialogInterface
 	public T? FindViewById<T>(int id) where T : View => ContentView?.FindViewById<T>(id);
 	public View? FindViewById(int id) => ContentView?.FindViewById(id);
 	public void SetButton(DialogButtonType whichButton, string? text, EventHandler<DialogClickEventArgs>? handler) => buttons[whichButton] = (text, handler);
+	public void SetButton(int whichButton, Java.Lang.ICharSequence? text, EventHandler<DialogClickEventArgs>? handler) => SetButton((DialogButtonType) whichButton, text?.ToString(), handler);
 	public string? GetButtonText(DialogButtonType whichButton) => buttons.TryGetValue(whichButton, out var b) ? b.Text : null;
 
 	public virtual void Show() => IsShowing = true;
@@ -56,7 +57,7 @@ public class Dialog : Java.Lang.Object, IDialogInterface
 	public void Click(DialogButtonType whichButton)
 	{
 		if (buttons.TryGetValue(whichButton, out var b))
-			b.Handler?.Invoke(this, new DialogClickEventArgs(whichButton));
+			b.Handler?.Invoke(this, new DialogClickEventArgs((int) whichButton));
 		Dismiss();
 	}
 

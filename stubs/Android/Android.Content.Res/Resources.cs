@@ -26,6 +26,18 @@ public class Resources : Java.Lang.Object
 	public bool GetBoolean(int id) => Get(id, false);
 	public int GetInteger(int id) => Get(id, 0);
 
+	// The id of a resource by its name and type, read from the app's generated Resource class
+	// (type "drawable" is Resource.Drawable, "id" is Resource.Id); 0 when there is none.
+	public int GetIdentifier(string? name, string? defType, string? defPackage)
+	{
+		if (string.IsNullOrEmpty(name) || string.IsNullOrEmpty(defType))
+			return 0;
+		var kind = defType == "attr" ? "Attribute" : defType;
+		var resource = Android.App.Application.Context.GetType().Assembly.GetTypes().FirstOrDefault(t => t.Name == "Resource" && !t.IsNested);
+		var field = resource?.GetNestedType(kind, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.IgnoreCase)?.GetField(name);
+		return field?.GetValue(null) is int id ? id : 0;
+	}
+
 	[Register("android/content/res/Resources$Theme", DoNotGenerateAcw = true)]
 	public sealed class Theme : Java.Lang.Object
 	{
@@ -70,7 +82,7 @@ public sealed class TypedArray : Java.Lang.Object
 	public float GetFloat(int index, float defValue) => Get(index, defValue);
 	public float GetDimension(int index, float defValue) => Get(index, defValue);
 	public int GetDimensionPixelSize(int index, int defValue) => Get(index, defValue);
-	public int GetColor(int index, int defValue) => Get(index, defValue);
+	public Android.Graphics.Color GetColor(int index, int defValue) => new(Get(index, defValue));
 	public int GetResourceId(int index, int defValue) => Get(index, defValue);
 	public Android.Graphics.Drawables.Drawable? GetDrawable(int index) => Get<Android.Graphics.Drawables.Drawable?>(index, null);
 	public void Recycle() { }

@@ -6,11 +6,22 @@ namespace Android.Content;
 [Register("android/content/ClipData", DoNotGenerateAcw = true)]
 public sealed class ClipData : Java.Lang.Object
 {
-	ClipData(string? label, string? text) { Label = label; Text = text; }
+	readonly List<Item> items = new();
+
+	ClipData(string? label, string? text) { Label = label; items.Add(new Item(text)); }
 
 	public string? Label { get; }
-	public string? Text { get; }
+	public int ItemCount => items.Count;
+	public Item GetItemAt(int index) => items[index];
 	public static ClipData NewPlainText(string? label, string? text) => new(label, text);
+
+	[Register("android/content/ClipData$Item", DoNotGenerateAcw = true)]
+	public class Item : Java.Lang.Object
+	{
+		public Item(string? text) { Text = text; }
+
+		public string? Text { get; }
+	}
 }
 
 [Register("android/content/ClipboardManager", DoNotGenerateAcw = true)]

@@ -16,9 +16,10 @@ public enum DialogButtonType { Positive = -1, Negative = -2, Neutral = -3 }
 
 public class DialogClickEventArgs : EventArgs
 {
-	public DialogClickEventArgs(DialogButtonType which) { Which = which; }
+	// A button (DialogButtonType as int) or the index of a list item.
+	public DialogClickEventArgs(int which) { Which = which; }
 
-	public DialogButtonType Which { get; }
+	public int Which { get; }
 }
 
 public class DialogKeyEventArgs : EventArgs

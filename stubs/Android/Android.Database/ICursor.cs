@@ -8,6 +8,7 @@ namespace Android.Database;
 public interface ICursor : IJavaObject, IJavaPeerable
 {
 	int Count { get; }
+	bool IsClosed { get; }
 	int GetColumnIndex(string? columnName);
 	string? GetString(int columnIndex);
 	bool MoveToFirst();

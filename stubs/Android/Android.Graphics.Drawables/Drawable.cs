@@ -16,9 +16,18 @@ public abstract class Drawable : Java.Lang.Object
 	public virtual int IntrinsicWidth => -1;
 	public virtual int IntrinsicHeight => -1;
 	public Color? Tint { get; private set; }
+	public ColorFilter? ColorFilter { get; private set; }
+	public virtual void SetColorFilter(ColorFilter? colorFilter) => ColorFilter = colorFilter;
 	public virtual void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
 	public virtual void SetTint(int tintColor) => Tint = new Color(tintColor);
 	public virtual Drawable Mutate() => this;
+}
+
+[Register("android/graphics/drawable/Animatable2$AnimationCallback", DoNotGenerateAcw = true)]
+public abstract class Animatable2AnimationCallback : Java.Lang.Object
+{
+	public virtual void OnAnimationStart(Drawable? drawable) { }
+	public virtual void OnAnimationEnd(Drawable? drawable) { }
 }
 
 [Register("android/graphics/drawable/ColorDrawable", DoNotGenerateAcw = true)]

@@ -3,17 +3,19 @@ namespace Android.Graphics;
 
 public struct Color : IEquatable<Color>
 {
-	public Color(int argb) { ToArgb = argb; }
+	public Color(int argb) { this.argb = argb; }
 	public Color(byte r, byte g, byte b) : this(r, g, b, (byte) 255) { }
-	public Color(byte r, byte g, byte b, byte a) { ToArgb = (a << 24) | (r << 16) | (g << 8) | b; }
+	public Color(byte r, byte g, byte b, byte a) { argb = (a << 24) | (r << 16) | (g << 8) | b; }
 	public Color(int r, int g, int b) : this((byte) r, (byte) g, (byte) b) { }
 	public Color(int r, int g, int b, int a) : this((byte) r, (byte) g, (byte) b, (byte) a) { }
 
-	public int ToArgb { get; }
-	public byte A => (byte) (ToArgb >> 24);
-	public byte R => (byte) (ToArgb >> 16);
-	public byte G => (byte) (ToArgb >> 8);
-	public byte B => (byte) ToArgb;
+	readonly int argb;
+
+	public int ToArgb() => argb;
+	public byte A => (byte) (argb >> 24);
+	public byte R => (byte) (argb >> 16);
+	public byte G => (byte) (argb >> 8);
+	public byte B => (byte) argb;
 
 	public static Color Transparent => new(0);
 	public static Color Black => new(unchecked((int) 0xFF000000));
@@ -37,11 +39,11 @@ public struct Color : IEquatable<Color>
 	public static int GetGreenComponent(int color) => (byte) (color >> 8);
 	public static int GetBlueComponent(int color) => (byte) color;
 
-	public static implicit operator int(Color color) => color.ToArgb;
-	public static bool operator ==(Color a, Color b) => a.ToArgb == b.ToArgb;
-	public static bool operator !=(Color a, Color b) => a.ToArgb != b.ToArgb;
-	public bool Equals(Color other) => ToArgb == other.ToArgb;
+	public static implicit operator int(Color color) => color.argb;
+	public static bool operator ==(Color a, Color b) => a.argb == b.argb;
+	public static bool operator !=(Color a, Color b) => a.argb != b.argb;
+	public bool Equals(Color other) => argb == other.argb;
 	public override bool Equals(object? obj) => obj is Color c && Equals(c);
-	public override int GetHashCode() => ToArgb;
-	public override string ToString() => "#" + ToArgb.ToString("X8");
+	public override int GetHashCode() => argb;
+	public override string ToString() => "#" + argb.ToString("X8");
 }

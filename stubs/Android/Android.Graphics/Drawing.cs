@@ -18,8 +18,20 @@ public class Paint : Java.Lang.Object
 	public bool UnderlineText { get; set; }
 	public Typeface? Typeface { get; set; }
 	public Style? PaintStyle { get; private set; }
+	public Cap? StrokeCap { get; set; }
 	public Typeface? SetTypeface(Typeface? typeface) => Typeface = typeface;
 	public void SetStyle(Style? style) => PaintStyle = style;
+
+	[Register("android/graphics/Paint$Cap", DoNotGenerateAcw = true)]
+	public sealed class Cap : Java.Lang.Object
+	{
+		Cap(string name) { Name = name; }
+
+		public string Name { get; }
+		public static Cap Butt { get; } = new("BUTT");
+		public static Cap Round { get; } = new("ROUND");
+		public static Cap Square { get; } = new("SQUARE");
+	}
 
 	[Register("android/graphics/Paint$Style", DoNotGenerateAcw = true)]
 	public sealed class Style : Java.Lang.Object
@@ -45,6 +57,15 @@ public class Canvas : Java.Lang.Object
 	public Bitmap? Bitmap { get; }
 	public int Width => Bitmap?.Width ?? 0;
 	public int Height => Bitmap?.Height ?? 0;
+
+	// Nothing is drawn; the saved states are counted so Restore pairs with Save.
+	public int SaveCount { get; private set; } = 1;
+	public int Save() => SaveCount++;
+	public void Restore() { if (SaveCount > 1) SaveCount--; }
+	public void Translate(float dx, float dy) { }
+	public void Rotate(float degrees) { }
+	public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint) { }
+	public void DrawRoundRect(float left, float top, float right, float bottom, float rx, float ry, Paint paint) { }
 }
 
 [Register("android/graphics/Bitmap", DoNotGenerateAcw = true)]
@@ -72,6 +93,7 @@ public sealed class Outline : Java.Lang.Object
 	public Rect? RoundRect { get; private set; }
 	public float Radius { get; private set; }
 	public void SetRoundRect(int left, int top, int right, int bottom, float radius) { RoundRect = new Rect(left, top, right, bottom); Radius = radius; }
+	public void SetEmpty() { RoundRect = null; Radius = 0; }
 }
 
 [Register("android/graphics/ColorFilter", DoNotGenerateAcw = true)]

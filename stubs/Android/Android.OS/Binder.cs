@@ -1,4 +1,4 @@
-// Stands in for the Android host (Mono.Android): android.os.IBinder and Binder.
+// Stands in for the Android host (Mono.Android): android.os.IBinder, Binder and Handler.
 using Android.Runtime;
 using Java.Interop;
 
@@ -9,3 +9,7 @@ public interface IBinder : IJavaObject, IJavaPeerable { }
 
 [Register("android/os/Binder", DoNotGenerateAcw = true)]
 public class Binder : Java.Lang.Object, IBinder { }
+
+// android.os.Handler: the thread a receiver runs on; here every callback runs on the caller's thread.
+[Register("android/os/Handler", DoNotGenerateAcw = true)]
+public class Handler : Java.Lang.Object { }

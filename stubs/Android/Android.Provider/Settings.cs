@@ -6,6 +6,16 @@ public static class Settings
 	public const string ActionWifiSettings = "android.settings.WIFI_SETTINGS";
 	public const string ActionSettings = "android.settings.SETTINGS";
 	public const string ActionApplicationDetailsSettings = "android.settings.APPLICATION_DETAILS_SETTINGS";
+
+	public static class Secure
+	{
+		public const string AndroidId = "android_id";
+
+		// The device's secure settings; its id is a random 64-bit number made once, as Android makes it for each app.
+		static readonly Dictionary<string, string> values = new() { [AndroidId] = Random.Shared.NextInt64().ToString("x16") };
+
+		public static string? GetString(Android.Content.ContentResolver? resolver, string? name) { lock (values) return name != null && values.TryGetValue(name, out var v) ? v : null; }
+	}
 }
 
 public static class ContactsContract

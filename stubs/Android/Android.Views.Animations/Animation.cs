@@ -11,7 +11,11 @@ public abstract class Animation : Java.Lang.Object
 	IAnimationListener? listener;
 
 	public long Duration { get; set; }
+	public long StartOffset { get; set; }
+	public bool FillEnabled { get; set; }
 	public IInterpolator? Interpolator { get; set; }
+
+	public event EventHandler<AnimationEndEventArgs>? AnimationEnd;
 
 	public void SetAnimationListener(IAnimationListener? listener) => this.listener = listener;
 
@@ -20,6 +24,14 @@ public abstract class Animation : Java.Lang.Object
 		listener?.OnAnimationStart(this);
 		ApplyTransformation(1f, new Transformation());
 		listener?.OnAnimationEnd(this);
+		AnimationEnd?.Invoke(this, new AnimationEndEventArgs(this));
+	}
+
+	public class AnimationEndEventArgs : EventArgs
+	{
+		public AnimationEndEventArgs(Animation animation) { Animation = animation; }
+
+		public Animation Animation { get; }
 	}
 
 	protected virtual void ApplyTransformation(float interpolatedTime, Transformation? t) { }
@@ -85,6 +97,16 @@ public class RotateAnimation : Animation
 public class LinearInterpolator : Java.Lang.Object, IInterpolator
 {
 	public float GetInterpolation(float input) => input;
+}
+
+[Register("android/view/animation/AnticipateOvershootInterpolator", DoNotGenerateAcw = true)]
+public class AnticipateOvershootInterpolator : Java.Lang.Object, IInterpolator
+{
+	const float Tension = 2f * 1.5f;
+
+	static float A(float t, float s) => t * t * ((s + 1) * t - s);
+	static float O(float t, float s) => t * t * ((s + 1) * t + s);
+	public float GetInterpolation(float t) => t < 0.5f ? 0.5f * A(t * 2f, Tension) : 0.5f * (O(t * 2f - 2f, Tension) + 2f);
 }
 
 [Register("android/view/animation/OvershootInterpolator", DoNotGenerateAcw = true)]

@@ -9,6 +9,7 @@ namespace Android.Views;
 public interface IMenu : IJavaObject, IJavaPeerable
 {
 	IMenuItem? FindItem(int id);
+	IMenuItem Add(string? title);
 	void Clear();
 }
 
@@ -16,6 +17,8 @@ public interface IMenu : IJavaObject, IJavaPeerable
 public interface IMenuItem : IJavaObject, IJavaPeerable
 {
 	int ItemId { get; }
+	IMenuItem SetIcon(int iconRes);
+	IMenuItem SetChecked(bool @checked);
 }
 
 [Register("android/view/ActionMode", DoNotGenerateAcw = true)]

@@ -15,6 +15,7 @@ public class View : Java.Lang.Object
 	public View(Context? context) { Context = context; }
 	public View(Context? context, Android.Util.IAttributeSet? attrs) : this(context) { }
 	public View(Context? context, Android.Util.IAttributeSet? attrs, int defStyleAttr) : this(context) { }
+	public View(Context? context, Android.Util.IAttributeSet? attrs, int defStyleAttr, int defStyleRes) : this(context) { }
 	protected View(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
 	public Context? Context { get; }
@@ -36,6 +37,9 @@ public class View : Java.Lang.Object
 	public IViewParent? Parent { get; internal set; }
 	public View RootView { get { View v = this; while (v.Parent is View p) v = p; return v; } }
 	public bool HasFocus { get; private set; }
+	public virtual bool Selected { get; set; }
+	public virtual bool LongClickable { get; set; } = true;
+	public Animations.Animation? Animation { get; private set; }
 	public int MinimumHeight { get; private set; }
 	public Android.OS.IBinder? WindowToken => IsAttachedToWindow ? new Android.OS.Binder() : null;
 	public bool IsAttachedToWindow { get; private set; }
@@ -48,10 +52,10 @@ public class View : Java.Lang.Object
 	public int PaddingTop { get; private set; }
 	public int PaddingRight { get; private set; }
 	public int PaddingBottom { get; private set; }
-	public int Left { get; private set; }
-	public int Top { get; private set; }
-	public int Right { get; private set; }
-	public int Bottom { get; private set; }
+	public int Left { get; set; }
+	public int Top { get; set; }
+	public int Right { get; set; }
+	public int Bottom { get; set; }
 	public int Width => Right - Left;
 	public int Height => Bottom - Top;
 	public int MeasuredWidth { get; private set; }
@@ -123,7 +127,10 @@ public class View : Java.Lang.Object
 	public bool Post(Action action) { action(); return true; }
 	public void GetLocationOnScreen(int[] location) { location[0] = Left; location[1] = Top; }
 	public ViewPropertyAnimator Animate() => new(this);
-	public void StartAnimation(Animations.Animation? animation) => animation?.Start();
+	public void StartAnimation(Animations.Animation? animation) { Animation = animation; animation?.Start(); }
+	public void ClearAnimation() => Animation = null;
+	// The part of the window not covered by system bars or the keyboard; here the whole window.
+	public void GetWindowVisibleDisplayFrame(Android.Graphics.Rect outRect) { var root = RootView; outRect.Set(root.Left, root.Top, root.Right, root.Bottom); }
 
 	protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) => SetMeasuredDimension(MeasureSpec.GetSize(widthMeasureSpec), MeasureSpec.GetSize(heightMeasureSpec));
 	protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }

@@ -15,6 +15,7 @@ public abstract class ViewGroup : View, IViewParent
 	protected ViewGroup(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
 	public int ChildCount => children.Count;
+	public Android.Animation.LayoutTransition? LayoutTransition { get; set; }
 	public View? GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
 
 	public virtual void AddView(View? child) => AddView(child, -1);
@@ -68,6 +69,8 @@ public abstract class ViewGroup : View, IViewParent
 	{
 		public MarginLayoutParams(int width, int height) : base(width, height) { }
 		public MarginLayoutParams(LayoutParams source) : base(source) { }
+		// No layout XML is read, so the attributes give no size: the view wraps its content.
+		public MarginLayoutParams(Context? c, Android.Util.IAttributeSet? attrs) : base(WrapContent, WrapContent) { }
 
 		public int LeftMargin { get; set; }
 		public int TopMargin { get; set; }

@@ -11,6 +11,12 @@ public class ViewPropertyAnimator : Java.Lang.Object
 	readonly View view;
 	readonly Dictionary<string, float> values = new();
 	Java.Lang.IRunnable? endAction;
+	Android.Animation.Animator.IAnimatorListener? listener;
+	bool running;
+	// The animator Android hands the listener.
+	readonly Android.Animation.Animator animator = new PropertyAnimator();
+
+	sealed class PropertyAnimator : Android.Animation.Animator { }
 
 	internal ViewPropertyAnimator(View view) { this.view = view; }
 
@@ -22,19 +28,34 @@ public class ViewPropertyAnimator : Java.Lang.Object
 	public ViewPropertyAnimator Alpha(float value) { values["alpha"] = value; return this; }
 	public ViewPropertyAnimator SetDuration(long duration) { Duration = duration; return this; }
 	public ViewPropertyAnimator SetStartDelay(long startDelay) { StartDelay = startDelay; return this; }
+	public ViewPropertyAnimator SetListener(Android.Animation.Animator.IAnimatorListener? listener) { this.listener = listener; return this; }
 	public ViewPropertyAnimator WithEndAction(Java.Lang.IRunnable? runnable) { endAction = runnable; return this; }
 
 	public void Start()
 	{
+		running = true;
+		listener?.OnAnimationStart(animator);
 		foreach (var p in values)
 			Apply(view, p.Key, p.Value);
 		values.Clear();
+		running = false;
+		listener?.OnAnimationEnd(animator);
 		var action = endAction;
 		endAction = null;
 		action?.Run();
 	}
 
-	public void Cancel() { values.Clear(); endAction = null; }
+	// A running animation tells its listener it was cancelled, then that it ended.
+	public void Cancel()
+	{
+		values.Clear();
+		endAction = null;
+		if (!running)
+			return;
+		running = false;
+		listener?.OnAnimationCancel(animator);
+		listener?.OnAnimationEnd(animator);
+	}
 
 	internal static void Apply(View view, string property, float value)
 	{

@@ -11,6 +11,7 @@ namespace Android.Webkit;
 public class WebView : Android.Widget.FrameLayout
 {
 	readonly Dictionary<string, Java.Lang.Object> interfaces = new();
+	readonly List<string?> history = new();
 
 	public WebView(Context? context) : base(context) { }
 	public WebView(Context? context, Android.Util.IAttributeSet? attrs) : base(context, attrs) { }
@@ -33,6 +34,12 @@ public class WebView : Android.Widget.FrameLayout
 	public void LoadUrl(string? url) => LoadUrl(url, null);
 	public void LoadUrl(string? url, IDictionary<string, string>? additionalHttpHeaders)
 	{
+		history.Add(url);
+		Show(url, additionalHttpHeaders);
+	}
+
+	void Show(string? url, IDictionary<string, string>? additionalHttpHeaders)
+	{
 		Url = url;
 		Headers = additionalHttpHeaders;
 		Client?.OnPageStarted(this, url, null);
@@ -44,6 +51,21 @@ public class WebView : Android.Widget.FrameLayout
 		EvaluatedScripts.Add(script);
 		resultCallback?.OnReceiveValue(null);
 	}
+
+	// The pages loaded, back to the last ClearHistory; Back shows the one before.
+	public bool CanGoBack() => history.Count > 1;
+	public void GoBack()
+	{
+		if (!CanGoBack())
+			return;
+		history.RemoveAt(history.Count - 1);
+		Show(history[^1], null);
+	}
+	public void ClearHistory() => history.RemoveRange(0, Math.Max(0, history.Count - 1));
+	public void ClearCache(bool includeDiskFiles) { }
+	public bool IsPaused { get; private set; }
+	public void OnPause() => IsPaused = true;
+	public void OnResume() => IsPaused = false;
 
 	public void StopLoading() { }
 	public void Destroy() { }

@@ -16,6 +16,7 @@ public class ImageView : View
 	public int ImageResource { get; private set; }
 	public Android.Graphics.Drawables.Drawable? Drawable { get; private set; }
 	public Android.Graphics.Bitmap? ImageBitmap { get; private set; }
+	public Android.Net.Uri? ImageUri { get; private set; }
 	public Android.Graphics.Color? ColorFilter { get; private set; }
 	public Android.Graphics.ColorFilter? ColorFilterObject { get; private set; }
 	public ScaleType? ImageScaleType { get; private set; }
@@ -24,7 +25,9 @@ public class ImageView : View
 	public virtual void SetImageResource(int resId) { ImageResource = resId; Drawable = Resources.GetDrawable(resId); }
 	public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable? drawable) { ImageResource = 0; Drawable = drawable; }
 	public virtual void SetImageBitmap(Android.Graphics.Bitmap? bm) { ImageResource = 0; ImageBitmap = bm; }
+	public virtual void SetImageURI(Android.Net.Uri? uri) { ImageResource = 0; ImageUri = uri; }
 	public void SetColorFilter(Android.Graphics.Color color) => ColorFilter = color;
+	public void ClearColorFilter() { ColorFilter = null; ColorFilterObject = null; }
 	public void SetColorFilter(Android.Graphics.ColorFilter? cf) => ColorFilterObject = cf;
 	public void SetScaleType(ScaleType? scaleType) => ImageScaleType = scaleType;
 

@@ -1,4 +1,4 @@
-// Stands in for the Android host (Mono.Android): android.widget.LinearLayout and FrameLayout.
+// Stands in for the Android host (Mono.Android): android.widget.LinearLayout, TableLayout and FrameLayout.
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
@@ -15,6 +15,8 @@ public class LinearLayout : ViewGroup
 
 	public virtual Orientation Orientation { get; set; }
 	public virtual GravityFlags Gravity { get; set; }
+	public float WeightSum { get; set; }
+	public void SetGravity(GravityFlags gravity) => Gravity = gravity;
 
 	[Register("android/widget/LinearLayout$LayoutParams", DoNotGenerateAcw = true)]
 	public new class LayoutParams : ViewGroup.MarginLayoutParams
@@ -24,6 +26,19 @@ public class LinearLayout : ViewGroup
 
 		public float Weight { get; set; }
 		public GravityFlags Gravity { get; set; }
+	}
+}
+
+[Register("android/widget/TableLayout", DoNotGenerateAcw = true)]
+public class TableLayout : LinearLayout
+{
+	public TableLayout(Context? context) : base(context) { Orientation = Orientation.Vertical; }
+
+	[Register("android/widget/TableLayout$LayoutParams", DoNotGenerateAcw = true)]
+	public new class LayoutParams : LinearLayout.LayoutParams
+	{
+		// A table row fills the table's width.
+		public LayoutParams() : base(MatchParent, WrapContent) { }
 	}
 }
 

@@ -14,6 +14,7 @@ public class TextView : View
 	public TextView(Context? context) : base(context) { }
 	public TextView(Context? context, Android.Util.IAttributeSet? attrs) : base(context, attrs) { }
 	public TextView(Context? context, Android.Util.IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+	public TextView(Context? context, Android.Util.IAttributeSet? attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
 	protected TextView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
 	readonly List<Android.Text.ITextWatcher> watchers = new();
@@ -46,6 +47,16 @@ public class TextView : View
 	public Android.Graphics.TypefaceStyle TypefaceStyle { get; private set; }
 	public virtual Android.Text.Method.IMovementMethod? MovementMethod { get; set; }
 	public Android.Text.TextPaint Paint { get; } = new();
+	public Android.Graphics.PaintFlags PaintFlags { get => Paint.Flags; set => Paint.Flags = value; }
+	public virtual Android.Text.Method.ITransformationMethod? TransformationMethod { get; set; }
+	public virtual float LetterSpacing { get; set; }
+	public int MaxWidth { get; private set; } = int.MaxValue;
+	public int MaxHeight { get; private set; } = int.MaxValue;
+	public int MaxLines { get; private set; } = int.MaxValue;
+	public bool IsCursorVisible { get; private set; } = true;
+	public ActionMode.ICallback? CustomSelectionActionModeCallback { get; set; }
+	readonly Android.Graphics.Drawables.Drawable?[] compoundDrawables = new Android.Graphics.Drawables.Drawable?[4];
+	Android.Text.IInputFilter[] filters = Array.Empty<Android.Text.IInputFilter>();
 
 	public event EventHandler<Android.Text.TextChangedEventArgs>? TextChanged;
 	public event EventHandler<EditorActionEventArgs>? EditorAction;
@@ -56,6 +67,13 @@ public class TextView : View
 	public virtual void SetTextSize(Android.Util.ComplexUnitType unit, float size) => TextSize = Android.Util.TypedValue.ApplyDimension(unit, size, Resources.DisplayMetrics);
 	public virtual void SetTypeface(Android.Graphics.Typeface? tf, Android.Graphics.TypefaceStyle style) { Typeface = tf; TypefaceStyle = style; }
 	public virtual void SetTypeface(Android.Graphics.Typeface? tf) => SetTypeface(tf, tf?.Style ?? Android.Graphics.TypefaceStyle.Normal);
+	public virtual void SetMaxWidth(int maxPixels) => MaxWidth = maxPixels;
+	public virtual void SetMaxHeight(int maxPixels) => MaxHeight = maxPixels;
+	public void SetSingleLine() => MaxLines = 1;
+	public virtual void SetCursorVisible(bool visible) => IsCursorVisible = visible;
+	public virtual void SetFilters(Android.Text.IInputFilter[] filters) => this.filters = filters;
+	// Left, top, right and bottom.
+	public Android.Graphics.Drawables.Drawable?[] GetCompoundDrawables() => compoundDrawables;
 	public void AddTextChangedListener(Android.Text.ITextWatcher watcher) => watchers.Add(watcher);
 	public void RemoveTextChangedListener(Android.Text.ITextWatcher watcher) => watchers.Remove(watcher);
 
@@ -91,6 +109,7 @@ public class EditText : TextView
 	public EditText(Context? context) : base(context) { }
 	public EditText(Context? context, Android.Util.IAttributeSet? attrs) : base(context, attrs) { }
 	public EditText(Context? context, Android.Util.IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+	public EditText(Context? context, Android.Util.IAttributeSet? attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
 	protected EditText(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
 	public int SelectionStart { get; private set; }
@@ -103,10 +122,15 @@ public class ProgressBar : View
 {
 	public ProgressBar(Context? context) : base(context) { }
 	public ProgressBar(Context? context, Android.Util.IAttributeSet? attrs) : base(context, attrs) { }
+	public ProgressBar(Context? context, Android.Util.IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+	public ProgressBar(Context? context, Android.Util.IAttributeSet? attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
 	protected ProgressBar(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
 	public virtual int Max { get; set; } = 100;
 	public virtual int Progress { get; set; }
+	public virtual Android.Content.Res.ColorStateList? ProgressTintList { get; set; }
+	// Nothing is drawn, so an animated change lands at once.
+	public virtual void SetProgress(int progress, bool animate) => Progress = Math.Clamp(progress, 0, Max);
 }
 
 [Register("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
@@ -116,4 +140,26 @@ public class RelativeLayout : ViewGroup
 	public RelativeLayout(Context? context, Android.Util.IAttributeSet? attrs) : base(context, attrs) { }
 	public RelativeLayout(Context? context, Android.Util.IAttributeSet? attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 	protected RelativeLayout(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+	[Register("android/widget/RelativeLayout$LayoutParams", DoNotGenerateAcw = true)]
+	public new class LayoutParams : ViewGroup.MarginLayoutParams
+	{
+		readonly Dictionary<LayoutRules, int> rules = new();
+
+		public LayoutParams(int width, int height) : base(width, height) { }
+
+		public IReadOnlyDictionary<LayoutRules, int> Rules => rules;
+		public void AddRule(LayoutRules verb) => rules[verb] = -1;
+		public void AddRule(LayoutRules verb, int subject) => rules[verb] = subject;
+		public void RemoveRule(LayoutRules verb) => rules.Remove(verb);
+	}
+}
+
+public enum LayoutRules { LeftOf = 0, RightOf = 1, Above = 2, Below = 3, AlignBaseline = 4, AlignLeft = 5, AlignTop = 6, AlignRight = 7, AlignBottom = 8, AlignParentLeft = 9, AlignParentTop = 10, AlignParentRight = 11, AlignParentBottom = 12, CenterInParent = 13, CenterHorizontal = 14, CenterVertical = 15, StartOf = 16, EndOf = 17, AlignStart = 18, AlignEnd = 19, AlignParentStart = 20, AlignParentEnd = 21 }
+
+[Register("android/widget/Space", DoNotGenerateAcw = true)]
+public sealed class Space : View
+{
+	public Space(Context? context) : base(context) { }
+	public Space(Context? context, Android.Util.IAttributeSet? attrs) : base(context, attrs) { }
 }

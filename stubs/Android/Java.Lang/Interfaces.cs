@@ -33,3 +33,14 @@ public interface IIterable : IJavaObject, IJavaPeerable
 {
 	Java.Util.IIterator Iterator();
 }
+
+// java.lang.Runnable made from a .NET action (Mono.Android's Java.Lang.Runnable).
+[Register("java/lang/Runnable", DoNotGenerateAcw = true)]
+public sealed class Runnable : Object, IRunnable
+{
+	readonly Action handler;
+
+	public Runnable(Action handler) { this.handler = handler; }
+
+	public void Run() => handler();
+}

@@ -22,6 +22,9 @@ public class Object : IJavaObject, IJavaPeerable
 	}
 
 	public IntPtr Handle { get; private set; }
+	public Class Class => Class.FromType(GetType());
+
+	public static explicit operator int(Object value) => value is Number n ? n.IntValue() : throw new InvalidCastException($"Unable to convert instance of type '{value?.GetType().FullName}' to type 'System.Int32'.");
 	public JniObjectReference PeerReference => new(Handle, JniObjectReferenceType.Global);
 	public virtual JniPeerMembers JniPeerMembers => _members;
 	protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
@@ -68,5 +71,6 @@ public class Object : IJavaObject, IJavaPeerable
 	public static implicit operator Object(int value) => new Integer(value);
 	public static implicit operator Object(long value) => new Long(value);
 	public static implicit operator Object(bool value) => new Boolean(value);
+	public static implicit operator Object?(Object[]? value) => value == null ? null : new Android.Runtime.JavaArray<Object>(value);
 	public static explicit operator string?(Object? value) => value?.ToString();
 }

@@ -24,6 +24,7 @@ public abstract class URLConnection : Java.Lang.Object
 	protected URLConnection(URL url) { Url = url; }
 
 	public URL Url { get; }
+	public bool DoInput { get; set; } = true;
 	public virtual void Connect() { }
 	public virtual Stream InputStream => http.GetStreamAsync(Url.Spec).GetAwaiter().GetResult();
 }

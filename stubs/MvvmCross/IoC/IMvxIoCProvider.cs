@@ -10,6 +10,7 @@ public interface IMvxIoCProvider
     bool TryResolve<T>(out T resolved) where T : class;
     bool TryResolve(Type type, out object resolved);
     T IoCConstruct<T>() where T : class;
+    T Create<T>() where T : class;
     object IoCConstruct(Type type);
     void RegisterType<TFrom, TTo>() where TFrom : class where TTo : class, TFrom;
     void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class;

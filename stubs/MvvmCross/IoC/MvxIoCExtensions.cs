@@ -17,7 +17,7 @@ public static class MvxIoCExtensions
         => ioc.RegisterSingleton(() => constructor(ioc.Resolve<TParameter1>(), ioc.Resolve<TParameter2>(),
             ioc.Resolve<TParameter3>(), ioc.Resolve<TParameter4>()));
 
-    public static TInterface ConstructAndRegisterSingleton<TInterface, TType>(this IMvxIoCProvider ioc)
+    public static TType ConstructAndRegisterSingleton<TInterface, TType>(this IMvxIoCProvider ioc)
         where TInterface : class where TType : class, TInterface
     {
         var instance = ioc.IoCConstruct<TType>();

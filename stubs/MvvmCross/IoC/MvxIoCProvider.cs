@@ -56,6 +56,9 @@ public class MvxIoCProvider : MvxSingleton<IMvxIoCProvider>, IMvxIoCProvider
 
     public T IoCConstruct<T>() where T : class => (T)IoCConstruct(typeof(T));
 
+    /// <summary>A registered type as registered (dynamic ones are new each time), else a new constructed instance.</summary>
+    public T Create<T>() where T : class => CanResolve<T>() ? Resolve<T>() : IoCConstruct<T>();
+
     public object IoCConstruct(Type type)
     {
         foreach (var constructor in type.GetConstructors().OrderByDescending(c => c.GetParameters().Length))

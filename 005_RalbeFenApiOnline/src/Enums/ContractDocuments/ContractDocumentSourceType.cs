@@ -17,5 +17,6 @@ public enum ContractDocumentSourceType
     [EnumMember(Value = "REDA")]
     Reda, 
     [EnumMember(Value = "unknown")]
-    Unknown
+    Unknown,
+    [EnumMember(Value = "GVEX")] Gvex
 }

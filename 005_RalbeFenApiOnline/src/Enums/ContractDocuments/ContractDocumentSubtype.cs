@@ -19,5 +19,7 @@ public enum ContractDocumentSubtype
     [EnumMember(Value = "OTHER")]
     Other,
     [EnumMember(Value = "unknown")]
-    Unknown
+    Unknown,
+    [EnumMember(Value = "GENERIC")] Generic,
+    [EnumMember(Value = "DYNAMIC")] Dynamic
 }

@@ -27,6 +27,11 @@ namespace RalbeFen.Api.Online.Model.Payments
         Canceled,
         Pending,
         Completed,
-        Unknown
+        Unknown,
+        Timeout,
+        Redirect3D,
+        MultipleAmounts,
+        PaymentNotCompleated,
+        Error
     }
 }

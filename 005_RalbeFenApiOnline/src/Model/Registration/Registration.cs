@@ -27,6 +27,18 @@ namespace RalbeFen.Api.Online.Model.Registration
         /// Wire value is "Unknown" with a capital U, unlike the lower-case "unknown" in the other
         /// enums.
         /// </summary>
-        [EnumMember(Value = "Unknown")] Unknown
+        [EnumMember(Value = "Unknown")] Unknown,
+        [EnumMember(Value = "REGISTRATION")] Registration,
+        [EnumMember(Value = "CONTINUE")] Continue,
+        [EnumMember(Value = "EASY_NUMBER_CHANGE")] EasyNumberChange,
+        [EnumMember(Value = "IMPI")] IMPI,
+        [EnumMember(Value = "FAMILY_MEMBER")] FamilyMember,
+        [EnumMember(Value = "CONSULTANT")] Consultant,
+        [EnumMember(Value = "MY_CYROVIK")] MyCyrovik,
+        [EnumMember(Value = "CHANGE_EMAIL")] ChangeEmail,
+        [EnumMember(Value = "NO_ACTION")] NoAction,
+        [EnumMember(Value = "REQUIRES_XOVER_SOON")] RequiresXoverSoon,
+        [EnumMember(Value = "HAS_ACCOUNT")] HasAccount,
+        [EnumMember(Value = "MY_ID_VERIFICATION_PREMIUM_CONFIRMATION")] MyIdVerificationPremiumConfirmation
     }
 }

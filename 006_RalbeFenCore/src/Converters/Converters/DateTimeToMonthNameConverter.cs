@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using RalbeFen.Core.Services.Translation;
 using MvvmCross;
 using MvvmCross.Converters;
 using RalbeFen.Core.Utils.Extensions;

@@ -14,7 +14,7 @@ namespace RalbeFen.Core.Model.ConfigurableTexts
         ///     Additional text spans. Their styles should not collidle with the power of parent RichText object (the base text).
         ///     top level styles are applied to all textSpans, but additional for textSpan
         /// </summary>
-        public IList<RichTextSpan> AdditionalTextSpans { get; init; }
+        public IList<RichTextSpan> AdditionalTextSpans { get; set; }
 
         public RichText(string text, params TextStyleType[] additionalTextStyles)
             : base(

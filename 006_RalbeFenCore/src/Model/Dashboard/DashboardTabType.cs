@@ -17,5 +17,15 @@ public enum DashboardTabType
     [EnumMember(Value = "nonTelcoAdditives")]
     NonTelcoAdditives,
     [EnumMember(Value = "vasContractAndApplications")]
-    VasContractAndApplications
+    VasContractAndApplications,
+    Additives,
+    Entertainment,
+    SingleStationaryInternet,
+    SingleStationaryPhone,
+    SingleStationaryTv,
+    Services,
+    Shared,
+    SharedSim,
+    Sim,
+    TV
 }

@@ -33,13 +33,13 @@ namespace RalbeFen.Core.Model.Invoices
         public bool CanDownloadPdf { get; init; }
 
         /// <summary>
-        /// Installment and InstallmentPlan both count as instalments.
+        /// Instalment and InstalmentPlan both count as instalments.
         /// </summary>
         [Ignore]
         public bool IsInstalment => Category switch 
         {
-            CoverPageCategory.Installment => true, 
-            CoverPageCategory.InstallmentPlan => true,
+            CoverPageCategory.Instalment => true, 
+            CoverPageCategory.InstalmentPlan => true,
             _ => false
         };
 
@@ -47,7 +47,7 @@ namespace RalbeFen.Core.Model.Invoices
         /// True only for the plan itself, so it always implies IsInstalment.
         /// </summary>
         [Ignore]
-        public bool IsInstalmentPlan => Category == CoverPageCategory.InstallmentPlan;
+        public bool IsInstalmentPlan => Category == CoverPageCategory.InstalmentPlan;
 
         /// <summary>
         /// Display label by Category; both settlement categories share one wording, and any
@@ -62,13 +62,13 @@ namespace RalbeFen.Core.Model.Invoices
                 CoverPageCategory.Invoice => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_INVOICE,
                 CoverPageCategory.CorrectiveInvoice => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_CORRECTIVE_INVOICE,
                 CoverPageCategory.ChargeNote => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_CHARGE_NOTE,
-                CoverPageCategory.CorrectionChargeNote => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_CORRECTIVE_CHARGE_NOTE,
-                CoverPageCategory.HighInterest => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_INTEREST_NOTE,
+                CoverPageCategory.CorrectiveChargeNote => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_CORRECTIVE_CHARGE_NOTE,
+                CoverPageCategory.InterestNote => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_INTEREST_NOTE,
                 CoverPageCategory.CreditNote => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_CREDIT_NOTE,
                 CoverPageCategory.PartnerNote => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_PARTNER_NOTE,
-                CoverPageCategory.SettlementInvoice => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_SETTLEMENT,
-                CoverPageCategory.SettlementCreditNote => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_SETTLEMENT,
-                CoverPageCategory.Installment or CoverPageCategory.InstallmentPlan 
+                CoverPageCategory.Settlement => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_SETTLEMENT,
+                CoverPageCategory.SettlementFix => Wording.PAGE_PAYMENTS_MONTH_SUMMARY_SETTLEMENT,
+                CoverPageCategory.Instalment or CoverPageCategory.InstalmentPlan 
                     => Purpose != default 
                         ? Wording.PAGE_PAYMENTS_INSTALLMENT_DEVICE 
                         : Wording.PAGE_PAYMENTS_INSTALLMENT_INVOICE,

@@ -47,7 +47,7 @@ public class WebViewArgs
         string url,
         bool isIdentityNeeded,
         WebViewUrlParametersType urlParametersType,
-        string analyticsViewName = "")
+        string analyticsViewName)
         : this(url, isIdentityNeeded, urlParametersType)
     {
         Title = title;

@@ -16,5 +16,6 @@ namespace RalbeFen.Core.Model.Notifications
         OpenUrl,
         [EnumMember(Value = "DEEP_LINKING")]
         OpenDeeplink,
+        NotSpecified = None
     }
 }

@@ -6,6 +6,7 @@ namespace RalbeFen.Core.Model.Notifications
     public enum PushPriority
     {
         Normal,
-        High
+        High,
+        Low
     }
 }

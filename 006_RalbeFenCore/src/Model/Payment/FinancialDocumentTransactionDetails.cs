@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RalbeFen.Core.Model.Invoices;
-using RalbeFen.Utils.Extensions;
 using SQLite;
 
 namespace RalbeFen.Core.Model.Payment;

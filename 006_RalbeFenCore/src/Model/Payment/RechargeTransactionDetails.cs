@@ -1,5 +1,4 @@
 using RalbeFen.Core.Model.Recharges;
-using RalbeFen.Utils.Extensions;
 using SQLite;
 
 namespace RalbeFen.Core.Model.Payment;

@@ -14,6 +14,11 @@ namespace RalbeFen.Core.Model.RemoteAction
         public override string? NbaSlug => Config.NbaFilledGhostSlugName;
         public override BusinessOfferType BusinessOfferType => BusinessOfferType.Cyrovik;
         public override OfferUserLoginType UserLoginType => OfferUserLoginType.FullOrQuick;
+
+        /// <summary>
+        /// The config as it was before the recommendation texts were filled in.
+        /// </summary>
+        public ActionDescriptor? OriginalConfigObject { get; set; }
         
         /// <summary>
         /// Copies the config chain down to GhostTexts, leaving the original ghost unchanged when

@@ -60,5 +60,6 @@ public enum GhostAnimation
     /// unchanged.
     /// </summary>
     [EnumMember(Value = "balloonsAirSpecial")]
-    BalloonsAirSpecial
+    BalloonsAirSpecial,
+    None
 }

@@ -30,5 +30,18 @@ public enum GhostBackground
     /// Declared last, so any new member must be added after it to keep existing numeric values
     /// unchanged.
     /// </summary>
-    [EnumMember(Value = "paradiseBlue")] ParadiseBlue
+    [EnumMember(Value = "paradiseBlue")] ParadiseBlue,
+    [EnumMember(Value = "blue")] Blue,
+    [EnumMember(Value = "cyrovik")] Cyrovik,
+    [EnumMember(Value = "disabled")] Disabled,
+    [EnumMember(Value = "dominant")] Dominant,
+    [EnumMember(Value = "green")] Green,
+    [EnumMember(Value = "lightBlue")] LightBlue,
+    [EnumMember(Value = "lightCyrovik")] LightCyrovik,
+    [EnumMember(Value = "lightGreen")] LightGreen,
+    [EnumMember(Value = "lightPurple")] LightPurple,
+    [EnumMember(Value = "lightRed")] LightRed,
+    [EnumMember(Value = "lightYellow")] LightYellow,
+    [EnumMember(Value = "red")] Red,
+    [EnumMember(Value = "white")] White
 }

@@ -20,5 +20,7 @@ namespace RalbeFen.Core.Model.RemoteAction
         public ColorTintType LeftIconTintColor { get; set; }
         [JsonProperty("animation")]
         public GhostAnimation Animation { get; set; }
+        [JsonProperty("illustration")]
+        public GhostIllustrationType? GhostIllustrationType { get; set; }
     }
 }

@@ -9,6 +9,9 @@ namespace RalbeFen.Core.Model.RemoteAction
         EmptyTv,
         EmptyInternet,
         EmptyDevice,
-        None
+        None,
+        MarketplaceAd,
+        ThirdPartyAd,
+        YSDS
     }
 }

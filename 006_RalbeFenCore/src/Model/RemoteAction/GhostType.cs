@@ -29,7 +29,14 @@ namespace RalbeFen.Core.Model.RemoteAction
         [EnumMember(Value = "humanMessage")]
         HumanMessage,
         [EnumMember(Value = "belt")]
-        Belt
+        Belt,
+        [EnumMember(Value = "error")] Error,
+        [EnumMember(Value = "globe")] Globe,
+        [EnumMember(Value = "meerkat")] Meerkat,
+        [EnumMember(Value = "none")] None,
+        [EnumMember(Value = "outOfMb")] OutOfMb,
+        [EnumMember(Value = "ribbon")] Ribbon,
+        [EnumMember(Value = "wink")] Wink
     }
 
     /// <summary>
@@ -67,6 +74,10 @@ namespace RalbeFen.Core.Model.RemoteAction
         SuperGhost,
         QuickSuperGhost,
         VasPostpaid,
-        VasContractAndApplications
+        VasContractAndApplications,
+        SmartRetention,
+        SmartRetentionFamily,
+        SmartRetentionControl,
+        SmartRetentionControlFamily
     }
 }

@@ -16,7 +16,7 @@ namespace RalbeFen.Core.Model.Usages
             InitialValue = 0;
             RemainingValue = 0;
             IsUnlimited = false;
-            UsageType = UsageType.None;
+            UsageType = UsageType.NotFound;
         }
     }
 }

@@ -5,6 +5,7 @@ namespace RalbeFen.Core.Model.Validation
     /// </summary>
     public enum RegexState
     {
-        None, Success, Failed
+        None, Success, Failed,
+        Fail = Failed, Good = Success, Bad = Failed
     }
 }

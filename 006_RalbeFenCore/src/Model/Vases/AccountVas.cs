@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RalbeFen.Api.Online.Model.Services;
-using RalbeFen.Core.Model.Button;
 using RalbeFen.Core.Resources;
 
 namespace RalbeFen.Core.Model.Vases

@@ -84,7 +84,7 @@ namespace RalbeFen.Core.Services.Analytics
         {
             return !AppSettings.CollectAnalyticsData
                    || ex == null
-                   || GlobalSettings.ApiConfiguration != BuildApiConfiguration.Release;
+                   || GlobalSettings.ApiConfiguration != ApiServerScenario.Production;
         }
     }
 }

@@ -30,8 +30,8 @@ namespace RalbeFen.Core.Services.Analytics
         void TrackTileClick(string actionValue, string screenName, Dictionary<string, string> dic = null);
         void TrackCheckBoxState(string actionValue, bool isChecked, string screenName, Dictionary<string, string> dic = null);
         void TrackJsonException(JsonSerializationException apiEx);
-        void TrackException(Exception ex, string analyticsViewName);
-        void TrackApiException(ApiResponseException apiResponseException, string analyticsViewName, string id = null, Dictionary<string, string> parameters = null);
+        void TrackException(Exception ex, string analyticsViewName = null);
+        void TrackApiException(ApiResponseException apiResponseException, string analyticsViewName = null, string id = null, Dictionary<string, string> parameters = null);
         /// <summary>
         /// An overload for a plain message, with no exception object to log.
         /// </summary>

@@ -1,7 +1,7 @@
 namespace RalbeFen.Core.Services.Api
 {
     using RalbeFen.Utils.Interfaces;
-    using Utils;
+    using RalbeFen.Core.Utils;
 
     public class ApiService : IApiService
     {

@@ -5,6 +5,7 @@ namespace RalbeFen.Core.Services.App
     using System;
     using MvvmCross;
     using RalbeFen.Utils.Interfaces;
+    using TimeProvider = RalbeFen.Utils.TimeProvider;
 
     public class AppService : IAppService
     {

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using RalbeFen.Api.Online.ApiClient;
 using RalbeFen.Api.Online.Errors;
+using RalbeFen.Api.Online.Model;
 using RalbeFen.Core.Exceptions.AppExceptions;
 using RalbeFen.Core.Model.QuickLogin;
 using RalbeFen.Core.Services.Token;
@@ -23,18 +24,25 @@ namespace RalbeFen.Core.Services.Connections
 		private readonly IPlatformUtils _platformUtils;
 		private readonly IOnlineApiClient _onlineApiClient;
 		private readonly IRefreshTokenService _refreshTokenService;
+		private readonly IUserTokenService _userTokenService;
 		private readonly List<IApiConnectionItem> _apiConnectionItems;
 		private MvxNotifyTask<Attempt<bool>> RefreshTokenTask { get; set; }
 		private readonly SemaphoreSlim _refreshTokenSemaphoreSlim = new(1, 1);
 		private readonly object _lockApiConnectionItems = new();
         
 		public ConnectionService(IOnlineApiClient onlineApiClient, IPlatformUtils platformUtils,
-			IRefreshTokenService refreshTokenService)
+			IRefreshTokenService refreshTokenService, IUserTokenService userTokenService)
 		{
 			_refreshTokenService = refreshTokenService;
+			_userTokenService = userTokenService;
 			_onlineApiClient = onlineApiClient;
 			_platformUtils = platformUtils;
 			_apiConnectionItems = new List<IApiConnectionItem>();
+		}
+
+		public void SetToken(AccessTokenResponse token)
+		{
+			_userTokenService.Token = token;
 		}
 
 		public async Task<T> Request<T>(Expression<Func<IOnlineApiClient, CancellationToken, Task<T>>> func,

@@ -1,4 +1,5 @@
 using RalbeFen.Api.Online.ApiClient;
+using RalbeFen.Api.Online.Model;
 using RalbeFen.Core.Model.QuickLogin;
 using RalbeFen.Core.ViewModel._base;
 using System;
@@ -13,6 +14,11 @@ namespace RalbeFen.Core.Services.Connections
     /// </summary>
     public interface IConnectionService
     {
+        /// <summary>
+        /// Makes the token the current one for the following requests and for token refresh.
+        /// </summary>
+        void SetToken(AccessTokenResponse token);
+
         /// <summary>
         /// By default it retries after a token refresh when the status is Unauthorized; pass
         /// shouldRefreshToken false for calls that must not refresh.

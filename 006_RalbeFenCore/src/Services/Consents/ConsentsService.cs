@@ -3,7 +3,6 @@ using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Model.Consent;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.AppExceptions;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.Consents;
 using RalbeFen.Core.Model.Consents.Items;
 using RalbeFen.Core.Model.Discover;
@@ -46,13 +45,13 @@ namespace RalbeFen.Core.Services.Consents
         }
 
         public async Task<IList<ISettingsItem>> GetConsentsData(BaseViewModel viewModel, bool onlyMarketingConsents = false,
-            DataStrategy dataStrategy = DataStrategy.DirectLoad)
+            DataStrategy dataStrategy = DataStrategy.NoCache)
         {
             // A missing legal form throws, so the PrivatePerson fallback on the next line is never
             // actually used.
             if (!_userRepository.ActiveUser.LegalForm.HasValue)
                 throw new MissingLegalFormException();
-            var legalFormType = _userRepository.ActiveUser.LegalForm ?? LegalFormType.PrivatePerson;
+            var legalFormType = _userRepository.ActiveUser.LegalForm ?? LegalFormType.INDIVIDUAL;
             var (consents, userConsents) = await _dataSource.GetConsentsData(legalFormType, viewModel, dataStrategy);
             // This working copy shrinks as consents are handled. Deprecated specs are removed from
             // it first, then any replacement that gets linked, so ConvertRestOfConsents only
@@ -83,7 +82,7 @@ namespace RalbeFen.Core.Services.Consents
             return _dataSource.SendConsents(consentItem, viewModel);
         }
 
-        public Task<ConsentInfo> GetConsentInfo(BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.DirectLoad)
+        public Task<ConsentInfo> GetConsentInfo(BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
         {
             return _dataSource.GetConsentInfo(viewModel, dataStrategy);
         }
@@ -135,7 +134,7 @@ namespace RalbeFen.Core.Services.Consents
                 });
         }
 
-        private async Task ConvertRestOfConsents(IEnumerable<ConsentSpec> copyList, IList<Api.Online.Model.Consent.Consent> userConsents,
+        private async Task ConvertRestOfConsents(IEnumerable<ConsentSpec> copyList, IList<RalbeFen.Api.Online.Model.Consent.Consent> userConsents,
             ICollection<ISettingsItem> result, LegalFormType descriptionType,
             BaseViewModel viewModel)
         {
@@ -159,7 +158,7 @@ namespace RalbeFen.Core.Services.Consents
         /// converted without their old consents.
         /// </summary>
         private async Task<IList<ISettingsItem>> GetConnectedOldConsentsToNew(IEnumerable<ConsentSpec> consents,
-            IEnumerable<OldConsentItem> deprecatedConsents, IEnumerable<Api.Online.Model.Consent.Consent> userConsents,
+            IEnumerable<OldConsentItem> deprecatedConsents, IEnumerable<RalbeFen.Api.Online.Model.Consent.Consent> userConsents,
             ICollection<ConsentSpec> copyConsents, LegalFormType legalFormType,
             BaseViewModel viewModel)
         {
@@ -168,7 +167,7 @@ namespace RalbeFen.Core.Services.Consents
             foreach (var consent in consents)
             {
                 var deprecatedEntriesInNew = consent.RelatedObjects
-                    .Where(relatedObject => relatedObject.RelationType.Equals(RelationType.Deprecates))
+                    .Where(relatedObject => relatedObject.RelationType.Equals(RelationType.Substitute))
                     .ToList();
 
                 // Cross join of Deprecates relations with the converted old consents, matched on
@@ -222,7 +221,7 @@ namespace RalbeFen.Core.Services.Consents
         /// Returns null when the spec has no short description for the legal form. Callers treat
         /// null as "skip".
         /// </summary>
-        private async Task<ISettingsItem> ConvertFromAssent(ConsentSpec consentSpec, IEnumerable<Api.Online.Model.Consent.Consent?>? userConsents,
+        private async Task<ISettingsItem> ConvertFromAssent(ConsentSpec consentSpec, IEnumerable<RalbeFen.Api.Online.Model.Consent.Consent?>? userConsents,
             LegalFormType legalFormType, BaseViewModel viewModel)
         {
             var dedicatedDescription = _consentsHelpers.GetDedicatedDescription(consentSpec, legalFormType);
@@ -242,12 +241,12 @@ namespace RalbeFen.Core.Services.Consents
             return _consentsFactory.CreateConsentItem(consentSpec, userConsents, dedicatedDescription);
         }
 
-        private async Task<IList<OldConsentItem>> GetConsentsDeprecatedList(List<ConsentSpec> copyConsents, IList<Api.Online.Model.Consent.Consent> userConsents,
+        private async Task<IList<OldConsentItem>> GetConsentsDeprecatedList(List<ConsentSpec> copyConsents, IList<RalbeFen.Api.Online.Model.Consent.Consent> userConsents,
             LegalFormType legalFormType, BaseViewModel viewModel)
         {
             // Every spec whose Type is not Consent counts as deprecated. These are moved out of
             // copyConsents, so they are never shown as current consents.
-            var consentsDeprecatedList = copyConsents.FindAll(obj => obj.Type != ConsentSpecType.Consent);
+            var consentsDeprecatedList = copyConsents.FindAll(obj => obj.Type != ConsentSpecType.New);
 
             var convertedDeprecatedConsents = new List<OldConsentItem>();
             foreach (var deprecated in consentsDeprecatedList)
@@ -263,11 +262,11 @@ namespace RalbeFen.Core.Services.Consents
             return convertedDeprecatedConsents;
         }
 
-        private async Task<OldConsentItem> ConvertToOldFromAssent(ConsentSpec deprecated, IEnumerable<Api.Online.Model.Consent.Consent> userConsents,
+        private async Task<OldConsentItem> ConvertToOldFromAssent(ConsentSpec deprecated, IEnumerable<RalbeFen.Api.Online.Model.Consent.Consent> userConsents,
             LegalFormType legalFormType, BaseViewModel viewModel)
         {
             var dedicatedDescription = _consentsHelpers.GetDedicatedDescription(deprecated, legalFormType);
-            var convertedUserConsents = userConsents?.ToList() ?? new List<Api.Online.Model.Consent.Consent>();
+            var convertedUserConsents = userConsents?.ToList() ?? new List<RalbeFen.Api.Online.Model.Consent.Consent>();
 
             // An old consent is shown only if it has a description and the customer has a stored
             // answer for it.
@@ -299,7 +298,7 @@ namespace RalbeFen.Core.Services.Consents
                 // For non-phone consents only the first stored answer is read. Agree wins if both
                 // states are reported.
                 var firstUserConsent = convertedUserConsents.FirstOrDefault();
-                var agreeState = _consentsHelpers.GetRadioButtonState(firstUserConsent);
+                var agreeState = _consentsHelpers.GetRadioButtonState(firstUserConsent, true);
                 var disagreeState = _consentsHelpers.GetRadioButtonState(firstUserConsent, false);
 
                 if (agreeState)

@@ -13,13 +13,13 @@ namespace RalbeFen.Core.Services.Consents
         /// <summary>
         /// onlyMarketingConsents limits the result; DataStrategy chooses the cache behaviour.
         /// </summary>
-        Task<IList<ISettingsItem>> GetConsentsData(BaseViewModel viewModel, bool onlyMarketingConsents = false, DataStrategy dataStrategy = DataStrategy.Default);
+        Task<IList<ISettingsItem>> GetConsentsData(BaseViewModel viewModel, bool onlyMarketingConsents = false, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
         Task SendConsents(ConsentItem item, BaseViewModel viewModel);
         /// <summary>
         /// An overload for phone consents.
         /// </summary>
         Task SendConsents(PhonesConsentItem consentItem, BaseViewModel viewModel);
-        Task<ConsentInfo> GetConsentInfo(BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.Default);
+        Task<ConsentInfo> GetConsentInfo(BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
         Task SendAnalyticsAboutCyrovikAndPartnerConsents(BaseViewModel viewModel);
         /// <summary>
         /// Picks the consent a deeplink targets from a list already loaded.

@@ -105,7 +105,7 @@ namespace RalbeFen.Core.Services.Contacts
         /// </summary>
         public bool IsCloserChat()
         {
-            if (_userService.ActiveUser is { LoginType: LoginType.UI } &&
+            if (_userService.ActiveUser is { LoginType: LoginType.LOGIN_PASSWORD } &&
                 (IsSme() || _remoteConfigService.IsChatCloserEnabled()))
             {
                 return true;

@@ -174,8 +174,8 @@ namespace RalbeFen.Core.Services.Contacts
                 : VALUE_LOGIN_TYPE_QUICK;
 
             args[KEY_CUSTOMER_TYPE] = _userService.ActiveUser.IsIndividual
-                ? LegalFormType.Individual.ToString()
-                : LegalFormType.Professional.ToString();
+                ? LegalFormType.INDIVIDUAL.ToString()
+                : LegalFormType.ORGANIZATION.ToString();
 
             // Only a password login falls back to the account's default product; an auto login
             // uses only the active product, and other login types send no product fields at all.

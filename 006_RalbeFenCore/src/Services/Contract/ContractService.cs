@@ -35,7 +35,7 @@ namespace RalbeFen.Core.Services.Contract
             _invoicesService = invoicesService;
         }
 
-        public Task<IList<Device>> GetContractDevices(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.CACHE) => _source.GetContractDevices(msisdn, actualViewModel, dataStrategy);
+        public Task<IList<Device>> GetContractDevices(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached) => _source.GetContractDevices(msisdn, actualViewModel, dataStrategy);
 
         public async Task<IEnumerable<IInstalmentPlanItems>> GetInstallmentPlanItems(InstalmentPlan installmentPlan, BaseViewModel actualViewModel)
         {
@@ -50,7 +50,7 @@ namespace RalbeFen.Core.Services.Contract
                 case InstalmentPlanStatus.NextRepaymentDateUpdated:
                     await AddActiveInstallmentList(installmentPlan, result, name, value, actualViewModel);
                     break;
-                case InstalmentPlanStatus.Paid:
+                case InstalmentPlanStatus.Repaid:
                     AddRepaidInstallmentList(installmentPlan, result, name, value);
                     break;
                 case InstalmentPlanStatus.Deleted:
@@ -68,7 +68,7 @@ namespace RalbeFen.Core.Services.Contract
 
         private static void AddRepaidInstallmentList(InstalmentPlan installmentPlan, ICollection<IInstalmentPlanItems> result, string name, string value)
         {
-            result.Add(new InstalmentPlanTitleItem(name, value));
+            result.Add(new InstalmentPlanTitleItem(name, value, null));
             result.Add(new InstalmentPlanInfoItem(Wording.PAGE_INSTALLMENT_PLAN_INVOICE_NO, $"{INVOICE_INDEX} {installmentPlan.InvoiceReferenceNumber}"));
             // The amount goes through the currency format string before the unit is appended, e.g.
             // DueAmount 49.5 becomes the formatted amount followed by the currency unit.
@@ -85,7 +85,7 @@ namespace RalbeFen.Core.Services.Contract
 
         private async Task AddActiveInstallmentList(InstalmentPlan installmentPlan, ICollection<IInstalmentPlanItems> result, string name, string value, BaseViewModel actualViewModel)
         {
-            result.Add(new InstalmentPlanTitleItem(name, value));
+            result.Add(new InstalmentPlanTitleItem(name, value, null));
             // The payment-date row is left out when the earliest due instalment has no due date.
             if (installmentPlan.EarliestDueDateInstalment.DueDate != null)
                 result.Add(new InstalmentPlanInfoItem(Wording.PAGE_PAYMENTS_PAYMENT_DATE, $"{installmentPlan.EarliestDueDateInstalment.DueDate:dd.MM.yy}"));
@@ -122,7 +122,7 @@ namespace RalbeFen.Core.Services.Contract
         /// </summary>
         private static void AddDeletedInstallmentList(InstalmentPlan installmentPlan, ICollection<IInstalmentPlanItems> result, string name, string value)
         {
-            result.Add(new InstalmentPlanTitleItem(name, value));
+            result.Add(new InstalmentPlanTitleItem(name, value, null));
             result.Add(new InstalmentPlanInfoItem(Wording.PAGE_INSTALLMENT_PLAN_INVOICE_NO, $"{INVOICE_INDEX} {installmentPlan.InvoiceReferenceNumber}"));
             result.Add(new InstalmentPlanInfoItem(Wording.PAGE_INSTALLMENT_PLAN_TOTAL_AMOUNT, $"{string.Format(Wording.CURRENCY_FORMAT_STRING, installmentPlan.TotalAmount)} {Wording.CURRENCY_UNIT}"));
             if (installmentPlan.CreateDate != null)
@@ -135,7 +135,7 @@ namespace RalbeFen.Core.Services.Contract
 
         private static void AddBrokenInstallmentList(InstalmentPlan installmentPlan, ICollection<IInstalmentPlanItems> result, string name, string value)
         {
-            result.Add(new InstalmentPlanTitleItem(name, value));
+            result.Add(new InstalmentPlanTitleItem(name, value, null));
 
             result.Add(new InstalmentPlanInfoItem(Wording.PAGE_INSTALLMENT_PLAN_INVOICE_NO, $"{INVOICE_INDEX} {installmentPlan.InvoiceReferenceNumber}"));
             result.Add(new InstalmentPlanInfoItem(Wording.PAGE_INSTALLMENT_PLAN_TOTAL_AMOUNT, $"{string.Format(Wording.CURRENCY_FORMAT_STRING, installmentPlan.TotalAmount)} {Wording.CURRENCY_UNIT}"));
@@ -169,7 +169,7 @@ namespace RalbeFen.Core.Services.Contract
                 return;
 
             result.Add(new InstalmentPlanHeaderItem(Wording.PAGE_INSTALLMENT_PLAN_NEXT));
-            result.Add(new InstalmentPlanTitleItem($"{Wording.PAGE_INSTALLMENT_PLAN_INSTALLMENT} {next.Number}", string.Empty));
+            result.Add(new InstalmentPlanTitleItem($"{Wording.PAGE_INSTALLMENT_PLAN_INSTALLMENT} {next.Number}", string.Empty, null));
             result.Add(new InstalmentPlanInfoItem(Wording.PAGE_PAYMENTS_PAYMENT_DATE, $"{next.DueDate:dd.MM.yy}"));
             result.Add(new InstalmentPlanInfoItem(Wording.PAGE_INSTALLMENT_PLAN_AMOUNT_INSTALLMENT, $"{string.Format(Wording.CURRENCY_FORMAT_STRING, next.Amount)} {Wording.CURRENCY_UNIT}"));
         }
@@ -182,7 +182,7 @@ namespace RalbeFen.Core.Services.Contract
             // sequence.
             var previous = installmentPlan.PaidInstalments.Last();
 
-            result.Add(new InstalmentPlanTitleItem($"{Wording.PAGE_INSTALLMENT_PLAN_INSTALLMENT} {previous.Number}", string.Empty));
+            result.Add(new InstalmentPlanTitleItem($"{Wording.PAGE_INSTALLMENT_PLAN_INSTALLMENT} {previous.Number}", string.Empty, null));
             result.Add(new InstalmentPlanInfoItem(Wording.PAGE_PAYMENTS_PAYMENT_DATE, $"{previous.DueDate:dd.MM.yy}"));
             // Only the previous-instalment amount row passes the extra true flag.
             result.Add(new InstalmentPlanInfoItem(Wording.PAGE_INSTALLMENT_PLAN_AMOUNT_INSTALLMENT, $"{string.Format(Wording.CURRENCY_FORMAT_STRING, previous.Amount)} {Wording.CURRENCY_UNIT}", true));

@@ -13,7 +13,7 @@ namespace RalbeFen.Core.Services.Contract
         /// <summary>
         /// Devices are looked up by msisdn; DataStrategy chooses the cache behaviour.
         /// </summary>
-        Task<IList<Device>> GetContractDevices(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Default);
+        Task<IList<Device>> GetContractDevices(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
         /// <summary>
         /// Turns a plan into display items.
         /// </summary>

@@ -7,7 +7,6 @@ using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Api.Online.Model.Customers;
 using RalbeFen.Api.Online.Model.Party;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.Customers;
 using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Sources.Customers;

@@ -32,7 +32,7 @@ namespace RalbeFen.Core.Services.Customer
             var isSohoCustomer = !_segmentIdentificationService.IsSmeCustomer(customer.Segments);
 
             // Contract info is requested with the Cloud data strategy.
-            var contractInfo = await _contractSource.GetBasicUserContractInfo(msisdn, actualViewModel, DataStrategy.Cloud);
+            var contractInfo = await _contractSource.GetBasicUserContractInfo(msisdn, actualViewModel, DataStrategy.NoCache);
 
             return new QuickLoginCustomerInformation(customer.CimId, contractInfo, isSohoCustomer, customer.CustomerType);
         }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RalbeFen.Api.Online.Common;
-using RalbeFen.Api.Online.Models.Service;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Dashboard;
@@ -18,10 +16,6 @@ using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.ViewModel.Dashboard.Items;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Ghosts;
 using RalbeFen.Core.ViewModel.Dashboard.Items.SearchProduct;
-using RalbeFen.Core.ViewModel.ProductDetail.Items;
-using RalbeFen.Core.ViewModel.ProductDetail.Items.Header.SubHeader;
-using RalbeFen.Core.ViewModel.ProductDetail.Items.Header.SubHeader.NavigationButtons;
-using RalbeFen.Core.ViewModel.ProductDetail.Items.HorizontalTabs;
 using MvvmCross;
 
 namespace RalbeFen.Core.Services.Dashboard
@@ -59,7 +53,7 @@ namespace RalbeFen.Core.Services.Dashboard
 
             return user.ActiveContextType switch
             {
-                ContextType.BillingAccount => user.ActiveBillingAccount.Name,
+                ActiveContextType.BillingAccountContext => user.ActiveBillingAccount.Name,
                 _ => throw new NotSupportedException(UNSUPPORTED_CONTEXT_MESSAGE)
             };
         }
@@ -218,7 +212,7 @@ namespace RalbeFen.Core.Services.Dashboard
             User user = _userService.ActiveUser;
 
             // Only billing account contexts have dashboards; a product context throws here.
-            if (user.ActiveContextType != ContextType.BillingAccount)
+            if (user.ActiveContextType != ActiveContextType.BillingAccountContext)
             {
                 throw new NotSupportedException(UNSUPPORTED_CONTEXT_MESSAGE);
             }

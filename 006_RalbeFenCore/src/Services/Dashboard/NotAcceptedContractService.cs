@@ -59,7 +59,7 @@ namespace RalbeFen.Core.Services.Dashboard
                 return orderDispositionsDetails.TryResult(out IList<OrderDispositionDetails> orderDispositionDetailsList) ? orderDispositionDetailsList.Count > 0 ? orderDispositionDetailsList : new List<OrderDispositionDetails>() : new List<OrderDispositionDetails>();
             }
 
-            catch (Api.Online.Errors.ApiResponseException ex)
+            catch (RalbeFen.Api.Online.Errors.ApiResponseException ex)
             {
                 _analyticsService.TrackApiException(ex, actualViewModel?.AnalyticsViewName);
                 return new List<OrderDispositionDetails>();

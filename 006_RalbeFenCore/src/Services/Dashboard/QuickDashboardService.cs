@@ -5,15 +5,10 @@ using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Analytics;
 using RalbeFen.Core.Model.ConfigurableTexts;
-using RalbeFen.Core.Model.LinkedMsisdnInfo;
-using RalbeFen.Core.Model.Products.ProductInformation.ProductsStatus;
-using RalbeFen.Core.Model.Promotion;
 using RalbeFen.Core.Model.Registration;
 using RalbeFen.Core.Resources;
-using RalbeFen.Core.Retries;
 using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Services.Products;
-using RalbeFen.Core.Services.Promotions;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Helpers;
@@ -24,9 +19,9 @@ using RalbeFen.Core.ViewModel.Dashboard.Items.ProductDashboard.QuickLoginSection
 using RalbeFen.Core.ViewModel.Dashboard.Items.PrepaidDashboard.QuickLoginSections;
 using RalbeFen.Core.ViewModel.Dashboard.Items.PrepaidDashboard.QuickLoginSections.Items;
 using RalbeFen.Core.ViewModel.Dashboard.Items.QuickLogin;
-using RalbeFen.Demo.Services;
 using RalbeFen.Utils;
 using MvvmCross;
+using GoFullLoginWithBonusViewModel = RalbeFen.Core.ViewModel.Dashboard.Items.ProductDashboard.QuickLoginSections.Items.GoFullLoginWithBonusViewModel;
 
 namespace RalbeFen.Core.Services.Dashboard
 {

@@ -6,8 +6,6 @@ using RalbeFen.Api.Online.Cache;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Dashboard;
-using RalbeFen.Core.Model.Usages.Settings;
-using RalbeFen.Core.Model.Vas;
 using RalbeFen.Core.Services.Contract;
 using RalbeFen.Core.Services.Dashboard.Factories;
 using RalbeFen.Core.Services.Products;

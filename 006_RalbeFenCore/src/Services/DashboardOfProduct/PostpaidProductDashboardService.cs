@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.AppExceptions.BillingAccountsAndProducts;
+using RalbeFen.Core.Exceptions.AppExceptions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Usages;
 using RalbeFen.Core.Services.DashboardOfProduct.Factories.Postpaid;
@@ -85,7 +86,7 @@ namespace RalbeFen.Core.Services.DashboardOfProduct
             Product activeProduct = _userService.ActiveUser?.ActiveProduct;
             if (activeProduct == null || !activeProduct.IsPostpaid)
             {
-                throw new NoActivePostpaidProductException(activeProduct?.Type);
+                throw new NoActivePostpaidProductException(activeProduct?.Type.ToString());
             }
         }
     }

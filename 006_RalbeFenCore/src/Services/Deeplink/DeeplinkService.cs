@@ -473,7 +473,7 @@ public class DeeplinkService : IDeeplinkService
 
             if (activeUser != null)
             {
-                if (activeUser.LoginType == LoginType.FULL)
+                if (activeUser.LoginType == LoginType.LOGIN_PASSWORD)
                 {
                     // True means an account switch was started instead of navigation. The stored
                     // link is kept so it can run again after the switch.

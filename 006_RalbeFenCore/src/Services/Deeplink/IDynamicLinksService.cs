@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using RalbeFen.Core.Model.DynamicLinks;
 
 namespace RalbeFen.Core.Services.Deeplink
 {

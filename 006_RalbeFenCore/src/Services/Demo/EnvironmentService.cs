@@ -5,7 +5,6 @@ using RalbeFen.Core.Services.Connections;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Demo;
-using RalbeFen.Utils.Enums;
 using MvvmCross.IoC;
 using MvvmCross.ViewModels;
 
@@ -25,7 +24,7 @@ namespace RalbeFen.Core.Services.Demo
         public void ResetRegisteredTypes(IRestartServices viewModel)
         {
             // Any other application type skips both re-registration and the service restart.
-            if (_application is not App app)
+            if (_application is not Core.App app)
             {
                 return;
             }

@@ -46,7 +46,7 @@ namespace RalbeFen.Core.Services.Discover
         /// Never throws: errors are tracked under the view's analytics name and reported as
         /// unavailable. Only the first matching offer is used.
         /// </summary>
-        public async Task<(bool isAvailable, IOfferTileViewModel offerTileViewModel)> TryGetOffer(bool includeHiddenByConfig, BaseViewModel actualViewModel)
+        public async Task<(bool offerFound, IOfferTileViewModel viewModel)> TryGetOffer(bool includeHiddenByConfig, BaseViewModel actualViewModel)
         {
             try
             {

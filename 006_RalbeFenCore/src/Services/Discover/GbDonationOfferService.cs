@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Discover;
 using RalbeFen.Core.Model.Discover.Donations;

@@ -166,11 +166,11 @@ namespace RalbeFen.Core.Services.Discover
             var vasCategoryName = VasHelper.GetCategoryNameByType(VasCategoryType.Internet);
             // ForceRemote avoids a cached status that could hide a service activated since the
             // last fetch.
-            var vasItem = await _vasesSource.GetVasById(vasRequestData, vasCategoryName, actualViewModel, DataStrategy.ForceRemote);
+            var vasItem = await _vasesSource.GetVasById(vasRequestData, vasCategoryName, actualViewModel, DataStrategy.NoCache);
 
             // A pending activation counts as active, so a second request cannot be started while
             // the first is still in progress.
-            if (vasItem.Service.Status is RalbeFen.Api.Online.Enums.ServiceStatus.ACTIVE or RalbeFen.Api.Online.Enums.ServiceStatus.ACTIVATION_PENDING)
+            if (vasItem.Service.Status is RalbeFen.Api.Online.Enums.ServiceStatus.Active or RalbeFen.Api.Online.Enums.ServiceStatus.PendingActivation)
             {
                 throw new ActiveServiceActivationException(giftInfo.ServiceId);
             }

@@ -67,7 +67,7 @@ namespace RalbeFen.Core.Services.Discover
         /// Never throws: any failure is tracked against the view name and reported as no offer
         /// available.
         /// </summary>
-        public async Task<(bool isAvailable, IOfferTileViewModel? viewModel)> TryGetOffer(bool includeHiddenByConfig, BaseViewModel actualViewModel)
+        public async Task<(bool offerFound, IOfferTileViewModel? viewModel)> TryGetOffer(bool includeHiddenByConfig, BaseViewModel actualViewModel)
         {
             try
             {
@@ -136,7 +136,7 @@ namespace RalbeFen.Core.Services.Discover
         
         private async Task<IEnumerable<GiftOffer>> GetGiftsOffers(bool includeHiddenByConfig, BaseViewModel actualViewModel)
         {
-            var consentInfo = await _consentsService.GetConsentInfo(actualViewModel, DataStrategy.ForceRemote);
+            var consentInfo = await _consentsService.GetConsentInfo(actualViewModel, DataStrategy.NoCache);
 
             // Without any allowed offer type no gifts are fetched, which also skips the remote
             // call to the gift source.

@@ -3,6 +3,7 @@ using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.AppExceptions.Promotions;
 using RalbeFen.Core.Model.Discover;
 using RalbeFen.Core.Model.Discover.Offers;
+using Offer = RalbeFen.Core.Model.Discover.Offers.Offer;
 using RalbeFen.Core.Model.TelvilinPromotion;
 using RalbeFen.Core.Services.Consents;
 using RalbeFen.Core.Services.Discover.Factories;

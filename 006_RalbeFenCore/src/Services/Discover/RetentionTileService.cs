@@ -127,7 +127,7 @@ namespace RalbeFen.Core.Services.Discover
             }
 
             // A period set on the tile overrides the remote-config default.
-            var retentionPeriod = retentionTile.Config?.CustomRetentionPeriod ?? _remoteConfigService.RetentionPeriod();
+            var retentionPeriod = retentionTile.Config?.CustomRetentionPeriod ?? (int)_remoteConfigService.RetentionPeriod();
 
             var days = ProductHelpers.GetDaysUntilEndOfContract(product.LoyaltyEndDate);
             // The comparison is inclusive: with a period of 30, a contract ending in 30 days

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.DomainExceptions;
 using RalbeFen.Core.Model.Discover.Base;
-using RalbeFen.Core.Repository.Dispositions;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Sources.Dispositions;
 using RalbeFen.Core.ViewModel._base;

@@ -3,6 +3,7 @@ using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Utils.Interfaces;
+using IPlatformUtils = RalbeFen.Utils.Interfaces.IPlatformUtils;
 using Newtonsoft.Json;
 using System;
 using System.IO;
@@ -335,7 +336,7 @@ namespace RalbeFen.Core.Services.Encryption
         /// </summary>
         private async Task GenerateSalt()
         {
-            var crypto = await _dataBase.ReadTable<CryptoObject>() ?? throw new ArgumentNullException(nameof(crypto));
+            var crypto = await _dataBase.ReadTable<CryptoObject>() ?? throw new ArgumentNullException("crypto");
 
             if (!crypto.Any())
             {

@@ -3,7 +3,6 @@ using RalbeFen.Core.Services.Extension.Factories;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using RalbeFen.Core.Sources.Recharges;
-using RalbeFen.Core.ViewModel.Prepaid.Items;
 using RalbeFen.Core.ViewModel._base;
 using System.Linq;
 using RalbeFen.Api.Online.Cache;
@@ -47,14 +46,14 @@ namespace RalbeFen.Core.Services.Extension
         {
             // Always reads fresh prepaid status, so the options and prices match the server now.
             var item = await
-                _prepaidDetailsService.GetPrepaidStatus(msisdn, DataStrategy.RemoteOnly, actualViewModel);
+                _prepaidDetailsService.GetPrepaidStatus(msisdn, DataStrategy.NoCache, actualViewModel);
             return _prepaidExtensionFactory.CreateExtensionChoiceItems(item.GcExtensionOptions).ToList();
         }
         public async Task<IList<ExtensionChoiceItem>> GetRecoveryDataOptionsForPrepaid(string msisdn,
             BaseViewModel actualViewModel)
         {
             var item = await
-                _prepaidDetailsService.GetPrepaidStatus(msisdn, DataStrategy.RemoteOnly, actualViewModel);
+                _prepaidDetailsService.GetPrepaidStatus(msisdn, DataStrategy.NoCache, actualViewModel);
             // RecoverData has to be present; if it is null, this throws.
             return _prepaidExtensionFactory.CreateExtensionChoiceItems(item.RecoverData.GcRecoveryOptions).ToList();
         }

@@ -179,7 +179,7 @@ namespace RalbeFen.Core.Services.Invoices
 
         public async Task<IList<PaymentHistoryViewModel>> GetPaymentHistory(BaseViewModel actualViewModel)
         {
-            var paymentHistoryResponse = await _dataSource.GetPaymentHistory(DataStrategy.CACHE_FIRST, actualViewModel);
+            var paymentHistoryResponse = await _dataSource.GetPaymentHistory(DataStrategy.NewIfNotCached, actualViewModel);
             if (paymentHistoryResponse?.Payments == null || !paymentHistoryResponse.Payments.Any())
             {
                 return new List<PaymentHistoryViewModel>();

@@ -119,7 +119,7 @@ namespace RalbeFen.Core.Services.LockScreen
 						var encrypted = await _cryptoService.Encrypt(Pin);
 						_newPin = encrypted;
 						Pin = string.Empty;
-						return new LockValidationResult(false, true);
+						return new LockValidationResult(false, true, null);
 					}
 
 				case ScreenType.RepeatPin:

@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using RalbeFen.Core.Sources.Users;
 using RalbeFen.Core.Utils.Interfaces;
+using RalbeFen.Utils.Interfaces;
 using RalbeFen.Core.ViewModel._base;
 
 namespace RalbeFen.Core.Services.Login

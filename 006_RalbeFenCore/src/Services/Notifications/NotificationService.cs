@@ -24,6 +24,7 @@ using RalbeFen.Core.ViewModel.Registration;
 using RalbeFen.Utils;
 using RalbeFen.Utils.Enums;
 using RalbeFen.Utils.Interfaces;
+using IPlatformUtils = RalbeFen.Utils.Interfaces.IPlatformUtils;
 using MvvmCross;
 using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;

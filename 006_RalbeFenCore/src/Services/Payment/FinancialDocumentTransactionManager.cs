@@ -99,7 +99,7 @@ namespace RalbeFen.Core.Services.Payment
         
         private async Task HandleStatus(PaymentResponse status, FinancialDocumentTransactionDetails details)
         {
-            if (status.Status == PaymentStatusType.Succeeded)
+            if (status.Status == PaymentStatusType.Completed)
             {
                 // A success only marks the documents as pending; the row stays until it expires,
                 // so later checks still report a started transaction.
@@ -108,7 +108,7 @@ namespace RalbeFen.Core.Services.Payment
 
             // Declined or older than 15 minutes removes the row, whatever the status; pending ones
             // inside the window are kept.
-            if (status.Status == PaymentStatusType.Declined || IsTransactionExpired(details))
+            if (status.Status == PaymentStatusType.Canceled || IsTransactionExpired(details))
             {
                 await _dataBase.Remove(details);
             }

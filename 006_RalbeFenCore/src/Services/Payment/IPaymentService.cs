@@ -12,7 +12,7 @@ public interface IPaymentService
     /// <summary>
     /// Served from cache unless a caller asks for fresh data.
     /// </summary>
-    Task<RalbeFen.Core.Model.Payment.PaymentMethod.PaymentMethodsInfo> GetPaymentMethodsInfo(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Cached);
+    Task<RalbeFen.Core.Model.Payment.PaymentMethod.PaymentMethodsInfo> GetPaymentMethodsInfo(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
     Task<PaymentResponse> MakePayment(PaymentDetails paymentDetails, BaseViewModel actualViewModel);
         

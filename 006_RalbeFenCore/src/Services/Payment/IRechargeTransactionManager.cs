@@ -9,7 +9,7 @@ namespace RalbeFen.Core.Services.Payment;
 /// </summary>
 public interface IRechargeTransactionManager
 {
-    Task AddTransaction(string transactionId, Recharge recharge);
+    Task AddTransaction(string transactionId, Model.Recharges.Recharge recharge);
     Task RemoveTransaction();
     Task UpdateTransaction(BaseViewModel viewModel);
     Task<bool> CheckIfStartedTransactionExists(BaseViewModel viewModel);

@@ -7,7 +7,7 @@ namespace RalbeFen.Core.Services.Payment
 {
     public class PaymentMethodMapper : IPaymentMethodMapper
     {
-        public Model.Payment.PaymentMethod.PaymentMethodsInfo Map(Api.Online.Model.Payments.PaymentMethodsInfo paymentMethodsInfo)
+        public Model.Payment.PaymentMethod.PaymentMethodsInfo Map(RalbeFen.Api.Online.Model.Payments.PaymentMethodsInfo paymentMethodsInfo)
         {
             return new Model.Payment.PaymentMethod.PaymentMethodsInfo
             {
@@ -21,14 +21,14 @@ namespace RalbeFen.Core.Services.Payment
             };
         }
 
-        private static BankCardOneClick GetBankCardOneClick(IPaymentOptionRequest paymentOption)
+        private static Model.Payment.PaymentMethod.BankCardOneClick GetBankCardOneClick(IPaymentOptionRequest paymentOption)
         {
             // Only one-click bank card details are mapped; every other payment option gives null
             // card details.
             if (paymentOption is not BankCardOneClickResponse bankCardOneClickRequest)
                 return null;
 
-            return new BankCardOneClick(bankCardOneClickRequest.Issuer, bankCardOneClickRequest.Mask, bankCardOneClickRequest.ValidityMonth, bankCardOneClickRequest.ValidityYear);
+            return new Model.Payment.PaymentMethod.BankCardOneClick(bankCardOneClickRequest.Issuer, bankCardOneClickRequest.Mask, bankCardOneClickRequest.ValidityMonth, bankCardOneClickRequest.ValidityYear);
         }
     }
 }

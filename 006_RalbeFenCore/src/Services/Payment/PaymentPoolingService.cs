@@ -62,10 +62,10 @@ namespace RalbeFen.Core.Services.Payment
                 {
                     switch (result.Status)
                     {
-                        case PaymentStatusType.Declined:
+                        case PaymentStatusType.Canceled:
                             await _transactionManager.RemoveTransaction(paymentProductsList);
                             return result;
-                        case PaymentStatusType.Succeeded:
+                        case PaymentStatusType.Completed:
                             await _transactionManager.RemoveTransaction(paymentProductsList);
                             // Invoices go to the pending documents; anything else is treated as a
                             // recharge and its last value is remembered.

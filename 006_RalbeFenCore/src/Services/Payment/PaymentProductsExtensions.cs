@@ -13,7 +13,7 @@ namespace RalbeFen.Core.Services.Payment
         /// </summary>
         public static bool IsRecharge(this IEnumerable<IPaymentProduct> paymentProducts)
         {
-            return paymentProducts.OfType<Recharge>().Any();
+            return paymentProducts.OfType<Model.Recharges.Recharge>().Any();
         }
         
         public static bool IsFinancialDocument(this IEnumerable<IPaymentProduct> paymentProducts)

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Api.Online.Model.Payments;
+using RalbeFen.Core.Exceptions.DomainExceptions;
 using RalbeFen.Core.Model.Payment;
 using RalbeFen.Core.Model.Payment.PaymentMethod;
 using RalbeFen.Core.Sources.Payment;
@@ -41,10 +42,41 @@ namespace RalbeFen.Core.Services.Payment
         /// By default cached payment methods are reused and the network is only used when nothing
         /// is cached.
         /// </summary>
-        public async Task<Model.Payment.PaymentMethod.PaymentMethodsInfo> GetPaymentMethodsInfo(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.DownloadIfNotCached)
+        public async Task<Model.Payment.PaymentMethod.PaymentMethodsInfo> GetPaymentMethodsInfo(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             var paymentMethods = await _dataSource.GetPaymentMethodsInfo(dataStrategy, actualViewModel);
             return _paymentMethodMapper.Map(paymentMethods);
+        }
+
+        /// <summary>
+        /// A started payment is recorded for its products, so its status can be checked later. The
+        /// server's limit and other-transaction errors become the domain exceptions the payment
+        /// screens show; any other API error reaches the caller unchanged.
+        /// </summary>
+        public async Task<PaymentResponse> MakePayment(PaymentDetails paymentDetails, BaseViewModel actualViewModel)
+        {
+            try
+            {
+                var response = await _dataSource.MakePayment(paymentDetails, actualViewModel);
+                await _transactionManager.AddTransaction(response.Id, paymentDetails.PaymentProducts);
+                return response;
+            }
+            catch (ApiResponseException apiResponseException)
+            {
+                switch (apiResponseException.FullError?.Code)
+                {
+                    case OUT_OF_DAILY_TRANSACTIONS_ERROR_CODE:
+                    case OUT_OF_MONTHLY_TRANSACTIONS_ERROR_CODE:
+                        throw new OutOfRechargeLimitException();
+                    case OTHER_TRANSACTION_IS_NEW_ERROR_CODE:
+                    case OTHER_TRANSACTION_IS_PENDING_ERROR_CODE:
+                        throw new StartedTransactionExistsException();
+                    case OTHER_TRANSACTION_IS_COMPLETED_ERROR_CODE:
+                        throw new TransactionIsBlockedException();
+                    default:
+                        throw;
+                }
+            }
         }
 
         /// <summary>

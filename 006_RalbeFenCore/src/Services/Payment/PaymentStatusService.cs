@@ -31,7 +31,7 @@ namespace RalbeFen.Core.Services.Payment
 	        var paymentProductsList = paymentProducts?.ToList();
 	        // Analytics and the last recharge value are recorded only for succeeded payments with
 	        // a known product list; every other status is returned unchanged.
-	        if (paymentProductsList == null || response.Status != PaymentStatusType.Succeeded)
+	        if (paymentProductsList == null || response.Status != PaymentStatusType.Completed)
 	        {
 		        return response;
 	        }
@@ -44,7 +44,7 @@ namespace RalbeFen.Core.Services.Payment
         public void SaveLastValueIfRecharge(IEnumerable<IPaymentProduct> paymentProductsList)
         {
 	        // Only the first recharge in the list is remembered.
-	        var recharge = paymentProductsList.OfType<Recharge>().FirstOrDefault();
+	        var recharge = paymentProductsList.OfType<Model.Recharges.Recharge>().FirstOrDefault();
 	        if (recharge == null) return;
 	        
 	        AppHistory.LastRechargeValue = recharge.Value;
@@ -56,12 +56,12 @@ namespace RalbeFen.Core.Services.Payment
 	        // Any invoice in the list makes the type "invoice", even if recharges are present as
 	        // well.
 	        string GetPaymentType() =>
-		        paymentProductsList.IsFinancialDocument() ? "invoice" : paymentProductsList.OfType<Recharge>().FirstOrDefault()?.RechargeType == RechargeType.RechargeUnlimited ? "rechargeUnlimited" : "recharge";
+		        paymentProductsList.IsFinancialDocument() ? "invoice" : paymentProductsList.OfType<Model.Recharges.Recharge>().FirstOrDefault()?.RechargeType == RechargeType.RechargeUnlimited ? "rechargeUnlimited" : "recharge";
 
 	        // A recharge reports its own value; invoices report the sum, e.g. documents of 10.50
 	        // and 4.25 give 14.75.
 	        decimal GetPaymentValue() => paymentProductsList.IsRecharge()
-		        ? paymentProductsList.OfType<Recharge>().FirstOrDefault()?.Value ?? decimal.Zero
+		        ? paymentProductsList.OfType<Model.Recharges.Recharge>().FirstOrDefault()?.Value ?? decimal.Zero
 		        : paymentProductsList.OfType<FinancialDocument>().Sum(d => d.Value);
 
 	        // The value is formatted with invariant culture so the decimal point stays a dot

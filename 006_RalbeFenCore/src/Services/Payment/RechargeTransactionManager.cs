@@ -38,7 +38,7 @@ namespace RalbeFen.Core.Services.Payment
             _userService = userService;
         }
 
-        public Task AddTransaction(string transactionId, Recharge recharge)
+        public Task AddTransaction(string transactionId, Model.Recharges.Recharge recharge)
         {
             var model = new RechargeTransactionDetails
             {
@@ -79,7 +79,7 @@ namespace RalbeFen.Core.Services.Payment
 
             // Rebuild Recharge from the stored blob; the status service is given this product, not
             // a live object.
-            details.Recharge = _jsonSerializer.Deserialize<Recharge>(details.RechargeBlob);
+            details.Recharge = _jsonSerializer.Deserialize<Model.Recharges.Recharge>(details.RechargeBlob);
 
             try
             {
@@ -107,8 +107,8 @@ namespace RalbeFen.Core.Services.Payment
         {
             // Any other status keeps the record unless it has expired, so it is checked again next
             // time.
-            if (status.Status == PaymentStatusType.Success ||
-                status.Status == PaymentStatusType.Declined ||
+            if (status.Status == PaymentStatusType.Completed ||
+                status.Status == PaymentStatusType.Canceled ||
                 IsTransactionExpired(details))
             {
                 await _dataBase.Remove(details);

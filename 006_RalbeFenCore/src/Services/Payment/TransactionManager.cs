@@ -41,7 +41,7 @@ namespace RalbeFen.Core.Services.Payment
                 // Only the first product is recorded for a recharge; a null or empty list passes
                 // null to the recharge manager.
                 await _rechargeTransactionManager.AddTransaction(transactionId,
-                    (Recharge)paymentProducts.FirstOrDefault());
+                    (Model.Recharges.Recharge)paymentProducts.FirstOrDefault());
             }
         }
 

@@ -1,3 +1,5 @@
+using Microsoft.Maui.ApplicationModel;
+using MauiPermissions = Microsoft.Maui.ApplicationModel.Permissions;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Utils.Interfaces;
 

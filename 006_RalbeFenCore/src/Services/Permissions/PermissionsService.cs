@@ -1,3 +1,5 @@
+using Microsoft.Maui.ApplicationModel;
+using MauiPermissions = Microsoft.Maui.ApplicationModel.Permissions;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
@@ -70,14 +72,14 @@ namespace RalbeFen.Core.Services.Permissions
                 new AlertArgs(
                     message,
                     GetAlertIcon<T>(),
-                    titleMessage: title,
+                    alertTitle: title,
                     firstButtonText: Wording.PAGE_ACCESS_TO_PERMISSION_NEXT,
                     secondButtonText: Wording.PAGE_ACCESS_TO_PERMISSION_SKIP,
-                    isSecondButtonActive: true,
-                    closedViaForce: true,
-                    firstButtonCommand: null,
-                    isWeakPressedActive: true,
-                    skipPermissionFunctionality: FirstButtonAction<T>,
+                    isCloseButtonVisible: true,
+                    isFirstButtonVisible: true,
+                    secondButtonAction: null,
+                    isSecondButtonVisible: true,
+                    firstButtonAction: FirstButtonAction<T>,
                     null,
                     string.Empty,
                     string.Empty,

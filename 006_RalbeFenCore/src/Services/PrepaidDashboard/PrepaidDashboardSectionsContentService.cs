@@ -75,7 +75,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard
         /// A null collection gives an empty list, never null. The MSISDN is read again for every
         /// add-on, so each item gets the number active at that moment.
         /// </summary>
-        public IList<IDashboardItem> GetActivePrepaidDashboardStateVasItems(IEnumerable<PrepaidStateVases.PrepaidStateVas> prepaidVases)
+        public IList<IDashboardItem> GetActivePrepaidDashboardStateVasItems(IEnumerable<RalbeFen.Api.Online.Model.Prepaid.PrepaidStateVases.PrepaidStateVas> prepaidVases)
         {
             return prepaidVases?.Select(vas =>
             {

@@ -18,7 +18,7 @@ public interface IOttContractDetailsService
     /// <summary>
     /// Defaults to latest data, unlike payment methods, so details reflect recent changes.
     /// </summary>
-    Task<Attempt<OttDetail>> GetOttContractProductDetails(Product product, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Latest);
+    Task<Attempt<OttDetail>> GetOttContractProductDetails(Product product, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
     Task SendActivationEmail(Product product, BaseViewModel actualViewModel);
     Task<List<IAccountDetailsItem>> GetAccountDetailsItemsForProduct(Product netflixProduct, OttDetail viewModel, BaseViewModel actualViewModel);
     Task<List<INetflixItem>> GetNetflixAvailableVariantsItems(Product product, NetflixAvailableVariantsViewModel actualViewModel);

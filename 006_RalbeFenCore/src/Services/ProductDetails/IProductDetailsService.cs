@@ -23,7 +23,7 @@ public interface IProductDetailsService
         List<Product> products,
         Dictionary<GhostType, int> customRetentionPeriods,
         BaseViewModel actualViewModel,
-        DataStrategy dataStrategy = DataStrategy.Latest);
+        DataStrategy dataStrategy = DataStrategy.NoCache);
 
     /// <summary>
     /// Synchronous and without a view model, so it uses only data already on the products.

@@ -25,8 +25,6 @@ using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.Details.Items;
-using RalbeFen.Core.ViewModel.Details.Items._base;
-using RalbeFen.Core.ViewModel.Details.Items.OttContract;
 using RalbeFen.Core.ViewModel.Netflix;
 using Product = RalbeFen.Core.Model.Product;
 
@@ -58,14 +56,14 @@ namespace RalbeFen.Core.Services.ProductDetails {
         /// into a failed Attempt; any other exception propagates to the caller.
         /// </summary>
         public async Task<Attempt<OttDetail>> GetOttContractProductDetails(Product product,
-            BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Cloud) {
+            BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache) {
             try {
                 var ottProduct = await _source.GetOttProduct(product.BusinessId, actualViewModel, dataStrategy);
                 var ottVasStatus = await GetOttSubscriptionStatus(actualViewModel, dataStrategy, ottProduct);
                 return _ottContractFactory.CreateOttDetail(ottProduct, ottVasStatus);
             }
-            catch (ApiResponseException e) {
-                return new Attempt<OttDetail>(e);
+            catch (ApiResponseException) {
+                return new Attempt<OttDetail>();
             }
         }
 
@@ -137,7 +135,7 @@ namespace RalbeFen.Core.Services.ProductDetails {
             var netflixProduct = product ?? _userService.ActiveUser.ActiveBillingAccount.Products.First(p => p.IsNetflix);
 
             var activeProduct =
-                await _source.GetOttProduct(netflixProduct.BusinessId, actualViewModel, DataStrategy.Cloud);
+                await _source.GetOttProduct(netflixProduct.BusinessId, actualViewModel, DataStrategy.NoCache);
 
             // Order fixes the list layout: description, current package header and card, change
             // header, the variants, then the change and cancel buttons.
@@ -161,8 +159,8 @@ namespace RalbeFen.Core.Services.ProductDetails {
         /// Builds the manage request from the current contract and the chosen offering and sends it
         /// through the source.
         /// </summary>
-        public Task ChangeNetflixPlan(Api.Online.Model.OttProducts.OttContract netflixProduct,
-            Api.Online.Model.OttProducts.RootOttProductOffering productOffering, BaseViewModel actualViewModel) {
+        public Task ChangeNetflixPlan(RalbeFen.Api.Online.Model.OttProducts.OttContract netflixProduct,
+            RalbeFen.Api.Online.Model.OttProducts.RootOttProductOffering productOffering, BaseViewModel actualViewModel) {
             var request = _ottContractFactory.CreateManageOttProduct(netflixProduct, productOffering);
             return _source.ManageOttProduct(request, actualViewModel);
         }
@@ -175,7 +173,7 @@ namespace RalbeFen.Core.Services.ProductDetails {
         public async Task RefreshOttContractProduct(Product product, BaseViewModel actualViewModel) {
             var netflixProduct = product ?? _userService.ActiveUser.ActiveBillingAccount.Products.First(p => p.IsNetflix);
 
-            var product1 = await _source.GetOttProduct(netflixProduct.BusinessId, actualViewModel, DataStrategy.NoCloud);
+            var product1 = await _source.GetOttProduct(netflixProduct.BusinessId, actualViewModel, DataStrategy.CacheOnly);
 
             // Assumes the reloaded product has at least one product entry; First throws otherwise.
             var previousName = _ottContractFactory.GetValueFromCharacteristicById(product1.Products.First()
@@ -185,28 +183,28 @@ namespace RalbeFen.Core.Services.ProductDetails {
 
         /// <summary>
         /// Resolves the status from the first realizing resource of the first product. A product
-        /// without a resource id yields Inactiva without touching the local table or the API.
+        /// without a resource id yields Inactive without touching the local table or the API.
         /// </summary>
         async Task<OttVasStatus> GetOttSubscriptionStatus(BaseViewModel actualViewModel, DataStrategy dataStrategy,
-            Api.Online.Model.OttProducts.OttProduct ottProduct) {
+            RalbeFen.Api.Online.Model.OttProducts.OttProduct ottProduct) {
             var subscriptionId = ottProduct.Products
                 .FirstOrDefault()?.RealizingResources
                 ?.FirstOrDefault()?.Id;
 
-            if (string.IsNullOrEmpty(subscriptionId)) return OttVasStatus.Inactiva;
+            if (string.IsNullOrEmpty(subscriptionId)) return OttVasStatus.Inactive;
             var subscriptions = await _dataBase.ReadTable<OttSubscription>();
 
-            // A subscription id already stored locally is reported as Inactiva without another
+            // A subscription id already stored locally is reported as Inactive without another
             // status call, so each non-active subscription is looked up remotely only once.
             if (subscriptions.Any(s => s.SubscriptionId == subscriptionId))
-                return OttVasStatus.Inactiva;
+                return OttVasStatus.Inactive;
 
 
             var ottSubscription = await _source.GetOttSubscription(
                 ottProduct.Products.First().RealizingResources.First().Id, actualViewModel, dataStrategy);
             // Only a non-active status is remembered; an active subscription is re-checked on
             // every load so a later change is still seen.
-            if (ottSubscription.Status != OttVasStatus.Activa) {
+            if (ottSubscription.Status != OttVasStatus.Active) {
                 await _dataBase.SaveNewInTable(new OttSubscription {SubscriptionId = subscriptionId});
             }
 

@@ -4,11 +4,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Enums;
-using RalbeFen.Api.Online.Model.Exceptions;
 using RalbeFen.Api.Online.Model.Prepaid;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.DomainExceptions;
-using RalbeFen.Core.Exceptions.NetworkExceptions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Model.Details;
@@ -86,7 +84,7 @@ namespace RalbeFen.Core.Services.ProductDetails
         public async Task<PrepaidAccountState> GetPrepaidStatusAndTrackAnalytics(string msisdn, BaseViewModel actualViewModel)
         {
             // Always reads cache first, so the tracked values may come from stored data.
-            var prepaidStatus = await GetPrepaidStatus(msisdn, DataStrategy.WithCacheFirst, actualViewModel);
+            var prepaidStatus = await GetPrepaidStatus(msisdn, DataStrategy.NewIfNotCached, actualViewModel);
             TrackPrepaidStatus(prepaidStatus);
 
             return prepaidStatus;
@@ -171,11 +169,11 @@ namespace RalbeFen.Core.Services.ProductDetails
 
         public async Task<PrepaidAccountDetails> GetPrepaidAccountDetails(BaseViewModel viewModel)
         {
-            var prepaidDetails = await GetPrepaidDetails(DataStrategy.WithCacheFirst, viewModel);
+            var prepaidDetails = await GetPrepaidDetails(DataStrategy.NewIfNotCached, viewModel);
             var productDetail = prepaidDetails.FirstOrDefault();
             // This makes a second status request for the active number, also cache first. The
             // first request only produced the cards.
-            var prepaidAccountState = await GetPrepaidAccountState(DataStrategy.WithCacheFirst, viewModel);
+            var prepaidAccountState = await GetPrepaidAccountState(DataStrategy.NewIfNotCached, viewModel);
             var callValidityStrings = GetCallValidityStrings(prepaidAccountState.GeneralCash);
             var receiveValidityStrings = GetReceiveValidityStrings(prepaidAccountState);
             var user = _userRepository.ActiveUser;

@@ -327,7 +327,7 @@ namespace RalbeFen.Core.Services.ProductDetails
         {
             // Stays null for fixed-line product types, which have no usage statistics; the null
             // check after the switch relies on this.
-            Task<IList<Api.Online.Model.Usage.Statistic>> statisticUsagesTask = null;
+            Task<IList<RalbeFen.Api.Online.Model.Usage.Statistic>> statisticUsagesTask = null;
             Task<IList<Bucket>> dataUsagesTask;
 
             // Fixed-line types and Unknown read usages by fix; NonTelco and WiFi have no usage and
@@ -368,7 +368,7 @@ namespace RalbeFen.Core.Services.ProductDetails
             {
                 return _productDetailsFactory.CreateProductDetailWithUsage(product,
                                                       dataUsages.ToList(),
-                                                      new List<Api.Online.Model.Usage.Statistic>(),
+                                                      new List<RalbeFen.Api.Online.Model.Usage.Statistic>(),
                                                       customRetentionPeriods);
             }
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using RalbeFen.Core.Model;
-using RalbeFen.Core.Model.Contacts;
 using RalbeFen.Core.Services.Products.Factories;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Sources.BillingAccountsAndProducts;

@@ -1,12 +1,11 @@
 using System.Threading.Tasks;
 using RalbeFen.Core.Exceptions.AppExceptions;
 using RalbeFen.Core.Exceptions.AppExceptions.Telvilin;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model;
-using RalbeFen.Core.Model.Generic.Wrappers;
 using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Utils.Interfaces;
+using IPlatformUtils = RalbeFen.Utils.Interfaces.IPlatformUtils;
 using RalbeFen.Core.Utils.SemaphoreUtils;
 
 namespace RalbeFen.Core.Services.Push

@@ -5,7 +5,6 @@ using RalbeFen.Api.Online.Errors;
 using RalbeFen.Api.Online.Model.Push;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.AppExceptions;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Services.Encryption;
@@ -16,6 +15,7 @@ using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.Sources.Push;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Utils.Interfaces;
+using IPlatformUtils = RalbeFen.Utils.Interfaces.IPlatformUtils;
 
 namespace RalbeFen.Core.Services.Push
 {

@@ -17,7 +17,7 @@ namespace RalbeFen.Core.Services.QuickLogin
         Task RemoveAutoLoginUsers();
         bool HasRegisteredFullLoginAccount();
         string GetUserEmail();
-        Task<SmsAuthorizeResponse> AuthorizeBySms(BaseViewModel actualViewModel, string msisdn, string state);
+        Task<SmsAuthorizeResponse> AuthorizeBySms(BaseViewModel actualViewModel, string msisdn, string state = null);
         /// <summary>
         /// Takes the state passed to AuthorizeBySms together with the code from the SMS.
         /// </summary>

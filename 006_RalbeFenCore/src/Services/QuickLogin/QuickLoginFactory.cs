@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MvvmCross.Commands;
 using RalbeFen.Core.Model;
-using RalbeFen.Core.Model.Generic.Wrappers;
 using RalbeFen.Core.Model.Menu.Settings.Contracts;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
@@ -20,7 +19,6 @@ using RalbeFen.Core.ViewModel.Login;
 using RalbeFen.Core.ViewModel.Menu;
 using RalbeFen.Core.ViewModel.Menu.Settings;
 using RalbeFen.Core.ViewModel._base;
-using RalbeFen.Utils.Messages.Contracts;
 
 namespace RalbeFen.Core.Services.QuickLogin
 {

@@ -1,4 +1,3 @@
-using RalbeFen.Core.Api.Utils.Resolvers;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Menu.Settings.Contracts;
 using RalbeFen.Core.Resources;

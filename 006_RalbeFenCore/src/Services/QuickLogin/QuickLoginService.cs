@@ -5,15 +5,12 @@ using System.Threading.Tasks;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.QuickLogin;
 using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Services.Customer;
 using RalbeFen.Core.Sources.Users;
 using RalbeFen.Core.Utils.Interfaces;
-using Utils.CollectionExtensions;
-using RalbeFen.Core.Exceptions.AppExceptions.QuickLogin;
 using RalbeFen.Core.Sources.Authentication;
 using RalbeFen.Core.Sources.QuickLogin;
 using RalbeFen.Core.ViewModel._base;
@@ -130,7 +127,7 @@ namespace RalbeFen.Core.Services.QuickLogin
             return _userRepository.ActiveUser?.Email ?? string.Empty;
         }
 
-        public async Task<SmsAuthorizeResponse> AuthorizeBySms(BaseViewModel actualViewModel, string msisdn, string state)
+        public async Task<SmsAuthorizeResponse> AuthorizeBySms(BaseViewModel actualViewModel, string msisdn, string state = null)
         {
             try
             {

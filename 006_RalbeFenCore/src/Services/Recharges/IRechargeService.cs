@@ -15,7 +15,7 @@ namespace RalbeFen.Core.Services.Recharges
     /// </summary>
     public interface IRechargeService
     {
-        Task<IList<RechargeItem>> GetPrepaidRechargesHistory(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Remote);
+        Task<IList<RechargeItem>> GetPrepaidRechargesHistory(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
 
         /// <summary>
         /// Uses the active billing account, which must be prepaid.

@@ -46,7 +46,7 @@ namespace RalbeFen.Core.Services.Recharges
         /// Falls back to the first prepaid, non-fixed account when the active account is missing or
         /// not prepaid; with no such account the history is an empty list.
         /// </summary>
-        public async Task<IList<RechargeItem>> GetPrepaidRechargesHistory(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Remote)
+        public async Task<IList<RechargeItem>> GetPrepaidRechargesHistory(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
         {
             var prepaidBillingAccount = _userRepository?.ActiveUser?.ActiveBillingAccount;
 

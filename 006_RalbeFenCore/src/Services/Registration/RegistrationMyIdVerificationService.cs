@@ -2,6 +2,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Registration;
+using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Services.QuickLogin;
 using RalbeFen.Core.Services.Registration.Factories;
 using RalbeFen.Core.Sources.Users;

@@ -132,10 +132,10 @@ namespace RalbeFen.Core.Services.Registration
 
         private RegistrationInfo GetFallbackRegistrationInfo()
         {
-            // The fallback is always chat with an unverified status and zero steps. The last flag
+            // The fallback is always chat with an unknown status and zero steps. The last flag
             // is true only when an active product id exists.
             return new RegistrationInfo(ScenarioType.Chat,
-                AccountStatus.Unverified, 0, "", "", "", "", "",
+                AccountStatus.Unknown, 0, "", "", "", "", "",
                 "", _userService.ActiveUser?.ActiveProduct?.ProductId != null);
         }
 

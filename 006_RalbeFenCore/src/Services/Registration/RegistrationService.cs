@@ -100,7 +100,7 @@ namespace RalbeFen.Core.Services.Registration
             // Temporary users and other login types are skipped even if their email matches, so
             // only a persistent credentials login is logged out.
             var userToLogOut = users.FirstOrDefault(user =>
-                !user.IsTemporary && user.LoginType == LoginType.AccessCredentials && user.Email == email);
+                !user.IsTemporary && user.LoginType == LoginType.LOGIN_PASSWORD && user.Email == email);
 
             // The email can be reported as logged in while no matching user exists; in that case
             // nothing is deactivated.

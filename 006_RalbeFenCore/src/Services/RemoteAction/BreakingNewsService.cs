@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using RalbeFen.Core.Exceptions.AppExceptions.Telvilin;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Services.TelvilinPromotion;
 using RalbeFen.Core.Utils;

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.RemoteAction;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Utils.Extensions;

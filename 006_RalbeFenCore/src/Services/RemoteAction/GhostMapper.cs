@@ -49,7 +49,7 @@ namespace RalbeFen.Core.Services.RemoteAction
                         Code = p.Code,
                         Images = p.Images,
                         Priority = p.Priority,
-                        Descriptor = _jsonSerializer.Deserialize<ActionDescriptor>(p.Params, new JsonSerializerSettings
+                        Config = _jsonSerializer.Deserialize<ActionDescriptor>(p.Params, new JsonSerializerSettings
                         {
                             TypeNameHandling = TypeNameHandling.Auto,
                             Converters = {new StringEnumConverter()}

@@ -21,7 +21,6 @@ using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Discover.Processors;
 using RalbeFen.Utils;
-using RalbeFen.Utils.Enums;
 
 namespace RalbeFen.Core.Services.RemoteAction
 {
@@ -100,6 +99,12 @@ namespace RalbeFen.Core.Services.RemoteAction
             }
             var defaultActionDescriptor = await _ghostActionDescriptorProvider.GetDefaultActionDescriptorForUserType(type);
             return new Ghost { Config = defaultActionDescriptor };
+        }
+
+        public async Task<GhostConfig> TryGetGhostConfigOrEmpty(GhostType type, BaseViewModel viewModel, string businessId)
+        {
+            var ghost = await TryGetRemoteGhostOrNull(type, viewModel, businessId);
+            return ghost?.Config?.GhostConfig as GhostConfig ?? new GhostConfig();
         }
 
         /// <summary>

@@ -17,6 +17,11 @@ namespace RalbeFen.Core.Services.RemoteAction
         /// </summary>
         Task<IList<Ghost>> GetRemoteGhostsByTypeOrEmpty(GhostType type, BaseViewModel viewModel);
         Task<Ghost> GetGhost(GhostType type, BaseViewModel viewModel, string businessId);
+        /// <summary>
+        /// The config of the remote ghost for the type and business id; an empty config when there
+        /// is none.
+        /// </summary>
+        Task<GhostConfig> TryGetGhostConfigOrEmpty(GhostType type, BaseViewModel viewModel, string businessId);
         Task<string> TryCreateRetentionButtonText(Product product, BaseViewModel viewModel);
         /// <summary>
         /// Returns an empty dictionary when no custom retention periods exist.

@@ -4,9 +4,7 @@ using System.Threading.Tasks;
 using MvvmCross.Plugin.Messenger;
 using RalbeFen.Core.Converters.JsonConverters;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.Cache;
-using RalbeFen.Core.Model.CheckVersion;
 using RalbeFen.Core.Model.Contact;
 using RalbeFen.Core.Model.Contact.Support;
 using RalbeFen.Core.Model.ConfigurableTexts.RemoteConfiguration;
@@ -315,6 +313,21 @@ namespace RalbeFen.Core.Services.RemoteConfig
         public bool IsChatCloserEnabled()
         {
             return _remoteConfig.IsChatCloserEnabled();
+        }
+
+        public bool IsChatCloserEnabledForNotLogged()
+        {
+            return _remoteConfig.IsChatCloserEnabledForNotLogged();
+        }
+
+        public bool IsFeatureManageVasPackagesEnabled()
+        {
+            return _remoteConfig.IsFeatureManageVasPackagesEnabled();
+        }
+
+        public bool IsNewLoginFlow()
+        {
+            return _remoteConfig.IsNewLoginFlow();
         }
 
         public string ChatCloserUrl()

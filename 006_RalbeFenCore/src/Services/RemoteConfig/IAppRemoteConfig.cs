@@ -263,6 +263,12 @@ namespace RalbeFen.Core.Services.RemoteConfig
 
         bool IsChatCloserEnabled();
 
+        bool IsChatCloserEnabledForNotLogged();
+
+        bool IsFeatureManageVasPackagesEnabled();
+
+        bool IsNewLoginFlow();
+
         string DiagnosticsActionDescriptor();
 
         bool IsDiagnosticsWebViewAvailable();

@@ -109,9 +109,9 @@ namespace RalbeFen.Core.Services.RemoteConfig
 
         string RequiredUpdateVersion();
 
-        string MyOrangeiOSUrl();
+        string GaltaNixiOSUrl();
 
-        string MyCyrovikAndroidUrl();
+        string GaltaNixAndroidUrl();
 
         string StoresLink();
 
@@ -148,6 +148,12 @@ namespace RalbeFen.Core.Services.RemoteConfig
         string ChatUrl();
 
         bool IsChatCloserEnabled();
+
+        bool IsChatCloserEnabledForNotLogged();
+
+        bool IsFeatureManageVasPackagesEnabled();
+
+        bool IsNewLoginFlow();
 
         bool IsQuickLoginShortenPathActive();
 

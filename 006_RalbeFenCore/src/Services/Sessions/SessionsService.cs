@@ -6,7 +6,6 @@ using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Services.Push;
 using RalbeFen.Core.Sources.Sessions;
 using RalbeFen.Core.Sources.Users;
-using RalbeFen.Core.Utils.Errors;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Utils.Interfaces;
 using System;
@@ -188,26 +187,26 @@ namespace RalbeFen.Core.Services.Sessions
 			catch (TaskCanceledException exception)
 			{
 				_analyticsService.TrackException(exception, "SessionsView");
-				Utils.Log.Exception(this, exception, nameof(HandleFuncAndErrors));
+				Core.Utils.Log.Exception(this, exception, nameof(HandleFuncAndErrors));
 			}
 			catch (TimeoutException exception)
 			{
 				_analyticsService.TrackException(exception, "SessionsView");
-				Utils.Log.Exception(this, exception, nameof(HandleFuncAndErrors));
+				Core.Utils.Log.Exception(this, exception, nameof(HandleFuncAndErrors));
 			}
-			catch (Api.Online.Errors.ApiResponseException exception)
+			catch (RalbeFen.Api.Online.Errors.ApiResponseException exception)
 			{
 				_analyticsService.TrackApiException(exception, "SessionsView", AppSettings.FirebaseClientId, null);
-				Utils.Log.Exception(this, exception, nameof(HandleFuncAndErrors));
+				Core.Utils.Log.Exception(this, exception, nameof(HandleFuncAndErrors));
 			}
 			catch (Exception exception)
 			{
 				_analyticsService.TrackException(exception, "SessionsView");
-				Utils.Log.Exception(this, exception, nameof(HandleFuncAndErrors));
+				Core.Utils.Log.Exception(this, exception, nameof(HandleFuncAndErrors));
 			}
 		}
 
-		private static List<SessionItem> CreateSessionItems(IEnumerable<Api.Online.Model.Session> sessions)
+		private static List<SessionItem> CreateSessionItems(IEnumerable<RalbeFen.Api.Online.Model.Session> sessions)
 		{
 			return sessions.Select(session => new SessionItem
 			{

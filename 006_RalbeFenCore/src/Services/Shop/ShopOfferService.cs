@@ -46,7 +46,7 @@ namespace RalbeFen.Core.Services.Shop
         private async Task<System.Collections.Generic.IEnumerable<ShopOffer>> GetShopOffers(BaseViewModel actualViewModel)
         {
             // FallbackToLocal is passed so the consent info can still come from local data.
-            var consentInfo = await _consentsService.GetConsentInfo(actualViewModel, DataStrategy.FallbackToLocal);
+            var consentInfo = await _consentsService.GetConsentInfo(actualViewModel, DataStrategy.NoCache);
 
             // Without any allowed offer types, the offers are never requested from the source.
             if (!consentInfo.AllowedOfferTypes.Any())

@@ -32,7 +32,7 @@ namespace RalbeFen.Core.Services.SignedDocuments
         {
             // Success means the document is ready now, so no polling is needed.
             if ((await _signedDocumentsSource.PostPrepareDocument(barcode, actualViewModel)).TaskStatus ==
-                ContractDocumentTaskStatus.Success)
+                ContractDocumentTaskStatus.PreparationCompleted)
             {
                 return await _signedDocumentsSource.GetDocumentStream(barcode, actualViewModel);
             }

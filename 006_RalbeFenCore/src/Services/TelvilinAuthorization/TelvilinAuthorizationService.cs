@@ -143,7 +143,7 @@ namespace RalbeFen.Core.Services.TelvilinAuthorization
             {
                 _analyticsService.TrackTelvilinException(telvilinException);
             }
-            catch (Api.Online.Errors.ApiResponseException apiResponseException)
+            catch (RalbeFen.Api.Online.Errors.ApiResponseException apiResponseException)
             {
                 _analyticsService.TrackApiException(apiResponseException, actualViewModel.AnalyticsViewName, AppSettings.FirebaseClientId);
             }

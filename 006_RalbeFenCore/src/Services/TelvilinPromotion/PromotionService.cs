@@ -93,7 +93,7 @@ public class PromotionService : IPromotionService
                 {
                     OfferUserLoginType.FullOrPrepaidQuick or
                     OfferUserLoginType.PrepaidQuick or
-                    OfferUserLoginType.Prepaid => _userService.ActiveUser.ActiveBillingAccount.Type == Api.Online.Enums.BillingType.Prepaid,
+                    OfferUserLoginType.Prepaid => _userService.ActiveUser.ActiveBillingAccount.Type == RalbeFen.Api.Online.Enums.BillingType.Prepaid,
                     OfferUserLoginType.NonPrepaid => !_userService.ActiveUser.ActiveBillingAccount.IsPrepaid,
                     OfferUserLoginType.Quick or OfferUserLoginType.FullOrQuick => true,
                     _ => false

@@ -200,7 +200,7 @@ namespace RalbeFen.Core.Services.Token
                 if (targetView == TargetAfterLogout.LoginView)
                 {
                     await _navigationService.Navigate<LoginViewModel, LoginArgs, LoginResult>(
-                        new LoginArgs(hasToReturn: false, false, mail: mail));
+                        new LoginArgs(isFromChangeAccount: false, false, userEmail: mail));
                 }
                 else
                 {

@@ -25,7 +25,7 @@ namespace RalbeFen.Core.Services.Usages
         protected UsageItem CreateUsageItem(UsageSummaryType summaryType, DateTime date, long volume,
             decimal cost = 0, string destination = "", bool isMMS = false)
         {
-            var searchResult = default(Model.LookupResult);
+            var searchResult = default(RalbeFen.Core.Utils.Helpers.LookupResult);
 
             if (summaryType is UsageSummaryType.Phone or UsageSummaryType.SmsMms)
             {

@@ -143,7 +143,7 @@ namespace RalbeFen.Core.Services.Users
 
         public Task DownloadCustomerAndUserParty()
         {
-            return _customerService.GetCustomerInfo();
+            return _customerService.GetCustomerInfo(null);
         }
 
         public Task LoadCustomerAndUserParty(BaseViewModel actualViewModel)
@@ -236,7 +236,7 @@ namespace RalbeFen.Core.Services.Users
             {
                 if (user.LoginType != LoginType.AUTO)
                 {
-                    await _sessionsService.DeactivateSession(user.SessionId, user.Token);
+                    await _sessionsService.DeactivateSession(user.SessionId, user.Token, null);
                 }
             }
         }

@@ -26,10 +26,10 @@ public interface IVasesFixService
     /// By default cached data is used and a load happens only when no cache is available. Pass
     /// another strategy to force a different behaviour.
     /// </summary>
-    Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+    Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
     Task<IList<VasItem>> GetVasesByCategory(VasRequestData requestData, BaseViewModel actualViewModel,
-        DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+        DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
     /// <summary>
     /// Unlike the list calls, this one has no default data strategy, so every caller must choose

@@ -34,18 +34,18 @@ namespace RalbeFen.Core.Services.Vases
         /// When withoutFiltered is false, the default filtering is applied. Pass true to get the
         /// list without it.
         /// </summary>
-        Task<IList<BaseVasItem>> GetAllVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable, bool withoutFiltered = false);
+        Task<IList<BaseVasItem>> GetAllVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached, bool withoutFiltered = false);
 
-        Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+        Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         Task<IEnumerable<BaseVasItem>> GetVasesByCategory(VasRequestData requestData, string category, BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+            DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         /// <summary>
         /// A gift is optional. When giftInfo is left at its default, the details are built without
         /// gift content.
         /// </summary>
-        Task<VasDetailsInfo> GetVasById(VasRequestData requestData, string category, BaseViewModel actualViewModel, GiftInfo giftInfo = default, DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+        Task<VasDetailsInfo> GetVasById(VasRequestData requestData, string category, BaseViewModel actualViewModel, GiftInfo giftInfo = default, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         /// <summary>
         /// The selected product is passed along with the request data. The donation offer is
@@ -57,11 +57,11 @@ namespace RalbeFen.Core.Services.Vases
             string category,
             BaseViewModel actualViewModel,
             GbDonationOffer gbDonationOffer = null,
-            DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+            DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
-        Task<VasDetailsInfo> GetVasById(VasTechRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+        Task<VasDetailsInfo> GetVasById(VasTechRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
-        Task<IEnumerable<IVasDetailsItem>> GetOttVasComponentsById(OttVasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+        Task<IEnumerable<IVasDetailsItem>> GetOttVasComponentsById(OttVasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         Task<IEnumerable<OttVasItem>> GetActiveOttVasItemsForCurrentPostpaid(BaseViewModel actualViewModel);
 
@@ -96,6 +96,6 @@ namespace RalbeFen.Core.Services.Vases
         /// Merges services for the number into one list and uses the same cache-first default as
         /// the other loaders.
         /// </summary>
-        Task<IList<Service>> GetMergedServices(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+        Task<IList<Service>> GetMergedServices(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
     }
 }

@@ -40,13 +40,13 @@ namespace RalbeFen.Core.Services.Vases
         public StatusType CurrentStatus { get; set; }
 
         public Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData,
-            BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.PreferCache)
+            BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             return _fixSource.GetVases(requestData, actualViewModel, dataStrategy);
         }
 
         public Task<IList<VasItem>> GetVasesByCategory(VasRequestData requestData, BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.PreferCache)
+            DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             return _fixSource.GetInstalledVases(requestData, actualViewModel, dataStrategy);
         }
@@ -56,7 +56,7 @@ namespace RalbeFen.Core.Services.Vases
         /// service's current status for the next send or modify.
         /// </summary>
         public async Task<IEnumerable<IVasDetailsItem>> GetVasById(VasRequestData requestData,
-            BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.PreferCache)
+            BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             var vasItem = await _fixSource.GetVasById(requestData, actualViewModel, dataStrategy);
 
@@ -69,7 +69,7 @@ namespace RalbeFen.Core.Services.Vases
                     requestData.Type,
                     vasItem,
                     vasesParameters,
-                    new Utils.Attempt<Model.Period>(),
+                    new RalbeFen.Core.Utils.Attempt<Model.Period>(),
                     accountVas).InitialVasDetailsItems;
             // Read after CreateVasDetailsInfo, so this captures the status that call produced and
             // not an earlier one.

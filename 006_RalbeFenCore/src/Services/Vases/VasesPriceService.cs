@@ -3,6 +3,7 @@ using System.Linq;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Model.Services;
 using RalbeFen.Core.Enums;
+using ServiceType = RalbeFen.Api.Online.Enums.ServiceType;
 using RalbeFen.Core.Model.ConfigurableTexts;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Utils.Builders;
@@ -59,7 +60,7 @@ namespace RalbeFen.Core.Services.Vases
         /// </summary>
         public decimal GetPriceIfExist(IEnumerable<FixServicePrice> prices)
         {
-            return (decimal) (prices?.FirstOrDefault(x => x.Type == FixServicePriceType.SinglePrice)?.GrossAmount ?? 0);
+            return (decimal) (prices?.FirstOrDefault(x => x.Type == FixServicePriceType.OneTime)?.GrossAmount ?? 0);
         }
 
         /// <summary>
@@ -182,11 +183,11 @@ namespace RalbeFen.Core.Services.Vases
             string priceWording;
             switch (price.PriceType)
             {
-                case ServicePriceType.Activation when price.SinglePrice > 0 && serviceType != ServiceType.OneTime:
+                case ServicePriceType.Activation when price.SinglePrice > 0 && serviceType != ServiceType.Disposable:
                     priceWording = Wording.PAGE_VAS_INFO_ACTIVATION_PRICE;
                     break;
                 case ServicePriceType.Activation
-                    when price.SinglePrice > 0 && serviceType == ServiceType.OneTime:
+                    when price.SinglePrice > 0 && serviceType == ServiceType.Disposable:
                     priceWording = Wording.PAGE_VAS_INFO_DISPOSABLE_PRICE;
                     break;
                 case ServicePriceType.Activation
@@ -197,7 +198,7 @@ namespace RalbeFen.Core.Services.Vases
                     when price.SinglePrice == 0 && serviceType == ServiceType.Technical && !vasIsTechnical:
                     priceWording = Wording.PAGE_VAS_INFO_ACTIVATION_PRICE;
                     break;
-                case ServicePriceType.Subscription when serviceType == ServiceType.Usage:
+                case ServicePriceType.Subscription when serviceType == ServiceType.Cyclic:
                     priceWording = Wording.PAGE_VAS_INFO_CYCLIC_PRICE;
                     break;
                 // With a single subscription price the same entry is both first and last, so only

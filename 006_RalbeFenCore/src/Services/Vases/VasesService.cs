@@ -11,8 +11,8 @@ using RalbeFen.Api.Online.Model.Addresses;
 using RalbeFen.Api.Online.Model.Services;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Enums.XceedElements;
 using RalbeFen.Core.Exceptions.AppExceptions.BillingAccountsAndProducts;
+using RalbeFen.Core.Exceptions.AppExceptions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Discover.Donations;
 using RalbeFen.Core.Model.Discover.GiftOffers;
@@ -32,7 +32,6 @@ using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.ViewModel;
 using RalbeFen.Core.ViewModel._base;
-using RalbeFen.Core.ViewModel.Recharges.Dashboard;
 using RalbeFen.Core.ViewModel.Recharges.Items;
 using RalbeFen.Core.ViewModel.Vases;
 using RalbeFen.Core.ViewModel.Vases.Args;
@@ -40,11 +39,11 @@ using RalbeFen.Core.ViewModel.Vases.Items;
 using RalbeFen.Core.ViewModel.Vases.Items.Categories;
 using RalbeFen.Core.ViewModel.Vases.Items.Details;
 using RalbeFen.Core.ViewModel.Vases.Items.Details.GbDonation;
-using RalbeFen.Core.ViewModel.Vases.Items.Details.IncrementalBandwidth;
 using RalbeFen.Utils;
 using RalbeFen.Utils.Interfaces;
+using IPlatformUtils = RalbeFen.Utils.Interfaces.IPlatformUtils;
 
-using AppSettings = RalbeFen.Core.Settings.AppSettings;
+using AppSettings = RalbeFen.Core.AppSettings;
 using static RalbeFen.Core.Utils.Helpers.VasHelper;
 
 namespace RalbeFen.Core.Services.Vases
@@ -118,7 +117,7 @@ namespace RalbeFen.Core.Services.Vases
             var vasDetailsInfo = new VasDetailsInfo(result)
             {
                 IsEmailRequiredForModification = item.Service?.InformationCharacteristic
-                    ?.InformationRequiredAction?.Contains(ServiceActionType.EditEmail) ?? false,
+                    ?.InformationRequiredAction?.Contains(ServiceActionType.Modification) ?? false,
                 IsEmailRequiredForSwitching = CalculateIfEmailRequiredForSwitching()
             };
 
@@ -153,10 +152,10 @@ namespace RalbeFen.Core.Services.Vases
                 {
                     case StatusType.Active:
                         return item.Service?.InformationCharacteristic
-                            ?.InformationRequiredAction?.Contains(ServiceActionType.Deactivate) ?? false;
+                            ?.InformationRequiredAction?.Contains(ServiceActionType.Deactivation) ?? false;
                     case StatusType.Deactive:
                         return item.Service?.InformationCharacteristic
-                            ?.InformationRequiredAction?.Contains(ServiceActionType.Activate) ?? false;
+                            ?.InformationRequiredAction?.Contains(ServiceActionType.Activation) ?? false;
                     default:
                         return false;
                 }
@@ -370,23 +369,23 @@ namespace RalbeFen.Core.Services.Vases
             }
         }
 
-        public Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Default)
+        public Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             return _dataSource.GetVasesCategories(requestData, actualViewModel, dataStrategy);
         }
 
-        public Task<IEnumerable<BaseVasItem>> GetVasesByCategory(VasRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Default)
+        public Task<IEnumerable<BaseVasItem>> GetVasesByCategory(VasRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             return _dataSource.GetVasesByCategory(requestData, category, actualViewModel, dataStrategy);
         }
 
-        public Task<IList<BaseVasItem>> GetAllVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Default, bool withoutFiltered = false)
+        public Task<IList<BaseVasItem>> GetAllVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached, bool withoutFiltered = false)
         {
             return withoutFiltered
                 ? _dataSource.GetAllVasesWithoutFirebaseVases(msisdn, actualViewModel, dataStrategy)
                 : _dataSource.GetAllVases(msisdn, actualViewModel, dataStrategy);
         }
-        public async Task<VasDetailsInfo> GetVasById(VasRequestData requestData, string category, BaseViewModel actualViewModel, GiftInfo giftInfo = null, DataStrategy dataStrategy = DataStrategy.Default)
+        public async Task<VasDetailsInfo> GetVasById(VasRequestData requestData, string category, BaseViewModel actualViewModel, GiftInfo giftInfo = null, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             var customerContact = await _contactDataService.GetFullContactData(actualViewModel);
             var defaultEmail = customerContact?.ContactData?.Email ?? string.Empty;
@@ -408,7 +407,7 @@ namespace RalbeFen.Core.Services.Vases
                 defaultEmail, requestData.Msisdn, null, giftInfo);
         }
 
-        public async Task<VasDetailsInfo> GetGbDonationVasForProduct(Product selectedProduct, VasRequestData requestData, string category, BaseViewModel actualViewModel, GbDonationOffer gbDonationOffer = null, DataStrategy dataStrategy = DataStrategy.Default)
+        public async Task<VasDetailsInfo> GetGbDonationVasForProduct(Product selectedProduct, VasRequestData requestData, string category, BaseViewModel actualViewModel, GbDonationOffer gbDonationOffer = null, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             var gbDonationProgress = await _dataSource.GetGbDonationInfo(requestData.Msisdn, actualViewModel);
             var item = await _dataSource.GetVasById(requestData, category, actualViewModel, dataStrategy);
@@ -428,7 +427,7 @@ namespace RalbeFen.Core.Services.Vases
             return CreateVasDetailsInfo(requestData.Type, item, parameters, new Attempt<Period>(), activeParameters, defaultEmail, requestData.Msisdn, gbDonationProgress, null);
         }
 
-        public async Task<VasDetailsInfo> GetVasById(VasTechRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Default)
+        public async Task<VasDetailsInfo> GetVasById(VasTechRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             var item = await _dataSource.GetVasById(requestData, category, actualViewModel, dataStrategy: dataStrategy);
 
@@ -449,7 +448,7 @@ namespace RalbeFen.Core.Services.Vases
         }
 
         public async Task<IEnumerable<IVasDetailsItem>> GetOttVasComponentsById(OttVasRequestData requestData, BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.Default)
+            DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             var item = await _dataSource.GetOttVasItemById(requestData.OttVasId, requestData.Msisdn, requestData.Category, actualViewModel, dataStrategy);
             // Writes the resolved OTT type back into the caller's request object.
@@ -504,7 +503,7 @@ namespace RalbeFen.Core.Services.Vases
             return (await _dataSource.GetVasesByCategory(requestData, Wording.PAGE_VASES_MY_CATEGORY, actualViewModel)).OfType<VasItem>().ToList();
         }
 
-        public Task<IList<Service>> GetMergedServices(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Default)
+        public Task<IList<Service>> GetMergedServices(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             return _dataSource.GetMergedServices(dataStrategy, msisdn, actualViewModel);
         }
@@ -574,17 +573,17 @@ namespace RalbeFen.Core.Services.Vases
             switch (item.PendingStatus)
             {
                 case CoreServiceStatus.PendingActivation:
-                    if (item.ChangeTypesMap.Activation == ServiceChangeType.Future)
+                    if (item.ChangeTypesMap.Activation == ServiceChangeType.ServiceChangeBill)
                         return await GetBillingCycleDates(actualViewModel);
                     break;
 
                 case CoreServiceStatus.PendingDeactivation:
-                    if (item.ChangeTypesMap.Deactivation == ServiceChangeType.Future)
+                    if (item.ChangeTypesMap.Deactivation == ServiceChangeType.ServiceChangeBill)
                         return await GetBillingCycleDates(actualViewModel);
                     break;
 
                 case CoreServiceStatus.PendingParameterChange:
-                    if (item.ChangeTypesMap.Modification == ServiceChangeType.Future)
+                    if (item.ChangeTypesMap.Modification == ServiceChangeType.ServiceChangeBill)
                         return await GetBillingCycleDates(actualViewModel);
                     break;
             }

@@ -7,7 +7,6 @@ using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.RemoteAction;
 using RalbeFen.Core.Model.Shop.Headers;
 using RalbeFen.Core.Services.Connections;
-using RalbeFen.Core.Services.DynatraceMonitoring;
 using RalbeFen.Core.Services.RemoteConfig;
 using RalbeFen.Core.Services.TelvilinAuthorization;
 using RalbeFen.Core.Services.Users;

@@ -6,7 +6,6 @@ using RalbeFen.Api.Online;
 using RalbeFen.Api.Online.Model.Authentication;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Core.Exceptions.AppExceptions;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.Authentication;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.UserAccess;
@@ -87,11 +86,11 @@ public class AuthenticationSource : IAuthenticationSource
             (apiClient, cancellationToken) => apiClient.Auth.GetAuthInfo(cancellationToken),
             actualViewModel,
             shouldRefreshToken: true,
-            error: HttpStatusCode.Unauthorized)).Data;
+            statusForRefreshToken: HttpStatusCode.Unauthorized)).Data;
 
         // The MSISDN comes from ProductId, not from the token, so a malformed ProductId affects
         // only the returned number.
-        var msisdn = authInfo.ProductId.ExtractMsisdnFromPreformattedString();
+        var msisdn = StringHelpers.ExtractMsisdnFromPreformattedString(authInfo.ProductId);
         var userAccessInfo = new UserAccessInfo(authInfo, token);
 
         return (msisdn, userAccessInfo);
@@ -132,7 +131,7 @@ public class AuthenticationSource : IAuthenticationSource
                 (apiClient, cancellationToken) => apiClient.Auth.GetAuthInfo(cancellationToken),
                 actualViewModel,
                 shouldRefreshToken: true,
-                error: HttpStatusCode.Unauthorized))
+                statusForRefreshToken: HttpStatusCode.Unauthorized))
             .Data;
     }
 

@@ -25,6 +25,7 @@ using RalbeFen.Core.ViewModel.Payments.InstalmentPlan.Utils;
 using RalbeFen.Utils;
 using BillingAccount = RalbeFen.Core.Model.BillingAccount;
 using Product = RalbeFen.Core.Model.Product;
+using Characteristic = RalbeFen.Core.Model.Characteristic;
 using ProductRelationship = RalbeFen.Api.Online.Model.Inventory.ProductRelationship;
 
 namespace RalbeFen.Core.Sources.BillingAccountsAndProducts
@@ -71,7 +72,7 @@ namespace RalbeFen.Core.Sources.BillingAccountsAndProducts
 
             ApiBaseModel<IList<Api.Online.Model.Billings.BillingAccountBrief>> statusResult = await _connectionService
                            .Request(
-                                    (apiClient, cancellationToken) => apiClient.Billing.GetBillingAccountBriefs(customerId, DataStrategy.Network, cancellationToken),
+                                    (apiClient, cancellationToken) => apiClient.Billing.GetBillingAccountBriefs(customerId, DataStrategy.NoCache, cancellationToken),
                                     actualViewModel);
 
             IList<BillingAccount> billingAccounts = _productsAndBillingAccountsFactory.CreateBillingAccounts(statusResult.Data);
@@ -177,7 +178,7 @@ namespace RalbeFen.Core.Sources.BillingAccountsAndProducts
                                                .Where(
                                                       p => p.State == ProductStateType.Active
                                                            && p.Type != ProductType.Unknown
-                                                           && p.Type != ProductType.WifiCpe)
+                                                           && p.Type != ProductType.WiFi)
                                                .Select(
                                                        product => _productsAndBillingAccountsFactory.CreateProduct(product, magnumProductsId.Contains(product.Id)))
                                                .ToList();
@@ -427,7 +428,7 @@ namespace RalbeFen.Core.Sources.BillingAccountsAndProducts
                 // not in GetProductsForActiveBillingAccount.
                 newBillingAccount.Products = newBillingAccount.Products!
                     .Where(p => p.State == ProductStateType.Active
-                                     && p.Type != ProductType.Unknown
+                                     && p.Type != CoreProductType.Unknown
                                      && p.Type != CoreProductType.Multipackage)
                     .ToList();
 
@@ -557,7 +558,7 @@ namespace RalbeFen.Core.Sources.BillingAccountsAndProducts
 
         private async Task<IList<InnerProduct>> GetInnerProductsFromDevices(BaseViewModel actualViewModel, string businessId)
         {
-            IList<Device> devices = await _contractSource.GetContractDevices(businessId, actualViewModel, DataStrategy.Network);
+            IList<Device> devices = await _contractSource.GetContractDevices(businessId, actualViewModel, DataStrategy.NoCache);
 
             if (!devices.Any())
             {

@@ -26,8 +26,8 @@ public class ConsentsSource : IConsentsSource
         _connectionService = connectionService;
     }
 
-    public async Task<(IList<ConsentSpec> consentSpecs, IList<Consent> userConsents)> GetConsentsData(LegalFormType legalFormType,
-        BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.LoadFromCache)
+    public async Task<(IList<ConsentSpec> ConsentSpecs, IList<Consent> Consents)> GetConsentsData(LegalFormType legalFormType,
+        BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
     {
         // The answers are fetched before the specs, and two requests go out in sequence, not in
         // parallel.
@@ -58,7 +58,7 @@ public class ConsentsSource : IConsentsSource
                 {
                     Id = stateItem.SystemId,
                     ObjectType = stateItem.Type == ConsentObjectType.Contract ? stateItem.Type : ConsentObjectType.Resource,
-                    RelationType = RelationType.TowardPrize
+                    RelationType = RelationType.ApplyOn
                 });
 
                 await SendUserAnswer(viewModel, userAnswer, stateItem);
@@ -66,12 +66,12 @@ public class ConsentsSource : IConsentsSource
         }
     }
 
-    public async Task<ConsentInfo> GetConsentInfo(BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.LoadFromCache)
+    public async Task<ConsentInfo> GetConsentInfo(BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
     {
         var consentInfo = new ConsentInfo();
         // Only Neon logins look consents up by customer id; every other login type uses the active
         // billing account's number.
-        var consentsResponse = _userRepository.ActiveUser.LoginType == LoginType.Neon
+        var consentsResponse = _userRepository.ActiveUser.LoginType == LoginType.LOGIN_PASSWORD
             ? await _connectionService.Request((apiClient, cancellationToken) =>
                 apiClient.Consent.GetConsents(_userRepository.ActiveUser.CustomerId, dataStrategy, cancellationToken), viewModel)
             : await _connectionService.Request(
@@ -120,7 +120,7 @@ public class ConsentsSource : IConsentsSource
         // Only specs that require some other object can carry a legal-form exclusion; the rest are
         // kept whatever the legal form is.
         var consentSpecsWithOtherObjectTypes =  consentSpecs.Where(consentSpec =>
-            consentSpec.RelatedObjects.Any(relatedObject => relatedObject.RelationType.Equals(RelationType.Requires) && relatedObject.ObjectType.Equals(ConsentSpecObjectType.OtherObject))).ToList();
+            consentSpec.RelatedObjects.Any(relatedObject => relatedObject.RelationType.Equals(RelationType.Require) && relatedObject.ObjectType.Equals(ConsentSpecObjectType.ConsentSpec))).ToList();
 
         if (!consentSpecsWithOtherObjectTypes.Any())
         {
@@ -199,13 +199,13 @@ public class ConsentsSource : IConsentsSource
                     // active user at the time of sending.
                     Id = _userRepository.ActiveUser.CustomerId,
                     ObjectType = ConsentObjectType.Customer,
-                    RelationType = RelationType.TowardPrize
+                    RelationType = RelationType.ApplyOn
                 },
                 new()
                 {
                     Id = _userRepository.ActiveUser.GlobalCrmId,
                     ObjectType = ConsentObjectType.BillingAccount,
-                    RelationType = RelationType.TowardPrize
+                    RelationType = RelationType.ApplyOn
                 }
             }
         };

@@ -19,7 +19,7 @@ namespace RalbeFen.Core.Sources.Consents
         /// Returns specs and the customer's consents as one tuple, so a screen gets both from one
         /// call for the given legal form.
         /// </summary>
-        Task<(IList<ConsentSpec> ConsentSpecs, IList<Consent> Consents)> GetConsentsData(LegalFormType legalFormType, BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.CacheFirst);
+        Task<(IList<ConsentSpec> ConsentSpecs, IList<Consent> Consents)> GetConsentsData(LegalFormType legalFormType, BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         /// <summary>
         /// Two overloads: one sends a general consent item, the other sends consents tied to phone
@@ -28,6 +28,6 @@ namespace RalbeFen.Core.Sources.Consents
         Task SendConsents(ConsentItem item, BaseViewModel viewModel);
         Task SendConsents(PhonesConsentItem consentItem, BaseViewModel viewModel);
 
-        Task<ConsentInfo> GetConsentInfo(BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.CacheFirst);
+        Task<ConsentInfo> GetConsentInfo(BaseViewModel viewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
     }
 }

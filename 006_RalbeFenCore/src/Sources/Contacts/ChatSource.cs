@@ -25,7 +25,7 @@ public class ChatSource : IChatSource
     {
         var authCode = await _connectionService.Request((apiClient, cancellationToken) =>
                 apiClient.Auth.GetAuthorizationCode(_userService.ActiveUser.Token, cancellationToken),
-            actualViewModel, errorCodeToIgnore: HttpStatusCode.Unauthorized);
+            actualViewModel, statusForRefreshToken: HttpStatusCode.Unauthorized);
         return authCode.Data.AuthorizationCode;
     }
 
@@ -37,7 +37,7 @@ public class ChatSource : IChatSource
     {
         var verifyResponse = await _connectionService.Request((apiClient, cancellationToken) =>
                 apiClient.Auth.VerifyIdToken(_userService.ActiveUser.Token, idToken, cancellationToken),
-            actualViewModel, errorCodeToIgnore: HttpStatusCode.Unauthorized);
+            actualViewModel, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
         return verifyResponse.Data.IsConnected;
     }

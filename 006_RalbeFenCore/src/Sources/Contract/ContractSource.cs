@@ -19,11 +19,11 @@ public class ContractSource : IContractSource
         _connectionService = connectionService;
     }
 
-    public async Task<ContractInfo> GetBasicUserContractInfo(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Undefined)
+    public async Task<ContractInfo> GetBasicUserContractInfo(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
     {
         var response = await _connectionService.Request((apiClient, cancellationToken) =>
                 apiClient.Contract.GetBasicUserContractInfo(dataStrategy, msisdn, cancellationToken),
-            actualViewModel, errorCodeToIgnore: HttpStatusCode.Unauthorized);
+            actualViewModel, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
         return response.Data;
     }
@@ -32,10 +32,10 @@ public class ContractSource : IContractSource
     /// Only devices with an InstalmentPlan are returned. A null response or payload gives an empty
     /// list rather than null, so callers can enumerate the result directly.
     /// </summary>
-    public async Task<IList<Device>> GetContractDevices(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.Undefined)
+    public async Task<IList<Device>> GetContractDevices(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
     {
         var response = await _connectionService.Request((apiClient, cancellationToken) =>
-            apiClient.Contract.GetContractDevices(dataStrategy, msisdn, cancellationToken), actualViewModel, errorCodeToIgnore: HttpStatusCode.Unauthorized);
+            apiClient.Contract.GetContractDevices(dataStrategy, msisdn, cancellationToken), actualViewModel, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
         // Filtering into a new list leaves the response data unchanged.
         return response?.Data != null ? response.Data.Where(device => device.InstalmentPlan != null).ToList() : new List<Device>();

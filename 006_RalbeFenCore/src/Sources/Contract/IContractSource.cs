@@ -15,12 +15,12 @@ namespace RalbeFen.Core.Sources.Contract
         /// Defaults to cache first; pass another strategy to force fresh data after a change.
         /// </summary>
         Task<ContractInfo> GetBasicUserContractInfo(string msisdn, BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.CacheFirst);
+            DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         /// <summary>
         /// Uses the same msisdn key and cache default as the basic contract info.
         /// </summary>
         Task<IList<Device>> GetContractDevices(string msisdn, BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.CacheFirst);
+            DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
     }
 }

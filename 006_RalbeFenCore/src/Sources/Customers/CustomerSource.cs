@@ -28,7 +28,7 @@ public class CustomerSource : ICustomerSource
 
         var customerResponse = await _connectionService.Request((apiClient, cancellationToken) =>
                 apiClient.Customer.GetCustomer(customerId, cancellationToken),
-            actualViewModel, errorCodeToIgnore: HttpStatusCode.Unauthorized);
+            actualViewModel, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
         // Both a null response and a null payload become NoCustomerException, so callers never
         // receive a null customer.
@@ -47,7 +47,7 @@ public class CustomerSource : ICustomerSource
     {
         var quickCustomer = await _connectionService.Request((apiClient, cancellationToken) =>
                 apiClient.Customer.GetQuickCustomer(msisdn, cancellationToken),
-            actualViewModel, false, errorCodeToIgnore: HttpStatusCode.Unauthorized);
+            actualViewModel, false, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
         return quickCustomer.Data;
     }

@@ -23,7 +23,7 @@ public class DiagnosticsSource : IDiagnosticsSource
     {
         var roamingInfo = await _connectionService.Request((apiClient, cancellationToken) =>
                 apiClient.RoamingRequest.GetRoamingParameters(cancellationToken),
-            actualViewModel, errorCodeToIgnore: HttpStatusCode.Unauthorized);
+            actualViewModel, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
         return roamingInfo.Data;
     }

@@ -33,11 +33,11 @@ public class DiscountSource : IDiscountSource
     {
         var discountResponse = await _connectionService.Request((apiClient, cancellationToken) =>
                 apiClient.DiscountRequest.GetDiscount(customerId, cancellationToken),
-            actualViewModel, errorCodeToIgnore: HttpStatusCode.Unauthorized);
+            actualViewModel, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
         // The history flag is saved before throwing, so callers catching the exception still see
         // WithDiscountHistory set to false.
-        if (discountResponse.Data.DiscountOutput is { Status: DiscountStatus.Unavailable })
+        if (discountResponse.Data.DiscountOutput is { Status: DiscountStatus.NoDiscount })
         {
             await ChangeUserDiscountHistory(false);
 

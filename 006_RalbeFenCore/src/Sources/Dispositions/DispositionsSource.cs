@@ -25,7 +25,7 @@ public class DispositionsSource : IDispositionsSource
 	{
 		var response =
 			await _connectionService.Request<ApiBaseModel<DetailedDisposition>>(
-				(apiClient, cancellationToken) => apiClient.DispositionsRequest.GetDetailedMobileDisposition(customerId, dispositionsId, DataStrategy.ServerFirst, cancellationToken),
+				(apiClient, cancellationToken) => apiClient.DispositionsRequest.GetDetailedMobileDisposition(customerId, dispositionsId, DataStrategy.NoCache, cancellationToken),
 				actualViewModel);
 
 		// Only the payload goes to the factory; the wrapper is discarded.

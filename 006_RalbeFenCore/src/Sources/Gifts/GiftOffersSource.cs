@@ -62,7 +62,7 @@ public class GiftOffersSource : IGiftOffersSource
 				cancellationToken) => apiClient.Services.PostGiftActivation(activationHashId, customerId, cancellationToken), actualViewModel);
 
 		// Any status other than Success is treated as failure, and nothing is cached in that case.
-		if (response.Data.ResultStatus != ServiceResultType.Success)
+		if (response.Data.ResultStatus != ServiceResultType.Ok)
 		{
 			throw new GiftActivationFailedException("ResultStatus: " + response.Data.ResultStatus);
 		}
@@ -102,7 +102,7 @@ public class GiftOffersSource : IGiftOffersSource
 		GiftInfo giftInfo,
 		GiftActivationResponse giftActivationResponse)
 	{
-		if (giftInfo.Type == GiftType.Free)
+		if (giftInfo.Type == GiftType.Service)
 		{
 			await _pendingVasesManager.AddServiceToPendingCacheByDispositionOnly(businessId,
 				giftInfo.ServiceId,

@@ -43,8 +43,8 @@ namespace RalbeFen.Core.Sources.Invoices
             var balanceData = await _connectionService.Request<ApiBaseModel<BillingAccountBalanceWithCoverPages>>(
                 (apiClient, cancellationToken) => apiClient.Billing.GetBillingAccountBalanceWithCoverPages(
                         activeBillingAccount.Type,
-                        activeBillingAccount.AccountId, cacheConfig: cacheConfig, cancellationToken), actualViewModel,
-                refreshToken: true,
+                        activeBillingAccount.AccountId, cache: cacheConfig, cancellationToken), actualViewModel,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
 
             return balanceData.Data;
@@ -62,7 +62,7 @@ namespace RalbeFen.Core.Sources.Invoices
                         apiClient.Billing.GetBillingAccount(activeBillingAccount.Type,
                             activeBillingAccount.AccountId, cancellationToken),
                     actualViewModel,
-                    refreshToken: true,
+                    shouldRefreshToken: true,
                     HttpStatusCode.Unauthorized);
 
             return billingAccountResponse.Data?.CycleSpecification;
@@ -76,7 +76,7 @@ namespace RalbeFen.Core.Sources.Invoices
                     apiClient.Billing.GetBillingAccount(activeBillingAccount.Type,
                         activeBillingAccount.AccountId, cancellationToken),
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
 
             return billingAccountResponse.Data?.BankNumber;
@@ -90,7 +90,7 @@ namespace RalbeFen.Core.Sources.Invoices
                     apiClient.Billing.GetBillingAccount(activeBillingAccount.Type,
                         activeBillingAccount.AccountId, cancellationToken),
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
 
             return billingAccountResponse.Data?.PresentationMedia?.PresentationMediaType;
@@ -104,7 +104,7 @@ namespace RalbeFen.Core.Sources.Invoices
                     apiClient.Billing.GetBillingAccount(activeBillingAccount.Type,
                         activeBillingAccount.AccountId, cancellationToken),
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
 
             return billingAccountResponse.Data?.BillContactMedium?.Email;
@@ -121,7 +121,7 @@ namespace RalbeFen.Core.Sources.Invoices
             var invoiceResponse = await _connectionService.Request<ApiBaseModel<MemoryStream>>(
                 (apiClient, cancellationToken) => apiClient.Billing.GetInvoiceStream(document.BillingAccountType,
                     crmId, document.BillingAccountId, document.ServerId, cancellationToken), actualViewModel,
-                refreshToken: true, HttpStatusCode.Unauthorized);
+                shouldRefreshToken: true, HttpStatusCode.Unauthorized);
             
             return invoiceResponse.Data;
         }
@@ -141,7 +141,7 @@ namespace RalbeFen.Core.Sources.Invoices
                     apiClient.Billing.GetInstallmentPlanStream(mobileCrmId,
                         mobileAccountId, installmentPlanId, cancellationToken),
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
 
             return installmentPlanResponse.Data;
@@ -157,7 +157,7 @@ namespace RalbeFen.Core.Sources.Invoices
                 (apiClient, cancellationToken)
                     => apiClient.Billing.GetNbaHints(_userManager.ActiveUser.CustomerId,
                         activeBillingAccount.Code, cancellationToken), actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
             
             return billingNbaResponse.Data;
@@ -185,7 +185,7 @@ namespace RalbeFen.Core.Sources.Invoices
                     apiClient.Billing.ChangeInvoicePresentationForMobile(GetActiveBillingAccount().AccountId, 
                         GetActiveBillingAccount().MobileCrmId, request, cancellationToken), 
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
         }
         
@@ -208,7 +208,7 @@ namespace RalbeFen.Core.Sources.Invoices
                     apiClient.Billing.ChangeInvoicePresentationForFix(GetActiveBillingAccount().FixAccountId, 
                         GetActiveBillingAccount().FixCrmId, request, cancellationToken), 
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
         }
         
@@ -223,7 +223,7 @@ namespace RalbeFen.Core.Sources.Invoices
                     apiClient.Payments.GetPaymentHistory(activeBillingAccount.Type,
                             activeBillingAccount.AccountId, dataStrategy, cancellationToken),
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
 
             return paymentHistoryResponse.Data;

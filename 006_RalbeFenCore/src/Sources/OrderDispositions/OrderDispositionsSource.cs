@@ -39,7 +39,7 @@ namespace RalbeFen.Core.Sources.OrderDispositions
                     (apiClient, cancellationToken)
                         => apiClient.OrderDispositionsRequest.GetOrderDispositions(customerId, cancellationToken),
                     actualViewModel,
-                    refreshToken: true,
+                    shouldRefreshToken: true,
                     HttpStatusCode.Unauthorized);
 
                 // The response cache key is stored globally so this entry can be evicted later;
@@ -48,7 +48,7 @@ namespace RalbeFen.Core.Sources.OrderDispositions
                 // Only active orders are kept, and dates are converted to device local time for
                 // display.
                 var dispositions = orderDispositionsResponse.Data.Where(disposition =>
-                    disposition.Status == OrderDispositionStatusType.Active).Select(disposition =>
+                    disposition.Status == OrderDispositionStatusType.AgreementPending).Select(disposition =>
                     new OrderDispositionDetails(disposition.CustomerRequestId,
                         disposition.CreateDate.LocalDateTime, disposition.ConfirmationEndDate.LocalDateTime)).ToList();
                 return dispositions;

@@ -18,11 +18,11 @@ namespace RalbeFen.Core.Sources.OttProduct
         /// <summary>
         /// Qualified with the API namespace because the name OttProduct here is this namespace.
         /// </summary>
-        Task<Api.Online.Model.OttProducts.OttProduct> GetOttProduct(string productId, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.CacheFirst);
+        Task<Api.Online.Model.OttProducts.OttProduct> GetOttProduct(string productId, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
         /// <summary>
         /// Sends a change request and returns nothing.
         /// </summary>
         Task ManageOttProduct(ManageOttProductRequest data, BaseViewModel actualViewModel);
-        Task<OttSubscription> GetOttSubscription(string subscriptionId, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.CacheFirst);
+        Task<OttSubscription> GetOttSubscription(string subscriptionId, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
     }
 }

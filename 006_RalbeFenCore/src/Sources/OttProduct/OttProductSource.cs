@@ -54,12 +54,12 @@ namespace RalbeFen.Core.Sources.OttProduct
         /// </summary>
         public async Task<Api.Online.Model.OttProducts.OttProduct> GetOttProduct(string productId, 
             BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.OnlyCache)
+            DataStrategy dataStrategy = DataStrategy.CacheOnly)
         {
             var ottProduct = await _connectionService.Request<ApiBaseModel<Api.Online.Model.OttProducts.OttProduct>>(
                 (apiClient, cancellationToken) => apiClient.OttProductRequest.GetOttProductInfo(productId, _userManager.ActiveUser.CustomerId, CHANNEL_NAME, dataStrategy, cancellationToken), 
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
             
             return ottProduct.Data;
@@ -73,17 +73,17 @@ namespace RalbeFen.Core.Sources.OttProduct
             return _connectionService.Request<Unit>(
                 (apiClient, cancellationToken) => apiClient.OttProductRequest.ManageOttProduct(data, cancellationToken), 
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
         }
 
-        public async Task<OttSubscription> GetOttSubscription(string subscriptionId, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.OnlyCache)
+        public async Task<OttSubscription> GetOttSubscription(string subscriptionId, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.CacheOnly)
         {
             var ottSubscription = await _connectionService.Request<ApiBaseModel<OttSubscription>>(
                 (apiClient, cancellationToken) => 
                     apiClient.OttProductRequest.GetSubscriptionStatus(subscriptionId, cancellationToken), 
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
             
             return ottSubscription.Data;
@@ -95,7 +95,7 @@ namespace RalbeFen.Core.Sources.OttProduct
                 (apiClient, cancellationToken) => 
                     apiClient.OttProductRequest.SendNetflixNotificationLink(productId, linkType, cancellationToken),
                 actualViewModel,
-                refreshToken: true,
+                shouldRefreshToken: true,
                 HttpStatusCode.Unauthorized);
             
             return sendLinkResponse.Data;

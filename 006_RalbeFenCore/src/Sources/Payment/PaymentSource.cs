@@ -31,7 +31,7 @@ namespace RalbeFen.Core.Sources.Payment
         public async Task<PaymentMethodsInfo> GetPaymentMethodsInfo(DataStrategy dataStrategy, BaseViewModel actualViewModel)
         {
             // Only this call treats 403 rather than 401 as the status that forces a sign-out.
-            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Payments.GetPaymentMethods(dataStrategy, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Forbidden);
+            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Payments.GetPaymentMethods(dataStrategy, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Forbidden);
             return response.Data;
         }
 
@@ -41,26 +41,26 @@ namespace RalbeFen.Core.Sources.Payment
             // factory puts it into the payment.
             var confirmationEmail = await _confirmationEmailService.GetDefaultOrDecryptConfirmationEmail();
             var payment = _paymentRequestFactory.CreateRequest(paymentDetails, confirmationEmail);
-            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Payments.PostPayment(payment, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Payments.PostPayment(payment, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
             return response.Data;
         }
 
         public async Task DeactivatePayment(string paymentId, BaseViewModel actualViewModel)
         {
-            await _cs.Request((apiClient, cancellationToken) => apiClient.Payments.DeletePaymentMethod(paymentId, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+            await _cs.Request((apiClient, cancellationToken) => apiClient.Payments.DeletePaymentMethod(paymentId, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
         }
 
         public async Task<PaymentResponse> GetPaymentStatus(string paymentId,BaseViewModel actualViewModel)
         {
             // The supplied cancellation token is ignored, so a status poll cannot be cancelled
             // once sent.
-            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Payments.GetPayment(paymentId, CancellationToken.None), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Payments.GetPayment(paymentId, CancellationToken.None), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
             return response.Data;
         }
 
         public async Task<RechargeLimits> GetRechargeLimits(DataStrategy dataStrategy, BaseViewModel actualViewModel)
         {
-            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Payments.GetRechargeLimits(dataStrategy, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true,HttpStatusCode.Unauthorized);
+            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Payments.GetRechargeLimits(dataStrategy, cancellationToken), actualViewModel, shouldRefreshToken: true,HttpStatusCode.Unauthorized);
             return response.Data;
         }
     }

@@ -25,15 +25,15 @@ namespace RalbeFen.Core.Sources.Push
         /// stored then.
         /// </summary>
         public Task UnregisterCurrentFirebaseToken(BaseViewModel actualViewModel) =>
-            _connectionService.Request((apiClient, cancellationToken) => apiClient.Push.UnregisterCurrentFirebaseToken(AppSettings.FirebaseToken, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+            _connectionService.Request((apiClient, cancellationToken) => apiClient.Push.UnregisterCurrentFirebaseToken(AppSettings.FirebaseToken, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
 
         /// <summary>
         /// Removes the stored token as registered under the named terminal.
         /// </summary>
         public Task UnregisterRemoteFirebaseToken(string terminalName, BaseViewModel actualViewModel) =>
-            _connectionService.Request((apiClient, cancellationToken) => apiClient.Push.UnregisterRemoteFirebaseToken(terminalName, AppSettings.FirebaseToken, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+            _connectionService.Request((apiClient, cancellationToken) => apiClient.Push.UnregisterRemoteFirebaseToken(terminalName, AppSettings.FirebaseToken, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
 
         public Task RegisterFirebaseToken(RegistrationFirebaseTokenRequest registrationFirebaseTokenRequest,BaseViewModel actualViewModel) =>
-            _connectionService.Request((apiClient, cancellationToken) => apiClient.Push.RegisterFirebaseToken(registrationFirebaseTokenRequest, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+            _connectionService.Request((apiClient, cancellationToken) => apiClient.Push.RegisterFirebaseToken(registrationFirebaseTokenRequest, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
     }
 }

@@ -36,14 +36,14 @@ namespace RalbeFen.Core.Sources.Recharges
         public async Task<IList<RechargeRecord>> GetPrepaidRechargesHistory(string msisdn, string dateFrom, string dateTo, DataStrategy dataStrategy, BaseViewModel actualViewModel)
         {
             // A 401 here makes the connection service force a sign-out.
-            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.GetRechargesHistory(msisdn, dateFrom, dateTo, dataStrategy, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.GetRechargesHistory(msisdn, dateFrom, dateTo, dataStrategy, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
             // A response with no data yields an empty list, so callers never get null.
             return response.Data?.Recharges ?? new List<RechargeRecord>();
         }
 
         public async Task<string> PostTransferPiggy(string msisdn, decimal value, PiggyTarget target, BaseViewModel actualViewModel)
         {
-            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.PostPiggyTransfer(msisdn, value, target, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.PostPiggyTransfer(msisdn, value, target, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
             // The raw response string is passed through unchanged, and may be null.
             return response.Data;
         }
@@ -52,7 +52,7 @@ namespace RalbeFen.Core.Sources.Recharges
         {
             try
             {
-                await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.PostExtendGeneralCash(daysOption, msisdn, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+                await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.PostExtendGeneralCash(daysOption, msisdn, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
                 return _rechargeFactory.CreateSuccessfulResult(daysOption);
             }
             catch (ApiResponseException e)
@@ -75,7 +75,7 @@ namespace RalbeFen.Core.Sources.Recharges
         {
             try
             {
-                await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.PostRecoveryGeneralCash(daysOption, msisdn, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+                await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.PostRecoveryGeneralCash(daysOption, msisdn, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
                 return _rechargeFactory.CreateSuccessfulResult(daysOption);
             }
             catch (ApiResponseException e)
@@ -92,7 +92,7 @@ namespace RalbeFen.Core.Sources.Recharges
 
         public async Task<bool> CheckNumberIsRechargeable(string msisdn, BaseViewModel actualViewModel)
         {
-            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.GetIsRechargeableNumber(msisdn, cancellationToken), actualViewModel, forceSignOutIfNotAuthorized: true, HttpStatusCode.Unauthorized);
+            var response = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.GetIsRechargeableNumber(msisdn, cancellationToken), actualViewModel, shouldRefreshToken: true, HttpStatusCode.Unauthorized);
             // Anything that does not parse as a boolean, including null, counts as not
             // rechargeable.
             return bool.TryParse(response.Data, out var value) && value;

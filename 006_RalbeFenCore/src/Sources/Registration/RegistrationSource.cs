@@ -79,7 +79,7 @@ namespace RalbeFen.Core.Sources.Registration
                 var response = await _connectionService.Request(
                     (apiClient, cancellationToken) => apiClient.RegistrationRequest.PostAccountStatus(email, registrationProcessId,
                         cancellationToken), actualViewModel,
-                    handleUnauthorized: false);
+                    shouldRefreshToken: false);
 
                 // A blocked status in a successful response is reported with the same exception
                 // type as a server-side 403 block, but without an unblock date and without saving
@@ -118,7 +118,7 @@ namespace RalbeFen.Core.Sources.Registration
                             registrationFullArgs.ExecutionId,
                             cancellationToken),
                     actualViewModel,
-                    handleUnauthorized: false);
+                    shouldRefreshToken: false);
             
                 // A null response body still yields a token object whose fields are all null, and
                 // that object is stored as the current token.
@@ -186,7 +186,7 @@ namespace RalbeFen.Core.Sources.Registration
 
             var response = await _connectionService.Request((apiClient, cancellationToken) => apiClient.Auth.AskForRegistrationSms(processId,
                     state, cancellationToken), actualViewModel,
-                handleUnauthorized: false);
+                shouldRefreshToken: false);
 
             return new RegistrationSmsAuthorizeResponse(response.Data.SmsIndex,
                 response.Data.State,
@@ -199,7 +199,7 @@ namespace RalbeFen.Core.Sources.Registration
         {
             var result = await _connectionService.Request(
                 (apiClient, cancellationToken) => apiClient.Auth.PostRequiredAction(executionId, otpCode, state, cancellationToken), actualViewModel,
-                handleUnauthorized: false);
+                shouldRefreshToken: false);
             return GetRequiredActionResponse(result);
         }
 
@@ -207,7 +207,7 @@ namespace RalbeFen.Core.Sources.Registration
         {
             var result = await _connectionService.Request(
                 (apiClient, cancellationToken) => apiClient.Auth.PostSendAgainRequiredAction(executionId, state, cancellationToken),
-                actualViewModel, handleUnauthorized: false);
+                actualViewModel, shouldRefreshToken: false);
             return GetRequiredActionResponse(result);
         }
 
@@ -223,7 +223,7 @@ namespace RalbeFen.Core.Sources.Registration
 
             var response = await _connectionService.Request((apiClient, cancellationToken) => apiClient.RegistrationRequest.PostRecalculateScenario(
                 registrationScenarioRequest, registrationProcessId, cancellationToken), actualViewModel,
-                handleUnauthorized: false);
+                shouldRefreshToken: false);
 
             return response.Data;
         }

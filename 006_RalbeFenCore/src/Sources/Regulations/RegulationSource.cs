@@ -102,7 +102,7 @@ namespace RalbeFen.Core.Sources.Regulations
         {
             await using var stream = await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Download.DownloadRemoteFile(url, additionalHeaders, cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             // A null stream means the download gave no content, reported as false without opening
             // anything.

@@ -25,7 +25,7 @@ namespace RalbeFen.Core.Sources.Sessions
         {
             var response = await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Auth.GetSessions(cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             return response.Data;
         }
@@ -38,7 +38,7 @@ namespace RalbeFen.Core.Sources.Sessions
         {
             return _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Auth.DeactivateSession(sessionId, token, cancellationToken),
-                actualViewModel, hasPopUp: false, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: false, statusForRefreshToken: HttpStatusCode.Unauthorized);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.TelvilinPromotion;
 using RalbeFen.Core.Services.TelvilinPromotion;
 using RalbeFen.Core.Services.TelvilinAuthorization;
@@ -59,7 +60,7 @@ public abstract class BasePromotionSource : IPromotionSource
 
             // The customer is signed in to the marketing platform only when the active user has no
             // login type.
-            if (_userService.ActiveUser.LoginType == LoginType.None)
+            if (_userService.ActiveUser.LoginType == LoginType.LOGIN_PASSWORD)
             {
                 await _telvilinAuthorizationService.SignIn(viewModel);
             }

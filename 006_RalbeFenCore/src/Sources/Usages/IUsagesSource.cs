@@ -2,7 +2,6 @@ using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Model.Prepaid;
 using RalbeFen.Api.Online.Model.Usage;
-using RalbeFen.Core.Model.Usages;
 using RalbeFen.Core.ViewModel._base;
 using System;
 using System.Collections.Generic;
@@ -20,10 +19,10 @@ namespace RalbeFen.Core.Sources.Usages
         /// Mobile reads default to cache first; fixed-line reads take no strategy.
         /// </summary>
         Task<IList<Bucket>> GetUsagesByMsisdn(string msisdn, BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.CacheFirst);
+            DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         Task<IList<Statistic>> GetUsageStatisticsByMsisdn(string msisdn, BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.CacheFirst);
+            DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         Task<IList<Statistic>> GetUsageStatisticsByFix(string publicId, BaseViewModel actualViewModel);
         Task<IList<Bucket>> GetUsagesByFix(string publicId, BaseViewModel actualViewModel);

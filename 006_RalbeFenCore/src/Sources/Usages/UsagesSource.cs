@@ -9,7 +9,6 @@ using RalbeFen.Api.Online.Model.Prepaid;
 using RalbeFen.Api.Online.Model.Usage;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.DataBase;
-using RalbeFen.Core.Model.Usages;
 using RalbeFen.Core.Services.Connections;
 using RalbeFen.Core.Sources.Users;
 using RalbeFen.Core.Sources.Usages.Mappers;
@@ -47,12 +46,12 @@ namespace RalbeFen.Core.Sources.Usages
         /// Mobile buckets first have duplicates merged and then get the roaming EU data
         /// rearrangement; fixed-line buckets only get the first step.
         /// </summary>
-        public async Task<IList<Bucket>> GetUsagesByMsisdn(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.RequestFirst)
+        public async Task<IList<Bucket>> GetUsagesByMsisdn(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
         {
             // Data may be null, so buckets can be null when handed to the duplicate filter.
             var buckets = (await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Usage.GetBuckets(msisdn, false, dataStrategy, cancellationToken),
-                actualViewModel, throwExceptionOnUnauthorized: true, handlersForSpecifiedErrorCodes: HttpStatusCode.Unauthorized))
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized))
                 .Data?.Select(_usagesMapper.MapBucket);
             
             var correctlyMergedBuckets = _unlimitedBucketsFilter.FilterDuplicatedBuckets(buckets).ToList();
@@ -62,8 +61,8 @@ namespace RalbeFen.Core.Sources.Usages
         public async Task<IList<Bucket>> GetUsagesByFix(string publicId, BaseViewModel actualViewModel)
         {
             var buckets = (await _cs.Request(
-                (apiClient, cancellationToken) => apiClient.Usage.GetBuckets(publicId, true, DataStrategy.RequestFirst, cancellationToken),
-                actualViewModel, throwExceptionOnUnauthorized: true, handlersForSpecifiedErrorCodes: HttpStatusCode.Unauthorized))
+                (apiClient, cancellationToken) => apiClient.Usage.GetBuckets(publicId, true, DataStrategy.NoCache, cancellationToken),
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized))
                 .Data?.Select(_usagesMapper.MapBucket);
             
             // No roaming step here, because fixed-line buckets are requested with the fix flag
@@ -73,11 +72,11 @@ namespace RalbeFen.Core.Sources.Usages
             return correctlyMergedBuckets;
         }
 
-        public async Task<IList<Statistic>> GetUsageStatisticsByMsisdn(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.RequestFirst)
+        public async Task<IList<Statistic>> GetUsageStatisticsByMsisdn(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
         {
             var backets = (await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Usage.GetUsageStatistics(msisdn, false, dataStrategy, cancellationToken),
-                actualViewModel, throwExceptionOnUnauthorized: true, handlersForSpecifiedErrorCodes: HttpStatusCode.Unauthorized))
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized))
                 .Data;
 
             return backets;
@@ -87,7 +86,7 @@ namespace RalbeFen.Core.Sources.Usages
         {
             var accountCurrentCost = (await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Usage.GetAccountCurrentCosts(accountType, accountId, cancellationToken),
-                actualViewModel, throwExceptionOnUnauthorized: true, handlersForSpecifiedErrorCodes: HttpStatusCode.Unauthorized))
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized))
                 .Data;
 
             return accountCurrentCost;
@@ -96,8 +95,8 @@ namespace RalbeFen.Core.Sources.Usages
         public async Task<IList<Statistic>> GetUsageStatisticsByFix(string publicId, BaseViewModel actualViewModel)
         {
             var backets = (await _cs.Request(
-                (apiClient, cancellationToken) => apiClient.Usage.GetUsageStatistics(publicId, true, DataStrategy.RequestFirst, cancellationToken),
-                actualViewModel, throwExceptionOnUnauthorized: true, handlersForSpecifiedErrorCodes: HttpStatusCode.Unauthorized))
+                (apiClient, cancellationToken) => apiClient.Usage.GetUsageStatistics(publicId, true, DataStrategy.NoCache, cancellationToken),
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized))
                 .Data;
 
             return backets;
@@ -107,7 +106,7 @@ namespace RalbeFen.Core.Sources.Usages
         {
             return (await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Usage.GetUsage(publicId, isFix, cancellationToken),
-                actualViewModel, throwExceptionOnUnauthorized: true, handlersForSpecifiedErrorCodes: HttpStatusCode.Unauthorized)).Data;
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized)).Data;
         }
 
         /// <summary>
@@ -116,7 +115,7 @@ namespace RalbeFen.Core.Sources.Usages
         /// </summary>
         public async Task<PrepaidAccountState> GetPrepaidStatusAndSaveToDataBase(string msisdn, DataStrategy dataStrategy, BaseViewModel actualViewModel)
         {
-            var result = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.GetStatus(msisdn, dataStrategy, cancellationToken), actualViewModel, throwExceptionOnUnauthorized: true, handlersForSpecifiedErrorCodes: HttpStatusCode.Unauthorized);
+            var result = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.GetStatus(msisdn, dataStrategy, cancellationToken), actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             var prepaidStatus = result.Data;
 
@@ -167,7 +166,7 @@ namespace RalbeFen.Core.Sources.Usages
         public async Task<UsageHistory> GetPrepaidUsages(string msisdn, PiggyUsageType type, DateTime dateFrom, DateTime dateTo, BaseViewModel actualViewModel)
         {
             // Dates are sent as yyyy-MM-dd, so the time of day of dateFrom and dateTo is dropped.
-            var usages = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.GetUsages(msisdn, type, dateFrom.ToString("yyyy-MM-dd"), dateTo.ToString("yyyy-MM-dd"), cancellationToken), actualViewModel, throwExceptionOnUnauthorized: true, handlersForSpecifiedErrorCodes: HttpStatusCode.Unauthorized);
+            var usages = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.GetUsages(msisdn, type, dateFrom.ToString("yyyy-MM-dd"), dateTo.ToString("yyyy-MM-dd"), cancellationToken), actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             return usages.Data;
         }

@@ -15,7 +15,7 @@ namespace RalbeFen.Core.Sources.Users
         /// The tuple holds an individual and an organization, so callers should expect either slot
         /// to be left unset for a given customer.
         /// </summary>
-        Task<(Individual, Organization)> GetUserParty(Customer customer, BaseViewModel actualViewModel);
+        Task<(Individual individual, Organization organization)> GetUserParty(Customer customer, BaseViewModel actualViewModel);
         /// <summary>
         /// Looks up one representative by its identifier; the view model is passed so the call can
         /// report progress or errors against the screen that asked.

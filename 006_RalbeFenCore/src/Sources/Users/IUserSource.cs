@@ -82,6 +82,6 @@ namespace RalbeFen.Core.Sources.Users
         /// <summary>
         /// Returns an error string with the access info instead of throwing, so callers test both.
         /// </summary>
-        Task<(string error, UserAccessInfo userAccess)> AutoLogin(BaseViewModel actualViewModel, string state, string code);
+        Task<(string msisdn, UserAccessInfo accessInfo)> AutoLogin(BaseViewModel actualViewModel, string state, string code);
     }
 }

@@ -27,7 +27,7 @@ public class UserPartySource : IUserPartySource
         // other type returns both as null without a request.
         switch (customer.EngagedParty.PartyType)
         {
-            case LegalFormType.Individual:
+            case LegalFormType.INDIVIDUAL:
                 // Each call goes through the connection service with the current view model and
                 // the flag and Unauthorized status it passes on every party request.
                 var individualParty = await _connectionService.Request((apiClient, cancellationToken) => apiClient.Party.GetIndividualParty(customer.EngagedParty.Id, cancellationToken), actualViewModel, true, HttpStatusCode.Unauthorized);
@@ -35,7 +35,7 @@ public class UserPartySource : IUserPartySource
                 // GetRepresentative, which returns null when the result is null.
                 individual = individualParty.Data;
                 break;
-            case LegalFormType.Organization:
+            case LegalFormType.ORGANIZATION:
                 var partyOrganization = await _connectionService.Request((apiClient, cancellationToken) => apiClient.Party.GetOrganizationParty(customer.EngagedParty.Id, cancellationToken), actualViewModel, true, HttpStatusCode.Unauthorized);
                 organization = partyOrganization.Data;
                 break;

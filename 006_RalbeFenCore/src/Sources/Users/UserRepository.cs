@@ -21,6 +21,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using UserBase = RalbeFen.Api.Online.Model.Base.UserBase;
+using Characteristic = RalbeFen.Core.Model.Characteristic;
 
 namespace RalbeFen.Core.Sources.Users
 {
@@ -573,7 +574,7 @@ namespace RalbeFen.Core.Sources.Users
             if (individual != null)
             {
                 // CutAfterSpace is applied to the first name only.
-                user.FirstName = individual.FirstName.CutAfterSpace();
+                user.FirstName = StringHelpers.CutAfterSpace(individual.FirstName);
                 user.LastName = individual.LastName;
                 user.LegalForm = individual.PartyType;
             }
@@ -587,7 +588,7 @@ namespace RalbeFen.Core.Sources.Users
             }
 
             user.Href = customer?.Href;
-            user.GlobalCrmId = customer?.ExternalReferences.GetCRMId();
+            user.GlobalCrmId = customer?.ExternalReferences.GetCRMId(ExternalReferenceType.GlobalId);
             // mobileNumber can still become null if no contact medium has a telephone.
             var mobileNumber = string.Empty;
             if (customer?.ContactMediums != null)

@@ -5,6 +5,7 @@ using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using RalbeFen.Api.Online;
+using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Api.Online.Model;
@@ -24,6 +25,7 @@ using RalbeFen.Core.Services.Connections;
 using RalbeFen.Core.Sources.Contract;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.GuidUtils;
+using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Payments.InstalmentPlan.Utils;
@@ -298,7 +300,7 @@ namespace RalbeFen.Core.Sources.Users
             if (individual != null)
             {
                 // Only the part of the first name before the first space is kept.
-                user.FirstName = individual.FirstName.CutAfterSpace();
+                user.FirstName = StringHelpers.CutAfterSpace(individual.FirstName);
                 user.LastName = individual.LastName;
                 user.LegalForm = individual.PartyType;
             }
@@ -312,7 +314,7 @@ namespace RalbeFen.Core.Sources.Users
             user.Href = customer?.Href;
             // GlobalCrmId is null when no customer is given.
             user.GlobalCrmId = customer != null
-                ? ProductHelpers.GetCRMId(customer.ExternalReferences, ExternalReferenceType.GLOBAL_CRM)
+                ? customer.ExternalReferences.GetCRMId(ExternalReferenceType.GlobalId)
                 : null;
             // OwnerContactNumber is empty when there are no contact mediums. It is null when
             // mediums exist but none has a telephone.
@@ -338,7 +340,7 @@ namespace RalbeFen.Core.Sources.Users
             }
 
             var xBillingAccounts = await _cs.Request(
-                (apiClient, cancellationToken) => apiClient.Billing.GetBillingAccountBriefs(ActiveUser.CustomerId, false, cancellationToken),
+                (apiClient, cancellationToken) => apiClient.Billing.GetBillingAccountBriefs(ActiveUser.CustomerId, DataStrategy.NoCache, cancellationToken),
                 actualViewModel,
                 true,
                 HttpStatusCode.Unauthorized);
@@ -563,8 +565,8 @@ namespace RalbeFen.Core.Sources.Users
             // excluding OTHER and TV.
             var newProducts =
                 xProducts.Data
-                    .Where(p => p.State == ProductStateType.ACTIVE
-                        && p.Type != ProductType.OTHER && p.Type != ProductType.TV)
+                    .Where(p => p.State == ProductStateType.Active
+                        && p.Type != ProductType.Unknown && p.Type != ProductType.Video)
                     .Select(product => CreateProduct(product, magnumProductsId.Contains(product.Id)))
                     .ToList();
 
@@ -852,8 +854,8 @@ namespace RalbeFen.Core.Sources.Users
             var product = new Product
             {
                 BusinessId = msisdn,
-                Type = contractInfo.ContractType == BillingType.TMF638 ? ProductType.PREPAID : ProductType.MOBILE,
-                State = ProductStateType.ACTIVE,
+                Type = contractInfo.ContractType == BillingType.TMF638 ? CoreProductType.PrepaidPiggy : CoreProductType.Mobile,
+                State = ProductStateType.Active,
                 ProductId = msisdn,
                 LoyaltyEndDate = contractInfo.EndDate
             };
@@ -918,7 +920,7 @@ namespace RalbeFen.Core.Sources.Users
             var productToDelete = new List<Product>();
             foreach (var product in newProducts ?? Enumerable.Empty<Product>())
             {
-                if (product.Type != ProductType.HARDWARE)
+                if (product.Type != CoreProductType.NonTelco)
                     continue;
 
                 await PrepareNonTelcoProduct(actualViewModel, product);
@@ -939,7 +941,7 @@ namespace RalbeFen.Core.Sources.Users
 
         private async Task PrepareNonTelcoProduct(BaseViewModel actualViewModel, Product product)
         {
-            if (product.Type != ProductType.HARDWARE)
+            if (product.Type != CoreProductType.NonTelco)
                 return;
 
             var innerProducts = await _contractSource.GetContractDevices(product.BusinessId, actualViewModel);
@@ -1171,8 +1173,8 @@ namespace RalbeFen.Core.Sources.Users
                     // Same filter as elsewhere: ACTIVE products only, excluding OTHER and TV.
                     // Non-prepaid accounts left with no products are not stored.
                     newBillingAccount.Products = newBillingAccount.Products.Where(
-                        p => p.State == ProductStateType.ACTIVE
-                        && p.Type != ProductType.OTHER && p.Type != ProductType.TV).ToList();
+                        p => p.State == ProductStateType.Active
+                        && p.Type != CoreProductType.Unknown && p.Type != CoreProductType.Video).ToList();
 
                     if (newBillingAccount.Products.Any())
                     {
@@ -1231,11 +1233,11 @@ namespace RalbeFen.Core.Sources.Users
                 BusinessId = product.BusinessId,
                 Name = product.Name,
                 State = product.State,
-                Type = product.Type,
+                Type = product.Type.ToCoreProductType(),
                 StartDate = product.StartDate,
                 LoyaltyEndDate = product.TerminationDate,
-                MobileCrmId = ProductHelpers.GetCRMId(product.ExternalReferences, ExternalReferenceType.MOBILE_CRM),
-                FixCrmId = ProductHelpers.GetCRMId(product.ExternalReferences, ExternalReferenceType.FIX_CRM),
+                MobileCrmId = product.ExternalReferences.GetCRMId(ExternalReferenceType.MobileCrmId),
+                FixCrmId = product.ExternalReferences.GetCRMId(ExternalReferenceType.FixCrmId),
                 IsPartOfMagnum = isPartOfMagnum
             };
         }
@@ -1244,7 +1246,7 @@ namespace RalbeFen.Core.Sources.Users
         {
             // Accounts without service numbers, and Nju accounts, are skipped.
             return billingAccountBriefs
-                .Where(x => x.ServiceNumbers != null && x.ServiceNumbers.Any() && !x.IsNju)
+                .Where(x => x.ServiceNumbers != null && x.ServiceNumbers.Any() && !x.IsNotUsedBillingType)
                 .Select(x => new BillingAccount
                 {
                     AccountId = x.Id,
@@ -1274,14 +1276,14 @@ namespace RalbeFen.Core.Sources.Users
             // Collects the ids of MAGNUM products, their IS_OWNED_BY relations, and the
             // IS_OWNED_BY relations of those related products. Example: M owns A, and A owns B,
             // which gives {M, A, B}.
-            var magnumProductsList = products.Where(product => product.Type == ProductType.MAGNUM).ToList();
+            var magnumProductsList = products.Where(product => product.Type == ProductType.Magnum).ToList();
 
             var magnumParentsId = magnumProductsList.Select(product => product.Id);
 
             var magnumChildrenIds = magnumProductsList
                 .Where(product => product.ProductRelationships != null)
                 .SelectMany(product => product.ProductRelationships
-                    .Where(child => child.Type == ProductRelationType.IS_OWNED_BY))
+                    .Where(child => child.Type == ProductRelationType.Parent))
                 .Select(child => child.Id);
 
             // The children query is lazy. It is re-evaluated for each product and for each later
@@ -1289,7 +1291,7 @@ namespace RalbeFen.Core.Sources.Users
             var productsChildren = products.Where(product => product.ProductRelationships != null
                                                              && magnumChildrenIds.Contains(product.Id))
                 .SelectMany(product => product.ProductRelationships
-                    .Where(relationship => relationship.Type == ProductRelationType.IS_OWNED_BY))
+                    .Where(relationship => relationship.Type == ProductRelationType.Parent))
                 .Select(child => child.Id);
 
             return magnumParentsId.Union(magnumChildrenIds).Union(productsChildren);

@@ -17,7 +17,7 @@ namespace RalbeFen.Core.Sources.Vases
         /// Online data is preferred by default; the flag controls whether statuses are overlaid
         /// from the pending-order cache, so changes not yet confirmed still show.
         /// </summary>
-        Task<VasPackageItemGroup> GetAvailableVasPackagesGroup(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.GetPreferOnline, bool updateStatusFromPendingCache = true);
+        Task<VasPackageItemGroup> GetAvailableVasPackagesGroup(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache, bool updateStatusFromPendingCache = true);
 
         Task<PostManagePackagesResult> PostManagePackages(IList<VasPackageItem> itemsToActivate, IList<VasPackageItem> itemsToDeactivate, BillingAccount billingAccount, BaseViewModel actualViewModel);
     }

@@ -14,23 +14,23 @@ namespace RalbeFen.Core.Sources.Vases
     /// </summary>
     public interface IVasesSource
     {
-        Task<IList<BaseVasItem>> GetAllVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.GetPreferOnline);
+        Task<IList<BaseVasItem>> GetAllVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
 
         /// <summary>
         /// Same as GetAllVases but leaves out services that come from Firebase configuration.
         /// </summary>
-        Task<IList<BaseVasItem>> GetAllVasesWithoutFirebaseVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.GetPreferOnline);
+        Task<IList<BaseVasItem>> GetAllVasesWithoutFirebaseVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
 
-        Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.GetPreferOnline);
+        Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
 
-        Task<IEnumerable<BaseVasItem>> GetVasesByCategory(VasRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.GetPreferOnline);
+        Task<IEnumerable<BaseVasItem>> GetVasesByCategory(VasRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
 
         /// <summary>
         /// The overloads differ only by request type: standard or technical data.
         /// </summary>
-        Task<VasItem> GetVasById(VasRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.GetPreferOnline);
+        Task<VasItem> GetVasById(VasRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
 
-        Task<VasItem> GetVasById(VasTechRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.GetPreferOnline);
+        Task<VasItem> GetVasById(VasTechRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
 
         Task<IList<VasParameter>> GetVasParameters(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy);
 
@@ -50,9 +50,9 @@ namespace RalbeFen.Core.Sources.Vases
 
         Task<PostVasesResult> ModifyVas(VasRequestData requestData, BaseViewModel actualViewModel);
 
-        Task<IEnumerable<OttVasItem>> GetOttVases(string msisdn, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.GetPreferOnline);
+        Task<IEnumerable<OttVasItem>> GetOttVases(string msisdn, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
 
-        Task<OttVasItem> GetOttVasItemById(string requestDataOttVasId, string msisdn, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.GetPreferOnline);
+        Task<OttVasItem> GetOttVasItemById(string requestDataOttVasId, string msisdn, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
 
         Task<GbDonationInfoResponse> GetGbDonationInfo(string msisdn, BaseViewModel actualViewModel);
 

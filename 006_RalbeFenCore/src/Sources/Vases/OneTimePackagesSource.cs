@@ -1,5 +1,4 @@
 using RalbeFen.Api.Online.Model.Services;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.ConfigurableTexts;
 using RalbeFen.Core.Model.Vases;
 using RalbeFen.Core.Services.Connections;

@@ -135,8 +135,8 @@ namespace RalbeFen.Core.Sources.Vases
 
             // The filter uses OriginalServiceStatus, not ServiceStatus, to decide which list a
             // pending item goes into.
-            var nonConflictingPendingActivating = notCachedPendingItems.Except(conflicted).Where(item => item?.OriginalServiceStatus == ServiceStatus.ToActivate).ToList();
-            var nonConflictingPendingDeactivating = notCachedPendingItems.Except(conflicted).Where(item => item?.OriginalServiceStatus == ServiceStatus.ToDeactivate).ToList();
+            var nonConflictingPendingActivating = notCachedPendingItems.Except(conflicted).Where(item => item?.OriginalServiceStatus == ServiceStatus.PendingActivation).ToList();
+            var nonConflictingPendingDeactivating = notCachedPendingItems.Except(conflicted).Where(item => item?.OriginalServiceStatus == ServiceStatus.PendingDeactivation).ToList();
             if (IsInThePackageLimit(activatingPackages.Concat(nonConflictingPendingActivating), deactivatingPackages.Concat(nonConflictingPendingDeactivating), vasPackageGroup))
             {
                 activatingPackages.AddRange(nonConflictingPendingActivating);
@@ -166,8 +166,8 @@ namespace RalbeFen.Core.Sources.Vases
         {
             // A package that is already Active, or is pending deactivation, cannot be activated by
             // this request. The same rule applies in mirror form to deactivation on the next line.
-            activatingPackages.RemoveAll(package => package.OriginalServiceStatus is ServiceStatus.Active or ServiceStatus.ToDeactivate);
-            deactivatingPackages.RemoveAll(package => package.OriginalServiceStatus is ServiceStatus.Inactive or ServiceStatus.ToActivate);
+            activatingPackages.RemoveAll(package => package.OriginalServiceStatus is ServiceStatus.Active or ServiceStatus.PendingDeactivation);
+            deactivatingPackages.RemoveAll(package => package.OriginalServiceStatus is ServiceStatus.Inactive or ServiceStatus.PendingActivation);
         }
 
         private async Task<(VasPackageItemGroup packagesGroup, List<VasPackageItem> itemsToActivate, List<VasPackageItem> itemsToDeactivate)> GetAvailablePackageItemsGroupAndLookupForItemsToModify(IList<VasPackageItem> requestedToActivate, IList<VasPackageItem> requestedToDeactivate, BaseViewModel actualViewModel)
@@ -191,7 +191,7 @@ namespace RalbeFen.Core.Sources.Vases
             // Result is the projected active set: current Active or ToActivate packages that this
             // request does not touch, plus everything being activated. Deactivated packages are
             // left out, whatever their status.
-            var activePackages = vasPackageItemGroup.Packages.Except(activatingPackages).Except(deactivating).Where(package => package?.ServiceStatus is ServiceStatus.Active or ServiceStatus.ToActivate);
+            var activePackages = vasPackageItemGroup.Packages.Except(activatingPackages).Except(deactivating).Where(package => package?.ServiceStatus is ServiceStatus.Active or ServiceStatus.PendingActivation);
 
             return activePackages.Concat(activatingPackages).ToList();
         }
@@ -224,8 +224,8 @@ namespace RalbeFen.Core.Sources.Vases
             IEnumerable<PendingPackage> pendingPackages = pendingRequests.SelectMany(request => request.PendingPackages);
             // The pending sequences are lazy and are enumerated again for each package; ToList
             // below materialises the result once.
-            IEnumerable<VasPackageItem> cachedTobeActivated = allPackageItems.Where(packageItem => pendingPackages.Any(pendingPackage => pendingPackage.EqualsPackageItem(packageItem) && pendingPackage.PendingStatus == ServiceStatus.ToActivate));
-            IEnumerable<VasPackageItem> cachedTobeDeactivated = allPackageItems.Where(packageItem => pendingPackages.Any(pendingPackage => pendingPackage.EqualsPackageItem(packageItem) && pendingPackage.PendingStatus == ServiceStatus.ToDeactivate));
+            IEnumerable<VasPackageItem> cachedTobeActivated = allPackageItems.Where(packageItem => pendingPackages.Any(pendingPackage => pendingPackage.EqualsPackageItem(packageItem) && pendingPackage.PendingStatus == ServiceStatus.PendingActivation));
+            IEnumerable<VasPackageItem> cachedTobeDeactivated = allPackageItems.Where(packageItem => pendingPackages.Any(pendingPackage => pendingPackage.EqualsPackageItem(packageItem) && pendingPackage.PendingStatus == ServiceStatus.PendingDeactivation));
 
             return (cachedTobeActivated.ToList(), cachedTobeDeactivated.ToList());
         }
@@ -264,12 +264,12 @@ namespace RalbeFen.Core.Sources.Vases
             IEnumerable<PendingPackage> cachedPendingAndOverriddenPackages = cachedRequests.SelectMany(request => request.PendingPackages).Union(revertedPendingPackages);
             // A pending status with no cached request and no reverted record means the pending
             // change came from somewhere other than this cache.
-            return allPackageItems.Where(item => item.ServiceStatus is ServiceStatus.ToActivate or ServiceStatus.ToDeactivate).Where(item => cachedPendingAndOverriddenPackages.FirstOrDefault(package => package.EqualsPackageItem(item)) == null).ToList();
+            return allPackageItems.Where(item => item.ServiceStatus is ServiceStatus.PendingActivation or ServiceStatus.PendingDeactivation).Where(item => cachedPendingAndOverriddenPackages.FirstOrDefault(package => package.EqualsPackageItem(item)) == null).ToList();
         }
 
         internal static AlertArgs CreateAlertParams(string description, string boldedText = "")
         {
-            return new AlertArgs(description: description, AlertIcon.Info, title: Wording.PAGE_VAS_PACKAGE_CONFLICT_ALERT_TITLE, firstButtonText: Wording.OK, secondButtonText: Wording.CANCEL, hasTwoButtons: true, isDismissable: true, firstButtonAction: null, hasCrossButton: true, crossButtonAction: null, secondButtonAction: null, firstButtonDeviceIdentifier: string.Empty, secondButtonDeviceIdentifier: string.Empty, closeButtonDeviceIdentifier: string.Empty, boldedText);
+            return new AlertArgs(alertMessage: description, AlertIcon.Info, alertTitle: Wording.PAGE_VAS_PACKAGE_CONFLICT_ALERT_TITLE, firstButtonText: Wording.OK, secondButtonText: Wording.CANCEL, isCloseButtonVisible: true, isSecondButtonVisible: true, firstButtonAction: null, secondButtonAction: null, boldedText: boldedText);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace RalbeFen.Core.Sources.Vases
         /// The package request always goes to the API; dataStrategy applies only to the services
         /// request.
         /// </summary>
-        public async Task<VasPackageItemGroup> GetAvailableVasPackagesGroup(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.ApiOnly, bool updateStatusFromPendingCache = true)
+        public async Task<VasPackageItemGroup> GetAvailableVasPackagesGroup(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache, bool updateStatusFromPendingCache = true)
         {
             var vasPackage = await _connectionService
                 .Request((client, token) => client.Services.GetAvailableVasPackages(msisdn, token), actualViewModel, true, HttpStatusCode.Unauthorized);
@@ -96,8 +96,8 @@ namespace RalbeFen.Core.Sources.Vases
         /// </summary>
         private bool ShouldHidePackageItem(VasPackageItem packageItem)
         {
-            return packageItem.ServiceStatus != ServiceStatus.Disabled
-                && packageItem.ServiceStatus != ServiceStatus.OutOfStock
+            return packageItem.ServiceStatus != ServiceStatus.Inactive
+                && packageItem.ServiceStatus != ServiceStatus.Deactive
                 && _appRemoteConfigService.VasPackagesToHide().Any(serviceId => serviceId == packageItem.ServiceId);
         }
         

@@ -9,13 +9,10 @@ using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Api.Online.Model.Services;
 using MvvmCross;
-using RalbeFen.Core.Converters.Services;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.AppExceptions;
-using RalbeFen.Core.Managers.Connection;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Vases;
-using RalbeFen.Core.Request._base;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Connections;
 using RalbeFen.Core.Services.RemoteConfig;
@@ -23,8 +20,6 @@ using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Sources.Vases.Factory;
 using RalbeFen.Core.Sources.Vases.PendingCache;
 using RalbeFen.Core.Sources.Vases.PendingCache.PendingObjects;
-using RalbeFen.Core.Utils.Constants;
-using RalbeFen.Core.Utils.Enums;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.ViewModel._base;
@@ -67,12 +62,12 @@ namespace RalbeFen.Core.Sources.Vases
             {
                 return result;
             }
-            var activeServices = services.Count(s => s.Status == FixServiceStatus.ACTIVE);
+            var activeServices = services.Count(s => s.Status == FixServiceStatus.Installed);
             if (activeServices != 0)
             {
                 result.Add(VasHelper.CreateMyVasCategoryItem(activeServices, false));
             }
-            var vases = services.Where(s => s.Status != FixServiceStatus.ACTIVE).ToList();
+            var vases = services.Where(s => s.Status != FixServiceStatus.Installed).ToList();
             if (!vases.Any())
             {
                 return result;
@@ -93,7 +88,7 @@ namespace RalbeFen.Core.Sources.Vases
 
             // Installed means ACTIVE after the pending overlay, so services showing as PENDING are
             // excluded. Items are sorted by title in descending order.
-            result = services.Where(s => s.Status == FixServiceStatus.ACTIVE).Select(vas => _vasesFactory.CreateVasItem(vas)).ToList();
+            result = services.Where(s => s.Status == FixServiceStatus.Installed).Select(vas => _vasesFactory.CreateVasItem(vas)).ToList();
             return result.OrderByDescending(vasItem => vasItem.Title).ToList();
         }
 
@@ -126,7 +121,7 @@ namespace RalbeFen.Core.Sources.Vases
             {
                 return null;
             }
-            var result = await _connectionService.Request((client, token) => client.Fix.GetFixCustomerServicesWithAllAddons(DataStrategy.DeviceThenWebserviceError, activeUser.FixCrmId, activeUser.FixAccountId, isMagnum, token), actualViewModel, true, System.Net.HttpStatusCode.Unauthorized);
+            var result = await _connectionService.Request((client, token) => client.Fix.GetFixCustomerServicesWithAllAddons(DataStrategy.NewIfNotCached, activeUser.FixCrmId, activeUser.FixAccountId, isMagnum, token), actualViewModel, true, System.Net.HttpStatusCode.Unauthorized);
 
             result.Data.SelectMany(x => x.DependentServices).ToList().ForEach(dependentService =>
             {
@@ -170,8 +165,8 @@ namespace RalbeFen.Core.Sources.Vases
             // action the factory set in CreateRequest.
             manageService.ServiceAction = requestData.CurrentStatus switch
             {
-                StatusType.Active => ManageFixServiceAction.PROVISION,
-                StatusType.Deactive => ManageFixServiceAction.DEPROVISION,
+                StatusType.Active => ManageFixServiceAction.Create,
+                StatusType.Deactive => ManageFixServiceAction.Cancel,
                 _ => manageService.ServiceAction
             };
             return await SendService(requestData.CurrentStatus, actualViewModel, manageService);
@@ -197,7 +192,7 @@ namespace RalbeFen.Core.Sources.Vases
                     AttributeValue = parameter.OriginalFixServiceParameter.Value
                 });
             }
-            manageService.ServiceAction = ManageFixServiceAction.MODIFY;
+            manageService.ServiceAction = ManageFixServiceAction.Modify;
             return await SendService(requestData.CurrentStatus, actualViewModel, manageService, true);
         }
 
@@ -292,7 +287,7 @@ namespace RalbeFen.Core.Sources.Vases
                 
                 if (service.Status.ToStatus() == statusPendingVas.CurrentStatus)
                 {
-                    service.Status = FixServiceStatus.PENDING;
+                    service.Status = FixServiceStatus.Processing;
                     continue;
                 }
                 await _pendingVasesManager.Remove(statusPendingVas);

@@ -14,6 +14,7 @@ using RalbeFen.Api.Online.Model.Services.OttVases;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.AppExceptions;
 using RalbeFen.Core.Model;
+using BillingAccount = RalbeFen.Core.Model.BillingAccount;
 using RalbeFen.Core.Model.DataBase;
 using RalbeFen.Core.Model.Vases;
 using RalbeFen.Core.Model.Vases.Ott;
@@ -83,7 +84,7 @@ public class VasesSource : IVasesSource
         _ioCProvider = ioCProvider;
     }
 
-    public async Task<IList<BaseVasItem>> GetAllVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.ForceRefreshOld)
+    public async Task<IList<BaseVasItem>> GetAllVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
     {
         var items = new List<BaseVasItem>();
         if (string.IsNullOrEmpty(msisdn))
@@ -104,7 +105,7 @@ public class VasesSource : IVasesSource
         return items;
     }
 
-    public async Task<IList<BaseVasItem>> GetAllVasesWithoutFirebaseVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.ForceRefreshOld)
+    public async Task<IList<BaseVasItem>> GetAllVasesWithoutFirebaseVases(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
     {
         var items = new List<BaseVasItem>();
         if (string.IsNullOrEmpty(msisdn))
@@ -123,7 +124,7 @@ public class VasesSource : IVasesSource
         return items;
     }
 
-    public async Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.ForceRefreshOld)
+    public async Task<IList<IVasCategoryItem>> GetVasesCategories(VasRequestData requestData, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
     {
         // An empty msisdn yields null here, unlike the all-vases methods, which return an empty
         // list.
@@ -141,7 +142,7 @@ public class VasesSource : IVasesSource
             return result;
         }
 
-        var categories = services.GroupValidCategories().ToList();
+        var categories = VasHelper.GroupValidCategories(services).ToList();
 
         async Task<bool> IsAccountLocked()
         {
@@ -171,7 +172,7 @@ public class VasesSource : IVasesSource
 
         // The presence check uses AllGroupValidCategories, which may differ from the
         // GroupValidCategories list the tiles are built from.
-        if (services.AllGroupValidCategories().ToList().Contains(VasCategoryType.Promotions.ToName()))
+        if (VasHelper.AllGroupValidCategories(services).ToList().Contains(VasCategoryType.Promotions.ToName()))
         {
            AddPromotionsServices(services, result);
            // Promotions are shown as their own collection above the category header, so the name
@@ -186,7 +187,7 @@ public class VasesSource : IVasesSource
         var categoryStatesItems = new List<VasCategoryItem>();
         categoryStatesItems.AddRange(categories.Select(category => VasHelper.CreateVasCategoryItem(category, VasHelper.GetTypeByString(category), isLocked)));
 
-        if (_userService.ActiveUser.HasEntertainmentVases(requestData.Type))
+        if (VasHelper.HasEntertainmentVases(_userService.ActiveUser, requestData.Type))
         {
             categoryStatesItems.Add(VasHelper.CreateEntertainmentItem(isLocked));
         }
@@ -198,7 +199,7 @@ public class VasesSource : IVasesSource
         return result;
     }
 
-    public async Task<IEnumerable<BaseVasItem>> GetVasesByCategory(VasRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.ForceRefreshOld)
+    public async Task<IEnumerable<BaseVasItem>> GetVasesByCategory(VasRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
     {
         if (string.IsNullOrEmpty(requestData.Msisdn))
         {
@@ -207,7 +208,7 @@ public class VasesSource : IVasesSource
 
         // Postpaid entertainment comes from the streaming service instead of the regular service
         // list.
-        if (category.GetTypeByString() == VasCategoryType.Entertainment &&
+        if (VasHelper.GetTypeByString(category) == VasCategoryType.Entertainment &&
             requestData.Type == CoreProductType.Postpaid)
         {
             return await GetOttVases(requestData.Msisdn, category, actualViewModel, dataStrategy);
@@ -218,7 +219,7 @@ public class VasesSource : IVasesSource
         return await CreateVasesByCategory(requestData, category, actualViewModel, dataStrategy, services);
     }
 
-    public async Task<VasItem> GetVasById(VasRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.ForceRefreshOld)
+    public async Task<VasItem> GetVasById(VasRequestData requestData, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
     {
         var services = await GetMergedServices(dataStrategy, requestData.Msisdn, actualViewModel);
 
@@ -231,7 +232,7 @@ public class VasesSource : IVasesSource
     }
 
     public async Task<VasItem> GetVasById(VasTechRequestData requestData, string category, BaseViewModel actualViewModel,
-        DataStrategy dataStrategy = DataStrategy.ForceRefreshOld)
+        DataStrategy dataStrategy = DataStrategy.NoCache)
     {
         var services = await GetMergedServices(dataStrategy, requestData.Msisdn, actualViewModel);
 
@@ -252,7 +253,7 @@ public class VasesSource : IVasesSource
     public async Task<(IList<VasParameter>, AccountVas)> GetVasParameters(VasItem service, VasTechRequestData requestData, BaseViewModel actualViewModel)
     {
         var response = await _connectionService.Request(
-            (client, token) => client.Prepaid.GetServiceParameters(requestData.ServiceId, requestData.Msisdn, DataStrategy.ForceRefresh, token), actualViewModel, true, HttpStatusCode.Unauthorized);
+            (client, token) => client.Prepaid.GetServiceParameters(requestData.ServiceId, requestData.Msisdn, DataStrategy.NoCache, token), actualViewModel, true, HttpStatusCode.Unauthorized);
 
         // The passed item is updated in place with the fresh description, status and campaign
         // operation name.
@@ -337,15 +338,15 @@ public class VasesSource : IVasesSource
         var result = await _connectionService.Request((client, token) => client.Services.ManageService(manageService, token), actualViewModel, true, HttpStatusCode.Unauthorized);
         // Only a confirmed OK result is cached as pending; other results still produce a
         // user-facing result object.
-        if (result.Data?.Result?.Result == ServiceResultType.OK)
+        if (result.Data?.Result?.Result == ServiceResultType.Ok)
         {
             // Actions not listed, including modify, are cached as activation pending.
             var status = manageService.Action switch
             {
-                ManageServiceAction.Suscribe => ServiceStatus.ActivationPending,
+                ManageServiceAction.Add => ServiceStatus.PendingActivation,
                 ManageServiceAction.Suspend => ServiceStatus.SuspensionPending,
-                ManageServiceAction.Terminate => ServiceStatus.TerminatePending,
-                _ => ServiceStatus.ActivationPending
+                ManageServiceAction.Remove => ServiceStatus.PendingDeactivation,
+                _ => ServiceStatus.PendingActivation
             };
 
             await _pendingVasesManager.AddServiceToCache(manageService.Msisdn, currentStatus, manageService.ServiceId, manageService.PackageId, result.Data.DispositionId, status);
@@ -355,7 +356,7 @@ public class VasesSource : IVasesSource
         return _vasesFactory.CreatePostVasesResult(currentStatus, result.Data, isModify, !string.IsNullOrEmpty(manageService.InformationEmail));
     }
 
-    public async Task<IEnumerable<OttVasItem>> GetOttVases(string msisdn, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.ForceRefreshOld)
+    public async Task<IEnumerable<OttVasItem>> GetOttVases(string msisdn, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
     {
         var response = await _connectionService.Request(
             (client, token) => client.OttServices.GetOttVases(msisdn, _userService.ActiveUser.CustomerId, "MOB_CHL_ECARE_ALL", dataStrategy, token), actualViewModel, true, HttpStatusCode.Unauthorized);
@@ -368,7 +369,7 @@ public class VasesSource : IVasesSource
         return ottVasItems;
     }
 
-    public async Task<OttVasItem> GetOttVasItemById(string requestDataOttVasId, string msisdn, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.ForceRefreshOld)
+    public async Task<OttVasItem> GetOttVasItemById(string requestDataOttVasId, string msisdn, string category, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
     {
         return (await GetOttVases(msisdn, category, actualViewModel, dataStrategy))
             .FirstOrDefault(ottVas => ottVas.Id == requestDataOttVasId) ?? throw new ServiceNotFoundException(requestDataOttVasId);
@@ -574,7 +575,7 @@ public class VasesSource : IVasesSource
     private async Task<string> GetMobileAccountId(BaseViewModel actualViewModel, BillingAccount activeAccount)
     {
         var response =
-            await _connectionService.Request((apiClient, cancellationToken) => apiClient.Billing.GetBillingAccountBriefs(_userService.ActiveUser.CustomerId, DataStrategy.ForceRefresh, cancellationToken),
+            await _connectionService.Request((apiClient, cancellationToken) => apiClient.Billing.GetBillingAccountBriefs(_userService.ActiveUser.CustomerId, DataStrategy.NoCache, cancellationToken),
                 actualViewModel, true, HttpStatusCode.Unauthorized);
 
         // Returns null when no brief matches the active account id.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using RalbeFen.Core.Services.Analytics;
-using RalbeFen.Core.Utils.Constants;
 using RalbeFen.Core.Utils.Extensions;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -13,7 +12,7 @@ namespace RalbeFen.Core.Utils.Commands
     /// <summary>
     /// Records the click, awaits the work, then runs the optional analytics action.
     /// </summary>
-    public class AnalyticsAsyncCommand : MvxAsyncCommandBase, IAnalyticsCommand
+    public class AnalyticsAsyncCommand : MvxAsyncCommandBase, IMvxAsyncCommand, IAnalyticsCommand
     {
         private readonly Func<CancellationToken, Task> _execute;
         private readonly Func<bool> _canExecute;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using RalbeFen.Core.Services.Analytics;
-using RalbeFen.Core.Utils.Constants;
 using RalbeFen.Core.Utils.Extensions;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -12,7 +11,7 @@ namespace RalbeFen.Core.Utils.Commands
     /// <summary>
     /// Synchronous version: track the click, run the work, then the optional analytics action.
     /// </summary>
-    public class AnalyticsCommand : MvxCommandBase, IAnalyticsCommand
+    public class AnalyticsCommand : MvxCommandBase, IMvxCommand, IAnalyticsCommand
     {
         private readonly Func<bool> _canExecute;
         private readonly Action _execute;

@@ -32,6 +32,16 @@ namespace RalbeFen.Core.Utils.Extensions
         }
         
         /// <summary>
+        /// Adds the entry only when the value is not null; returns the dictionary for chaining.
+        /// </summary>
+        public static Dictionary<TKey, TValue> AddIfNotNull<TKey, TValue>(this Dictionary<TKey, TValue> self, TKey key, TValue value)
+        {
+            if (value != null)
+                self.Add(key, value);
+            return self;
+        }
+
+        /// <summary>
         /// Returns default(TValue) for missing keys, which is null for reference types and 0 for
         /// numbers, so it cannot tell a missing key from a stored default.
         /// </summary>

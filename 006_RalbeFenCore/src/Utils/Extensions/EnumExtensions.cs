@@ -153,18 +153,16 @@ namespace RalbeFen.Core.Utils.Extensions
 		{
 			switch (self)
 			{
-				case FixServiceStatus.Active:
+				case FixServiceStatus.Installed:
 					return StatusType.Active;
-				case FixServiceStatus.Suspended:
-				case FixServiceStatus.SuspendedDebt:
-				case FixServiceStatus.SuspendedUpset:
+				case FixServiceStatus.SuspendedOne:
+				case FixServiceStatus.SuspendedTwo:
+				case FixServiceStatus.SuspendedBandwidth:
 					return StatusType.Suspended;
-				case FixServiceStatus.Pending:
-				case FixServiceStatus.PendingActivation:
-				case FixServiceStatus.PendingDeactivation:
-				case FixServiceStatus.PendingParameterChange:
-				case FixServiceStatus.PendingProductChange:
-				case FixServiceStatus.PendingSetupPaid:
+				case FixServiceStatus.Processing:
+				case FixServiceStatus.WaitingForAct:
+				case FixServiceStatus.WaitingForDisc:
+				case FixServiceStatus.WaitingForModify:
 					return StatusType.Pending;
 				default:
 					return StatusType.Deactive;
@@ -172,7 +170,7 @@ namespace RalbeFen.Core.Utils.Extensions
 		}
 
 		/// <summary>
-		/// Unknown counts as Pending here, not Deactive.
+		/// Created (queued) counts as Pending here, not Deactive.
 		/// </summary>
 		public static StatusType ToStatus(this OttVasStatus self)
 		{
@@ -180,12 +178,9 @@ namespace RalbeFen.Core.Utils.Extensions
 			{
 				case OttVasStatus.Active:
 					return StatusType.Active;
-				case OttVasStatus.Queued:
-				case OttVasStatus.Unknown:
-				case OttVasStatus.Activating:
+				case OttVasStatus.Created:
+				case OttVasStatus.PendingActive:
 					return StatusType.Pending;
-				case OttVasStatus.Suspended:
-					return StatusType.Suspended;
 				default:
 					return StatusType.Deactive;
 			}
@@ -257,7 +252,7 @@ namespace RalbeFen.Core.Utils.Extensions
 		{
 			switch (self)
 			{
-				case ActionType.Url:
+				case ActionType.Link:
 					return NotificationActionType.OpenUrl;
 				case ActionType.Deeplink:
 					return NotificationActionType.OpenDeeplink;
@@ -294,7 +289,6 @@ namespace RalbeFen.Core.Utils.Extensions
 				case ServiceResultType.Ok:
 					return ResponseStatus.Ok;
 				case ServiceResultType.Error:
-				case ServiceResultType.ErrorWithMessage:
 					return ResponseStatus.Error;
 				default:
 					return ResponseStatus.Info;

@@ -85,7 +85,7 @@ namespace RalbeFen.Core.Utils.Extensions
 			return self.Count > index && index >= 0;
 		}
 
-		public static void RemoveItemFromCollections<T>(T settingsItem, params ICollection<T>[] collections)
+		public static void RemoveItemFromCollections<T>(this T settingsItem, params ICollection<T>[] collections)
 		{
 			foreach (var collection in collections)
 			{

@@ -6,7 +6,7 @@ namespace RalbeFen.Core.Utils.Extensions
 	public static class PaymentMethodMappingExtension
 	{
 		/// <summary>
-		/// BankTransfer maps to PayByLink and Card maps to BankCard; unknown API values become
+		/// Each API method maps to the Core method of the same name; unknown API values become
 		/// None.
 		/// </summary>
 		public static PaymentMethodType ToCorePaymentMethodType(this Api.Online.Enums.PaymentMethodType methodType) =>
@@ -14,9 +14,9 @@ namespace RalbeFen.Core.Utils.Extensions
 			{
 				Api.Online.Enums.PaymentMethodType.Blik => PaymentMethodType.Blik,
 				Api.Online.Enums.PaymentMethodType.BlikOneClick => PaymentMethodType.BlikOneClick,
-				Api.Online.Enums.PaymentMethodType.BankTransfer => PaymentMethodType.PayByLink,
-				Api.Online.Enums.PaymentMethodType.Card => PaymentMethodType.BankCard,
-				Api.Online.Enums.PaymentMethodType.CardOneClick => PaymentMethodType.BankCardOneClick,
+				Api.Online.Enums.PaymentMethodType.PayByLink => PaymentMethodType.PayByLink,
+				Api.Online.Enums.PaymentMethodType.BankCard => PaymentMethodType.BankCard,
+				Api.Online.Enums.PaymentMethodType.BankCardOneClick => PaymentMethodType.BankCardOneClick,
 				_ => PaymentMethodType.None
 			};
 
@@ -29,9 +29,9 @@ namespace RalbeFen.Core.Utils.Extensions
 			{
 				PaymentMethodType.Blik => Api.Online.Enums.PaymentMethodType.Blik,
 				PaymentMethodType.BlikOneClick => Api.Online.Enums.PaymentMethodType.BlikOneClick,
-				PaymentMethodType.PayByLink => Api.Online.Enums.PaymentMethodType.BankTransfer,
-				PaymentMethodType.BankCard => Api.Online.Enums.PaymentMethodType.Card,
-				PaymentMethodType.BankCardOneClick => Api.Online.Enums.PaymentMethodType.CardOneClick,
+				PaymentMethodType.PayByLink => Api.Online.Enums.PaymentMethodType.PayByLink,
+				PaymentMethodType.BankCard => Api.Online.Enums.PaymentMethodType.BankCard,
+				PaymentMethodType.BankCardOneClick => Api.Online.Enums.PaymentMethodType.BankCardOneClick,
 				_ => throw new ArgumentOutOfRangeException(nameof(methodType), methodType, null)
 			};
 	}

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Model.Customers;
-using RalbeFen.Api.Online.Model.Enum;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Dashboard;

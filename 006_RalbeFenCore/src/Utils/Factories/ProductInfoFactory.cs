@@ -58,7 +58,7 @@ namespace RalbeFen.Core.Utils.Factories
 
                 // Runs last so it works on the name and value as adjusted above; the owner's full
                 // name is first and last name joined by a space.
-                commandItem.ResolveProduct(commandItem.Product.Type, _addressBookService, user.OwnerContactNumber, user.FirstName + " " + user.LastName, isVas: commandItem.Product.IsVasContract);
+                commandItem.ResolveProduct(commandItem.Product.Type, _addressBookService, user.OwnerContactNumber, user.FirstName + " " + user.LastName, isVasContract: commandItem.Product.IsVasContract);
 
                 result.Add(commandItem);
             }

@@ -121,8 +121,8 @@ namespace RalbeFen.Core.Utils.Helpers
                 ? string.Empty
                 : media switch
                 {
-                    MediaType.HTML => text.RemoveHtmlTagsFromString(),
-                    MediaType.TEXT => text,
+                    MediaType.Html => text.RemoveHtmlTagsFromString(),
+                    MediaType.Text => text,
                     _ => string.Empty
                 };
         }

@@ -14,7 +14,7 @@ namespace RalbeFen.Core.Utils.Helpers
         /// Product may be null for the date, but it is still passed to
         /// GetCorrectRetentionGhostType.
         /// </summary>
-        public static bool IsEndOfContract(Product product,
+        public static bool IsEndOfContract(this Product product,
             Dictionary<GhostType, int> customRetentionPeriods, IAppRemoteConfigService appRemoteConfigService)
         {
             return IsEndOfContract(product?.LoyaltyEndDate, appRemoteConfigService, customRetentionPeriods,

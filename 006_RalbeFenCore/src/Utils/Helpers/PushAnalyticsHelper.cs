@@ -25,7 +25,7 @@ public static class PushAnalyticsHelper
         TrackMsPushEvent("screen.error", eventName, pushId, msNotificationId);
         if (exception != null)
         {
-            Mvx.IoCProvider.Resolve<IAnalyticsService>().TrackException(exception);
+            Mvx.IoCProvider.Resolve<IAnalyticsService>().TrackException(exception, null);
         }
     }
 

@@ -9,7 +9,7 @@ namespace RalbeFen.Core.Utils.Helpers
         /// <summary>
         /// Only a 429 ApiResponseException qualifies; any other exception returns false.
         /// </summary>
-        public static bool CanFakeRefresh(Exception ex)
+        public static bool CanFakeRefresh(this Exception ex)
         {
             return ex is ApiResponseException exception &&
                    exception.Error == HttpStatusCode.TooManyRequests;

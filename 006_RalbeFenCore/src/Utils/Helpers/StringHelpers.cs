@@ -20,7 +20,7 @@ namespace RalbeFen.Core.Utils.Helpers
             return str.ToUpper();
         }
 
-        public static string EveryFirstLetterToUpper(string str)
+        public static string EveryFirstLetterToUpper(this string str)
         {
             return
                 str != null
@@ -39,7 +39,7 @@ namespace RalbeFen.Core.Utils.Helpers
             return str.Substring(0, idx);
         }
 
-        public static bool IsValidEmail(string email)
+        public static bool IsValidEmail(this string email)
         {
             if (string.IsNullOrWhiteSpace(email))
                 return false;
@@ -61,7 +61,7 @@ namespace RalbeFen.Core.Utils.Helpers
             return zipRegex.IsMatch(zipcode);
         }
 
-        public static bool IsNumeric(string str)
+        public static bool IsNumeric(this string str)
         {
             if (string.IsNullOrEmpty(str))
                 return false;
@@ -70,7 +70,7 @@ namespace RalbeFen.Core.Utils.Helpers
             return numericRegex.IsMatch(str);
         }
 
-        public static bool IsValidMobile(string number)
+        public static bool IsValidMobile(this string number)
         {
             if (string.IsNullOrWhiteSpace(number))
                 return false;
@@ -80,7 +80,7 @@ namespace RalbeFen.Core.Utils.Helpers
             return mobileRegex.IsMatch(number);
         }
 
-        public static bool IsValidNineDigitsMobile(string number)
+        public static bool IsValidNineDigitsMobile(this string number)
         {
             if (string.IsNullOrEmpty(number))
                 return false;
@@ -89,7 +89,7 @@ namespace RalbeFen.Core.Utils.Helpers
             return mobileRegex.Match(number).Success;
         }
 
-        public static string LocalizeNumerals(int value, string singularString, string dualString, string pluralString, params object[] args)
+        public static string LocalizeNumerals(this int value, string singularString, string dualString, string pluralString, params object[] args)
         {
             var isSingular = value == 1;
             // Values ending in 2, 3 or 4, except 12 to 14, take the dual form. Example: 22 is
@@ -121,18 +121,18 @@ namespace RalbeFen.Core.Utils.Helpers
             return string.Format(stringToInsert, argsToUse.ToArray());
         }
 
-        public static string GetDaysString(int days)
+        public static string GetDaysString(this int days)
         {
             var daysString = GetLocalizedDaysString(days);
             return string.Format("{0} {1}", days, daysString);
         }
 
-        public static string GetLocalizedDaysString(int days)
+        public static string GetLocalizedDaysString(this int days)
         {
             return LocalizeNumerals(days, Wording.DAY, Wording.DAYS, Wording.DAYS);
         }
 
-        public static string FormatBankAccountNumber(string number)
+        public static string FormatBankAccountNumber(this string number)
         {
             // Inputs shorter than 26 characters yield an empty string. Example: 26 characters
             // become groups of 2 followed by six groups of 4.
@@ -149,7 +149,7 @@ namespace RalbeFen.Core.Utils.Helpers
                 : Regex.Replace(clipboardString, @"\s+", string.Empty);
         }
 
-        public static bool ValidateSixDigitCode(string authCode)
+        public static bool ValidateSixDigitCode(this string authCode)
         {
             if (string.IsNullOrEmpty(authCode))
                 return false;

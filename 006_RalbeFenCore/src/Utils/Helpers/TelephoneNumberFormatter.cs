@@ -6,7 +6,7 @@ namespace RalbeFen.Core.Utils.Helpers
 {
     public static class TelephoneNumberFormatter
     {
-        public static string Convert(string number, bool isMobile)
+        public static string Convert(this string number, bool isMobile = true)
         {
             if (number == null)
                 return null;

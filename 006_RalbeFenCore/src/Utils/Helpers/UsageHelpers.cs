@@ -6,35 +6,33 @@ namespace RalbeFen.Core.Utils.Helpers
     {
         public static bool IsInternet(UsageType type)
         {
-            // Gprs and the MMS transfer types also count as internet usage.
+            // MMS and roaming data also count as internet usage.
             switch (type)
             {
-                case UsageType.Internet:
-                case UsageType.MmsTransferDesi:
-                case UsageType.MmsTransferSspa:
+                case UsageType.Data:
+                case UsageType.MMS:
                     return true;
                 default:
-                    return type == UsageType.Gprs;
+                    return type == UsageType.DataRoaming;
             }
         }
 
         public static bool IsVoice(UsageType type)
         {
-            return type == UsageType.NationalVoiceMobile
-                   || type == UsageType.NationalVoiceLandline
-                   || type == UsageType.InternationalVoiceMobile
-                   || type == UsageType.InternationalVoiceEu
-                   || type == UsageType.InternationalVoiceNonEu
-                   || type == UsageType.CallForwarding;
+            return type == UsageType.Voice
+                   || type == UsageType.FixVoice
+                   || type == UsageType.MobileVoice
+                   || type == UsageType.VoiceLocal
+                   || type == UsageType.VoiceLongDistance
+                   || type == UsageType.VoiceInternational;
         }
 
         public static bool IsSms(UsageType type)
         {
-            return type == UsageType.NationalSmsMobile
-                   || type == UsageType.NationalSmsLandline
-                   || type == UsageType.InternationalSms
-                   || type == UsageType.InternationalSmsEu
-                   || type == UsageType.InternationalSmsNonEu;
+            return type == UsageType.SMS
+                   || type == UsageType.SMSOnly
+                   || type == UsageType.SMSInternational
+                   || type == UsageType.SMSRoaming;
         }
     }
 }

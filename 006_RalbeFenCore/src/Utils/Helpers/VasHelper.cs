@@ -30,7 +30,7 @@ namespace RalbeFen.Core.Utils.Helpers
         {
             // A string that does not parse as a known enum value falls back to Others, so the
             // wording check below runs for it.
-            var vasCategoryType = category.ParseEnumValue(VasCategoryType.Others);
+            var vasCategoryType = category.ParseEnumValue<VasCategoryType>(VasCategoryType.Others);
 
             if (vasCategoryType != VasCategoryType.Others)
             {
@@ -115,7 +115,7 @@ namespace RalbeFen.Core.Utils.Helpers
             => vasComponents?.OfType<VasDetailsTitleItem>().FirstOrDefault()?.Title ?? string.Empty;
 
         public static bool HasEntertainmentVases(User user, CoreProductType productType) =>
-            user.LoginType == CoreLoginType.Live && user.IsIndividual &&
+            user.LoginType == LoginType.LOGIN_PASSWORD && user.IsIndividual &&
             productType == CoreProductType.Postpaid;
 
         /// <summary>

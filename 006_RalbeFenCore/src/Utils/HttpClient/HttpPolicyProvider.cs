@@ -41,7 +41,7 @@ namespace RalbeFen.Core.Utils.HttpClient
         private static void OnRetryPolicyAction(HttpRequestMessage httpRequestMessage, DelegateResult<HttpResponseMessage> delegateResult, TimeSpan timeSpan, int retryCount)
         {
             Log.Exception(header: nameof(HttpPolicyProvider), e: delegateResult.Exception);
-            MvvmCross.Mvx.IoCProvider.Resolve<IAnalyticsService>().TrackException(delegateResult.Exception);
+            MvvmCross.Mvx.IoCProvider.Resolve<IAnalyticsService>().TrackException(delegateResult.Exception, null);
 
             // Logging and exception tracking run on every retry; the throttle timing is recorded
             // only for a 429.

@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using RalbeFen.Core.Model;
+using RalbeFen.Core.Utils.Helpers;
 
 namespace RalbeFen.Core.Utils.Interfaces
 {

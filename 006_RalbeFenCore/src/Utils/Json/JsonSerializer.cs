@@ -42,7 +42,7 @@ namespace RalbeFen.Core.Utils.Json
             catch (Exception e)
             {
                 Log.Exception(e);
-                _analyticsService.TrackException(e);
+                _analyticsService.TrackException(e, null);
 
                 result = default;
 

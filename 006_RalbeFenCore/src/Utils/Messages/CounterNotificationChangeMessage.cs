@@ -1,3 +1,5 @@
+using MvvmCross.Plugin.Messenger;
+
 namespace RalbeFen.Core.Utils.Messages;
 
 /// <summary>

@@ -1,3 +1,10 @@
+using Microsoft.Extensions.Logging;
+using MvvmCross.IoC;
+using MvvmCross.Logging;
+using MvvmCross.Navigation;
+using MvvmCross.Navigation.EventArguments;
+using MvvmCross.ViewModels;
+using MvvmCross.Views;
 using RalbeFen.Core.Services.RemoteConfig;
 using RalbeFen.Core.ViewModel.Utils;
 

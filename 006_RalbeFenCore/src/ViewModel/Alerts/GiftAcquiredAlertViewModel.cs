@@ -15,7 +15,7 @@ namespace RalbeFen.Core.ViewModel.Alerts
     /// Confirmation after a gift is acquired, listing up to three benefit lines and the target
     /// number.
     /// </summary>
-    public class GiftAcquiredAlertViewModel : BaseAlertViewModel<GiftAcquiredAlertArgs>
+    public class GiftAcquiredAlertViewModel : Base.BaseAlertViewModel<GiftAcquiredAlertArgs>
     {
         string _targetNumber = string.Empty;
 

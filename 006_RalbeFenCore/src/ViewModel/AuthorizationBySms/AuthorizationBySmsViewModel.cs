@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Api.Online.Model;
-using RalbeFen.Core.Enums.RemoteConfig;
 using RalbeFen.Core.Exceptions.AppExceptions;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Authentication;
@@ -117,7 +116,7 @@ namespace RalbeFen.Core.ViewModel.AuthorizationBySms
             return HandleFuncAndErrors(
                 InitAuthorizationBySms,
                 () => IsProgressVisible = false,
-                errorOkCommand: async () =>
+                secondButtonAction: async () =>
                 {
                     await ExecuteOrRememberFunction(async () =>
                     {
@@ -165,7 +164,7 @@ namespace RalbeFen.Core.ViewModel.AuthorizationBySms
                     CanChangeAuthorizationBySmsStatus = _userService.ActiveUser.SMSAuthorizationStatus == SMSAuthorizationStatus.Once;
                 },
                 () => IsProgressVisible = false,
-                errorOkCommand: async () =>
+                secondButtonAction: async () =>
                 {
                     await ExecuteOrRememberFunction(async () =>
                     {
@@ -249,7 +248,7 @@ namespace RalbeFen.Core.ViewModel.AuthorizationBySms
                         await NavigationService.Close(this, new AuthorizationBySmsResult {IsSuccess = true});
                     },
                     () => IsProgressVisible = false,
-                    errorType: typeof(AuthorizeBySmsException)
+                    customExceptionType: typeof(AuthorizeBySmsException)
                 );
             }   
             catch (AuthorizeBySmsException)

@@ -88,7 +88,7 @@ namespace RalbeFen.Core.ViewModel.BreakingNews
                 CloseExecute,
                 "closeBreakingNews",
                 AnalyticsViewName,
-                _params: new Dictionary<string, string>{{ "offerId", Id.ToString() }});
+                dictionary: new Dictionary<string, string>{{ "offerId", Id.ToString() }});
         }
 
         /// <summary>

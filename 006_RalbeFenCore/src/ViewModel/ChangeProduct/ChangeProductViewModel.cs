@@ -76,8 +76,7 @@ public class ChangeProductViewModel : BaseViewModel<ChangeProductArgs, ChangePro
     {
         // Loading is retried on error, and the progress indicator is cleared through the callback
         // passed in.
-        await HandleFuncAndErrors(LoadAndPrepareProductItems, () => IsProgressVisible = false,
-            retry: true);
+        await HandleFuncAndErrors(LoadAndPrepareProductItems, () => IsProgressVisible = false);
     }
 
     private async Task LoadAndPrepareProductItems()

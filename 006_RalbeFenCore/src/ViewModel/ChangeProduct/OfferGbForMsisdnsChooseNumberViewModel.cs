@@ -3,7 +3,6 @@ using System.Linq;
 using MvvmCross.ViewModels;
 using MvvmCross.Commands;
 using RalbeFen.Core.Resources;
-using RalbeFen.Core.Utils.Constants;
 using RalbeFen.Core.ViewModel.ChangeProduct.Items;
 using RalbeFen.Core.ViewModel._base;
 

@@ -107,7 +107,7 @@ public abstract class BaseCallViewModel<TParameter> : BaseContactWebViewViewMode
             // The demo scenario never loads the web page and goes straight to the demo handling.
             if (AppSettings.ApiServerScenario == ApiServerScenario.Demo)
             {
-                await HandleDemoException();
+                await HandleDemoException(null);
             }
             else
             {

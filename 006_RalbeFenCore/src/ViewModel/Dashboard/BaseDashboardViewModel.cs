@@ -6,7 +6,6 @@ using RalbeFen.Core.Model.Discover.GiftOffers;
 using RalbeFen.Core.Services.Discover;
 using RalbeFen.Core.Services.RemoteAction;
 using RalbeFen.Core.Utils;
-using RalbeFen.Core.Utils.Analytics;
 using RalbeFen.Core.ViewModel.BreakingNews;
 using RalbeFen.Core.ViewModel.Discover.Factories;
 using RalbeFen.Core.ViewModel.Discover.Offers;

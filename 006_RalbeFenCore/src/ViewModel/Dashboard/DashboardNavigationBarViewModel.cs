@@ -3,7 +3,6 @@ using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Services.Dashboard;
 using RalbeFen.Core.Services.Notifications;
-using RalbeFen.Core.Resources.Strings;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel._base;

@@ -111,7 +111,7 @@ public class DashboardViewModel
     {
         base.CreateDashboardItems();
 
-        if (_dashboardService.IsAnyMobileProduct() == false && DashboardContentTabs.DashboardType == DashboardTabType.Mobile)
+        if (_dashboardService.IsAnyMobileProduct() == false && DashboardContentTabs.SelectedTab?.TabType == DashboardTabType.Mobile)
         {
             SetFixTab();
         }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Model.NavigationArgs;
@@ -95,9 +94,9 @@ namespace RalbeFen.Core.ViewModel.Details
             await HandleFuncAndErrors(async () =>
             {
                 IsProgressVisible = true;
-                // PreferCached may return stored details, so a status shown right after a refresh
+                // NewIfNotCached may return stored details, so a status shown right after a refresh
                 // message can still be the old one.
-                var response = await _productDetailsService.GetOttContractProductDetails(_product, this, DataStrategy.PreferCached);
+                var response = await _productDetailsService.GetOttContractProductDetails(_product, this, DataStrategy.NewIfNotCached);
                 if (response.TryResult(out OttDetail ottContractDetails))
                 {
                     // Kept for CanChangePackage; a failed result leaves the previous status and
@@ -124,7 +123,7 @@ namespace RalbeFen.Core.ViewModel.Details
                     }
                     Items = new MvxObservableCollection<IAccountDetailsItem>(items);
                 }
-            }, () => IsProgressVisible = false, goBackAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
+            }, () => IsProgressVisible = false, secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
         }
 
         private async Task SendActivatingLinkIfNeeded()
@@ -137,7 +136,7 @@ namespace RalbeFen.Core.ViewModel.Details
                 // HandleFuncAndErrors and no alert is shown.
                 await _productDetailsService.SendActivationEmail(_product, this);
 
-                var args = new AlertArgs(Wording.PAGE_NETFLIX_DETAILS_SUCCESS_ALERT_MESSAGE, AlertIcon.Success, Wording.PAGE_NETFLIX_DETAILS_SUCCESS_ALERT_TITLE, Wording.OK, firstButtonIsPrimary: true);
+                var args = new AlertArgs(Wording.PAGE_NETFLIX_DETAILS_SUCCESS_ALERT_MESSAGE, AlertIcon.Success, Wording.PAGE_NETFLIX_DETAILS_SUCCESS_ALERT_TITLE, Wording.OK);
                 await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(args);
             }, () => IsProgressVisible = false);
         }

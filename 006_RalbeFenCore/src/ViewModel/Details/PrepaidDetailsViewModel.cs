@@ -56,7 +56,7 @@ namespace RalbeFen.Core.ViewModel.Details
             {
                 ActionDescriptor ghostAction = RemoteConfigService.GhostActionShopNavigation();
                 // Only web actions are handled; other action types make the command do nothing.
-                if (ghostAction.ActionType == ActionType.Web)
+                if (ghostAction.ActionType == ActionType.Link)
                 {
                     // The identity flag comes from the remote action; the URL uses the default
                     // parameter set.

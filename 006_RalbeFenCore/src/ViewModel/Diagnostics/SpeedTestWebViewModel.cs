@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Diagnostics;
@@ -80,7 +79,7 @@ namespace RalbeFen.Core.ViewModel.Diagnostics
         {
             // Progress is hidden when the check ends, and on an error the back action closes this
             // page.
-            await HandleFuncAndErrors(CheckNetworkConnection, () => IsProgressVisible = false, goBackAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
+            await HandleFuncAndErrors(CheckNetworkConnection, () => IsProgressVisible = false, secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
         }
 
         public async Task ShowError()
@@ -114,7 +113,7 @@ namespace RalbeFen.Core.ViewModel.Diagnostics
             {
                 // Wi-Fi is gone, so the open turn-off-Wi-Fi alert is closed and the whole check
                 // runs again, which fetches fresh headers.
-                _messenger.Publish(new CloseAlertMessage(this), false);
+                _messenger.Publish(new CloseAlertMessage(this));
                 await Initialize();
             }
         }
@@ -155,7 +154,7 @@ namespace RalbeFen.Core.ViewModel.Diagnostics
 
                 await ExecuteOrRememberFunction(async () =>
                 {
-                    await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(new AlertArgs(Wording.PAGE_ALERT_NO_CYROVIK_SIM_DESCRIPTION, AlertIcon.Info, Wording.PAGE_ALERT_NO_CYROVIK_SIM_TITLE, Wording.CLOSE, firstButtonIsPrimary: true));
+                    await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(new AlertArgs(Wording.PAGE_ALERT_NO_CYROVIK_SIM_DESCRIPTION, AlertIcon.Info, Wording.PAGE_ALERT_NO_CYROVIK_SIM_TITLE, Wording.CLOSE));
                     await ExecuteOrRememberFunction(() => NavigationService.Close(this));
                 });
             }

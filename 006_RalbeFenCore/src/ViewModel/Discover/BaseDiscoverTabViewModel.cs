@@ -1,13 +1,11 @@
 using System;
 using System.Threading.Tasks;
-using RalbeFen.Core.Api.Responses.Promotions;
 using RalbeFen.Core.Exceptions.AppExceptions.Promotions;
 using RalbeFen.Core.Model.Discover.Offers;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel._base;
-using RalbeFen.Core.ViewModel._base.Analytics;
 using RalbeFen.Core.ViewModel.Discover.Items;
 using RalbeFen.Core.ViewModel.Consents;
 using MvvmCross.Commands;

@@ -318,13 +318,12 @@ namespace RalbeFen.Core.ViewModel.Discover
                 string.Empty,
                 Wording.PAGE_OFFER_NOT_FOUND_ALERT_TITLE,
                 Wording.PAGE_OFFER_NOT_FOUND_ALERT_DESCRIPTION,
-                isFirstButtonVisible: true,
+                false,
                 Wording.PAGE_OFFER_NOT_FOUND_CHECK_OFFERS_BUTTON_TEXT,
                 AlertImageType.OfferNotFound,
                 string.Empty,
                 null,
-                null,
-                isCloseButtonVisible: false);
+                null);
 
             var result = await NavigationService.Navigate<AlertWithImageViewModel, AlertWithImageArgs, AlertResult>(alertArgs);
 
@@ -350,13 +349,12 @@ namespace RalbeFen.Core.ViewModel.Discover
                 string.Empty,
                 Wording.PAGE_OFFER_CONSENT_NOT_FOUND_ALERT_TITLE,
                 Wording.PAGE_OFFER_CONSENT_NOT_FOUND_ALERT_DESCRIPTION,
-                isFirstButtonVisible: true,
+                true,
                 Wording.PAGE_OFFER_CONSENT_NOT_FOUND_ALERT_FIRST_BUTTON_TEXT,
                 AlertImageType.OfferNotFound,
                 Wording.CLOSE,
                 null,
-                null,
-                isCloseButtonVisible: true);
+                null);
 
             var result = await NavigationService.Navigate<AlertWithImageViewModel, AlertWithImageArgs, AlertResult>(alertArgs);
 
@@ -496,20 +494,15 @@ namespace RalbeFen.Core.ViewModel.Discover
         {
             var args = new AlertArgs(
                 Wording.PAGE_DISCOVER_OFFER_STATISTICS_REQUIRED_ALERT_DESCRIPTION,
-                stateIcon: AlertIcon.Info,
+                icon: AlertIcon.Info,
                 title: Wording.PAGE_DISCOVER_STATISTICS_REQUIRED_ALERT_TITLE,
                 firstButtonText: Wording.PAGE_DISCOVER_STATISTICS_REQUIRED_ALERT_ALLOW_BUTTON_TEXT,
                 secondButtonText: Wording.PAGE_DISCOVER_OFFER_STATISTICS_REQUIRED_ALERT_CANCEL_BUTTON_TEXT,
                 isFirstButtonVisible: true,
                 isSecondButtonVisible: true,
-                firstButtonCommand: null,
+                firstButtonAction: null,
                 isCloseButtonVisible: true,
-                closeButtonCommand: null,
-                secondButtonCommand: null,
-                firstButtonAccessibilityLabel: "",
-                secondButtonAccessibilityLabel: "",
-                closeButtonAccessibilityLabel: "",
-                analyticsViewName: "");
+                secondButtonAction: null);
 
             var result = await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(args);
 
@@ -548,7 +541,7 @@ namespace RalbeFen.Core.ViewModel.Discover
                 (!requiredContactDetails.IsPhoneRequired && !requiredContactDetails.IsEmailRequired))
                 return true;
 
-            var customerContactData = await _contactDataService.GetFullContactData(this, DataStrategy.CacheAndWeb);
+            var customerContactData = await _contactDataService.GetFullContactData(this, DataStrategy.NewIfNotCached);
 
             var contactData = customerContactData?.ContactData;
 

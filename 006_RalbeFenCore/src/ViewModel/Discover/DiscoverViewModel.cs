@@ -1,4 +1,3 @@
-using RalbeFen.Api.Online.Models.Products;
 using RalbeFen.Core.Services.Discover;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Utils.Messages;

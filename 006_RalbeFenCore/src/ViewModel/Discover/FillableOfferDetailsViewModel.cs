@@ -1,6 +1,9 @@
 namespace RalbeFen.Core.ViewModel.Discover
 {
     using Services.Discover;
+    using Services.Deeplink;
+    using Services.Settings.ContactData;
+    using MvvmCross.Plugin.Messenger;
     using RalbeFen.Core.ViewModel.Discover.Factories;
 
     public class FillableOfferDetailsViewModel : OfferDetailsViewModel
@@ -10,9 +13,12 @@ namespace RalbeFen.Core.ViewModel.Discover
         /// factory.
         /// </summary>
         public FillableOfferDetailsViewModel(
-            IDiscoverService discoverService,
-            IFillableOfferItemsFactory fillableOfferItemsFactory
-        ) : base(discoverService, fillableOfferItemsFactory)
+            IMvxMessenger messenger,
+            IOfferService offerService,
+            IFillableOfferItemsFactory fillableOfferItemsFactory,
+            IDeeplinkService deeplinkService,
+            IContactDataService contactDataService
+        ) : base(messenger, offerService, fillableOfferItemsFactory, deeplinkService, contactDataService)
         {
         }
     }

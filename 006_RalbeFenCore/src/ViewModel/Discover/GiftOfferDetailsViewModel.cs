@@ -84,7 +84,7 @@ public class GiftOfferDetailsViewModel : BaseViewModel<Guid>
     {
         // If initialization fails, the screen closes, either at once or once the view can act.
         await HandleFuncAndErrors(FirstInitialize, () => IsProgressVisible = false,
-            refreshFirstInitializationFunc: () => ExecuteOrRememberFunction(Close));
+            secondButtonAction: () => ExecuteOrRememberFunction(Close));
 
         async Task FirstInitialize()
         {
@@ -244,7 +244,7 @@ public class GiftOfferDetailsViewModel : BaseViewModel<Guid>
             {
                 await HandleCollectAnalyticsDataRequiredException(OpenGiftAndRefresh);
             }
-        }, refreshFirstInitializationFunc: () => ExecuteOrRememberFunction(Close));
+        }, secondButtonAction: () => ExecuteOrRememberFunction(Close));
     }
 
     /// <summary>
@@ -334,7 +334,7 @@ public class GiftOfferDetailsViewModel : BaseViewModel<Guid>
         var alertArgs = new AlertArgs(Wording.PAGE_DISCOVER_GIFT_STATISTICS_REQUIRED_ALERT_DESCRIPTION,
             AlertIcon.Info, Wording.PAGE_DISCOVER_STATISTICS_REQUIRED_ALERT_TITLE,
             Wording.PAGE_DISCOVER_STATISTICS_REQUIRED_ALERT_ALLOW_BUTTON_TEXT,
-            Wording.PAGE_DISCOVER_GIFT_STATISTICS_REQUIRED_ALERT_CANCEL_BUTTON_TEXT, isWarning: true);
+            Wording.PAGE_DISCOVER_GIFT_STATISTICS_REQUIRED_ALERT_CANCEL_BUTTON_TEXT);
         var result = await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(alertArgs);
         await ExecuteOrRememberFunction(() =>
         {
@@ -422,7 +422,7 @@ public class GiftOfferDetailsViewModel : BaseViewModel<Guid>
     /// </summary>
     public string GiftIconUrl
     {
-        get => AppSettings.OperatingSystemTheme != ControlTheme.OSDefault
+        get => AppSettings.OperatingSystemTheme != ControlTheme.Light
             ? _giftIconUrlOnLight ?? _giftIconUrlOnDark
             : _giftIconUrlOnDark ?? _giftIconUrlOnLight;
     }

@@ -68,7 +68,7 @@ public class OfferAdditionalInfoViewModel : BaseViewModel<Guid>, IPagedViewModel
         }
     }
 
-    private IEnumerable<BasePageViewModel> CreatePages(Model.Discover.Offers.Offer offer)
+    private IEnumerable<BasePageViewModel> CreatePages(Core.Model.Discover.Offers.Offer offer)
     {
         var additionalInfo = offer.Config.AdditionalInfo;
         // Without additional info Pages is left null, not empty. The pages are built lazily, once,

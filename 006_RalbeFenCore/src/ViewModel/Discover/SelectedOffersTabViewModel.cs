@@ -8,7 +8,7 @@ using MvvmCross.ViewModels;
 
 namespace RalbeFen.Core.ViewModel.Discover
 {
-	public class SelectedOffersTabViewModel: BaseDiscoverTabViewModel, IMvxViewModel<(SelectedOffersArgs, OfferTab)>
+	public class SelectedOffersTabViewModel: BaseDiscoverTabViewModel, IMvxViewModel<(SelectedOffersArgs selectedOffersArgs, OfferTab tab)>
 	{
 		private readonly IDiscoverService _discoverService;
 		private SelectedOffersArgs _selectedOffersArgs;
@@ -30,7 +30,7 @@ namespace RalbeFen.Core.ViewModel.Discover
 		/// <summary>
 		/// Sections are limited to the offer ids passed in the navigation args.
 		/// </summary>
-		protected override Task<(bool haveMoreOfferSections, OfferItemsCollectionViewModel offerSection)> GetSections()
+		protected override Task<(bool sectionsHasConsents, OfferItemsCollectionViewModel offerItemsCollection)> GetSections()
 		{
 			return _discoverService.GetDiscoverSections(_selectedOffersArgs.OffersIds, this, Tab);
 		}

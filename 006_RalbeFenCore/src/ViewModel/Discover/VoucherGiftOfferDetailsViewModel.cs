@@ -7,11 +7,9 @@ using RalbeFen.Core.Model.TelvilinPromotion;
 using RalbeFen.Utils;
 using RalbeFen.Core.Services.Discover;
 using RalbeFen.Core.Services.Products;
-using RalbeFen.Core.Utils.Analytics;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.Utils.Messages;
-using RalbeFen.Core.Utils.MiniBrowser;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Discover.Factories;
@@ -84,7 +82,7 @@ namespace RalbeFen.Core.ViewModel.Discover
         public override void ViewDestroy(bool viewFinishing = true)
         {
             // Keeps the subscription when the view is only being recreated rather than finished.
-            _messenger.UnsubscribeIfViewFinishing(viewFinishing, _token);
+            _messenger.UnsubscribeIfViewFinishing<ShowBannerMessage>(viewFinishing, _token);
             base.ViewDestroy(viewFinishing);
         }
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using RalbeFen.Core.Model.Requests.Files;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.SignedDocuments;
 using RalbeFen.Core.ViewModel.Documents.Items;

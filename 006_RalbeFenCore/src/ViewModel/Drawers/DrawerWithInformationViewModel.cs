@@ -67,7 +67,7 @@ namespace RalbeFen.Core.ViewModel.Drawers
         {
             // The subscription is kept when the view is destroyed without finishing, so banners
             // keep working once it is recreated.
-            _messenger.UnsubscribeIfViewFinishing(viewFinishing, _token);
+            _messenger.UnsubscribeIfViewFinishing<ShowBannerMessage>(viewFinishing, _token);
 
             base.ViewDestroy(viewFinishing);
         }

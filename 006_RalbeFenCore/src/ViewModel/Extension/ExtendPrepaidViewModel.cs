@@ -80,7 +80,7 @@ public class ExtendPrepaidViewModel : BaseViewModel<PrepaidStatus?>
 
     public override async Task Initialize()
     {
-        await HandleFuncAndErrors(LoadAvailableExtendItems, invalidateContentAction: () => IsProgressVisible = false);
+        await HandleFuncAndErrors(LoadAvailableExtendItems, afterExecuteFunc: () => IsProgressVisible = false);
     }
 
     private async Task LoadAvailableExtendItems()
@@ -129,7 +129,7 @@ public class ExtendPrepaidViewModel : BaseViewModel<PrepaidStatus?>
     private void InitializeCommands()
     {
         ExtendCommand = new MvxAsyncCommand(
-            async () => await HandleFuncAndErrors(Extend, invalidateContentAction: () => IsProgressVisible = false),
+            async () => await HandleFuncAndErrors(Extend, afterExecuteFunc: () => IsProgressVisible = false),
             CanExecuteExtendCommand);
     }
 
@@ -151,7 +151,7 @@ public class ExtendPrepaidViewModel : BaseViewModel<PrepaidStatus?>
             _ => await _prepaidExtensionService.ExtendGeneralCash(selectedItem, _msisdn, this)
         };
 
-        if (changeResult.Status is PrepaidExtendGcResult.PrepaidExtendGcStatus.Success)
+        if (changeResult.Status is ResponseStatus.Ok)
         {
             // Only a successful change triggers a refresh of the prepaid overview; failures still
             // get tracked and shown.
@@ -160,9 +160,9 @@ public class ExtendPrepaidViewModel : BaseViewModel<PrepaidStatus?>
 
 
         AnalyticsService.TrackButtonClick(
-            buttonName: "extendPrepaidGeneralCash",
-            pageName: AnalyticsViewName,
-            new Dictionary<string, string> { ["generalCashExtensionOption"] = selectedItem.Title!, ["generalCashExtensionResult"] = changeResult.Status == PrepaidExtendGcResult.PrepaidExtendGcStatus.Success ? "success" : "fail" });
+            "extendPrepaidGeneralCash",
+            AnalyticsViewName,
+            new Dictionary<string, string> { ["generalCashExtensionOption"] = selectedItem.Title!, ["generalCashExtensionResult"] = changeResult.Status == ResponseStatus.Ok ? "success" : "fail" });
 
         var navigationArgs = CreateAlertArgs(changeResult);
 
@@ -183,21 +183,16 @@ public class ExtendPrepaidViewModel : BaseViewModel<PrepaidStatus?>
         if (!changeResult.ShowRecoveryButtons)
         {
             return new AlertArgs(
-                description: changeResult.Description,
-                alertIconType: alertIconType,
+                alertMessage: changeResult.Description,
+                icon: alertIconType,
                 title: changeResult.Title,
-                primaryButtonText: Wording.OK,
-                secondaryButtonText: "",
-                showTextsSecondAlways: true,
-                showSecondButtonOrCross: true,
-                firstButtonAsyncAction: null,
-                showIcon: alertIconType == AlertIcon.Error,
-                secondButtonAsyncAction: null,
-                linkButtonAsyncAction: null,
-                htmlDescription: "",
-                htmlFooterDescription: "",
-                htmlSecondaryDescription: "",
-                richDescription: changeResult.DescriptionBoldPart);
+                firstButtonText: Wording.OK,
+                secondButtonText: "",
+                isSecondButtonVisible: true,
+                firstButtonAction: null,
+                secondButtonAction: null,
+                linkAction: null,
+                boldedText: changeResult.DescriptionBoldPart);
         }
 
         // The second button closes this page and then opens the recharge page; the first button
@@ -207,10 +202,8 @@ public class ExtendPrepaidViewModel : BaseViewModel<PrepaidStatus?>
             changeResult.Title,
             Wording.PAGE_PREPAID_EXTENSION_SHORT_BUTTON_TITLE,
             Wording.PAGE_PREPAID_EXTENSION_TOPUP_BUTTON_TITLE,
-            showTextsSecondAlways: true,
-            showSecondButtonOrCross: true,
-            AlertSecondButtonAction(),
-            showIcon: true);
+            isSecondButtonVisible: true,
+            secondButtonAction: AlertSecondButtonAction());
     }
 
     private Func<Task> AlertSecondButtonAction()

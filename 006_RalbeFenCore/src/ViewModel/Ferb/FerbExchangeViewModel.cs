@@ -115,17 +115,15 @@ public class FerbExchangeViewModel : BaseViewModel<FerbArgs>
         ExchangeCommand = new MvxAsyncCommand(async () =>
         {
             var navigationArgs = new AlertArgs(
-                description: string.Format(Wording.PAGE_FERB_EXCHANGE_ALERT_TEXT, DaysToConvert, Wording.DAYS, FundsAfterConvert, Wording.CURRENCY_UNIT),
-                alertIconType: AlertIcon.Info,
+                alertMessage: string.Format(Wording.PAGE_FERB_EXCHANGE_ALERT_TEXT, DaysToConvert, Wording.DAYS, FundsAfterConvert, Wording.CURRENCY_UNIT),
+                icon: AlertIcon.Info,
                 title: Wording.PAGE_FERB_EXCHANGE_ALERT_TITLE,
-                primaryButtonText: Wording.YES,
-                secondaryButtonText: Wording.NO,
-                showTextsSecondAlways: true,
-                showSecondButtonOrCross: true,
-                firstButtonAsyncAction: null,
-                showIcon: true,
-                secondButtonAsyncAction: ExecuteExchange,
-                linkButtonAsyncAction: null);
+                firstButtonText: Wording.YES,
+                secondButtonText: Wording.NO,
+                isSecondButtonVisible: true,
+                firstButtonAction: null,
+                secondButtonAction: ExecuteExchange,
+                linkAction: null);
             await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(navigationArgs);
         }, CanExecuteExchangeCommand);
     }
@@ -139,8 +137,8 @@ public class FerbExchangeViewModel : BaseViewModel<FerbArgs>
             // CanExecuteExchangeCommand having required a non-empty day count.
             var response = await _ferbService.FerbConversion(_msisdn!, DaysToConvert!, this);
 
-            var navigationArgs = response!.Result == FerbExchangeResult.Successful
-                ? new AlertArgs(response!.Message, AlertIcon.Success, Wording.PAGE_FERB_EXCHANGE_ALERT_SUCCESS_TITLE, Wording.OK, showTextsSecondAlways: false, showSecondButtonOrCross: true, firstButtonAsyncAction: null, showIcon: false, secondButtonAsyncAction: RefreshData)
+            var navigationArgs = response!.Result == ResponseStatus.Ok
+                ? new AlertArgs(response!.Message, AlertIcon.Success, Wording.PAGE_FERB_EXCHANGE_ALERT_SUCCESS_TITLE, Wording.OK)
                 : new AlertArgs(response!.Message, AlertIcon.Error, Wording.ERROR_TITLE, Wording.OK);
 
             await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(navigationArgs);

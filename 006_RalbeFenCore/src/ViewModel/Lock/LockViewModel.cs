@@ -591,13 +591,10 @@ namespace RalbeFen.Core.ViewModel.Lock
                 Wording.PAGE_PIN_RESIGNATION_DESCRIPTION,
                 AlertIcon.Locker,
                 title: Wording.PAGE_PIN_RESIGNATION_TITLE, 
-                cancelLabel: Wording.PAGE_PIN_RESIGNATION_SKIP,
-                okLabel: Wording.PAGE_PIN_RESIGNATION_PIN_SET,
-                isOkButtonStyleMain: true, 
-                isCamcelButtonStyleSecondary: true,
-                cancelHandle: null,
-                cancelNavigation: true,
-                cancelNavigateHandle: async () =>
+                secondButtonText: Wording.PAGE_PIN_RESIGNATION_SKIP,
+                firstButtonText: Wording.PAGE_PIN_RESIGNATION_PIN_SET,
+                isSecondButtonVisible: true,
+                secondButtonAction: async () =>
                 {
                     // Declining remembers that the lock was offered, turns the app lock off, and
                     // goes on to the welcome screen.
@@ -605,9 +602,9 @@ namespace RalbeFen.Core.ViewModel.Lock
                     AppSettings.IsAppLockSet = false;
                     await NavigationService.Navigate<WelcomeScreenViewModel>();
                 },
-                okNavigateHandle: async () => await NavigationService.Navigate<RegulationsViewModel>(),
-                regulationsLabelText: Wording.PAGE_LOGIN_REGULATIONLABEL_TEXT,
-                regulationsLabelText2: Wording.PAGE_LOGIN_REGULATIONLABEL_TEXT2
+                linkAction: async () => await NavigationService.Navigate<RegulationsViewModel>(),
+                linkText: Wording.PAGE_LOGIN_REGULATIONLABEL_TEXT,
+                underlinedLinkWord: Wording.PAGE_LOGIN_REGULATIONLABEL_TEXT2
                 );
 
             await NavigationService.Navigate<AlertViewModel, AlertArgs>(alertArgs);

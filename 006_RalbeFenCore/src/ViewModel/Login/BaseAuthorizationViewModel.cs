@@ -47,18 +47,18 @@ namespace RalbeFen.Core.ViewModel.Login
             return NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(alertArgs);
         }
         
-        protected Task HandleBlockedAccount(BlockedException exception, string title)
+        protected virtual Task HandleBlockedAccount(BlockedException exception, string title)
         {
             var alertArgs = new AlertArgs(
-                message: GetBlockedAccountAlertMessage(exception),
+                alertMessage: GetBlockedAccountAlertMessage(exception),
                 title: title,
-                confirmButtonLabel: Wording.OK,
-                confirmCommand: () => NavigationService.Navigate<LoginTypeSelectViewModel>());
+                firstButtonText: Wording.OK,
+                firstButtonAction: () => NavigationService.Navigate<LoginTypeSelectViewModel>());
             
             return NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(alertArgs);
         }
 
-        private static string GetBlockedAccountAlertMessage(BlockedException exception)
+        protected virtual string GetBlockedAccountAlertMessage(BlockedException exception)
         {
             // Without an unblock time a generic message is shown; otherwise time, day and
             // translated month are inserted.

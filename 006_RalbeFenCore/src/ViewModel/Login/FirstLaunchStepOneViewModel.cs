@@ -49,7 +49,7 @@ namespace RalbeFen.Core.ViewModel.Login
                 // navigateToHomeOnLogin false with navigateBackOnClose true sends the user back
                 // here, not to the home screen, when the login screen is closed.
                 await NavigationService.Navigate<LoginViewModel, LoginArgs>(
-                    new LoginArgs(navigateToHomeOnLogin: false, navigateBackOnClose: true));
+                    new LoginArgs(false, true));
             });
 
             // Registration comes from a shared factory so it is tracked under this view's

@@ -4,7 +4,6 @@ using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
 using RalbeFen.Utils.Interfaces;
-using RalbeFen.Core.Analytics;
 using RalbeFen.Core.Services.Demo;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Interfaces;
@@ -166,10 +165,9 @@ namespace RalbeFen.Core.ViewModel.Login
                     // button, an empty redirection, and SMS login turned off.
                     await NavigationService
                         .Navigate<LoginViewModel, LoginArgs, LoginResult>(new LoginArgs(
-                            receivedSolveTheIssueButtonAction: false,
-                            receivedCloseButtonAction: true,
-                            redirectionToShow: "",
-                            isSmsLoginSupported: false));
+                            false,
+                            true,
+                            ""));
                     break;
                 case LoginType.AUTO:
                     await AutoLogInUser();

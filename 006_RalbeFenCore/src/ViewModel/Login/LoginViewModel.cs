@@ -1,12 +1,9 @@
 using System.Net;
-using RalbeFen.Api.Online.Authentication.Models;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions.Login;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Lock;
-using RalbeFen.Core.Model.TemporaryData;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Analytics;
@@ -363,8 +360,8 @@ namespace RalbeFen.Core.ViewModel.Login
                 if (!AppSettings.IsLockScreenAdvertised)
                 {
                     await NavigationService.Navigate<LockViewModel, LockViewArgs>(
-                        new LockViewArgs(typeof(WelcomeScreenViewModel),
-                            syncPartiallyNepsEnabled: true, isLoadingIndicatorVisible: false, screenType: ScreenType.NewPin));
+                        new LockViewArgs(typeof(WelcomeScreenViewModel), null,
+                            screenType: ScreenType.NewPin));
                 }
                 else
                 {

@@ -1,10 +1,7 @@
-using RalbeFen.Api.Online.Authentication.Models;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Model.TemporaryData.QuickLogin;
 using RalbeFen.Core.Model.NavigationArgs;
-using RalbeFen.Core.Plugins.AnalyticsService;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services;
 using RalbeFen.Core.Services.QuickLogin;

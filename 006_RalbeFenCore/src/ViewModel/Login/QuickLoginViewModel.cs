@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using RalbeFen.Core.Enums;
+using RalbeFen.Core.Exceptions.DomainExceptions;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Model.QuickLogin;
 using RalbeFen.Core.Resources;
@@ -129,8 +130,8 @@ namespace RalbeFen.Core.ViewModel.Login
         /* Ctor */
         public QuickLoginViewModel(
                 IQuickLoginService quickLoginService,
-                IActionCommandFactory actionCommandFactory)
-                : base(quickLoginService, actionCommandFactory)
+                ILargeB2BAlertArgumentsFactory largeB2BAlertArgumentsFactory)
+                : base(quickLoginService, largeB2BAlertArgumentsFactory)
         {
         }
 
@@ -172,7 +173,7 @@ namespace RalbeFen.Core.ViewModel.Login
         /// the details of the blocked account error.
         /// </param>
         protected override Task HandleBlockedAccount(
-                QuickLoginBlockedAccountException exception)
+                BlockedException exception, string title)
         {
             string alertMessage = GetBlockedAccountAlertMessage(exception);
 
@@ -190,11 +191,9 @@ namespace RalbeFen.Core.ViewModel.Login
                             title: Wording.PAGE_QUICK_LOGIN_LARGE_B2B_ALERT_TITLE,
                             firstButtonText: Wording.PAGE_QUICK_LOGIN_LARGE_B2B_ALERT_FIRST_BUTTON_TEXT,
                             secondButtonText: Wording.PAGE_LOGIN_LOGINBUTTON_TITLE,
-                            shouldCloseOnFirstButtonTap: true,
-                            shouldCloseOnSecondButtonTap: true,
-                            secondButtonAction: GoToWebLoginPage,
+                            secondButtonAction: () => GoToLoginView(),
                             isSecondButtonVisible: true,
-                            firstButtonAction: GoToWebLoginPage));
+                            firstButtonAction: () => GoToLoginView()));
         }
 
         protected override async Task HandleWrongSimUser()
@@ -248,7 +247,7 @@ namespace RalbeFen.Core.ViewModel.Login
                     afterExecuteFunc: () =>
                     {
                         IsProgressVisible = false;
-                    }, hideInternetError: true);
+                    });
         }
 
         private void InitializeCommands()

@@ -18,6 +18,7 @@ using RalbeFen.Core.Utils.Helpers;
 
 namespace RalbeFen.Core.ViewModel.Login
 {
+    using Utils = RalbeFen.Core.Utils;
     /// <summary>
     /// Screen where the user asks for a password reset e-mail. It returns a RemindPasswordResult,
     /// and IsReturnButtonClicked is true only when the screen is closed through Close.
@@ -237,8 +238,7 @@ namespace RalbeFen.Core.ViewModel.Login
                                                     Wording.LOG_IN,
                                                     "up to you...",
                                                     true,
-                                                    firstButtonAction: GoBack,
-                                                    showLogin: true);
+                                                    firstButtonAction: GoBack);
 
                     // A null result or any button other than the first leaves the user on this
                     // screen.

@@ -32,6 +32,7 @@ using Microsoft.Extensions.Logging;
 
 namespace RalbeFen.Core.ViewModel.Login
 {
+    using Utils = RalbeFen.Core.Utils;
     /// <summary>
     /// Screen shown after login. It greets the user, loads their account data when "let's start" is
     /// tapped, and deals with accounts that are not ready, discounts, repeated errors and logout.
@@ -137,7 +138,7 @@ namespace RalbeFen.Core.ViewModel.Login
                       Wording.PAGE_ALERT_REPORT_ERROR_BUTTON_TEXT,
                       Wording.PAGE_LOGOUT_LOGOUT_BUTTON_TEXT,
                       false,
-                      showClose: true));
+                      isSecondButtonVisible: true));
 
             // A null result means the alert closed without a button choice, so the user stays here
             // without reporting or logging out.
@@ -155,9 +156,9 @@ namespace RalbeFen.Core.ViewModel.Login
             try
             {
                 await _userService.LoadCustomerAndUserParty(this);
-                // LegalFormType.None gets a personal greeting by first name. Every other legal
+                // LegalFormType.INDIVIDUAL gets a personal greeting by first name. Every other legal
                 // form, and a null user, gets the B2B greeting.
-                if (_userService?.ActiveUser?.LegalForm == LegalFormType.None)
+                if (_userService?.ActiveUser?.LegalForm == LegalFormType.INDIVIDUAL)
                 {
                     // A null first name becomes an empty string, so the greeting falls back to the
                     // plain head text.
@@ -265,8 +266,7 @@ namespace RalbeFen.Core.ViewModel.Login
                     Wording.PAGE_LOGOUT_LOGOUT_BUTTON_TEXT,
                     async () => {
                         await ExecuteOrRememberFunction(DoLogout);
-                    },
-                    auxiliaryAction: null);
+                    });
         }
 
         /// <summary>
@@ -298,7 +298,8 @@ namespace RalbeFen.Core.ViewModel.Login
                             string.Empty,
                             Wording.PAGE_ALERT_ACCOUNT_NOT_READY_YET_TITLE,
                             Wording.PAGE_ALERT_ACCOUNT_NOT_READY_YET_DESCRIPTION,
-                            firstButtonTitle: Wording.PAGE_ALERT_ACCOUNT_NOT_READY_YET_OK_BUTTON_TEXT,
+                            false,
+                            firstButtonText: Wording.PAGE_ALERT_ACCOUNT_NOT_READY_YET_OK_BUTTON_TEXT,
                             alertImageType: AlertImageType.AccountNotReady,
                             firstButtonAction: () => ExecuteOrRememberFunction(DoLogout)
                     ));
@@ -362,12 +363,12 @@ namespace RalbeFen.Core.ViewModel.Login
                             string.Empty,
                             Wording.PAGE_WELCOME_DISCOUNT_ALERT_TITLE,
                             Wording.PAGE_WELCOME_DISCOUNT_ALERT_DESCRIPTION,
-                            firstButtonTitle: Wording.TRY_AGAIN,
+                            true,
+                            firstButtonText: Wording.TRY_AGAIN,
                             alertImageType: AlertImageType.DiscountInform,
-                            secondButtonTitle: Wording.PAGE_LOGOUT_LOGOUT_BUTTON_TEXT,
+                            secondButtonText: Wording.PAGE_LOGOUT_LOGOUT_BUTTON_TEXT,
                             firstButtonAction: () => ExecuteOrRememberFunction(GoToNextStepWithErrorHandling),
-                            secondButtonAction: () => ExecuteOrRememberFunction(DoLogout),
-                            showClose: true
+                            secondButtonAction: () => ExecuteOrRememberFunction(DoLogout)
                     ));
                     return true;
                 }

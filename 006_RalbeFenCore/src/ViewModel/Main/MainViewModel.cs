@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Services.Consents;
 using RalbeFen.Core.Services.Notifications;
 using RalbeFen.Core.Services.Push;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Extensions;
-using RalbeFen.Core.Utils.Firebase;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel.Contact;
 using RalbeFen.Core.ViewModel.Contact.Sme;
@@ -57,7 +55,7 @@ namespace RalbeFen.Core.ViewModel.Main
         {
             // Unsubscribes only when the view is really finishing, so a temporary destroy keeps
             // receiving token updates.
-            _messenger.UnsubscribeIfViewFinishing(viewFinishing, _token);
+            _messenger.UnsubscribeIfViewFinishing<NewFirebaseTokenMessage>(viewFinishing, _token);
             base.ViewDestroy(viewFinishing);
         }
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Model.Auth;
 using RalbeFen.Core.Model.Menu;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.QuickLogin;

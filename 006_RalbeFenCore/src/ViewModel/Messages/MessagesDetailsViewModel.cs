@@ -1,9 +1,7 @@
 using RalbeFen.Core.Services.Deeplink;
-using RalbeFen.Core.UserInterface.CustomViews.ButtonComponent;
 using RalbeFen.Utils.Interfaces;
 using MvvmCross;
 using MvvmCross.Commands;
-using RalbeFen.Core.Model.MyOffer;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Notifications;
 using RalbeFen.Core.ViewModel.Notification;

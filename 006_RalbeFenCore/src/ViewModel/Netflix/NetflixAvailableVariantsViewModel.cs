@@ -49,9 +49,8 @@ namespace RalbeFen.Core.ViewModel.Netflix
         public override async Task Initialize()
         {
             await HandleFuncAndErrors(
-                LoadOttProducts, () => { IsProgressVisible = false; },
-                cancelDescription: "", cancelButton: "",
-                cancelAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
+                LoadOttProducts, () => { IsProgressVisible = false; }, secondButtonText: "",
+                secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
         }
 
         private void InitializeCommand()
@@ -154,14 +153,12 @@ namespace RalbeFen.Core.ViewModel.Netflix
                                 // refreshed.
                                 await ExecuteOrRememberFunction(Close);
                             },
-                            () => { IsProgressVisible = false; },
-                            cancelDescription: "", cancelButton: "",
-                            cancelAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
+                            () => { IsProgressVisible = false; }, secondButtonText: "",
+                            secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
                     } );
                 }, 
-                () => { IsProgressVisible = false; },
-            cancelDescription: "", cancelButton: "",
-            cancelAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
+                () => { IsProgressVisible = false; }, secondButtonText: "",
+            secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
         }
 
         private static AlertArgs CreateQuestionAlertArgs(BaseNetflixDetailsItem actualItem,
@@ -169,8 +166,9 @@ namespace RalbeFen.Core.ViewModel.Netflix
         {
             // The text reads as current title, then part 2, then selected title, part 3 and
             // monthly price, ending with "?"; the titles and price are bold.
-            var richDescription = new RichText($"{Wording.PAGE_NETFLIX_AVAILABLE_VARIANTS_QUESTION_DESCRIPTION_PART1}\n");
-            richDescription.AdditionalTextSpans = new List<RichTextSpan>
+            var richDescription = new RichText($"{Wording.PAGE_NETFLIX_AVAILABLE_VARIANTS_QUESTION_DESCRIPTION_PART1}\n")
+            {
+                AdditionalTextSpans = new List<RichTextSpan>
             {
                 new($"{actualItem.Title} ", TextStyleType.Bold),
                 new($"{Wording.PAGE_NETFLIX_AVAILABLE_VARIANTS_QUESTION_DESCRIPTION_PART2}\n\n"),
@@ -178,14 +176,15 @@ namespace RalbeFen.Core.ViewModel.Netflix
                 new($"{Wording.PAGE_NETFLIX_AVAILABLE_VARIANTS_QUESTION_DESCRIPTION_PART3} "),
                 new($"{selectedItem.MonthlyPriceValue}", TextStyleType.Bold),
                 new("?")
+            }
             };
             
             var questionAlertArgs = new AlertArgs(
                 richDescription,
                 AlertIcon.Info,
                 title: Wording.PAGE_NETFLIX_AVAILABLE_VARIANTS_QUESTION_TITLE,
-                firstButtonTitle: Wording.YES,
-                secondButtonTitle: Wording.NO);
+                firstButtonText: Wording.YES,
+                secondButtonText: Wording.NO);
             
             return questionAlertArgs;
         }

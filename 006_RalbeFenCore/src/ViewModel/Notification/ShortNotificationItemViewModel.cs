@@ -83,7 +83,7 @@ namespace RalbeFen.Core.ViewModel.Notification
             StopTimer();
             // On mobile the view model is closed through navigation; on other devices the view is
             // asked to close the dialog itself.
-            if (PlatformUtils.DeviceType == DeviceType.Mobile)
+            if (PlatformUtils.DeviceType == DeviceType.Phone)
                 await NavigationService.Close(this);
             else
                 _closeDialogInteraction.Raise();

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Threading.Tasks;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Core.Model.NavigationArgs;
-using RalbeFen.Core.Services.Recharge;
+using RalbeFen.Core.Services.Recharges;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.ViewModel.Alerts;
@@ -14,6 +14,7 @@ using RalbeFen.Core.ViewModel.Recharges.Args;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
+using AlertIcon = RalbeFen.Core.Enums.AlertIcon;
 
 namespace RalbeFen.Core.ViewModel.Recharges
 {
@@ -251,20 +252,18 @@ namespace RalbeFen.Core.ViewModel.Recharges
 
             // The amount is taken from the piggy balance for the prepaid number. The success alert
             // appears only if this call returns without throwing.
-            await _rechargeService.TransferPiggy(Msisdn, Value, PiggyTarget.Prepaid, this);
+            await _rechargeService.TransferPiggy(Msisdn, Value, PiggyTarget.MainAccount, this);
             await ShowSuccessAlert();
         }
 
         private async Task ShowSuccessAlert()
         {
             var args = new AlertArgs(
-                message: Resources.Wording.PAGE_RECHARGES_SUCCESS_MESSAGE,
+                alertMessage: Resources.Wording.PAGE_RECHARGES_SUCCESS_MESSAGE,
                 icon: AlertIcon.Success,
                 title: Resources.Wording.PAGE_RECHARGES_SUCCESS_TITLE,
                 firstButtonText: Resources.Wording.OK,
-                isTopBarVisible: true,
-                isFirstButtonMainStyle: true,
-                firstButtonCommand: async () =>
+                firstButtonAction: async () =>
                 {
                     // The navigation is deferred if the view cannot navigate right now.
                     await ExecuteOrRememberFunction(async () => await PopToRoot());
@@ -293,7 +292,7 @@ namespace RalbeFen.Core.ViewModel.Recharges
             // and the click is still tracked.
             if (AppSettings.ApiServerScenario == ApiServerScenario.DEMO)
             {
-                await HandleDemoException();
+                await HandleDemoException(null);
                 return;
             }
             

@@ -3,7 +3,6 @@ using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.ConfigurableTexts;
 using RalbeFen.Core.Resources;
-using RalbeFen.Core.Utils.Analytics.Enums;
 using RalbeFen.Core.Utils.Attributes;
 using RalbeFen.Core.ViewModel.Recharges.Args;
 using RalbeFen.Core.Utils.Factories.RichTexts;

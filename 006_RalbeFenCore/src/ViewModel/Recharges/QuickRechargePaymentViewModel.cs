@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using RalbeFen.Api.Online.Enums;
-using RalbeFen.Core.Services.Recharge;
+using RalbeFen.Core.Services.Recharges;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel.Payments.Summary.Utils;
 using RalbeFen.Core.ViewModel.Recharges.Args;

@@ -1,5 +1,4 @@
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Metrics.AnalyticsParameters;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Model.Payment;
@@ -22,6 +21,7 @@ using RalbeFen.Api.Online.Cache;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using PaymentMethodsInfo = RalbeFen.Core.Model.Payment.PaymentMethod.PaymentMethodsInfo;
 
 namespace RalbeFen.Core.ViewModel.Recharges;
 
@@ -239,13 +239,13 @@ public class RechargeAmountOptionsViewModel : BaseViewModel<RechargeAmountOption
         CheckLimits();
     }
 
-    private async Task TryGetAndCheckLimits(DataStrategy dataStrategy = DataStrategy.ClearAndDownload)
+    private async Task TryGetAndCheckLimits(DataStrategy dataStrategy = DataStrategy.NoCache)
     {
         IsProgressVisible = true;
 
         // Payment methods are always downloaded fresh. Only the limits follow the dataStrategy
         // argument.
-        _methodsInfo = await _paymentService.GetPaymentMethodsInfo(this, DataStrategy.ClearAndDownload);
+        _methodsInfo = await _paymentService.GetPaymentMethodsInfo(this, DataStrategy.NoCache);
         _limits = await _paymentService.GetRechargeLimits(dataStrategy, this);
 
         CheckLimits();

@@ -4,12 +4,14 @@ using System.Linq;
 using System.Threading.Tasks;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Model.Prepaid;
+using RalbeFen.Api.Online.Cache;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.ProductDetails;
-using RalbeFen.Core.Services.Recharge;
+using RalbeFen.Core.Services.Recharges;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Helpers;
+using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Payments.Summary.Utils;
 using RalbeFen.Core.ViewModel.Recharges.Args;
@@ -78,7 +80,7 @@ namespace RalbeFen.Core.ViewModel.Recharges
                 await ExecuteOrRememberFunction(async () => await NavigationService.Close(this));
             }
         
-            await HandleFuncAndErrors(GetAndAssignPiggyValue, () => IsProgressVisible = false, onNotFoundException: OnNotFoundException);
+            await HandleFuncAndErrors(GetAndAssignPiggyValue, () => IsProgressVisible = false, secondButtonAction: OnNotFoundException);
         }
 
         /// <summary>
@@ -94,7 +96,7 @@ namespace RalbeFen.Core.ViewModel.Recharges
             PrepaidAccountState prepaidAccountState;
             try
             {
-                prepaidAccountState = await _productDetailsService.GetPrepaidStatus(_msisdn, showAmounts: false, this);
+                prepaidAccountState = await _productDetailsService.GetPrepaidStatus(_msisdn, DataStrategy.NewIfNotCached, this);
             }
             catch (MsisdnNotFoundException)
             {
@@ -104,7 +106,7 @@ namespace RalbeFen.Core.ViewModel.Recharges
             if (prepaidAccountState.Piggy != null)
             {
                 var model = _productDetailsService.CreatePrepaidProductDetail(prepaidAccountState.Piggy, PrepaidBalanceType.Piggy);
-                var piggyBalance = DataConverterHelpers.GetPrettyMoney(prepaidAccountState.Piggy.Value.Amount);
+                var piggyBalance = prepaidAccountState.Piggy.Value.Amount.GetPrettyMoney();
                 
                 // For example, a top-up of 20 against a balance of 15 lists Piggy but makes it
                 // unavailable.

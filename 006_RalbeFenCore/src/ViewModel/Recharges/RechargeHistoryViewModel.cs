@@ -53,7 +53,7 @@ public class RechargeHistoryViewModel : BasePageViewModel
         {
             if (message.ViewModelToRefreshType == GetType())
             {
-                await LoadHistory(DataStrategy.ClearAndDownload);
+                await LoadHistory(DataStrategy.NoCache);
             }
         });
     }
@@ -74,16 +74,16 @@ public class RechargeHistoryViewModel : BasePageViewModel
         base.ViewDestroy(viewFinishing);
     }
 
-    private Task LoadHistory(DataStrategy dataStrategy = DataStrategy.CacheIfAvailable)
+    private Task LoadHistory(DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
     {
         return HandleFuncAndErrors(
             () => TryLoadHistory(dataStrategy),
             () => IsProgressVisible = false,
-            retryFunction: () => ExecuteOrRememberFunction(() => NavigationService.Close(ParentViewModel))
+            secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(ParentViewModel))
         );
     }
 
-    private async Task TryLoadHistory(DataStrategy dataStrategy = DataStrategy.CacheIfAvailable)
+    private async Task TryLoadHistory(DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
     {
             IsProgressVisible = true;
             // A previous error is cleared before reloading, so a successful refresh removes stale

@@ -1,4 +1,3 @@
-using RalbeFen.Core.Metrics.AnalyticsParameters;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Analytics;

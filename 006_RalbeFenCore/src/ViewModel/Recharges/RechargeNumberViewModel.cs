@@ -85,8 +85,8 @@ namespace RalbeFen.Core.ViewModel.Recharges
 
             return HandleFuncAndErrors(async () => { CreateItems(await _rechargeService.GetNumber()); },
                 () => { IsProgressVisible = false; },
-                error: string.Empty,
-                errorCallback: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
+                errorMessage: string.Empty,
+                secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
         }
 
         public override void Prepare(RechargeArgs parameter)
@@ -152,10 +152,9 @@ namespace RalbeFen.Core.ViewModel.Recharges
                             if (!isRechargeable)
                             {
                                 await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(new AlertArgs(
-                                                                                                            title: Wording.PAGE_RECHARGES_NUMBER_ADD_ERROR_MESSAGE,
+                                                                                                            alertMessage: Wording.PAGE_RECHARGES_NUMBER_ADD_ERROR_MESSAGE,
                                                                                                             icon: AlertIcon.Error,
-                                                                                                            subtitle: "",
-                                                                                                            okButtonText: Wording.RETURN));
+                                                                                                            firstButtonText: Wording.RETURN));
                                 return;
                             }
 
@@ -167,8 +166,8 @@ namespace RalbeFen.Core.ViewModel.Recharges
                                 RechargeAmountOptionsArgs>(new RechargeAmountOptionsArgs(_numberItem.Number, _valueToSelect, _rechargeTypeToSelect));
                         },
                         () => { IsProgressVisible = false; },
-                        error: string.Empty,
-                        errorCallback: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
+                        errorMessage: string.Empty,
+                        secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
                 },
                 NextCommandCanExecute);
         }

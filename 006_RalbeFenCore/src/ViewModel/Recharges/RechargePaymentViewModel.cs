@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using RalbeFen.Core.Services.Recharge;
+using RalbeFen.Core.Services.Recharges;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel.Payments.Summary.Utils;
 

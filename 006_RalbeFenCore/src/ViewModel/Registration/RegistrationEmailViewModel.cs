@@ -15,7 +15,6 @@ using MvvmCross.Commands;
 using System.Net.Http;
 using System.Threading.Tasks;
 using RalbeFen.Core.Model;
-using RalbeFen.Core.Services.Registration.Interfaces;
 using RalbeFen.Api.Online.Model.Registration;
 using RalbeFen.Core.ViewModel.Alerts;
 
@@ -155,7 +154,7 @@ namespace RalbeFen.Core.ViewModel.Registration
                         var alertArgs = new AlertArgs(Wording.ACCOUNT_EXISTS_ALERT_DESCRIPTION, Core.Enums.AlertIcon.Info,
                             Wording.ACCOUNT_EXISTS_ALERT_TITLE, Wording.ACCOUNT_EXISTS_ALERT_LOGIN_TEXT,
                             Wording.PAGE_REMINDPASSWORD_TITLE,
-                            hasFirstButton: true, hasSecondButton: true, () => NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(new RemindPasswordArgs(string.Empty, false)), onSecondButtonPressed: () => GoToLoginView());
+                            isFirstButtonVisible: true, isSecondButtonVisible: true, firstButtonAction: () => NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(new RemindPasswordArgs(string.Empty, false)), secondButtonAction: () => GoToLoginView());
                         await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(alertArgs);
                         break;
                     case LargeB2BUserException:
@@ -270,7 +269,7 @@ namespace RalbeFen.Core.ViewModel.Registration
                     // A HasAccount scenario only moves on by itself for an existing account with a
                     // known invoice e-mail; otherwise the user stays here to enter an address and
                     // accept terms.
-                    if (_registrationInfo.AccountStatus == AccountStatus.Existing && _registrationInfo.DoesInvoiceEmailExist)
+                    if (_registrationInfo.AccountStatus == AccountStatus.Active && _registrationInfo.DoesInvoiceEmailExist)
                     {
                         await ExecuteOrRememberFunction(GoToLinkAccountView);
                     }
@@ -313,7 +312,7 @@ namespace RalbeFen.Core.ViewModel.Registration
                     var alertArgs = new AlertArgs(Wording.PAGE_REGISTRATION_ALERT_CLOSE_DESCRIPTION, Core.Enums.AlertIcon.Info,
                         Wording.PAGE_REGISTRATION_ALERT_CLOSE_TITLE, Wording.PAGE_REGISTRATION_ALERT_CLOSE_FIRST_BUTTON_TITLE,
                         Wording.EXIT,
-                        hasFirstButton: true, hasSecondButton: true, onFirstButtonPressed: CloseProcess);
+                        isFirstButtonVisible: true, isSecondButtonVisible: true, firstButtonAction: CloseProcess);
 
                     await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(alertArgs);
                 }
@@ -371,7 +370,7 @@ namespace RalbeFen.Core.ViewModel.Registration
             // scenario, since the user may have edited it.
             var accountStatus = await _registrationScenarioService.GetAccountStatus(_emailAddress.EmailValue, _registrationProcessId, this);
 
-            if (accountStatus == AccountStatus.Existing)
+            if (accountStatus == AccountStatus.Active)
             {
                 await NavigateToNextRegistrationViewModelAndHandleResult<RegistrationLinkAccountViewModel>();
             }

@@ -115,7 +115,7 @@ public class RegistrationLinkAccountViewModel : BaseViewModel<RegistrationBasicA
         RemindPasswordCommand = new MvxAsyncCommand(async () =>
         {
             AnalyticsService.TrackButtonClick("remindPassword", AnalyticsViewName);
-            await NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(new RemindPasswordArgs(Email, isClearPassword: true));
+            await NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(new RemindPasswordArgs(Email));
             _hideKeyboardInteraction.Raise();
         });
 
@@ -160,8 +160,8 @@ public class RegistrationLinkAccountViewModel : BaseViewModel<RegistrationBasicA
         // The PIN setup on the lock screen is shown only while the lock screen has not been
         // advertised yet. After that, the user goes straight to the welcome screen.
         if (!AppSettings.IsLockScreenAdvertised)
-            await NavigationService.Navigate<LockViewModel, LockViewArgs>(new LockViewArgs(typeof(WelcomeScreenViewModel),
-                isResetButtonVisible: true, isCloseButtonVisible: false, changeNavigationStackType: ScreenType.NewPin));
+            await NavigationService.Navigate<LockViewModel, LockViewArgs>(new LockViewArgs(typeof(WelcomeScreenViewModel), null,
+                screenType: ScreenType.NewPin));
         else
         {
             await NavigationService.Navigate<WelcomeScreenViewModel>();
@@ -176,9 +176,8 @@ public class RegistrationLinkAccountViewModel : BaseViewModel<RegistrationBasicA
         // The args are kept in a field, so the same alert can be shown again when the user returns
         // from the password reminder.
         _alertArgsBlocked = new AlertArgs(alertMessage, AlertIcon.Error, Wording.PAGE_QUICK_LOGIN_BLOCKED_ACCOUNT_ALERT_TITLE,
-            Wording.PAGE_REMINDPASSWORD_RESETPASSWORDBUTTON_TITLE, Wording.CANCEL,
-            isCancelButtonCloseAlert: true, isCancelEnabled: true, () => CloseWithResult(), true,
-            async () => await GoToRemindPasswordViewModel());
+            Wording.PAGE_REMINDPASSWORD_RESETPASSWORDBUTTON_TITLE, Wording.CANCEL, secondButtonAction: () => CloseWithResult(), isSecondButtonVisible: true,
+            firstButtonAction: async () => await GoToRemindPasswordViewModel());
 
         await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(_alertArgsBlocked);
     }
@@ -189,7 +188,7 @@ public class RegistrationLinkAccountViewModel : BaseViewModel<RegistrationBasicA
         AnalyticsService.TrackButtonClick("remindPassword", AnalyticsViewName);
 
         var result = await NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs, RemindPasswordResult>(
-            new RemindPasswordArgs(Email, isClearPassword: true));
+            new RemindPasswordArgs(Email));
 
         // Only the return button brings the blocked alert back. Other ways of leaving the reminder
         // do not.
@@ -243,12 +242,12 @@ public class RegistrationLinkAccountViewModel : BaseViewModel<RegistrationBasicA
     private async Task ShowRemindPasswordAlert()
     {
         var alertArgs = new AlertArgs(Wording.REGISTRATION_LINK_ACCOUNT_ALERT_REMIND_MESSAGE, AlertIcon.EmailLocker, Wording.LOGIN_ALERT_REMIND_TITLE,
-            Wording.PAGE_REMINDPASSWORD_RESETPASSWORDBUTTON_TITLE, Wording.TRY_AGAIN, true, true, surroundingCommandFirstButton: true,
+            Wording.PAGE_REMINDPASSWORD_RESETPASSWORDBUTTON_TITLE, Wording.TRY_AGAIN, true, true,
             secondButtonAction: () =>
             {
                 AnalyticsService.TrackButtonClick("remindPassword", AnalyticsViewName);
                 return NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(
-                    new RemindPasswordArgs(Email, isClearPassword: true));
+                    new RemindPasswordArgs(Email));
             });
 
         await NavigationService.Navigate<AlertViewModel, AlertArgs>(alertArgs);

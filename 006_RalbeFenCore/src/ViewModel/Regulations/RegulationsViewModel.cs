@@ -6,7 +6,6 @@ using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Regulations;
 using RalbeFen.Core.Utils.Commands;
 using RalbeFen.Utils.Enums;
-using RalbeFen.Utils.Extensions;
 using RalbeFen.Utils.Interfaces;
 using MvvmCross.Commands;
 using RalbeFen.Core.ViewModel._base;
@@ -82,10 +81,10 @@ namespace RalbeFen.Core.ViewModel.Regulations
                 // beyond analytics and the brief progress toggle.
                 switch (_platformUtils.DeviceType)
                 {
-                    case DeviceType.ANDROID:
+                    case DeviceType.Android:
                         _platformUtils.OpenUrl(RemoteConfigService.PolicyUrlForApp());
                         break;
-                    case DeviceType.IOS:
+                    case DeviceType.iOS:
                         await _regulationService.OpenAppRegulation(this);
                         break;
                 }

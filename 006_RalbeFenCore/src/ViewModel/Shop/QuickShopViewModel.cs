@@ -12,6 +12,8 @@ using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Services.Shop;
 using RalbeFen.Core.ViewModel.Shop.Factories;
 using RalbeFen.Core.Services.Dialog;
+using RalbeFen.Core.Model.RemoteAction;
+using RalbeFen.Core.Utils;
 
 namespace RalbeFen.Core.ViewModel.Shop;
 
@@ -53,7 +55,7 @@ public class QuickShopViewModel : ShopViewModel
     public override async Task StartInitialization()
     {
         var actionDescriptor = WebViewService.GetShopActionDescriptor();
-        if (actionDescriptor.ActionType == ActionType.WEBVIEW_URL)
+        if (actionDescriptor.ActionType == ActionType.Link)
         {
             Url = actionDescriptor.Value;
             // The URL is loaded without identity, whatever the descriptor asks for.

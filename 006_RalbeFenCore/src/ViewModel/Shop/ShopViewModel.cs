@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using System.Linq;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.RemoteAction;
 using RalbeFen.Core.Model.Shop;
 using RalbeFen.Core.Resources;
@@ -152,7 +151,7 @@ public class ShopViewModel : BaseWebViewModel, IManualInitializationViewModel
     {
         ActionDescriptor actionDescriptor = WebViewService.GetShopActionDescriptor();
 
-        if (actionDescriptor.ActionType == ActionType.WEBVIEW_URL)
+        if (actionDescriptor.ActionType == ActionType.Link)
         {
             string url = actionDescriptor.Value;
             // Identity is sent only when the action asks for it and the URL passes the domain

@@ -51,8 +51,7 @@ public class AccountUsageViewModel : BaseViewModel
     {
         return HandleFuncAndErrors(
             LoadAccountUsageItems,
-            () => IsProgressVisible = false,
-            HandleIsProgressVisible: false);
+            () => IsProgressVisible = false);
     }
 
     /// <summary>

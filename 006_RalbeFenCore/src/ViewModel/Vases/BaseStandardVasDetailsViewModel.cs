@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.Analytics;
 using RalbeFen.Core.Model.Discover.GiftOffers;
 using RalbeFen.Core.Model.NavigationArgs;
@@ -66,7 +65,7 @@ public abstract class BaseStandardVasDetailsViewModel<TParameter> : BaseVasDetai
         ErrorMessage = string.Empty;
 
         // A forced reload skips the cache; otherwise any cached copy may be used.
-        var cacheStrategy = IsDownloadNewData ? DataStrategy.DownloadNewData : DataStrategy.Any;
+        var cacheStrategy = IsDownloadNewData ? DataStrategy.NoCache : DataStrategy.NewIfNotCached;
 
         _vasDetailsInfo = await GetVasDetailsInfo(RequestData, Category, cacheStrategy, GiftInfo);
         Items = new MvxObservableCollection<IVasDetailsItem>(_vasDetailsInfo.InitialVasDetailsItems);
@@ -121,7 +120,7 @@ public abstract class BaseStandardVasDetailsViewModel<TParameter> : BaseVasDetai
         if (VasesService.CurrentStatus == StatusType.Active && VasesIdsWithWarning.Contains(RequestData.ServiceId))
         {
             var navigationArgs = new AlertArgs(Wording.PAGE_VASES_WARNING_DESCRIPTION, AlertIcon.Info,
-                                               Wording.PAGE_VASES_WARNING_TITLE, Wording.PAGE_VASES_BUTTON, Wording.CANCEL, showCloseIcon: true);
+                                               Wording.PAGE_VASES_WARNING_TITLE, Wording.PAGE_VASES_BUTTON, Wording.CANCEL, isCloseButtonVisible: true);
 
             var result = await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(navigationArgs);
 
@@ -168,7 +167,7 @@ public abstract class BaseStandardVasDetailsViewModel<TParameter> : BaseVasDetai
                                       // Runs after the send to hide the progress indicator,
                                       // whatever AfterSendExecute did.
                                       IsProgressVisible = false;
-                                  }, showRetry: true);
+                                  });
     }
 
     private bool ShouldActivateGift()

@@ -3,7 +3,6 @@ using RalbeFen.Core.Model.Vases;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Vases.Items.Details;
-using RalbeFen.Utils.Model.FirebaseEvents.Services;
 using MvvmCross.IoC;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
@@ -89,14 +88,13 @@ public abstract class BaseVasDetailsViewModel<TParameter> : BaseViewModel<TParam
         HandleFuncAndErrors(
             TryLoadVas,
             () => IsProgressVisible = false,
-            functionAfterServerConnectionError: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)),
-            enableBlockingProgress: true);
+            secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
 
     public override void ViewDestroy(bool viewFinishing = true)
     {
         // Unsubscribing only when the view is finishing keeps the subscription alive across view
         // recreation.
-        Messenger.UnsubscribeIfViewFinishing(viewFinishing, Token);
+        Messenger.UnsubscribeIfViewFinishing<VasChangeMessage>(viewFinishing, Token);
         base.ViewDestroy(viewFinishing);
     }
 
@@ -117,16 +115,16 @@ public abstract class BaseVasDetailsViewModel<TParameter> : BaseViewModel<TParam
                 // Technical services show the server description; other types show a generic error
                 // title text instead.
                 alertArgs = new AlertArgs(vasType == VasType.Technical ? result.Description : Wording.PAGE_VASES_ERROR_TITLE,
-                    AlertIcon.Info, result.Title, Wording.RETURN, showCloseButton: true);
+                    AlertIcon.Info, result.Title, Wording.RETURN, isCloseButtonVisible: true);
                 break;
             case ResponseStatus.InfoDeactivate:
                 AreSend = true;
-                alertArgs = new AlertArgs(result.Description, AlertIcon.Info, result.Title, Wording.OK, showCloseButton: true);
+                alertArgs = new AlertArgs(result.Description, AlertIcon.Info, result.Title, Wording.OK, isCloseButtonVisible: true);
                 IsDownloadNewData = true;
                 break;
             default:
                 AreSend = true;
-                alertArgs = new AlertArgs(result.Description, AlertIcon.Success, result.Title, Wording.OK, showCloseButton: true);
+                alertArgs = new AlertArgs(result.Description, AlertIcon.Success, result.Title, Wording.OK, isCloseButtonVisible: true);
                 IsDownloadNewData = true;
                 break;
         }
@@ -157,7 +155,7 @@ public abstract class BaseVasDetailsViewModel<TParameter> : BaseViewModel<TParam
             {
                 Messenger.Publish(new VasRefreshMessage(this));
             }
-        }, () => IsProgressVisible = false, enableBlockingProgress: true);
+        }, () => IsProgressVisible = false);
     }
 
     /// <summary>

@@ -73,8 +73,7 @@ public class OneTimeFilteredPackagesViewModel : BaseViewModel<string>
         HandleFuncAndErrors(
             LoadOneTimePackages,
             () => IsProgressVisible = false,
-            functionAfterServerConnectionError: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)),
-            enableBlockingProgress: true);
+            secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
 
     private async Task LoadOneTimePackages()
     {
@@ -163,7 +162,7 @@ public class OneTimeFilteredPackagesViewModel : BaseViewModel<string>
                 AlertIcon.Success,
                 Wording.PAGE_VAS_ONE_TIME_PACKAGE_QUICK_ALERT_TITLE,
                 Wording.OK,
-                showCloseButton: true);
+                isCloseButtonVisible: true);
 
             await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(args);
             // The screen closes only after the success alert is dismissed and the purchase request
@@ -172,7 +171,7 @@ public class OneTimeFilteredPackagesViewModel : BaseViewModel<string>
         }, () =>
         {
             IsProgressVisible = false;
-        }, enableBlockingProgress: true);
+        });
     }
 
     private async Task ShowAlertView()
@@ -182,7 +181,7 @@ public class OneTimeFilteredPackagesViewModel : BaseViewModel<string>
             AlertIcon.Info,
             Wording.PAGE_VAS_ONE_TIME_PACKAGE_QUICK_ALERT_NO_ITEMS_TITLE,
             Wording.CANCEL,
-            showCloseButton: true);
+            isCloseButtonVisible: true);
 
         await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(args);
     }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using RalbeFen.Core.Model.Vases;
-using RalbeFen.Core.Model.VasesForm;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Services.Vases;
@@ -86,13 +85,13 @@ public class OneTimePackagesDetailsViewModel : BaseViewModel<OneTimePackageItem>
                 AlertIcon.Success,
                 Wording.PAGE_VAS_ONE_TIME_PACKAGE_SUCCESS_TITLE,
                 Wording.OK,
-                showCloseButton: true);
+                isCloseButtonVisible: true);
 
             await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(args);
         }, () =>
         {
             IsProgressVisible = false;
-        }, enableBlockingProgress: true);
+        });
     }
 
     private void InitializeButtonCommands<T>() where T : class, IVasDetailsOperationItem

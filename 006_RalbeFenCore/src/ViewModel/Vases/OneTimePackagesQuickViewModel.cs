@@ -86,7 +86,9 @@ namespace RalbeFen.Core.ViewModel.Vases
             IsProgressVisible = true;
 
             var oneTimePackagesQuick =
-                await _oneTimePackagesService.GetOneTimePackagesQuick(_msisdn, RemoteConfigService.OneTimePackagesFilter(), this);
+                (await _oneTimePackagesService.GetOneTimePackagesFiltered(_msisdn, RemoteConfigService.OneTimePackagesFilter(), this))
+                .Select(item => new OneTimePackageQuickItemViewModel
+                    { Msisdn = item.Msisdn, RechargeTypeId = item.RechargeTypeId, Name = item.Name, RechargeValue = item.RechargeValue });
             
             // Assigning a new collection through the property updates AreAnyItems, which the check
             // below relies on.

@@ -55,7 +55,7 @@ public class OneTimePackagesViewModel : BaseViewModel<string>
     public override Task Initialize() =>
         HandleFuncAndErrors(
             LoadOneTimePackages,
-            () => IsProgressVisible = false, enableBlockingProgress: true);
+            () => IsProgressVisible = false);
 
     private async Task LoadOneTimePackages()
     {

@@ -6,12 +6,9 @@ using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.QuickLogin;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Services.Vases;
-using RalbeFen.Core.ViewModel.Plan._base;
-using RalbeFen.Core.ViewModel.TopUp.Items;
 using RalbeFen.Core.ViewModel.Vases.Args;
 using RalbeFen.Core.ViewModel.Vases.Items;
 using RalbeFen.Core.ViewModel.Vases.Items.Details;
-using RalbeFen.Core.ViewModel.Vases.Items.Details.Consts;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
@@ -52,7 +49,7 @@ namespace RalbeFen.Core.ViewModel.Vases
             ErrorMessage = string.Empty;
 
             // A forced refresh reads from the network; otherwise cached data may be shown.
-            var strategy = IsDownloadNewData ? DataStrategy.Network : DataStrategy.Cache;
+            var strategy = IsDownloadNewData ? DataStrategy.NoCache : DataStrategy.NewIfNotCached;
 
             var items = await VasesService.GetOttVasComponentsById(_requestData, this, strategy);
 
@@ -107,11 +104,11 @@ namespace RalbeFen.Core.ViewModel.Vases
                 IsProgressVisible = false;
             },
             Wording.PAGE_HBO_OTT_VAS_ERROR_TITLE,
-            confirmButtonFunc: async () =>
+            secondButtonAction: async () =>
             {
                 await ExecuteOrRememberFunction(() => NavigationService.Close(this));
             },
-            customErrorDescription: Wording.PAGE_HBO_OTT_VAS_ERROR_DESCRIPTION);
+            errorMessage: Wording.PAGE_HBO_OTT_VAS_ERROR_DESCRIPTION);
         }
 
         private Task<PostVasesResult> SendAction()

@@ -8,10 +8,8 @@ using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Services.Vases;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.InternalWeb;
-using RalbeFen.Core.ViewModel.Plan._base;
 using RalbeFen.Core.ViewModel.Vases.Args;
 using RalbeFen.Core.ViewModel.Vases.Items.Details;
-using RalbeFen.Core.ViewModel.Vases.Items.Details.Consts;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
@@ -54,7 +52,7 @@ namespace RalbeFen.Core.ViewModel.Vases
             IsProgressVisible = true;
             ErrorMessage = string.Empty;
 
-            var strategy = IsDownloadNewData ? DataStrategy.Network : DataStrategy.Cache;
+            var strategy = IsDownloadNewData ? DataStrategy.NoCache : DataStrategy.NewIfNotCached;
 
             var items = new MvxObservableCollection<IVasDetailsItem>(await _vasesFixService.GetVasById(_requestData, this, strategy));
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.AppExceptions.BillingAccountsAndProducts;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Discover.Donations;
 using RalbeFen.Core.Model.Discover.GiftOffers;
@@ -89,8 +88,7 @@ public class VasDetailsGbDonationViewModel : BaseStandardVasDetailsViewModel<GbD
                 true,
                 Wording.PAGE_HELP_GB_ALERT_FIRST_BUTTON_TEXT,
                 AlertImageType.GbDonation,
-                Wording.PAGE_HELP_GB_ALERT_SECOND_BUTTON_TEXT,
-                closeable: true);
+                Wording.PAGE_HELP_GB_ALERT_SECOND_BUTTON_TEXT);
 
             var alertResult = await NavigationService.Navigate<AlertWithImageViewModel, AlertWithImageArgs, AlertResult>(alertArgs);
             // Dismissing the alert returns null and counts as "no", so only an explicit

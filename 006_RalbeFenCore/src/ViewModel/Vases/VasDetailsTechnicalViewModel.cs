@@ -68,7 +68,7 @@ namespace RalbeFen.Core.ViewModel.Vases
             ErrorMessage = string.Empty;
             // A forced refresh bypasses the cache; otherwise the default strategy lets the service
             // answer from cached data.
-            var dataStrategy = IsDownloadNewData ? DataStrategy.Network : DataStrategy.Default;
+            var dataStrategy = IsDownloadNewData ? DataStrategy.NoCache : DataStrategy.NewIfNotCached;
             var vasDetailsInfo = await VasesService.GetVasById(_requestData, Category, this, dataStrategy);
             Items = new MvxObservableCollection<IVasDetailsItem>(vasDetailsInfo.InitialVasDetailsItems);
             // Only the "PiggyBank" service changes the prepaid balance view, so only that one asks

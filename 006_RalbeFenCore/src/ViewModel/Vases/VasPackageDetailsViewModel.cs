@@ -18,6 +18,7 @@ using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Services.Vases;
 using RalbeFen.Core.ViewModel.Vases.Items;
+using IVasPackagesService = RalbeFen.Core.Services.Vases.VasPackages.IVasPackagesService;
 
 namespace RalbeFen.Core.ViewModel.Vases;
 
@@ -61,7 +62,7 @@ public class VasPackageDetailsViewModel : BaseViewModel<VasPackageDetailsArgs>
             // exactly this class trigger a refresh.
             if (message.ViewModelToRefreshType == GetType())
             {
-                await HandleFuncAndErrors(RefreshPackageDetails, () => { IsProgressVisible = false; },showLoadingIndicator: true);
+                await HandleFuncAndErrors(RefreshPackageDetails, () => { IsProgressVisible = false; });
             }
         });
     }
@@ -96,7 +97,7 @@ public class VasPackageDetailsViewModel : BaseViewModel<VasPackageDetailsArgs>
                     { "packageId", !string.IsNullOrEmpty(_vasPackageItem.PackageId) ? _vasPackageItem.PackageId : string.Empty}
                 }
             );
-        }, () => { IsProgressVisible = false; },showLoadingIndicator: true);
+        }, () => { IsProgressVisible = false; });
     }
 
     public override void ViewAppeared()

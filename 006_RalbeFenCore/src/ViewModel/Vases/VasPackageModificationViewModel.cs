@@ -110,7 +110,7 @@ public class VasPackageModificationViewModel : BaseViewModel<VasPackageItem, Pos
 
     public override Task Initialize()
     {
-        return HandleFuncAndErrors(LoadGroupPackages, () => { IsProgressVisible = false; },showLoadingIndicator: true);
+        return HandleFuncAndErrors(LoadGroupPackages, () => { IsProgressVisible = false; });
     }
 
     private async Task LoadGroupPackages()
@@ -161,8 +161,7 @@ public class VasPackageModificationViewModel : BaseViewModel<VasPackageItem, Pos
                 Wording.OK,
                 string.Empty,
                 true,
-                true,
-                hasConfirmation: alertType == AlertIcon.Error);
+                true);
             await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(alertArgs);
 
             // Refresh messages go out only when the result equals the enum's default value; other
@@ -177,7 +176,7 @@ public class VasPackageModificationViewModel : BaseViewModel<VasPackageItem, Pos
             // already been awaited.
             await ExecuteOrRememberFunction(() => NavigationService.Close(this, changePackagesResult));
 
-        }, () => { IsProgressVisible = false; },showLoadingIndicator: true);
+        }, () => { IsProgressVisible = false; });
     }
 
     private async Task<bool> AskConfirmationWithAlert(List<VasPackageModificationItem> selectedItems)
@@ -202,9 +201,7 @@ public class VasPackageModificationViewModel : BaseViewModel<VasPackageItem, Pos
             Wording.PAGE_VAS_PACKAGE_MODIFICATION_ALERT_CONFIRM,
             Wording.CANCEL,
             true,
-            true,
-            hasConfirmation: true,
-            huaweiAnalyticsPromotion: promotionNames);
+            true);
 
         var result = await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(alertArgs);
 
@@ -219,7 +216,7 @@ public class VasPackageModificationViewModel : BaseViewModel<VasPackageItem, Pos
 
         // For a deactivated or pending-deactivation package the two lists swap places in the
         // confirmation, so the current package appears first.
-        var args = (_packageItem.Status == StatusType.Deactive || _packageItem.ServiceStatus == ServiceStatus.PENDING_DEACTIVATION)
+        var args = (_packageItem.Status == StatusType.Deactive || _packageItem.ServiceStatus == ServiceStatus.PendingDeactivation)
             ? new VasPackageConfirmModificationArgs(oldPackages, newPackages)
             : new VasPackageConfirmModificationArgs(newPackages, oldPackages);
 
@@ -271,7 +268,7 @@ public class VasPackageModificationViewModel : BaseViewModel<VasPackageItem, Pos
 
         // Only a deactivated recurring package gets the unsubscribe wording; every other case uses
         // the generic change text.
-        if (_packageItem != null && _packageItem.Status == StatusType.Deactive && _packageItem.PackageType == VasRenewType.Recurring)
+        if (_packageItem != null && _packageItem.Status == StatusType.Deactive && _packageItem.PackageType == VasPackageType.Subscription)
         {
             ChangeDescription = string.Format(Wording.PAGE_VAS_PACKAGES_UNSUBSCRIBE_DESCRIPTION, vasPackageSizeWikiText);
             ChangeBoldDescription = Wording.PAGE_VAS_PACKAGES_UNSUBSCRIBE;

@@ -1,14 +1,11 @@
 using Microsoft.Extensions.Logging;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Extensions;
-using RalbeFen.Api.Online.Model.Dashboard;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Vases;
-using RalbeFen.Core.Services.Promotions;
 using RalbeFen.Core.Services.QuickLogin;
 using RalbeFen.Core.Services.RemoteAction;
-using RalbeFen.Core.Services.Services;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Sources.Vases.Factory;
 using RalbeFen.Core.Utils.Extensions;
@@ -26,7 +23,6 @@ using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using RalbeFen.Core.Services.Vases;
-using RalbeFen.Core.Services.Services.Factory;
 using RalbeFen.Core.Resources;
 
 namespace RalbeFen.Core.ViewModel.Vases
@@ -115,7 +111,7 @@ namespace RalbeFen.Core.ViewModel.Vases
 
         public override void ViewDestroy(bool viewFinishing = true)
         {
-            _messenger.UnsubscribeIfViewFinishing(viewFinishing, _token);
+            _messenger.UnsubscribeIfViewFinishing<VasRefreshMessage>(viewFinishing, _token);
             base.ViewDestroy(viewFinishing);
         }
 

@@ -2,7 +2,6 @@ using RalbeFen.Api.Online.Cache;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Vases;
-using RalbeFen.Core.Services.Services;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Sources.Vases.Factory;
 using RalbeFen.Core.Utils.Extensions;
@@ -16,7 +15,6 @@ using RalbeFen.Utils;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using RalbeFen.Core.Services.Vases;
-using RalbeFen.Core.Services.Services.Factory;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.RemoteAction;
 
@@ -137,7 +135,7 @@ namespace RalbeFen.Core.ViewModel.Vases
 
         public override void ViewDestroy(bool viewFinishing = true)
         {
-            _messenger.UnsubscribeIfViewFinishing(viewFinishing, _token);
+            _messenger.UnsubscribeIfViewFinishing<VasRefreshMessage>(viewFinishing, _token);
             base.ViewDestroy(viewFinishing);
         }
 

@@ -87,7 +87,7 @@ namespace RalbeFen.Core.ViewModel.Vases
             IsProgressVisible = true;
             ErrorMessage = string.Empty;
 
-            var dataStrategy = IsDownloadNewData ? DataStrategy.DownloadNewData : DataStrategy.PreferCached;
+            var dataStrategy = IsDownloadNewData ? DataStrategy.NoCache : DataStrategy.NewIfNotCached;
             var vas = await VasesService.GetVasById(_requestData, Category, this, dataStrategy);
             // First throws if the service returns no radio-button item, so a reply without options
             // fails here rather than in SetOptionsAndHeader.
@@ -201,7 +201,7 @@ namespace RalbeFen.Core.ViewModel.Vases
         {
             // The analytics label follows the current service status: an active service is
             // reported as "deactivate", anything else as "activate".
-            SendAnalytics(VasesService.CurrentStatus == ServiceStatus.Active ? "deactivate" : "activate");
+            SendAnalytics(VasesService.CurrentStatus == StatusType.Active ? "deactivate" : "activate");
             return VasesService.SendService(_requestData, this);
         }
 

@@ -134,7 +134,7 @@ namespace RalbeFen.Core.ViewModel.Vases
         {
             // A package still being deactivated counts as active, so it stays in the active group
             // until deactivation finishes.
-            return vasPackageItem.ServiceStatus is ServiceStatus.Active or ServiceStatus.InProcessDeactivation;
+            return vasPackageItem.ServiceStatus is ServiceStatus.Active or ServiceStatus.PendingDeactivation;
         }
     }
 }

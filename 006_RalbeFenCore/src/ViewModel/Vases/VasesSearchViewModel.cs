@@ -221,7 +221,7 @@ namespace RalbeFen.Core.ViewModel.Vases
             // Fixed lines (non-empty FixCrm) are loaded by category from the fix service; mobile
             // lines get all services plus the Entertainment category appended below.
             var vases = !string.IsNullOrEmpty(_fixCrm)
-                ? await _vasesFixService.GetVasesByCategory(requestData, this)
+                ? (IEnumerable<BaseVasItem>)await _vasesFixService.GetVasesByCategory(requestData, this)
                 : await _vasesService.GetAllVases(requestData.Msisdn, this);
             
             var vasList = vases?.ToList() ?? Enumerable.Empty<BaseVasItem>().ToList();

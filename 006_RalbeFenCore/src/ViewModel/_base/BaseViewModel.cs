@@ -22,6 +22,7 @@ using RalbeFen.Core.ViewModel.NoInternet;
 using RalbeFen.Demo.Exceptions;
 using RalbeFen.Utils;
 using MvvmCross.Commands;
+using MvvmCross.IoC;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 using Newtonsoft.Json;
@@ -38,7 +39,7 @@ namespace RalbeFen.Core.ViewModel._base
         private string _errorMessage = string.Empty;
         private AlertIcon _errorMessageIcon;
         private string _title;
-        public abstract string AnalyticsViewName { get; set; }
+        public virtual string AnalyticsViewName { get; set; }
 
         public bool IsFirstVisited { get; set; } = true;
         public Func<Task> ErrorFunctionWithNavigation { get; set; }
@@ -349,8 +350,7 @@ namespace RalbeFen.Core.ViewModel._base
             // The first button text is empty here, so the alert view supplies its own first-button
             // text.
             var alertArgs = new AlertArgs(message, AlertIcon.Error, title, "", secondButtonTitle,
-                shouldDisplayCancelButton: true, shouldUseDefaultResult: true, clickedButtonAction: null,
-                noInternetPageViewAppeared: true);
+                isCloseButtonVisible: true);
             
             var alertResult = await NavigationService
                 .Navigate<AlertViewModel, AlertArgs, AlertResult>(alertArgs);

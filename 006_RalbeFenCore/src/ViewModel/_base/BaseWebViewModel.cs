@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Dialog;
 using RalbeFen.Core.Model.NavigationArgs;
@@ -148,7 +147,7 @@ public abstract class BaseWebViewModel : BaseViewModel<WebViewArgs>
 
     /// <inheritdoc />
     public override Task Initialize() => HandleFuncAndErrors(ProceedInitialisation, null, string.Empty, string.Empty,
-                                                             () => Task.FromResult(true), showRetry: true);
+                                                             () => Task.FromResult(true));
 
     /// <inheritdoc />
     public override void Prepare(WebViewArgs parameter)

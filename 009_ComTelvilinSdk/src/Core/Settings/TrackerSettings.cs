@@ -22,5 +22,16 @@ namespace Com.Telvilin.Sdk.Core.Settings {
 		}
 
 		protected TrackerSettings (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.telvilin.sdk.core.settings']/class[@name='TrackerSettings']/field[@name='autoTracking']"
+		[Register ("autoTracking")]
+		public global::Com.Telvilin.Sdk.Core.Settings.AutoTrackingSettings? AutoTracking {
+			get {
+				const string __id = "autoTracking.Lcom/telvilin/sdk/core/settings/AutoTrackingSettings;";
+
+				var __v = _members.InstanceFields.GetObjectValue (__id, this);
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Settings.AutoTrackingSettings> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
 	}
 }

@@ -11,5 +11,10 @@ public enum PaymentMethodType
     PayByLink,
     BankCard,
     BankCardOneClick,
-    None
+    None,
+    AddNew,
+    ApplePay,
+    Billing,
+    Paypal,
+    Sms
 }

@@ -5,6 +5,7 @@ namespace RalbeFen.Core.Model.Vases.Ott
     /// </summary>
     public enum OttVasType
     {
-        Hbo
+        Hbo,
+        NetflixVas
     }
 }

@@ -1,5 +1,6 @@
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
+using RalbeFen.Core.Model.Contact;
 using System.Collections.Generic;
 
 namespace RalbeFen.Core.Services.Contacts.Factory
@@ -17,5 +18,16 @@ namespace RalbeFen.Core.Services.Contacts.Factory
             string number = "",
             Dictionary<string, string> diagnosticParameters = null,
             string chatChannel = "");
+
+        /// <summary>
+        /// The form the chat service passes on: no process type or diagnostic data.
+        /// </summary>
+        string GetArgumentsForCloserChatConfig(Product product, string authorizationCode, string number = "", string chatChannel = "");
+
+        string GetArgumentsForChatConfig(Product product);
+
+        string GetArgumentsForChatConfigForNotLoggedUser();
+
+        ChatDownloadFileConfig GetDownloadFileConfig(string jsonConfig);
     }
 }

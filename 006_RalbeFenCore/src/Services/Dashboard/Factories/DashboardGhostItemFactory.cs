@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RalbeFen.Core.Model.RemoteAction;
 using RalbeFen.Core.Resources;
-using RalbeFen.Core.Services.RemoteAction;
+using RalbeFen.Core.Services.RemoteAction.Factories;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Ghosts;

@@ -3,8 +3,6 @@ using RalbeFen.Api.Online.Model.Services;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.ViewModel.Dashboard.Items;
-using RalbeFen.Core.ViewModel.Dashboard.Items.FixDashboard;
-using RalbeFen.Core.ViewModel.Dashboard.Items.PostpaidDashboard;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Utils.Extensions;

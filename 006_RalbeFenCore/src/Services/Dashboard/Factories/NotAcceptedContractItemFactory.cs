@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using RalbeFen.Core.Model.OrderDispositions;
-using RalbeFen.Core.Model.ShoppingCart.Contract;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.ViewModel.Dashboard.NotAcceptedContract;
-using RalbeFen.Core.ViewModel.Dashboard.PrepaidItems;
 using MvvmCross.IoC;
 using MvvmCross.ViewModels;
 

@@ -54,7 +54,7 @@ namespace RalbeFen.Core.Services.Dashboard.Factories
             // Prepend puts the section title first; the product rows keep the input order.
             return internetProducts
                 .Select(product => PrepareInternetTabItem(product, parentAnalyticsName))
-                .Prepend(productTitleItem)
+                .Prepend<ITabItemViewModel>(productTitleItem)
                 .ToList();
         }
 
@@ -73,7 +73,7 @@ namespace RalbeFen.Core.Services.Dashboard.Factories
 
             return stationaryProducts
                 .Select(product => PrepareStationaryTabItem(product, parentAnalyticsName))
-                .Prepend(productTitleItem)
+                .Prepend<ITabItemViewModel>(productTitleItem)
                 .ToList();
         }
 
@@ -90,7 +90,7 @@ namespace RalbeFen.Core.Services.Dashboard.Factories
 
             return tvProducts
                 .Select(product => PrepareTvTabItem(product, parentAnalyticsName))
-                .Prepend(productTitleItem)
+                .Prepend<ITabItemViewModel>(productTitleItem)
                 .ToList();
         }
 
@@ -146,7 +146,7 @@ namespace RalbeFen.Core.Services.Dashboard.Factories
             var data = new BaseProductInfo(product);
             // Shortcut rows always resolve with showPrice and isB2BAccount set to true and with
             // empty opportunity and link ids, whatever the account's own type.
-            data.ResolveProduct(product.Type, _addressBookService, crmOpportunityId: "", linkId: "", showPrice: true, isB2BAccount: true, isVasContract: product.IsVasContract);
+            data.ResolveProduct(product.Type, _addressBookService, "", "", true, true, isVasContract: product.IsVasContract);
 
             var item = Mvx.IoCProvider.IoCConstruct<ServiceItemShortcutViewModel>();
             item.Name = data.Name;

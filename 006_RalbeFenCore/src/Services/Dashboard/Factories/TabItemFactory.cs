@@ -197,7 +197,7 @@ namespace RalbeFen.Core.Services.Dashboard.Factories
                                                    device
                                                })
                                    .Where(a => a.device.InstalmentPlan != null)
-                                   .Select(a => new DashboardWithInstalmentPlanItemArgs(a.device.InstalmentPlan.ToCore(a.device),
+                                   .Select(a => new DashboardWithInstalmentPlanItemArgs(ViewModel.Payments.InstalmentPlan.Utils.InnerProductsHelper.ToCore(a.device.InstalmentPlan, a.device),
                                                                                         a.device.InstalmentPlan.TerminalsNames,
                                                                                         parentAnalyticName))
                                    .Select(dashboardWithInstalmentPlanItem => Mvx.IoCProvider!

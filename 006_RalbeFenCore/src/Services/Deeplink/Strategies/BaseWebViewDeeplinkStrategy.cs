@@ -46,6 +46,6 @@ public abstract class BaseWebViewDeeplinkStrategy
 		// value such as "no" still shows it.
 		bool showClosingPopUp = !deeplinkProtocol.Parameters.ContainsKey("showClosingPopUp") || !bool.TryParse(deeplinkProtocol.Parameters["showClosingPopUp"], out bool showPopUp) || showPopUp;
 		
-		await _navigationService.Navigate<InternalWebViewModel, WebViewArgs>(new(title, url, true, urlParametersType, showClosingPopUp));
+		await _navigationService.Navigate<InternalWebViewModel, WebViewArgs>(new WebViewArgs(title, url, true, urlParametersType, showClosingPopUp));
 	}
 }

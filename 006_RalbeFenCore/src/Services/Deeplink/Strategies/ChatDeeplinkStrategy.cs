@@ -4,6 +4,7 @@ using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Deeplink;
 using RalbeFen.Core.Model.Deeplink.Targets;
 using RalbeFen.Core.Model.NavigationArgs;
+using ChatArgs = RalbeFen.Core.Model.NavigationArgs.ChatArgs;
 using RalbeFen.Core.Utils.Navigation;
 using RalbeFen.Core.ViewModel.Contact.Support.Chat;
 

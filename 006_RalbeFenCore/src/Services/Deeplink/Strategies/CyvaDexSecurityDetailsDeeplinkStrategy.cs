@@ -29,7 +29,7 @@ namespace RalbeFen.Core.Services.Deeplink.Strategies
         /// <inheritdoc />
         public async Task Handle(IDeeplinkProtocol deeplinkProtocol, bool forceMainPresentationChange)
         {
-            if ((_userService.ActiveUser.ActiveBillingAccount.Products ?? new()).Any(p => p.Type == CoreProductType.Video))
+            if ((_userService.ActiveUser.ActiveBillingAccount.Products ?? new List<Product>()).Any(p => p.Type == CoreProductType.Video))
                 await _navigationService.Navigate<TvPasswordViewModel>();
         }
     }

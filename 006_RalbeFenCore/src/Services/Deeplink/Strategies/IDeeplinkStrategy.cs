@@ -15,4 +15,11 @@ namespace RalbeFen.Core.Services.Deeplink.Strategies
         /// </summary>
         Task Handle(IDeeplinkProtocol deeplinkProtocol, bool forceMainPresentationChange);
     }
+
+    /// <summary>
+    /// The strategy bound to the target type T; App resolves each strategy through this interface.
+    /// </summary>
+    public interface IDeeplinkStrategy<T> : IDeeplinkStrategy where T : BaseDeeplinkTarget
+    {
+    }
 }

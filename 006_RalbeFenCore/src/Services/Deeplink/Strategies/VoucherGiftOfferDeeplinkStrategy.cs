@@ -9,7 +9,7 @@ namespace RalbeFen.Core.Services.Deeplink.Strategies
     /// Opens the voucher gift offer details screen; all navigation comes from the generic base,
     /// this type only binds the target.
     /// </summary>
-    public class VoucherGiftOfferDeeplinkStrategy : BaseGiftOfferDeeplinkStrategy<VoucherGiftOfferDetailsViewModel>
+    public class VoucherGiftOfferDeeplinkStrategy : BaseGiftOfferDeeplinkStrategy<VoucherGiftOfferDetailsViewModel>, IDeeplinkStrategy<VoucherGiftOfferDeeplinkTarget>
     {
         public override BaseDeeplinkTarget SupportedTarget => DeeplinkConst.VoucherGiftOfferTarget;
 

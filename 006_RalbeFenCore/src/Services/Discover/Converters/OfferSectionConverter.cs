@@ -1,5 +1,5 @@
 using System;
-using RalbeFen.Core.Exceptions.AppExceptions.Promotions;
+using RalbeFen.Core.Exceptions.AppExceptions;
 using RalbeFen.Core.Model.Discover.Offers.Config;
 using RalbeFen.Core.Model.Discover.Offers.Config.ActionItems;
 using RalbeFen.Core.Model.Discover.Offers.Config.AdditionalInfo;

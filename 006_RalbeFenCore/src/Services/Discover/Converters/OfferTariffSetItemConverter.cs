@@ -1,5 +1,5 @@
 using System;
-using RalbeFen.Core.Exceptions.AppExceptions.Promotions;
+using RalbeFen.Core.Exceptions.AppExceptions;
 using RalbeFen.Core.Model.Discover.Offers.Config.TariffSet;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -2,7 +2,6 @@ using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Discover.Offers;
 using RalbeFen.Core.Model.Discover.Offers.Config;
-using RalbeFen.Core.Model.Discover.Offers.VasOffer;
 using RalbeFen.Core.Model.TelvilinPromotion;
 using RalbeFen.Core.Model.TelvilinDocument;
 using RalbeFen.Core.Resources;
@@ -17,6 +16,8 @@ using RalbeFen.Core.ViewModel.Discover.Factories;
 using RalbeFen.Core.ViewModel.Discover.Items;
 using RalbeFen.Core.ViewModel.Discover.Offers;
 using MvvmCross;
+using IOfferViewModel = RalbeFen.Core.ViewModel.Discover.Offers.IOfferViewModel;
+using OfferViewModel = RalbeFen.Core.ViewModel.Discover.Offers.OfferViewModel;
 
 namespace RalbeFen.Core.Services.Discover.Factories;
 
@@ -50,9 +51,9 @@ public class OfferViewModelFactory : IOfferFactory
 
     public BaseOfferViewModel CreateConfiguredOffer(Offer offer)
     {
-        // Any login type other than Undefined always gets the quick card; otherwise a VAS config
+        // Any login type other than LOGIN_PASSWORD always gets the quick card; otherwise a VAS config
         // picks the VAS card, else the plain offer card.
-        var offerViewModel = _userService.ActiveUser.LoginType == LegacyLoginType.Undefined
+        var offerViewModel = _userService.ActiveUser.LoginType == LoginType.LOGIN_PASSWORD
                                  ? offer.Config.VasOfferConfig != null
                                        ? Mvx.IoCProvider.IoCConstruct<VasOfferViewModel>()
                                        : (BaseOfferViewModel)Mvx.IoCProvider.IoCConstruct<OfferViewModel>()

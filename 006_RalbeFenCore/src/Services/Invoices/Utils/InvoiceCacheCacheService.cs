@@ -46,7 +46,7 @@ namespace RalbeFen.Core.Services.Invoices.Utils
 
                 // A new cycle, or one not yet marked daily, is cached for 240 minutes and records
                 // this cycle end and request time.
-                return new CacheConfig(DataStrategy.RemoteOnly, FOUR_HOURS_IN_MINUTES);
+                return new CacheConfig(DataStrategy.NoCache, FOUR_HOURS_IN_MINUTES);
             }
 
             if (CheckAreInvoicesCacheDailyAndItIsStillTheSameBillingCycle(billingCycleDateEnd))
@@ -55,11 +55,11 @@ namespace RalbeFen.Core.Services.Invoices.Utils
 
                 // Within the same cycle, or on a day already requested, the cache lasts until just
                 // before midnight.
-                return new CacheConfig(DataStrategy.RemoteOnly, CalculateCacheTime());
+                return new CacheConfig(DataStrategy.NoCache, CalculateCacheTime());
             }
 
             // No lifetime given: invoices are not kept in the cache.
-            return new CacheConfig(DataStrategy.RemoteOnly);
+            return new CacheConfig(DataStrategy.NoCache);
         }
         
         public async Task SetActiveBillingAccountIsInvoicesCacheDaily(
@@ -118,7 +118,7 @@ namespace RalbeFen.Core.Services.Invoices.Utils
         {
             return
                 activeBillingAccountBalanceWithCoverPages.CoverPages.Any(a => a.Paid) &&
-                activeBillingAccountBalanceWithCoverPages.AccountBalance?.RemainingAmount <= 0;
+                activeBillingAccountBalanceWithCoverPages.AccountBalance?.RemainingAmount?.Value <= 0;
         }
 
         private static int CalculateCacheTime()

@@ -41,7 +41,7 @@ namespace RalbeFen.Core.Services.Payment.Factories
 
         private static string GetValueString(IPaymentProduct paymentProduct)
         {
-            var recharge = paymentProduct as Recharge;
+            var recharge = paymentProduct as Model.Recharges.Recharge;
             if (recharge != null)
             {
                 // For a recharge the value column shows the formatted phone number rather than an

@@ -15,6 +15,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
     using RalbeFen.Core.ViewModel.Dashboard.Items.ProductDashboard;
     using RalbeFen.Core.ViewModel.Menu.Settings.Security.Puk;
     using RalbeFen.Utils;
+    using TimeProvider = RalbeFen.Utils.TimeProvider;
     using MvvmCross.IoC;
     using MvvmCross.Navigation;
 

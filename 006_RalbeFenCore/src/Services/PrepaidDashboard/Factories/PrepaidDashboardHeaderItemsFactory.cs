@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using RalbeFen.Api.Online.Enums;
-using RalbeFen.Api.Online.Model.Balance;
 using RalbeFen.Api.Online.Model.Prepaid;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.ConfigurableTexts;
@@ -16,7 +15,6 @@ using RalbeFen.Core.Services.RemoteConfig;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Builders;
 using RalbeFen.Core.Utils.Commands;
-using RalbeFen.Core.Utils.Constants;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.Utils.Navigation;
@@ -28,9 +26,6 @@ using RalbeFen.Core.ViewModel.Dashboard.Items.PrepaidDashboard;
 using RalbeFen.Core.ViewModel.Dashboard.Items.PrepaidDashboard.Items;
 using RalbeFen.Core.ViewModel.Extension;
 using RalbeFen.Core.ViewModel.Ferb;
-using RalbeFen.Core.ViewModel.Home;
-using RalbeFen.Core.ViewModel.Product;
-using RalbeFen.Core.ViewModel.Prolongation;
 using RalbeFen.Core.ViewModel.Recharges;
 using RalbeFen.Utils.Interfaces;
 using MvvmCross.IoC;
@@ -76,7 +71,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
             // can't be built, or the status is any other value, an empty Attempt is returned and
             // the caller shows no balance card.
             if (!_prepaidDetailsFactory.TryCreateGeneralCashSummary(prepaidAccountState).TryResult(out PrepaidGeneralCashSummary generalCashSummary) ||
-                generalCashSummary.PrepaidStatus is not (PrepaidStatus.Ok or PrepaidStatus.Expired))
+                generalCashSummary.PrepaidStatus is not (PrepaidStatus.Active or PrepaidStatus.Expired))
             {
                 return new Attempt<IDashboardItem>();
             }
@@ -167,7 +162,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
                 // enumeration, after no card has been yielded, and not when the method is called.
                 switch (generalCashSummary.PrepaidStatus)
                 {
-                    case PrepaidStatus.Ok:
+                    case PrepaidStatus.Active:
                         break;
                     case PrepaidStatus.Expired:
                         yield return CreatePrepaidExpiredViewModel(prepaidAccountState, generalCashSummary, analyticsViewName);
@@ -178,7 +173,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
                     case PrepaidStatus.Suspended:
                         yield return CreatePrepaidSuspendedViewModel(analyticsViewName);
                         break;
-                    case PrepaidStatus.Freeze:
+                    case PrepaidStatus.Frozen:
                         yield return CreatePrepaidFreezeViewModel(analyticsViewName);
                         break;
                     case PrepaidStatus.Terminated:

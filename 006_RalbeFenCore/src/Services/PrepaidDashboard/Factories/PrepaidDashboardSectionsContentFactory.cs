@@ -69,7 +69,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
             // Only ACTIVE and EXPIRED numbers get a balance card. && binds tighter than ||, so the
             // card is also skipped when no summary can be built, and an empty Attempt is returned.
             if (!_prepaidDetailsFactory.TryCreateGeneralCashSummary(prepaidAccountState).TryResult(out PrepaidGeneralCashSummary generalCashSummary)
-                || generalCashSummary.PrepaidStatus != PrepaidStatus.ACTIVE && generalCashSummary.PrepaidStatus != PrepaidStatus.EXPIRED)
+                || generalCashSummary.PrepaidStatus != PrepaidStatus.Active && generalCashSummary.PrepaidStatus != PrepaidStatus.Expired)
             {
                 return new Attempt<IDashboardItem>();
             }
@@ -83,13 +83,13 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
                 : Wording.PAGE_RECHARGES_TITLE.ToUpper();
 
             item.PrimaryButtonCommand = generalCashSummary.IsFerbDataTransferAllowed
-                ? new AnalyticsAsyncCommand(() => _navigationService.Navigate<FerbExchangeViewModel, FerbArgs>(new FerbArgs(msisdn: msisdn,
-                        remainingBalance: formattedBalanceValue,
-                        dataExpirationDate: generalCashSummary.FerbDataExpirationDate)),
-                    analyticsName: "tapFerbExchange", analyticsView: analyticsViewName)
+                ? new AnalyticsAsyncCommand(() => _navigationService.Navigate<FerbExchangeViewModel, FerbArgs>(new FerbArgs(msisdn,
+                        formattedBalanceValue,
+                        generalCashSummary.FerbDataExpirationDate)),
+                    eventName: "tapFerbExchange", analyticsViewName: analyticsViewName)
                 : new AnalyticsAsyncCommand(
                     () => _navigationService.Navigate<RechargeViewModel>(),
-                    analyticsName: "tapRecharges", analyticsView: analyticsViewName);
+                    eventName: "tapRecharges", analyticsViewName: analyticsViewName);
 
             item.BalanceFormatted = formattedBalanceValue;
             item.BalanceUnit = Wording.CURRENCY_UNIT;
@@ -281,25 +281,25 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
                 {
                     // An active number needs no lock notice, though an inactivity-fee notice may
                     // still follow.
-                    case PrepaidStatus.ACTIVE:
+                    case PrepaidStatus.Active:
                         break;
-                    case PrepaidStatus.EXPIRED:
+                    case PrepaidStatus.Expired:
                         // The expired card needs the full state and summary for its recovery texts
                         // and buttons. The other notices are fixed texts.
                         yield return CreatePrepaidExpiredViewModel(prepaidAccountState, generalCashSummary, analyticsViewName);
                         break;
-                    case PrepaidStatus.PREACTIVE:
+                    case PrepaidStatus.Preactive:
                         yield return CreatePrepaidPreactiveViewModel(analyticsViewName);
                         break;
-                    case PrepaidStatus.SUSPENDED:
+                    case PrepaidStatus.Suspended:
                         // Suspended and frozen numbers lead to the number list, while blocked and
                         // preactive ones lead to recharge.
                         yield return CreatePrepaidSuspendedViewModel(analyticsViewName);
                         break;
-                    case PrepaidStatus.FREEZE:
+                    case PrepaidStatus.Frozen:
                         yield return CreatePrepaidFreezeViewModel(analyticsViewName);
                         break;
-                    case PrepaidStatus.TERMINATED:
+                    case PrepaidStatus.Terminated:
                         yield return CreatePrepaidTerminatedViewModel(analyticsViewName);
                         break;
                     default:

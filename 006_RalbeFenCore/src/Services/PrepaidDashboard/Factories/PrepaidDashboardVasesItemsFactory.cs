@@ -132,7 +132,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
             out PrepaidStateVasBalancePresentationInfo result)
         {
             var internetBalance = limitedBalances.FirstOrDefault(balance =>
-                balance.Type == PrepaidStateVasBalanceType.Internet);
+                balance.Type == PrepaidStateVasBalanceType.Data);
             if (internetBalance is null)
             {
                 result = null!;
@@ -176,7 +176,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
             out PrepaidStateVasBalancePresentationInfo result)
         {
             var prepaidStateVasBalanceRoaming = limitedBalances.FirstOrDefault(balance =>
-                balance.Type == PrepaidStateVasBalanceType.Roaming);
+                balance.Type == PrepaidStateVasBalanceType.DataRoaming);
 
             if (prepaidStateVasBalanceRoaming is not null)
             {
@@ -279,18 +279,18 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
 
         /// <summary>
         /// Any enum value not listed here throws, so a new balance type from the API fails the
-        /// whole card until it is added. None maps to an empty title.
+        /// whole card until it is added. Unknown maps to an empty title.
         /// </summary>
         private static string GetWordingForBalanceType(PrepaidStateVasBalanceType type)
         {
             return type switch
             {
-                PrepaidStateVasBalanceType.Internet => Wording.INTERNET,
-                PrepaidStateVasBalanceType.Roaming => Wording.INTERNET_IN_ROAMING,
+                PrepaidStateVasBalanceType.Data => Wording.INTERNET,
+                PrepaidStateVasBalanceType.DataRoaming => Wording.INTERNET_IN_ROAMING,
                 PrepaidStateVasBalanceType.Voice => Wording.MINUTES_CAMELCASE,
                 PrepaidStateVasBalanceType.Sms => Wording.SMS_PLURAL,
                 PrepaidStateVasBalanceType.Mms => Wording.MMS_PLURAL,
-                PrepaidStateVasBalanceType.None => string.Empty,
+                PrepaidStateVasBalanceType.Unknown => string.Empty,
                 _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
             };
         }

@@ -3,6 +3,7 @@ using RalbeFen.Api.Online.Model;
 using RalbeFen.Api.Online.Model.OttProducts;
 using RalbeFen.Api.Online.Model.Services.OttVases;
 using RalbeFen.Core.Model;
+using Characteristic = RalbeFen.Api.Online.Model.Characteristic;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Model.Netflix;
 using RalbeFen.Core.Utils;

@@ -6,6 +6,7 @@ using RalbeFen.Api.Online.Model.OttProducts;
 using RalbeFen.Api.Online.Model.Services.OttVases;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
+using Characteristic = RalbeFen.Api.Online.Model.Characteristic;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Model.Netflix;
 using RalbeFen.Core.Resources;
@@ -16,7 +17,6 @@ using RalbeFen.Core.Utils.Navigation;
 using RalbeFen.Core.ViewModel.Details;
 using RalbeFen.Core.ViewModel.Details.Items;
 using MvvmCross.Commands;
-using TimeProvider = RalbeFen.Utils.TimeProvider;
 
 namespace RalbeFen.Core.Services.ProductDetails.Factories;
 
@@ -143,7 +143,7 @@ public class OttContractFactory : IOttContractFactory
         OttContract ottService = ottProduct?.Products?.FirstOrDefault();
         if (ottService == null)
         {
-            return new Attempt<OttDetail>(new ArgumentNullException());
+            return new Attempt<OttDetail>();
         }
 
         // Empty strings mean no subscription relationship was found.
@@ -176,7 +176,7 @@ public class OttContractFactory : IOttContractFactory
     private static (string dependencyIdProduct, string dependencyMsisdnProduct) GetDependencyProduct(OttContract firstProduct)
     {
         ProductRelatedParty product =
-            firstProduct.ProductRelationships?.FirstOrDefault(relation => relation.Product.Type == RelatedPartyType.Subscription)?.Product;
+            firstProduct.ProductRelationships?.FirstOrDefault(relation => relation.Product.Type == RelatedPartyType.Mobile)?.Product;
 
         var dependencyIdProduct = string.Empty;
         var dependencyMsisdnProduct = string.Empty;
@@ -222,7 +222,7 @@ public class OttContractFactory : IOttContractFactory
                        BillingAccount = new RelatedParty
                        {
                            Id = billingAccount.MobileAccountId,
-                           Type = RelatedPartyType.BillingAccount
+                           Type = RelatedPartyType.Mobile
                        },
                        ItemPrice = new List<ProductPrice>
                        {
@@ -273,7 +273,7 @@ public class OttContractFactory : IOttContractFactory
         // promotion is looked up only inside that recurring item, never elsewhere.
         var recurringPriceItem = productPrices?.FirstOrDefault(p => p.PriceType == OTT_RECURRING_PRICE_TYPE && p.Price != null);
         OttPriceAlteration promotionalPriceItem = recurringPriceItem?.PriceAlteration?.FirstOrDefault(alteration =>
-                                                                                                          alteration.Type == OttPriceAlterationType.Promotion &&
+                                                                                                          alteration.Type == OttPriceAlterationType.AmountReplace &&
                                                                                                           alteration.Price != null);
 
         // Returns "-" when neither price exists, including when productPrices itself is null or

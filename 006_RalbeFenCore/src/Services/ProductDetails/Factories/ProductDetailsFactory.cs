@@ -97,7 +97,7 @@ namespace RalbeFen.Core.Services.ProductDetails.Factories
                 return productDetail;
             }
             
-            productDetail.ResolveProduct(product.Type, _addressBookService, _userRepository.ActiveUser.OwnerContactNumber, _userRepository.ActiveUser.FirstName + " " + _userRepository.ActiveUser.LastName, isAgreement: true, isSummaryDetails: true, product.IsVasContract);
+            productDetail.ResolveProduct(product.Type, _addressBookService, _userRepository.ActiveUser.OwnerContactNumber, _userRepository.ActiveUser.FirstName + " " + _userRepository.ActiveUser.LastName, true, true, product.IsVasContract);
 
             return productDetail;
         }
@@ -261,7 +261,7 @@ namespace RalbeFen.Core.Services.ProductDetails.Factories
             }
 
             // Requires an active user; the owner number and full name come from it.
-            productDetail.ResolveProduct(product.Type, _addressBookService, _userRepository.ActiveUser.OwnerContactNumber, _userRepository.ActiveUser.FirstName + " " + _userRepository.ActiveUser.LastName, isAgreement: true, isSummaryDetails: true, product.IsVasContract);
+            productDetail.ResolveProduct(product.Type, _addressBookService, _userRepository.ActiveUser.OwnerContactNumber, _userRepository.ActiveUser.FirstName + " " + _userRepository.ActiveUser.LastName, true, true, product.IsVasContract);
             return productDetail;
         }
     }

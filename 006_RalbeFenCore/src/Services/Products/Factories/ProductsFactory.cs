@@ -13,7 +13,6 @@ using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.Utils.Navigation;
 using RalbeFen.Core.ViewModel.ChangeProduct.Items;
-using RalbeFen.Core.ViewModel.Dashboard.PayPerUse;
 using RalbeFen.Core.ViewModel.Payments.InstalmentPlan.Utils;
 using RalbeFen.Core.ViewModel.Usage;
 using RalbeFen.Core.ViewModel.Usage.Account;

@@ -1,4 +1,5 @@
 using RalbeFen.Core.Enums;
+using RalbeFen.Core.Model.ConfigurableTexts;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Utils.Builders;
@@ -10,7 +11,7 @@ namespace RalbeFen.Core.Services.Registration.Factories
         public AlertArgs CreateVerifyWithMyIdAlertArgs()
         {
             // The trailing space span carries the MyId icon after the description text.
-            RichTextModel alertModel = new RichTextBuilder()
+            RichText alertModel = new RichTextBuilder()
                 .WithSpan(Wording.PAGE_REGISTRATION_VERIFY_WITH_MY_ID_ALERT_DESCRIPTION)
                 .WithSpanAndTrailingIcon(" ", IconType.MyId)
                 .Build();

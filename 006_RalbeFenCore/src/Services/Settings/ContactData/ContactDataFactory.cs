@@ -107,7 +107,7 @@ namespace RalbeFen.Core.Services.Settings.ContactData
             return addressItem;
         }
 
-        private static AddressItem CreateCorrespondenceAddress(Api.Online.Model.Addresses.Address address, bool isFromOffer = false)
+        private static AddressItem CreateCorrespondenceAddress(RalbeFen.Api.Online.Model.Addresses.Address address, bool isFromOffer = false)
         {
             return address != null
                 ? new CorrespondenceAddressItem

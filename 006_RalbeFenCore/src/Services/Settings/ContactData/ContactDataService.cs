@@ -26,12 +26,12 @@ namespace RalbeFen.Core.Services.Settings.ContactData
         /// TryCacheFirst is the default, so callers that need fresh data after a change must pass a
         /// different DataStrategy.
         /// </summary>
-        public async Task<CustomerContact> GetFullContactData(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.TryCacheFirst)
+        public async Task<CustomerContact> GetFullContactData(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             return await _dataSource.GetFullContactData(actualViewModel, dataStrategy);
         }
 
-        public async Task<Attempt<InstallationAddress>> GetInstallationAddresses(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.TryCacheFirst)
+        public async Task<Attempt<InstallationAddress>> GetInstallationAddresses(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             return await _dataSource.GetInstallationAddresses(actualViewModel, dataStrategy);
         }

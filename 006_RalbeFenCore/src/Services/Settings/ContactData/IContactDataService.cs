@@ -15,13 +15,13 @@ namespace RalbeFen.Core.Services.Settings.ContactData
     /// </summary>
     public interface IContactDataService
     {
-        Task<CustomerContact> GetFullContactData(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.PreferCache);
+        Task<CustomerContact> GetFullContactData(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         /// <summary>
         /// The result is an Attempt, so a missing installation address is returned as data rather
         /// than thrown.
         /// </summary>
-        Task<Attempt<InstallationAddress>> GetInstallationAddresses(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.PreferCache);
+        Task<Attempt<InstallationAddress>> GetInstallationAddresses(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         /// <summary>
         /// Change calls return a list of strings that callers inspect after the update.

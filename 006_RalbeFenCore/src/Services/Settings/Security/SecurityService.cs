@@ -26,6 +26,7 @@ using RalbeFen.Core.Services.Authorization;
 using RalbeFen.Core.Services.Authentication;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Utils.Interfaces;
+using IPlatformUtils = RalbeFen.Utils.Interfaces.IPlatformUtils;
 
 namespace RalbeFen.Core.Services.Settings.Security
 {
@@ -118,9 +119,9 @@ namespace RalbeFen.Core.Services.Settings.Security
                     Wording.PAGE_SECURITY_DELETE_ACCOUNT_ALERT_TITLE_TEXT,
                     Wording.PAGE_SECURITY_DELETE_ACCOUNT_ALERT_BUTTON_TEXT,
                     Wording.CANCEL,
-                    showCancel: true,
-                    needUserResult: true,
-                    secondActionFunc: OpenExternalBrowserToDeleteAccount)));
+                    isSecondButtonVisible: true,
+                    isFirstButtonVisible: true,
+                    secondButtonAction: OpenExternalBrowserToDeleteAccount)));
 
             if (products.Any(p => p.Type == CoreProductType.Postpaid))
             {
@@ -156,7 +157,7 @@ namespace RalbeFen.Core.Services.Settings.Security
         /// </summary>
         public async Task<ServicesWithCredential> GetCredentialForTV(BaseViewModel actualViewModel) => 
             (await _dataSource.GetCredentialForServices(actualViewModel))
-                .FirstOrDefault(s => s.ServiceType == CredentialServiceType.CustomerTerminalTv);
+                .FirstOrDefault(s => s.ServiceType == CredentialServiceType.TV);
 
         /// <summary>
         /// Returns null when no Neostrada credential exists.
@@ -191,7 +192,7 @@ namespace RalbeFen.Core.Services.Settings.Security
         /// </summary>
         public async Task ChangeAuthorizationBySmsStatus(BaseViewModel actualViewModel, bool isEnabled) =>
             await _authorizationService.ChangeAuthorizationBySmsStatus(
-                isEnabled ? SMSAuthorizationStatus.ActiveForMobAppSMS : SMSAuthorizationStatus.Inactive, actualViewModel);
+                isEnabled ? SMSAuthorizationStatus.Enabled : SMSAuthorizationStatus.Disabled, actualViewModel);
 
         public async Task ChangeSMSAuthorizationNumber(string msisdn, BaseViewModel actualViewModel) =>
             await _dataSource.ChangeSMSAuthorizationNumber(msisdn, actualViewModel);

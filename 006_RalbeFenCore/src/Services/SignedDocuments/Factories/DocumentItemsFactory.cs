@@ -18,7 +18,7 @@ namespace RalbeFen.Core.Services.SignedDocuments.Factories
             // The && binds tighter than ||. Every Generic document counts, but a Dynamic document
             // counts only with a Digital signature.
             var nonPoaSignContractDocuments =
-                contractDocuments.Where(document => document.Subtype == ContractDocumentSubtype.Generic || document.Subtype == ContractDocumentSubtype.Dynamic && document.Signature == ContractDocumentSignatureType.Digital).ToList();
+                contractDocuments.Where(document => document.Subtype == ContractDocumentSubtype.Generic || document.Subtype == ContractDocumentSubtype.Dynamic && document.Signature == ContractDocumentSignatureType.ESignature).ToList();
 
             // When no document qualifies, the general contract-documents info alert is shown.
             if (!nonPoaSignContractDocuments.Any())

@@ -6,6 +6,8 @@ using RalbeFen.Core.ViewModel.Usage.Account;
 using RalbeFen.Core.ViewModel.Usage.Details.Items;
 using RalbeFen.Core.ViewModel.Usage.Summary;
 using System.Collections.Generic;
+using Usage = RalbeFen.Api.Online.Model.Usage.Usage;
+using Statistic = RalbeFen.Core.Model.Usages.Statistic;
 
 namespace RalbeFen.Core.Services.Usages.Postpaid
 {

@@ -22,7 +22,7 @@ namespace RalbeFen.Core.Services.Usages.Postpaid
 			// A record counts as MMS when either its unit is "M" or its usage type is MMS, so
 			// either source alone is enough.
 			return CreateUsageItem(summaryType, usage.Date, usage.Volume, usage.GrossAmount, usage.DestinationNumber,
-				usage.Unit == MMS_UNIT_INDICATOR || usage.UsageType == Api.Online.Enums.UsageType.MMS);
+				usage.Unit == MMS_UNIT_INDICATOR || usage.UsageType == RalbeFen.Api.Online.Enums.UsageType.MMS);
 		}
 	}
 }

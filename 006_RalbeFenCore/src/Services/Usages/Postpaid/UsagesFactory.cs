@@ -15,6 +15,9 @@ using MvvmCross;
 using System;
 using System.Globalization;
 using UsageItem = RalbeFen.Core.ViewModel.Usage.Details.Items.UsageItem;
+using Usage = RalbeFen.Api.Online.Model.Usage.Usage;
+using AccountCurrentCost = RalbeFen.Api.Online.Model.Usage.AccountCurrentCost;
+using Statistic = RalbeFen.Core.Model.Usages.Statistic;
 
 namespace RalbeFen.Core.Services.Usages.Postpaid
 {
@@ -80,7 +83,7 @@ namespace RalbeFen.Core.Services.Usages.Postpaid
 				// SumVolume is read as seconds. For example, 3725 gives 1 hour, 2 minutes and 5
 				// seconds. TotalHours is truncated, so counts over 24 hours stay in the hour
 				// figure.
-				var time = TimeSpan.FromSeconds(statistics[UsageSummaryType.Phone].SumVolume);
+				var time = TimeSpan.FromSeconds((double)statistics[UsageSummaryType.Phone].SumVolume);
 
 				minutes.Prepare(new UsageMinutesSummaryViewArgs
 				{

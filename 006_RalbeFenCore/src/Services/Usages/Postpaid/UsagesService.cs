@@ -6,8 +6,6 @@ using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using RalbeFen.Api.Online.Cache;
-using RalbeFen.Api.Online.Model.AccountSummary;
-using RalbeFen.Api.Online.Model.Products;
 using RalbeFen.Api.Online.Model.Services;
 using RalbeFen.Api.Online.Model.Usage;
 using RalbeFen.Core.Enums;
@@ -27,6 +25,7 @@ using MvvmCross.Commands;
 using Polly;
 using AddonPrice = RalbeFen.Api.Online.Model.Services.AddonPrice;
 using Statistic = RalbeFen.Core.Model.Usages.Statistic;
+using Bucket = RalbeFen.Core.Model.Usages.Bucket;
 using IInvoicesService = RalbeFen.Core.Services.Invoices.IInvoicesService;
 
 namespace RalbeFen.Core.Services.Usages.Postpaid
@@ -56,7 +55,7 @@ namespace RalbeFen.Core.Services.Usages.Postpaid
 
         /// <summary>
         /// The listed product types, including Unknown, read usages by fixed-line number. Every
-        /// other type reads by MSISDN with DataStrategy.Freshness.
+        /// other type reads by MSISDN with DataStrategy.NoCache.
         /// </summary>
         public async Task<IList<Bucket>> GetProductUsages(Product product, BaseViewModel actualViewModel) =>
             product.Type switch
@@ -70,7 +69,7 @@ namespace RalbeFen.Core.Services.Usages.Postpaid
                     CoreProductType.IDSL or
                     CoreProductType.Multipackage
                     => await _usagesSource.GetUsagesByFix(product.BusinessId, actualViewModel),
-                _ => await _usagesSource.GetUsagesByMsisdn(product.BusinessId, actualViewModel, DataStrategy.Freshness)
+                _ => await _usagesSource.GetUsagesByMsisdn(product.BusinessId, actualViewModel, DataStrategy.NoCache)
             };
 
         public async Task<UsageDetails<IUsageSummaryViewModel>> GetUsageSummaryDetails(Product product,

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Model.Prepaid;
 using RalbeFen.Core.Enums;
@@ -53,7 +54,7 @@ namespace RalbeFen.Core.Services.Usages.Prepaid
 			// The source is always asked with the internet usage type; the records it returns are
 			// split by type afterwards.
 			var usage = await _usagesSource.GetPrepaidUsages(product.BusinessId,
-				PiggyUsageType.UsageInternet, calculatedUsagePeriod.StartDate, calculatedUsagePeriod.EndDate,
+				PiggyUsageType.DATA, calculatedUsagePeriod.StartDate, calculatedUsagePeriod.EndDate,
 				actualViewModel);
 
 			var summaries = _prepaidUsagesFactory.CreateSummaries(product, usage);
@@ -81,7 +82,7 @@ namespace RalbeFen.Core.Services.Usages.Prepaid
 			// Records are kept when their type maps to the requested summary type with the flag
 			// set to true, but each item is built with the mapping taken with false. The two
 			// mappings can differ, so the filter and the item type are not interchangeable.
-			var usageItems = (await _usagesSource.GetPrepaidUsages(product.BusinessId, PiggyUsageType.UsageInternet,
+			var usageItems = (await _usagesSource.GetPrepaidUsages(product.BusinessId, PiggyUsageType.DATA,
 					calculatedUsagePeriod.StartDate, calculatedUsagePeriod.EndDate, actualViewModel))
 				.Records
 				.Where((x) => UsageSummaryTypeMapping.FromPrepaidUsageType(x.Type, true) == usageSummaryType)
@@ -127,7 +128,7 @@ namespace RalbeFen.Core.Services.Usages.Prepaid
 		/// </summary>
 		private async Task<List<Bucket>> GetPrepaidUsages(string msisdn, BaseViewModel actualViewModel)
 		{
-			var data = await _usagesSource.GetPrepaidStatusAndSaveToDataBase(msisdn,
+			var data = await _usagesSource.GetPrepaidStatusAndSaveToDataBase(msisdn, DataStrategy.NewIfNotCached,
 				actualViewModel: actualViewModel);
 
 			var roamingBucket = CreatePrepaidRoamingBucket(data);

@@ -34,7 +34,7 @@ public class OneTimePackageDetailsFactory : IOneTimePackageDetailsFactory
 		yield return new VasDetailsDescriptionItem(Wording.PAGE_VAS_DETAILS_DESCRIPTION, oneTimePackageItem.Description, true);
 		// Only a fully signed-in user gets the activation button; any other login type gets a
 		// sign-in or registration button picked by the quick-login factory.
-		if (_userService.ActiveUser.LoginType == LoginType.Full)
+		if (_userService.ActiveUser.LoginType == LoginType.LOGIN_PASSWORD)
 		{
 			yield return new VasDetailsButtonItem(Wording.PAGE_VAS_ONE_TIME_PACKAGE_BUTTON_ACTIVE);
 			yield break;

@@ -179,7 +179,7 @@ namespace RalbeFen.Core.Services.Vases.Factories
                        vasPackageItem is
                        {
                            PackageType: VasPackageType.Optional,
-                           ServiceStatus: ServiceStatus.Active or ServiceStatus.Deactivated
+                           ServiceStatus: ServiceStatus.Active or ServiceStatus.Deactive
                        } &&
                        vasPackageItemGroup.Packages.Any(item => item.PackageType == vasPackageItem.PackageType &&
                                                                 IsOnModificationList(vasPackageItem.ServiceStatus,
@@ -271,7 +271,7 @@ namespace RalbeFen.Core.Services.Vases.Factories
 
                         break;
                     }
-                    case ServiceStatus.Deactivated:
+                    case ServiceStatus.Deactive:
                     {
                         if (vasPackageItem.Size <= activationSlots)
                         {

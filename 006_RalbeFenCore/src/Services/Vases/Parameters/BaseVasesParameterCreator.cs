@@ -112,7 +112,7 @@ namespace RalbeFen.Core.Services.Vases.Parameters
             
             foreach (var subscriptionPrice in subscriptionPrices)
             {
-                string priceText = _vasesPriceService.GetPriceText(item.Service, subscriptionPrice.SinglePrice);
+                string priceText = _vasesPriceService.GetPriceText(item.Service, (decimal)subscriptionPrice.SinglePrice);
                 var priceItem = _vasesPriceService.GetInfoPriceItem(item, subscriptionPrice, priceText,
                     multiPrices, sortedPrices);
                 result.AddIfNotNull(priceItem);
@@ -203,8 +203,8 @@ namespace RalbeFen.Core.Services.Vases.Parameters
         {
             return serviceChangeType switch
             {
-                ServiceChangeType.Immediate => new RichText(Wording.PAGE_VAS_DETAILS_PENDING_INFO),
-                ServiceChangeType.OnBill => GetRichTextForBillInPending(billingCycleDatesAttempt),
+                ServiceChangeType.ServiceChangeNow => new RichText(Wording.PAGE_VAS_DETAILS_PENDING_INFO),
+                ServiceChangeType.ServiceChangeBill => GetRichTextForBillInPending(billingCycleDatesAttempt),
                 _ => new RichText(Wording.PAGE_VAS_DETAILS_PENDING_INFO)
             };
         }

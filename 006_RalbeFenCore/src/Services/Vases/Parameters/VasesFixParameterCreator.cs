@@ -60,10 +60,10 @@ namespace RalbeFen.Core.Services.Vases.Parameters
                 var priceText = _vasesPriceService.GetDefaultPriceText((decimal)price.GrossAmount);
                 switch (price.Type)
                 {
-                    case FixServicePriceType.Rental:
+                    case FixServicePriceType.Recurring:
                         result.Add(new VasDetailsInfoItem(Wording.PAGE_VAS_INFO_SUBSCRIPTION_PRICE, priceText));
                         break;
-                    case FixServicePriceType.Activation:
+                    case FixServicePriceType.OneTime:
                         // A free activation gets no row, so only a charged activation fee is
                         // listed.
                         if (price.GrossAmount > 0)
@@ -113,8 +113,7 @@ namespace RalbeFen.Core.Services.Vases.Parameters
                     {
                         result.Add(new VasDetailsDescriptionItem(
                            Wording.PAGE_VAS_DETAILS_FIX_TV_DISABLE_TITLE,
-                           string.Format(Wording.PAGE_VAS_DETAILS_FIX_TV_DISABLE_DESCRIPTION, HTML_PORTAL_LINK)
-                           , oneLineDescription: true));
+                           string.Format(Wording.PAGE_VAS_DETAILS_FIX_TV_DISABLE_DESCRIPTION, HTML_PORTAL_LINK)));
                     }
                 }
             }

@@ -199,7 +199,7 @@ namespace RalbeFen.Core.Services.Vases.Parameters
             // One radio option per allowed value; a null mandatory flag counts as optional.
             var items = parameter.AllowedValues.Select(value => new VasParamRadioButtonItem(value.Value, value.Description, defaultValue?.Value, activeValue, parameter.IsMandatory.GetValueOrDefault())).ToList();
 
-            var item = new VasDetailsParamRadioButtonsItem(parameter, items, additionalParameter, status, navigateToAdditional: true, isOnlyOne: isOnlyOne);
+            var item = new VasDetailsParamRadioButtonsItem(parameter, items, additionalParameter, status, isOnlyOne: isOnlyOne);
 
             item.UpdateControls += ResultOnUpdateControls;
 

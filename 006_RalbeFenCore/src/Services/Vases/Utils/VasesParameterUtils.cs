@@ -35,7 +35,7 @@ namespace RalbeFen.Core.Services.Vases.Utils
             return allowedValues;
         }
 
-        public static VasParameterAllowedValue ExtractDefaultValue(VasParameter parameter)
+        public static VasParameterAllowedValue ExtractDefaultValue(this VasParameter parameter)
         {
             if (parameter.ValueDefault == null)
             {

@@ -33,15 +33,15 @@ namespace RalbeFen.Core.Services.Vases.Utils
 
         private static bool HasFullLoginPermission(IEnumerable<ScopeType> scopes, LoginType loginType)
         {
-            // Set or Activate scopes count only for a password login.
-            return scopes.Any(scope => scope == ScopeType.Set || scope == ScopeType.Activate) && loginType == LoginType.LOGIN_PASSWORD;
+            // Customer or CustomerGrant scopes count only for a password login.
+            return scopes.Any(scope => scope == ScopeType.Customer || scope == ScopeType.CustomerGrant) && loginType == LoginType.LOGIN_PASSWORD;
         }
 
         private static bool HasQuickLoginPermission(IEnumerable<ScopeType> scopes, LoginType loginType)
         {
-            // A Deactivate scope counts only for an automatic login, so such a session can act on
+            // A QuickUser scope counts only for an automatic login, so such a session can act on
             // it only under that scope.
-            return scopes.Any(scope => scope == ScopeType.Deactivate) && loginType == LoginType.AUTO;
+            return scopes.Any(scope => scope == ScopeType.QuickUser) && loginType == LoginType.AUTO;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace RalbeFen.Core.Services.Vases.VasPackages
     /// </summary>
     public interface IVasPackagesService
     {
-        Task<IList<VasPackageItem>> GetVasPackageItems(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+        Task<IList<VasPackageItem>> GetVasPackageItems(string msisdn, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         /// <summary>
         /// Returns a refreshed copy of the given item, which callers should use in place of the old
@@ -25,7 +25,7 @@ namespace RalbeFen.Core.Services.Vases.VasPackages
 
         Task<IList<IVasDetailsItem>> GetVasPackageDetailsItems(VasPackageItem vasPackageItem, bool isReadOnly, BaseViewModel actualViewModel);
 
-        Task<IList<VasPackageModificationItem>> GetVasPackageModifications(string msisdn, int maxSize, ServiceStatus status, VasPackageType vasPackageType, EventHandler updateEventHandler, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.LoadIfNoCacheAvailable);
+        Task<IList<VasPackageModificationItem>> GetVasPackageModifications(string msisdn, int maxSize, ServiceStatus status, VasPackageType vasPackageType, EventHandler updateEventHandler, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         /// <summary>
         /// Collects the names of packages that need an alert before a change is made.

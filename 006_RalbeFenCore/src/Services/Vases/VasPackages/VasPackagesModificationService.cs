@@ -71,7 +71,7 @@ namespace RalbeFen.Core.Services.Vases.VasPackages
         public Task<PostManagePackagesResult> ExchangeVasPackages(VasPackageItem actualPackageItem,
             IEnumerable<VasPackageItem> selectedPackageItems, BaseViewModel actualViewModel)
         {
-            var includeActualPackage = actualPackageItem.ServiceStatus is not(ServiceStatus.Terminated or ServiceStatus.NotActivated);
+            var includeActualPackage = actualPackageItem.ServiceStatus is not(ServiceStatus.Deactive or ServiceStatus.Inactive);
             
             var activePackageItems = selectedPackageItems.ToList();
             var enabledPackagesItems = includeActualPackage
@@ -96,13 +96,11 @@ namespace RalbeFen.Core.Services.Vases.VasPackages
             var alertType = result.Result.ToAlertIconType();
             
             var alertArgs = new AlertArgs(result.Description, alertType, result.Title, Wording.OK, "",
-                isCustomModal: true, isCloseButtonEnabled: true, null,
-                isErrorModal: alertType == AlertIcon.Error,
-                canceledWithBackOrSwipeTaskMethod: null, terminatedTaskMethod: null);
+                isCloseButtonVisible: true);
             
             await actualViewModel.NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(alertArgs);
             
-            if (result.Result != AccessServiceResult.Ok)
+            if (result.Result != ResponseStatus.Ok)
             {
                 return;
             }
@@ -110,9 +108,9 @@ namespace RalbeFen.Core.Services.Vases.VasPackages
             // Both the package details screen and the package list are refreshed, since each shows
             // the package status.
             _messenger.Publish(new RefreshMessage(this, 
-                expectedViewModelToRefresh: typeof(VasPackageDetailsViewModel)));
+                viewModelToRefreshType: typeof(VasPackageDetailsViewModel)));
             _messenger.Publish(new RefreshMessage(this, 
-                expectedViewModelToRefresh: typeof(VasesPackagesViewModel)));
+                viewModelToRefreshType: typeof(VasesPackagesViewModel)));
         }
     }
 }

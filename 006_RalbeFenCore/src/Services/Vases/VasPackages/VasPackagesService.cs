@@ -13,7 +13,6 @@ using RalbeFen.Core.Services.Vases.Factories;
 using RalbeFen.Core.Sources.Vases;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Extensions;
-using RalbeFen.Core.Utils.Extensions.DataList;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Vases.Items.Details;
 using RalbeFen.Core.ViewModel.Vases.Items.VasPackages;
@@ -40,7 +39,7 @@ namespace RalbeFen.Core.Services.Vases.VasPackages
         }
 
         public async Task<IList<VasPackageItem>> GetVasPackageItems(string msisdn, BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.REMOTE_PREFERRED)
+            DataStrategy dataStrategy = DataStrategy.NoCache)
         {
             var packageItemsGroup = await _vasPackagesSource.GetAvailableVasPackagesGroup(msisdn, actualViewModel, dataStrategy);
             // The billing cycle is fetched before the null check, so it is requested even when no
@@ -91,7 +90,7 @@ namespace RalbeFen.Core.Services.Vases.VasPackages
         /// status and type is left to the factory, which also receives the update handler.
         /// </summary>
         public async Task<IList<VasPackageModificationItem>> GetVasPackageModifications(string msisdn, int maxSize, ServiceStatus status,
-            VasPackageType vasPackageType, EventHandler updateEventHandler, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.REMOTE_PREFERRED)
+            VasPackageType vasPackageType, EventHandler updateEventHandler, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
         {
             var packageItemsGroup = await _vasPackagesSource.GetAvailableVasPackagesGroup(msisdn, actualViewModel, dataStrategy);
             if (packageItemsGroup?.Packages == null)

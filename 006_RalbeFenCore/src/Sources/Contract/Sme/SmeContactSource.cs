@@ -37,7 +37,7 @@ public class SmeContactSource : ISmeContactSource
         {
             var consultantResponse = await _connectionService.Request((apiClient, cancellationToken) =>
                     apiClient.Customer.GetConsultant(_userRepository.ActiveUser.CustomerId, cancellationToken),
-                actualViewModel, errorCodeToIgnore: HttpStatusCode.Unauthorized);
+                actualViewModel, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             if (consultantResponse.Data == null)
             {
@@ -67,16 +67,16 @@ public class SmeContactSource : ISmeContactSource
     {
         var userConsultantsData = new List<ConsultantData>();
 
-        var bokConsultant = GetConsultantDataByType(consultants, ConsultantType.BillingOrderHandler,
-            ConsultantType.BillingOrderHandlerDeputy);
+        var bokConsultant = GetConsultantDataByType(consultants, ConsultantType.Service,
+            ConsultantType.ServiceDeputy);
         if (bokConsultant != null)
         {
             userConsultantsData.Add(bokConsultant);
         }
 
         var boorConsultant =
-            GetConsultantDataByType(consultants, ConsultantType.BillingOrderResponsible,
-                ConsultantType.BillingOrderResponsibleDeputy);
+            GetConsultantDataByType(consultants, ConsultantType.Sales,
+                ConsultantType.SalesDeputy);
         if (boorConsultant != null)
         {
             userConsultantsData.Add(boorConsultant);

@@ -15,7 +15,7 @@ public class FinancialDocumentMapper : IFinancialDocumentMapper
 			Number = GetDocumentNumber(coverPage),
 			DueDate = coverPage.PaymentDueDate,
 			Category = coverPage.Category,
-			Purpose = coverPage.Purpose ?? Purpose.Bills,
+			Purpose = coverPage.Purpose ?? Purpose.Collection,
 			Value = GetValue(coverPage),
 			BillingAccountId = coverPage.BillingAccountId,
 			BillingAccountType = coverPage.BillingAccountType,
@@ -32,8 +32,8 @@ public class FinancialDocumentMapper : IFinancialDocumentMapper
 	/// </summary>
 	private static DateTime GetIssueDate(CoverPage coverPage) => coverPage.BillDate ?? coverPage.PaymentDueDate!.Value;
 
-	private static bool CheckIsInstalment(CoverPage coverPage) => coverPage.Category == CoverPageCategory.CollectiveBackPayPlan
-	                                                              || coverPage.Category == CoverPageCategory.CollectiveInstalmentPlan;
+	private static bool CheckIsInstalment(CoverPage coverPage) => coverPage.Category == CoverPageCategory.Instalment
+	                                                              || coverPage.Category == CoverPageCategory.InstalmentPlan;
 
 	/// <summary>
 	/// Only instalment categories carry an instalment number, parsed from Number, so a non-numeric

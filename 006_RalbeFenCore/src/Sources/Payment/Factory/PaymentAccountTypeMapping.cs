@@ -18,7 +18,7 @@ namespace RalbeFen.Core.Sources.Payment.Factory
 
             if (billingAccount.IsMagnum)
             {
-                return PaymentAccountType.MobilePrepaid;
+                return PaymentAccountType.Magnum;
             }
 
             if (billingAccount.IsFix || billingAccount.IsConvergent)

@@ -149,7 +149,7 @@ namespace RalbeFen.Core.Sources.Payment.Factory
             // The null-conditional reads guard only this check; the lines above already read
             // ActiveUser directly, so a null user fails earlier.
             if (_userService.ActiveUser?.LegalForm != null &&
-                _userService.ActiveUser?.LegalForm == LegalFormType.SoleTrader)
+                _userService.ActiveUser?.LegalForm == LegalFormType.JDG)
             {
                 payer.FirstName = _userService.ActiveUser.FirstName;
                 payer.LastName = _userService.ActiveUser.LastName;

@@ -34,7 +34,7 @@ namespace RalbeFen.Core.Sources.Settings.Security
         {
             var response = await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Customer.GetCredentialForServices(_userService.ActiveUser.ActiveBillingAccount.FixCrmId, cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             return response.Data;
         }
@@ -43,7 +43,7 @@ namespace RalbeFen.Core.Sources.Settings.Security
         {
             var response = await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Customer.PostChangeNeostradaPassword(neostradaPassword, cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             return response.Data;
         }
@@ -52,7 +52,7 @@ namespace RalbeFen.Core.Sources.Settings.Security
         {
             var response = await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Customer.GetCustomerSim(msisdn, cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             return response.Data;
         }
@@ -61,7 +61,7 @@ namespace RalbeFen.Core.Sources.Settings.Security
         {
             var response = await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Customer.GetAdditionalCustomerSimsInfo(simId, cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             return response.Data;
         }
@@ -70,7 +70,7 @@ namespace RalbeFen.Core.Sources.Settings.Security
         {
             var response = await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Customer.GetAdditionalCustomerSims(msisdn, cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             return response.Data;
         }
@@ -97,7 +97,7 @@ namespace RalbeFen.Core.Sources.Settings.Security
 
             var response = await _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Customer.GetNumberSMSAuthorization(customerId, cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             return response.Data;
         }
@@ -110,7 +110,7 @@ namespace RalbeFen.Core.Sources.Settings.Security
         {
             return _cs.Request(
                 (apiClient, cancellationToken) => apiClient.Customer.PostChangeSMSAuthorization(_userService.ActiveUser.CustomerId, msisdn, cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
         }
     }
 }

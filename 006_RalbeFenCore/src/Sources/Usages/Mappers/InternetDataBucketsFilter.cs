@@ -25,21 +25,21 @@ namespace RalbeFen.Core.Sources.Usages.Mappers
             {
                 switch (bucket.UsageType)
                 {
-                    case UsageType.RoamingEUData:
+                    case UsageType.DataRoamingUE:
                         freeRoamingBucket = bucket;
                         break;
-                    case UsageType.Internet:
+                    case UsageType.Data:
                         resultList.Remove(bucket);
                         break;
                 }
 
                 var newSevenFreeBucket = bucket.AdditionalBuckets?.ToList().Find(b => b.Id == "752");
-                if (bucket.UsageType == UsageType.Internet && newSevenFreeBucket != null)
+                if (bucket.UsageType == UsageType.Data && newSevenFreeBucket != null)
                 {
                     sharedNonConsumedInternetBucket = newSevenFreeBucket;
                     // Relabelling the child is what lets MergeInternetBuckets find it afterwards.
                     // The bucket object itself is changed, not a copy.
-                    sharedNonConsumedInternetBucket.UsageType = UsageType.RoamingEUData752;
+                    sharedNonConsumedInternetBucket.UsageType = UsageType.DataRoamingUePrepaid;
                 }
             }
 
@@ -63,8 +63,8 @@ namespace RalbeFen.Core.Sources.Usages.Mappers
         {
             var resultList = buckets.ToList();
 
-            var parentBucket = resultList.ToList().Find(b => b.UsageType == UsageType.RoamingEUData);
-            var childBucket = resultList.ToList().Find(b => b.UsageType == UsageType.RoamingEUData752);
+            var parentBucket = resultList.ToList().Find(b => b.UsageType == UsageType.DataRoamingUE);
+            var childBucket = resultList.ToList().Find(b => b.UsageType == UsageType.DataRoamingUePrepaid);
 
             if (parentBucket == null) return resultList;
 

@@ -74,9 +74,9 @@ public class UnlimitedBucketsFilter : IUnlimitedBucketsFilter
 
     private static void FilterSmsMmsBuckets(ICollection<Bucket> mappedBuckets)
     {
-        var sms = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.NoVoice);
-        var mms = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.MmsSent);
-        var smsInRoaming = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.NoVoiceInRoaming);
+        var sms = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.SMS);
+        var mms = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.MMS);
+        var smsInRoaming = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.SMSRoaming);
 
         // All three buckets must be present; if any is missing, none are merged.
         if (sms == null || mms == null || smsInRoaming == null)
@@ -99,8 +99,8 @@ public class UnlimitedBucketsFilter : IUnlimitedBucketsFilter
     private static void FilterVoiceBuckets(ICollection<Bucket> mappedBuckets)
     {
         var voice = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.Voice);
-        var voiceInRoaming = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.VoiceInRoaming);
-        var voiceInRoamingInExtensionCountries = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.VoiceCpInRoaming);
+        var voiceInRoaming = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.VoiceRoaming);
+        var voiceInRoamingInExtensionCountries = mappedBuckets.FirstOrDefault(b => b.UsageType == UsageType.VoiceInternational);
 
         if (voice == null || voiceInRoaming == null || voiceInRoamingInExtensionCountries == null)
         {

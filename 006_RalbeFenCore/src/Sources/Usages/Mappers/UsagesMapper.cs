@@ -29,8 +29,8 @@ public class UsagesMapper : IUsagesMapper
             Name = usage.UsageType switch
             {
                 UsageType.Data => Wording.INTERNET,
-                UsageType.DataInRoaming => Wording.INTERNET_IN_ROAMING,
-                UsageType.DataInUeRoaming => Wording.INTERNET_IN_ROAMING_UE,
+                UsageType.DataRoaming => Wording.INTERNET_IN_ROAMING,
+                UsageType.DataRoamingUE => Wording.INTERNET_IN_ROAMING_UE,
                 _ => usage.Name?.WithStringMapping()
             }
         };

@@ -3,6 +3,7 @@ using RalbeFen.Api.Online.Model.Billings;
 using RalbeFen.Api.Online.Model.Contract;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Core.Model;
+using BillingAccount = RalbeFen.Core.Model.BillingAccount;
 using RalbeFen.Core.Model.Customers;
 
 namespace RalbeFen.Core.Sources.Users.Factory

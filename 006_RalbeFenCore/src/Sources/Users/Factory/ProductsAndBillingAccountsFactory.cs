@@ -6,6 +6,7 @@ using RalbeFen.Api.Online.Model.Billings;
 using RalbeFen.Api.Online.Model.Contract;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
+using BillingAccount = RalbeFen.Core.Model.BillingAccount;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Helpers;
 

@@ -60,9 +60,9 @@ public class VasPackagesFactory : IVasPackagesFactory
 
         return new ManagePackagesRequest
         {
-            Mode = ManagePackageMode.OFFLINE,
+            Mode = ManagePackageMode.Order,
             Msisdn = msisdn,
-            Operator = ManagePackageOperator.Quaqua,
+            Operator = ManagePackageOperator.Cyrovik,
             CallbackUrl = MANAGE_PACKAGES_CALLBACK_URL,
             IsComplaint = YesNo.Yes,
             MobileCrmId = mobileCrmId,
@@ -97,8 +97,8 @@ public class VasPackagesFactory : IVasPackagesFactory
     private static (IEnumerable<ManagePackagesRequestBonus> Bonuses, IEnumerable<ManagePackagesRequestService> Services)
         PreparePackageRequestServicesAndBonuses(IEnumerable<VasPackageItem> vasPackagesToActivate, IEnumerable<VasPackageItem> vasPackagesToDeactivate)
     {
-        var bonusesAndServicesToActivate = vasPackagesToActivate.Select(package => CreateRequestBonusAndService(package, ManagePackageAction.Activate)).ToList();
-        var bonusesAndServicesToDeactivate = vasPackagesToDeactivate.Select(package => CreateRequestBonusAndService(package, ManagePackageAction.Deactivate)).ToList();
+        var bonusesAndServicesToActivate = vasPackagesToActivate.Select(package => CreateRequestBonusAndService(package, ManagePackageAction.Add)).ToList();
+        var bonusesAndServicesToDeactivate = vasPackagesToDeactivate.Select(package => CreateRequestBonusAndService(package, ManagePackageAction.Remove)).ToList();
 
         // Activations come before deactivations in both lists, and the bonus and service lists
         // stay index-aligned because both are projected from this one materialized list.
@@ -153,8 +153,8 @@ public class VasPackagesFactory : IVasPackagesFactory
     {
         return serviceProcessType switch
         {
-            ServiceProcessType.Subscription => VasPackageType.Subscription,
-            ServiceProcessType.Optional => VasPackageType.Optional,
+            ServiceProcessType.SubscriptionPackage => VasPackageType.Subscription,
+            ServiceProcessType.OptionalPackage => VasPackageType.Optional,
             _ => VasPackageType.Unsupported
         };
     }

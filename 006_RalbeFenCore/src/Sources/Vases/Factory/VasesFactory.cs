@@ -26,7 +26,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using OttVasStatus = RalbeFen.Core.Enums.OttVasStatus;
 using VasCategoryType = RalbeFen.Core.Enums.VasCategoryType;
 
 namespace RalbeFen.Core.Sources.Vases.Factory
@@ -118,7 +117,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                 CatalogPrice = catalogPrice,
                 RichPriceText = richPriceText,
                 Status = service.Status.ToStatus(),
-                PendingStatus = (service.Status is ServiceStatus.AvailableForDeactivation or ServiceStatus.AvailableForActivation or ServiceStatus.Pending
+                PendingStatus = (service.Status is ServiceStatus.Active or ServiceStatus.Inactive or ServiceStatus.Pending
                                 ? service.PendingStatus ?? service.Status
                                 : service.PendingStatus).ToCoreStatus(),
                 ChangeTypesMap = service.ChangeTypesMap,
@@ -189,7 +188,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                 Status = service.Status.ToStatus(),
                 RichPriceText = new RichText(price),
                 OriginalDescription = originalDescription,
-                IsActive = service.Status == FixServiceStatus.Active
+                IsActive = service.Status == FixServiceStatus.Installed
             };
         }
 
@@ -271,7 +270,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
             var manageServiceData = GetBaseManageService(requestData, accountId, mobileCrmId);
             // Active items are deactivated and inactive ones activated; any other status keeps the
             // Action left by GetBaseManageService.
-            manageServiceData.Action = requestData.CurrentStatus == StatusType.Active ? ManageServiceAction.Deactivate : requestData.CurrentStatus == StatusType.Deactive ? ManageServiceAction.Activate : manageServiceData.Action;
+            manageServiceData.Action = requestData.CurrentStatus == StatusType.Active ? ManageServiceAction.Remove : requestData.CurrentStatus == StatusType.Deactive ? ManageServiceAction.Add : manageServiceData.Action;
             foreach (var parameter in requestData.Parameters ?? Enumerable.Empty<VasParameter>())
             {
                 // The original API parameter objects are sent, so values edited on them are what
@@ -287,7 +286,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
             var manageServiceData = GetBaseManageService(requestData, accountId, mobileCrmId);
             // Same as CreateManageService, except that an active item is modified in place instead
             // of being deactivated.
-            manageServiceData.Action = requestData.CurrentStatus == StatusType.Active ? ManageServiceAction.ModifyNow : requestData.CurrentStatus == StatusType.Deactive ? ManageServiceAction.Activate : manageServiceData.Action;
+            manageServiceData.Action = requestData.CurrentStatus == StatusType.Active ? ManageServiceAction.Modify : requestData.CurrentStatus == StatusType.Deactive ? ManageServiceAction.Add : manageServiceData.Action;
             foreach (var parameter in requestData.Parameters ?? Enumerable.Empty<VasParameter>())
             {
                 manageServiceData.Parameters.Add(parameter.OriginalServiceParameter);
@@ -302,7 +301,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
 
             // A null response or null result counts as failure and produces the error message with
             // debug details.
-            if (manageService?.Result?.Result == ServiceResultType.ServiceChanged)
+            if (manageService?.Result?.Result == ServiceResultType.Ok)
             {
                 var successBasicText = withInformationEmail ? Wording.PAGE_VAS_DETAILS_SUCCESS_ALERT_WITH_EMAIL_DESCRIPTION : string.Empty;
 
@@ -344,7 +343,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
 
             // This overload reads manageService without a null check, so the response must not be
             // null.
-            if (manageService.Status == ServiceResultType.ServiceChanged)
+            if (manageService.Status == ServiceResultType.Ok)
             {
                 result.Result = ResponseStatus.Ok;
                 result.Title = currentStatus switch
@@ -406,7 +405,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
             switch (currentStatus)
             {
                 case StatusType.Active:
-                    if (ottVasType == OttVasType.HboCzeski)
+                    if (ottVasType == OttVasType.Hbo)
                     {
                         result.Title = Wording.PAGE_HBO_OTT_VAS_DEACTIVATE_TITLE;
                         result.Description = Wording.PAGE_HBO_OTT_VAS_DEACTIVATE_DESCRIPTION;
@@ -417,7 +416,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                     }
                     break;
                 case StatusType.Deactive:
-                    if (ottVasType == OttVasType.HboCzeski)
+                    if (ottVasType == OttVasType.Hbo)
                     {
                         result.Title = Wording.PAGE_HBO_OTT_VAS_ACTIVATE_TITLE;
                         // The activation description embeds the formatted phone number of the
@@ -471,7 +470,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
         /// Null prices give zero; with prices built by PrepareOttVasPrices the list always has at
         /// least the main entry.
         /// </summary>
-        private static decimal GetLowestPriceDecimal(IEnumerable<OttVasPrice> prices) => prices?.MinOrDefault(price => price.PriceDecimal) ?? decimal.Zero;
+        private static decimal GetLowestPriceDecimal(IEnumerable<OttVasPrice> prices) => prices?.MinOrDefault(price => price.PriceDecimal, decimal.Zero) ?? decimal.Zero;
 
         public ManageOttService CreateManageOttService(OttVasRequestData requestData, BillingAccount activeAccount, string customerId, OttVasItem ottVasItem)
         {
@@ -630,7 +629,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                 AccountId = accountId,
                 MobileCrmId = mobileCrmId,
                 InformationEmail = requestData.InformationEmail,
-                Mode = ManageServiceMode.ModifyNow,
+                Mode = ManageServiceMode.VerifyAndComplete,
                 Parameters = new List<ServiceParameter>()
             };
         }
@@ -676,7 +675,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
             // Only one-time alterations become promotional entries, each with its billing-cycle
             // window; other alteration kinds are skipped.
             var priceAlterations = price?.PriceAlteration?
-                .Where(alteration => alteration.Type == OttPriceAlterationType.OneTime)
+                .Where(alteration => alteration.Type == OttPriceAlterationType.AmountReplace)
                 .Select(alteration => new OttVasPrice
                 {
                     PriceDecimal = alteration.Price?.TaxIncludedAmount ?? 0,
@@ -728,7 +727,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                     BillingAccount = new RelatedParty
                     {
                         Id = activeAccount.MobileAccountId,
-                        Type = RelatedPartyType.BillingAccount
+                        Type = RelatedPartyType.PostpaidContract
                     },
                     ItemPrice = new List<ProductPrice>()
                     {
@@ -765,7 +764,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                             Product = new RelatedParty
                             {
                                 Id = chosenProduct?.ProductId,
-                                Type = RelatedPartyType.MobilePotentialProductOffering,
+                                Type = RelatedPartyType.Mobile,
                                 ProductCharacteristic = new List<Api.Online.Model.Characteristic>
                                 {
                                     new()
@@ -797,7 +796,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
             // declared data type.
             return detailsParamType switch
             {
-                ServiceParameterType.List or ServiceParameterType.OptionList => VasParameterDataType.Dictionary,
+                ServiceParameterType.List or ServiceParameterType.PickList => VasParameterDataType.Dictionary,
                 _ => definitionDataType.ToVasDataType()
             };
         }

@@ -133,13 +133,13 @@ namespace RalbeFen.Core.Sources.Vases.PendingCache
             var validCachedRequests = cachedRequests
                 .Where(pendingPackagesRequest =>
                     pendingPackagesRequest.PendingPackages.All(package =>
-                        (package.PendingStatus == ServiceStatus.Activated &&
+                        (package.PendingStatus == ServiceStatus.PendingActivation &&
                          activatedPackageItems.Any(package.EqualsPackageItem)) ||
-                        (package.PendingStatus == ServiceStatus.Deactivated &&
+                        (package.PendingStatus == ServiceStatus.PendingDeactivation &&
                          deactivatedPackageItems.Any(package.EqualsPackageItem))))
                 .Where(pendingPackagesRequest =>
                     pendingPackagesRequest.PendingPackages.Sum(package =>
-                        package.PendingStatus == ServiceStatus.Activated ? package.Size : -package.Size) == 0)
+                        package.PendingStatus == ServiceStatus.PendingActivation ? package.Size : -package.Size) == 0)
                 .ToList();
             
             await _dataBase.Remove(cachedRequests.Except(validCachedRequests).ToList());
@@ -158,7 +158,7 @@ namespace RalbeFen.Core.Sources.Vases.PendingCache
             // Packages in the group that were in neither change list but had an original Activated
             // or Deactivated status are recorded as reverted. Earlier reverted records for this
             // msisdn are deleted first so only the latest set is kept.
-            var revertedPackages = availablePackagesGroup.Packages.Except(activatedPackageItems).Except(deactivatedPackageItems).Where(package => package is { OriginalServiceStatus: ServiceStatus.Activated or ServiceStatus.Deactivated }).ToList();
+            var revertedPackages = availablePackagesGroup.Packages.Except(activatedPackageItems).Except(deactivatedPackageItems).Where(package => package is { OriginalServiceStatus: ServiceStatus.PendingActivation or ServiceStatus.PendingDeactivation }).ToList();
             await _dataBase.SaveNewInTable(revertedPackages.Select(PrepareRevertedPendingPackage).ToList());
         }
 
@@ -170,7 +170,7 @@ namespace RalbeFen.Core.Sources.Vases.PendingCache
 
             // Any status other than Activated or Deactivated means the server has moved on, so the
             // reverted record is dropped and the item's status is left as received.
-            if (packageItem.ServiceStatus != ServiceStatus.Activated && packageItem.ServiceStatus != ServiceStatus.Deactivated)
+            if (packageItem.ServiceStatus != ServiceStatus.PendingActivation && packageItem.ServiceStatus != ServiceStatus.PendingDeactivation)
             {
                 await _dataBase.Remove(relatedPendingPackage);
                 
@@ -179,7 +179,7 @@ namespace RalbeFen.Core.Sources.Vases.PendingCache
 
             // A reverted package is shown as moving back to the opposite state: Deactivated
             // becomes PendingActivation, Activated becomes PendingDeactivation.
-            packageItem.ServiceStatus = packageItem.ServiceStatus == ServiceStatus.Deactivated ? ServiceStatus.PendingActivation : ServiceStatus.PendingDeactivation;
+            packageItem.ServiceStatus = packageItem.ServiceStatus == ServiceStatus.PendingDeactivation ? ServiceStatus.PendingActivation : ServiceStatus.PendingDeactivation;
         }
 
         private async Task AddPendingRequestIfNotEmpty(PendingPackagesRequest pendingPackagesRequest)
@@ -196,15 +196,15 @@ namespace RalbeFen.Core.Sources.Vases.PendingCache
 
         private static PendingPackagesRequest PreparePendingPackagesRequestWithNewChanges(ICollection<VasPackageItem> activated, ICollection<VasPackageItem> deactivated, IList<PendingPackagesRequest> validPendingRequests)
         {
-            var cachedPendingActivationPackages = validPendingRequests.SelectMany(request => request.PendingPackages).Where(package => package.PendingStatus == ServiceStatus.Activated).ToList();
-            var cachedPendingDeactivationPackages = validPendingRequests.SelectMany(request => request.PendingPackages).Where(package => package.PendingStatus == ServiceStatus.Deactivated).ToList();
+            var cachedPendingActivationPackages = validPendingRequests.SelectMany(request => request.PendingPackages).Where(package => package.PendingStatus == ServiceStatus.PendingActivation).ToList();
+            var cachedPendingDeactivationPackages = validPendingRequests.SelectMany(request => request.PendingPackages).Where(package => package.PendingStatus == ServiceStatus.PendingDeactivation).ToList();
 
             // First throws if neither list holds an item with a non-empty Msisdn.
             var msisdn = activated.Concat(deactivated).First(item => !string.IsNullOrEmpty(item.Msisdn)).Msisdn;
             // Packages already pending with the same target status in a surviving request are
             // skipped, so repeating a change adds no duplicate entry.
-            var activatedPackages = activated.Where(item => !cachedPendingActivationPackages.Any(pendingPackage => pendingPackage.EqualsPackageItem(item))).Select(item => PreparePendingPackage(item, ServiceStatus.Activated));
-            var deactivatedPackages = deactivated.Where(item => !cachedPendingDeactivationPackages.Any(pendingPackage => pendingPackage.EqualsPackageItem(item))).Select(item => PreparePendingPackage(item, ServiceStatus.Deactivated));
+            var activatedPackages = activated.Where(item => !cachedPendingActivationPackages.Any(pendingPackage => pendingPackage.EqualsPackageItem(item))).Select(item => PreparePendingPackage(item, ServiceStatus.PendingActivation));
+            var deactivatedPackages = deactivated.Where(item => !cachedPendingDeactivationPackages.Any(pendingPackage => pendingPackage.EqualsPackageItem(item))).Select(item => PreparePendingPackage(item, ServiceStatus.PendingDeactivation));
 
             return new PendingPackagesRequest()
             {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Api.Online.Model.Services;
 using RalbeFen.Core.Enums;

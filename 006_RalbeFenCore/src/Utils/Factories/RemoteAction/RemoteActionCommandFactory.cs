@@ -61,7 +61,7 @@ namespace RalbeFen.Core.Utils.Factories.RemoteAction
         protected override async Task HandleWebInternal(RemoteActionConfig actionItem, string analyticsViewName)
         { 
             TrackActionClick(actionItem, analyticsViewName);
-            await _navigationService.Navigate<InternalWebViewModel, WebViewArgs>(new WebViewArgs(Wording.DETAILS, actionItem.Address));
+            await _navigationService.Navigate<InternalWebViewModel, WebViewArgs>(new WebViewArgs(Wording.DETAILS, actionItem.Address, false));
         }
 
         protected override void TrackActionClick(RemoteActionConfig actionItem, string analyticsViewName)

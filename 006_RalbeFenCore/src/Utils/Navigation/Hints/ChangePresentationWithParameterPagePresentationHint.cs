@@ -1,3 +1,5 @@
+using MvvmCross.Presenters.Hints;
+
 namespace RalbeFen.Core.Utils.Navigation.Hints;
 
 /// <summary>

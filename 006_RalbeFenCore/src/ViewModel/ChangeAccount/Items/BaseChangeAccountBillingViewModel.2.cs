@@ -1,4 +1,3 @@
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.ViewModel._base;

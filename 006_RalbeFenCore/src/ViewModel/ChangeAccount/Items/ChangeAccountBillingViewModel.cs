@@ -42,8 +42,7 @@ namespace RalbeFen.Core.ViewModel.ChangeAccount.Items
                 Name = billingAccount.Msisdn;
                 // Prepaid still passes isPrepaid false and leaves Value unset, unlike the postpaid
                 // branch.
-                this.ResolveProduct(Product.Type, _addressBookService, user.OwnerContactNumber, user.FullName,
-                    isPrepaid: false, addProductIcon: true);
+                this.ResolveProduct(Product.Type, _addressBookService, user.OwnerContactNumber, user.FullName);
             }
             else
             {
@@ -52,8 +51,7 @@ namespace RalbeFen.Core.ViewModel.ChangeAccount.Items
                 // empty text.
                 Value = product.IsFixProduct ? product.MappedName : product.IsVasContract ? product.Name : string.Empty;
                 
-                this.ResolveProduct(Product.Type, _addressBookService, user.OwnerContactNumber, user.FullName,
-                    isPrepaid: false, addProductIcon: true, isVasContract: product.IsVasContract);
+                this.ResolveProduct(Product.Type, _addressBookService, user.OwnerContactNumber, user.FullName, isVasContract: product.IsVasContract);
             }
         }
     }

@@ -175,7 +175,7 @@ namespace RalbeFen.Core.ViewModel.ChangeAccount.Items
                 productViewModel.Name = product.BusinessId;
                 productViewModel.Value = product.IsFixProduct ? product.MappedName : product.IsVasContract ? product.Name : string.Empty;
                 
-                productViewModel.ResolveProduct(productViewModel.Type, _addressBookService, user.OwnerContactNumber, user.FullName, isPrepaid: false, addProductIcon: true, isVasContract: product.IsVasContract);
+                productViewModel.ResolveProduct(productViewModel.Type, _addressBookService, user.OwnerContactNumber, user.FullName, isVasContract: product.IsVasContract);
 
                 Products.Add(productViewModel);
             }

@@ -64,7 +64,7 @@ public class SmeConsultantsViewModel : BaseViewModel
                 HasConsultant = true;
             },
             () => { IsProgressVisible = false; },
-            closeFunc: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
+            secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
     }
 
     protected override async Task HandleDomainException(Func<Task> mainFunc, Action afterExecuteFunc, string title,

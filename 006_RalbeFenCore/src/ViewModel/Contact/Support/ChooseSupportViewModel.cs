@@ -1,4 +1,5 @@
 using MvvmCross.Commands;
+using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
@@ -60,7 +61,7 @@ namespace RalbeFen.Core.ViewModel.Contact.Support
         {
             ChatCommand = new MvxAsyncCommand(async () =>
             {
-                await NavigationService.Navigate<ChatViewModel, ChatArgs>(new ChatArgs(_product));
+                await NavigationService.Navigate<ChatViewModel, ChatArgs>(new ChatArgs(_product, ContactProcessType.Support));
             });
 
             CallCommand = new MvxAsyncCommand(async () =>
@@ -68,13 +69,13 @@ namespace RalbeFen.Core.ViewModel.Contact.Support
                 // With exactly one topic whose id is CATEGORY_MAX_ID the call screen opens
                 // directly; zero topics, several topics or any other single id go to the topic
                 // list.
-                var topics = _click2CallService.GetClick2CallTopics(_product).ToList();
+                var topics = _click2CallService.GetClick2CallTopics(ContactProcessType.Support, _product).ToList();
                 if (topics.ToList().Count == 1)
                 {
                     var topic = topics.FirstOrDefault();
                     if (topic?.Id == CATEGORY_MAX_ID)
                     {
-                        await NavigationService.Navigate<CallViewModel, CallArgs>(new CallArgs(_product, topics.FirstOrDefault(), true));
+                        await NavigationService.Navigate<CallViewModel, CallArgs>(new CallArgs(ContactProcessType.Support, _product, topics.FirstOrDefault()));
                         return;
                     }
                 }

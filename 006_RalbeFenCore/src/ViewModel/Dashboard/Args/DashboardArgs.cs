@@ -13,9 +13,9 @@ public class DashboardArgs : IDashboardArgs
 
     public DashboardType Type { get; }
 
-    public DashboardArgs(string parentAnalyticViewName)
+    public DashboardArgs(string analyticsName)
     {
-        ParentAnalyticViewName = parentAnalyticViewName;
+        ParentAnalyticViewName = analyticsName;
     }
 
     public DashboardArgs(DashboardType dashboardType)

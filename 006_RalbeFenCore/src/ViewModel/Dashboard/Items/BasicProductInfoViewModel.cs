@@ -6,7 +6,6 @@ using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.ViewModel._base;
-using RalbeFen.Core.ViewModel.ManageProduct.Usage;
 using MvvmCross.Commands;
 
 namespace RalbeFen.Core.ViewModel.Dashboard.Items;

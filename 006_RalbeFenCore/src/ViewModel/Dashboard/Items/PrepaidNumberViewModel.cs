@@ -10,12 +10,10 @@ using RalbeFen.Core.ViewModel.Dashboard.Items.Summaries.Factories;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 
-using RalbeFen.Core.Utils.Analytics;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System;
 using System.Linq;
-using RalbeFen.Core.ViewModel.Spenndy;
 
 namespace RalbeFen.Core.ViewModel.Dashboard.Items
 {
@@ -67,8 +65,8 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items
         private async Task LoadDetailsViewModels()
         {
             string accountNumber = _prepaidDetailsService.GetActivePrepaidMsisdn();
-            List<ProductDetail> detailItems = await _prepaidDetailsService.GetPrepaidDetails(_noCache ? DataStrategy.NetworkFirst : DataStrategy.CacheFirst, this);
-            PrepaidAccountState prepaidState = await _prepaidDetailsService.GetPrepaidStatus(accountNumber, _noCache ? DataStrategy.NetworkFirst : DataStrategy.CacheFirst, this);
+            List<ProductDetail> detailItems = await _prepaidDetailsService.GetPrepaidDetails(_noCache ? DataStrategy.NoCache : DataStrategy.NewIfNotCached, this);
+            PrepaidAccountState prepaidState = await _prepaidDetailsService.GetPrepaidStatus(accountNumber, _noCache ? DataStrategy.NoCache : DataStrategy.NewIfNotCached, this);
             SetLoadedViewModels(CreateViewModels(detailItems, prepaidState));
             // Not reached when a call throws, so after a failed refresh the retry still goes to
             // the network first.

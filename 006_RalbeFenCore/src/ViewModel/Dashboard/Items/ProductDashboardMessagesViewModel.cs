@@ -12,7 +12,6 @@ using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.ViewModel.Messages;
 using RalbeFen.Core.Services.Deeplink;
-using RalbeFen.Core.Services.Notifications.NotificationEvents;
 using System.Collections.Generic;
 using RalbeFen.Core.Model.RemoteAction;
 
@@ -22,7 +21,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items
     /// Dashboard tile showing the latest unread notification or, failing that, the latest ghost
     /// notice for the dashboard type.
     /// </summary>
-    public class ProductDashboardMessagesViewModel : BaseViewModel<IDashboardArgs>, IDashboardItem
+    public class ProductDashboardMessagesViewModel : BaseViewModel<IDashboardArgs>, IDashboardItem, IDashboardHeaderItem
     {
         private readonly INotificationService _notificationService;
         private readonly ISuperGhostService _superGhostService;
@@ -192,7 +191,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items
         /// </summary>
         private void CreateNotificationInfo(NotificationItem notification, bool shouldPublishMessage)
         {
-            if (notification == null || notification.Priority == Priority.Low)
+            if (notification == null || notification.Priority == PushPriority.Low)
                 return;
 
             // A ghost always replaces what is shown; a regular notification replaces only another

@@ -8,7 +8,6 @@ using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Utils.Extensions;
 using MvvmCross;
 using MvvmCross.Navigation;
-using RalbeFen.Core.ViewModel.Spenndy;
 
 namespace RalbeFen.Core.ViewModel.Dashboard.Items
 {

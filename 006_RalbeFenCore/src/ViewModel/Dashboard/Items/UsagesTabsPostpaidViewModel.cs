@@ -3,12 +3,10 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using MvvmCross;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services;
-using RalbeFen.Core.Services.Logs;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
@@ -17,11 +15,8 @@ using RalbeFen.Core.ViewModel.Dashboard.Items.Summaries;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems.Ghosts;
-using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems.RemoteAction;
-using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems.Summaries;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Api.Online.Enums;
-using RalbeFen.Core.Configuration;
 using RalbeFen.Core.Model.RemoteAction;
 
 namespace RalbeFen.Core.ViewModel.Dashboard.Items
@@ -79,7 +74,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items
 
             // Entertainment is checked against the postpaid product type, independent of the
             // company plan check.
-            if (VasHelper.HasEntertainmentVases(_userService.ActiveUser, ProductType.Postpaid))
+            if (VasHelper.HasEntertainmentVases(_userService.ActiveUser, CoreProductType.Postpaid))
             {
                 yield return CreateOttServicesTab();
             }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using RalbeFen.Core.Analytics.Base.Enums;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Resources;

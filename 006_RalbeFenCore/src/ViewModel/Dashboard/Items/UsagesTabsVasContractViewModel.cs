@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using RalbeFen.Core.Analytics.Base.Enums;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Resources;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using MvvmCross;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Model.RemoteAction;
 using RalbeFen.Core.Resources;
@@ -15,8 +14,6 @@ using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.ViewModel.Dashboard.Items._base;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems;
-using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems.RemoteAction;
-using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems.Summaries;
 
 namespace RalbeFen.Core.ViewModel.Dashboard.Items
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RalbeFen.Core.Model.Mixpanel;
 
 namespace RalbeFen.Core.ViewModel.Discover.Args;
 

@@ -1,5 +1,4 @@
 using System;
-using RalbeFen.Core.Model.Mixpanel;
 
 namespace RalbeFen.Core.ViewModel.Discover.Args;
 

@@ -36,7 +36,7 @@ namespace RalbeFen.Core.ViewModel.Discover.Factories
             }
         }
 
-        public IEnumerable<IOfferItemViewModel> Create(IEnumerable<Model.Discover.Offers.Config.IOfferItem> offerItems, Offer offer)
+        public IEnumerable<IOfferItemViewModel> Create(IEnumerable<Core.Model.Discover.Offers.Config.IOfferItem> offerItems, Offer offer)
         {
             var offerAsEnumerable = new List<Offer> { offer };
             var processedOffers = Process(offerAsEnumerable);

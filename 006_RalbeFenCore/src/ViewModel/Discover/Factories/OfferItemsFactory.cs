@@ -1,5 +1,4 @@
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.ConfigurableTexts;
 using RalbeFen.Core.Model.Discover.Offers;
 using RalbeFen.Core.Model.Discover.Offers.Config;
@@ -16,7 +15,6 @@ using RalbeFen.Core.ViewModel.Discover.Factories;
 using RalbeFen.Core.ViewModel.Discover.Items;
 using RalbeFen.Core.ViewModel.Discover.Items.Device;
 using RalbeFen.Core.ViewModel.Discover.Items.OfferTariffUpgradeSetItems;
-using RalbeFen.Utils.Extensions;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.IoC;

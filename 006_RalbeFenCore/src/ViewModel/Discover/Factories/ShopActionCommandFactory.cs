@@ -45,9 +45,8 @@ public class ShopActionCommandFactory : OfferActionCommandFactory, IShopActionCo
     {
         TrackActionClick(actionItem, analyticsViewName);
         
-        // Opens the address as a shop page with shop URL parameters, logs a page view on
-        // navigation and allows a login pop-up.
+        // Opens the address as a shop page with shop URL parameters, with the user's identity.
         await _navigationService.Navigate<InternalWebChildViewModel, WebViewArgs>(
-            new WebViewArgs(Wording.PAGE_SHOP_TITLE, actionItem.Address, analyticsPageViewOnNavigate: true, WebViewUrlParametersType.Shop, showLoginPopUp: true));
+            new WebViewArgs(Wording.PAGE_SHOP_TITLE, actionItem.Address, true, WebViewUrlParametersType.Shop));
     }
 }

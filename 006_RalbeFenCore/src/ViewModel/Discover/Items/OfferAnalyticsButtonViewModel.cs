@@ -1,5 +1,4 @@
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.ConfigurableTexts;
 using RalbeFen.Core.Model.Discover.Offers.Config;
 using RalbeFen.Core.Services.Analytics;

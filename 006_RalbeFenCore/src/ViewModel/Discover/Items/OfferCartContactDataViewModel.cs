@@ -49,8 +49,8 @@ public class OfferCartContactDataViewModel : BaseOfferManualInitializationItemVi
 
     protected override async Task LoadData()
     {
-        // With CacheOrError a failure throws, and the base class sets the Error state.
-        var customerContact = await _contactDataService.GetFullContactData(this, DataStrategy.CacheOrError);
+        // With CacheOnly a missing cache throws, and the base class sets the Error state.
+        var customerContact = await _contactDataService.GetFullContactData(this, DataStrategy.CacheOnly);
         // A missing name part leaves a space at the edge, e.g. "Anna ".
         FullName = customerContact.FirstName + " " + customerContact.LastName;
         // Falls back to the active user's email when the contact data has none.

@@ -79,7 +79,7 @@ namespace RalbeFen.Core.ViewModel.Discover.Items
 
         private async Task LoadContactData()
         {
-            var customerContactAttempt = await _contactDataService.GetFullContactData(this, DataStrategy.NetworkOnly);
+            var customerContactAttempt = await _contactDataService.GetFullContactData(this, DataStrategy.NoCache);
 
             // Falls back to the logged-in user's e-mail when the contact data has no e-mail or the
             // call returned no contact data.

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Model.Addresses;
-using RalbeFen.Api.Online.Model.ContactData;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Menu.Settings;
 using RalbeFen.Core.Resources;
@@ -106,8 +105,8 @@ namespace RalbeFen.Core.ViewModel.Discover.Items
 
         private async Task LoadAddressesData()
         {
-            CustomerContact customerContact = await _contactDataService.GetFullContactData(this, DataStrategy.NetworkOnly);
-            Attempt<InstallationAddress> installationAttempt = await _contactDataService.GetInstallationAddresses(this, DataStrategy.NetworkOnly);
+            CustomerContact customerContact = await _contactDataService.GetFullContactData(this, DataStrategy.NoCache);
+            Attempt<InstallationAddress> installationAttempt = await _contactDataService.GetInstallationAddresses(this, DataStrategy.NoCache);
 
             IList<IAddressItem> availableAddresses = _contactDataFactory.CreateAddressesList(customerContact, installationAttempt).ToList();
             Items = new MvxObservableCollection<OfferDeliveryItemViewModel>(CreateOfferDeliveryItemViewModels(availableAddresses));
@@ -181,7 +180,7 @@ namespace RalbeFen.Core.ViewModel.Discover.Items
                 // Address types without a case here send only the generic "any address" event.
                 switch (viewModel.AddressType)
                 {
-                    case AddressType.Residential:
+                    case AddressType.Main:
                         AnalyticsService.TrackCheckBoxState("offerMainAddressSelected", viewModel.IsSelected, "OfferDetailsView");
                         break;
                     case AddressType.Correspondence:

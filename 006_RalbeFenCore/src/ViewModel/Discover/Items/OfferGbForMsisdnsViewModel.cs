@@ -118,7 +118,7 @@ namespace RalbeFen.Core.ViewModel.Discover.Items
                 Type = CoreProductType.Postpaid
             };
 
-            return _productsFactory.CreateSelectableProductItem(product, isFirstItem: false, isLastItem: false, withSubscriptions: true);
+            return _productsFactory.CreateSelectableProductItem(product, false, false, true);
         }
     }
 }

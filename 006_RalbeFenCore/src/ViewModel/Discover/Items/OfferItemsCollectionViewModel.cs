@@ -3,9 +3,7 @@ using RalbeFen.Core.ViewModel.Discover.Args;
 using RalbeFen.Core.Utils.Extensions;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using RalbeFen.Core.Analytics.Discover.Events;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Enums.AnalyticsEvent;
 using RalbeFen.Core.ViewModel._base;
 
 namespace RalbeFen.Core.ViewModel.Discover.Items

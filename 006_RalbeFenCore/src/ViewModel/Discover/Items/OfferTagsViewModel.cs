@@ -40,7 +40,7 @@ namespace RalbeFen.Core.ViewModel.Discover.Items
 
             foreach (var tags in _offerTags.Tags)
             {
-                OfferTags.Add(new OfferTagItemViewModel { TagColour = tags.TagColour, TagName = _offerRichTextFactory.CreateRichText(tags.TagName)});
+                OfferTags.Add(new OfferTagItemViewModel { TagColour = tags.TagColour, TagName = _offerRichTextFactory.CreateRichText(tags.TagName, null)});
             }
         }
     }

@@ -2,15 +2,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Enums.AnalyticsEvent;
 using RalbeFen.Core.Exceptions.AppExceptions;
 using RalbeFen.Core.Model.ConfigurableTexts;
 using RalbeFen.Core.Model.Discover.Offers.Config;
-using RalbeFen.Core.Model.Discover.Offers.Config.Service;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Services.TelvilinDocument;
-using RalbeFen.Core.Services.TelvilinDocument.Discover;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.Utils.Messages;
@@ -107,7 +104,7 @@ namespace RalbeFen.Core.ViewModel.Discover.Items
 	        }
 
 			Voucher = documentResult.Result.Voucher;
-			Description = _offerRichTextFactory.CreateRichText(documentResult.Result.Description);
+			Description = _offerRichTextFactory.CreateRichText(documentResult.Result.Description, null);
 			Title = documentResult.Result.Title;
             // The loaded document replaces the configured voucher, so later loads use the filled
             // item.

@@ -23,7 +23,7 @@ namespace RalbeFen.Core.ViewModel.Discover.Offers
         public abstract string ParentScreenName { get; }
 
         public string AvatarImage { get; set; }
-        public Model.ConfigurableTexts.RichText NumberTarget { get; set; }
+        public Core.Model.ConfigurableTexts.RichText NumberTarget { get; set; }
         public OfferTagsViewModel OfferTags { get; set; }
         public IList<int> TabsWithThisOffer { get; set; }
 

@@ -1,3 +1,14 @@
+using RalbeFen.Core.Enums;
+using RalbeFen.Core.Model.Discover.GiftOffers;
+using RalbeFen.Core.Model.Discover.Offers;
+using RalbeFen.Core.Resources;
+using RalbeFen.Core.Utils;
+using RalbeFen.Core.Utils.Extensions;
+using RalbeFen.Core.Utils.Helpers;
+using RalbeFen.Core.ViewModel.Discover.Factories;
+using MvvmCross.Commands;
+using RalbeFen.Utils.Enums;
+
 namespace RalbeFen.Core.ViewModel.Discover.Offers
 {
     /// <summary>

@@ -1,3 +1,6 @@
+using RalbeFen.Core.Model.ConfigurableTexts;
+using RalbeFen.Core.Model.Discover.Offers;
+using MvvmCross.Commands;
 using IconType = RalbeFen.Core.Enums.IconType;
 
 namespace RalbeFen.Core.ViewModel.Discover.Offers;

@@ -1,3 +1,6 @@
+using RalbeFen.Core.Model.ConfigurableTexts;
+using RalbeFen.Core.Model.Discover.Offers;
+
 namespace RalbeFen.Core.ViewModel.Discover.Offers;
 /// <summary>
 /// Header tile with an image and rich-text title and description, filled entirely from outside.

@@ -1,3 +1,6 @@
+using RalbeFen.Core.Model.ConfigurableTexts;
+using RalbeFen.Core.Model.Discover.Offers;
+
 namespace RalbeFen.Core.ViewModel.Discover.Offers;
 /// <summary>
 /// Tile showing rich-text title, subtitle and description, with no command of its own.

@@ -1,4 +1,6 @@
-using RalbeFen.Utils.Helpers;
+using RalbeFen.Core.Model.ConfigurableTexts;
+using RalbeFen.Core.Model.Discover.Offers;
+using MvvmCross.Commands;
 
 namespace RalbeFen.Core.ViewModel.Discover.Offers;
 /// <summary>

@@ -1,3 +1,14 @@
+using RalbeFen.Core.Enums;
+using RalbeFen.Core.Model.Discover.Offers;
+using RalbeFen.Core.Model.NavigationArgs;
+using RalbeFen.Core.Model.Discover.Offers.Config;
+using RalbeFen.Core.Model.TelvilinDocument;
+using RalbeFen.Core.Resources;
+using RalbeFen.Core.Utils.Extensions;
+using RalbeFen.Core.ViewModel.Discover.Items;
+using RalbeFen.Core.ViewModel.InternalWeb;
+using MvvmCross.Commands;
+
 namespace RalbeFen.Core.ViewModel.Discover.Offers
 {
     /// <summary>
@@ -15,7 +26,7 @@ namespace RalbeFen.Core.ViewModel.Discover.Offers
 
         public OfferTagsViewModel OfferTags { get; }
         public string AvatarImage { get; }
-        public Model.ConfigurableTexts.RichText NumberTarget { get; }
+        public Core.Model.ConfigurableTexts.RichText NumberTarget { get; }
         public IList<int> TabsWithThisOffer { get; set; }
 
         public new OfferCategory OfferCategory

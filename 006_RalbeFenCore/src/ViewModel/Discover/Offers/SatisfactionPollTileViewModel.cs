@@ -1,6 +1,12 @@
+using RalbeFen.Core.Model.ConfigurableTexts;
+using RalbeFen.Core.Model.Discover.Offers;
+using MvvmCross.Commands;
+using MvvmCross.Plugin.Messenger;
+using MvvmCross.ViewModels;
 using RalbeFen.Core.Services.TelvilinPromotion;
 using RalbeFen.Core.ViewModel.Discover.Offers.TileComponents;
 using RalbeFen.Utils.Interfaces;
+using RalbeFen.Core.Utils.Messages;
 
 namespace RalbeFen.Core.ViewModel.Discover.Offers;
 
@@ -106,7 +112,7 @@ public class SatisfactionPollTileViewModel : BaseChildOfferViewModel, IOfferTile
             // A cancel during the hide delay keeps the tile visible, although the vote was already
             // reported.
             cancellationToken.ThrowIfCancellationRequested();
-            _mvxMessenger.Publish(new RemoveDiscoverItemMessage(this, this), false);
+            _mvxMessenger.Publish(new RemoveDiscoverItemMessage(this, this));
             await _hiddenPromotionManager.Add(Id);
         }
         catch (TaskCanceledException) { }

@@ -1,4 +1,7 @@
+using RalbeFen.Core.Model.Discover.Offers;
+using MvvmCross.ViewModels;
 using RalbeFen.Core.ViewModel.Discover.Offers.TileComponents;
+using RalbeFen.Core.Enums;
 
 namespace RalbeFen.Core.ViewModel.Discover.Offers
 {

@@ -1,5 +1,4 @@
 using System.Linq;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.Discover.Offers;
 using RalbeFen.Core.Model.Discover.Survey;
 using RalbeFen.Core.Services.TelvilinPromotion;
@@ -76,7 +75,7 @@ public class SurveyTileViewModel : BaseChildOfferViewModel<SurveyTile>, IOfferTi
         _isSurveyMultiSelect = surveyTile.Config.IsMultiChoice;
         TabsWithThisOffer = surveyTile.Config.TabsWithThisOffer;
         // Falls back to "sendSurveyResults" when the config gives no event name.
-        _analyticsEventName = surveyTile.Config.AnalyticsEvent.IsNullOrEmpty() ? "sendSurveyResults" : surveyTile.Config.AnalyticsEvent;
+        _analyticsEventName = string.IsNullOrEmpty(surveyTile.Config.AnalyticsEvent) ? "sendSurveyResults" : surveyTile.Config.AnalyticsEvent;
         CreateSurveyCheckList(surveyTile);
     }
 

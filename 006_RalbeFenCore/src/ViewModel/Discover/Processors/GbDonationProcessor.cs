@@ -40,7 +40,7 @@ namespace RalbeFen.Core.ViewModel.Discover.Processors
                 MsisdnsWithActivatedDonations = GetCollectionValue(donationOfferConfig
                     .GbDonationContent.GbDonationActivatedForMsisdns).ToList(),
                 ShowGBDonationCounter = GetValue(donationOfferConfig.ShowGBDonationCounterText)
-                    .ParseEnumValue(defaultValue: GBDonationShowingMode.None)
+                    .ParseEnumValue<GBDonationShowingMode>(defaultValue: GBDonationShowingMode.None)
             };
 
             IEnumerable<string> GetCollectionValue(string key) =>

@@ -9,13 +9,13 @@ namespace RalbeFen.Core.ViewModel.Discover.Processors
     public class ShortcutsOfferProcessor : IShortcutsOfferProcessor
     {
         private readonly INbaRecommendationTemplateProcessor _nbaRecommendationTemplateProcessor;
-        private readonly IOfferItemTextProcessor<Model.TelvilinDocument.NbaContent> _offerItemTextProcessor;
-        private readonly IOfferTextProcessor<Model.TelvilinDocument.NbaContent> _offerTextProcessor;
+        private readonly IOfferItemTextProcessor<Core.Model.TelvilinDocument.NbaContent> _offerItemTextProcessor;
+        private readonly IOfferTextProcessor<Core.Model.TelvilinDocument.NbaContent> _offerTextProcessor;
 
         public ShortcutsOfferProcessor(
-            IOfferItemTextProcessor<Model.TelvilinDocument.NbaContent> offerItemTextProcessor,
+            IOfferItemTextProcessor<Core.Model.TelvilinDocument.NbaContent> offerItemTextProcessor,
             INbaRecommendationTemplateProcessor nbaRecommendationTemplateProcessor,
-            IOfferTextProcessor<Model.TelvilinDocument.NbaContent> offerTextProcessor)
+            IOfferTextProcessor<Core.Model.TelvilinDocument.NbaContent> offerTextProcessor)
         {
             _offerItemTextProcessor = offerItemTextProcessor;
             _nbaRecommendationTemplateProcessor = nbaRecommendationTemplateProcessor;

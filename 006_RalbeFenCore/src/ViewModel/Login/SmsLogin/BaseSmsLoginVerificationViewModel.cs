@@ -55,7 +55,7 @@ namespace RalbeFen.Core.ViewModel.Login.SmsLogin
 
         public IMvxAsyncCommand SendAgainCommand { get; private set; }
 
-        public IMvxAsyncCommand CanNotReadSmsCommand { get; private set; }
+        public IMvxAsyncCommand CanNotReadSmsCommand { get; protected set; }
 
         protected BaseSmsLoginVerificationViewModel(IQuickLoginService quickLoginService,
            ILargeB2BAlertArgumentsFactory largeB2BAlertArgumentsFactory) : base(quickLoginService, largeB2BAlertArgumentsFactory)

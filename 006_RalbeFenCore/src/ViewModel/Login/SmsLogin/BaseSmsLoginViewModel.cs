@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.DomainExceptions;
-using RalbeFen.Core.Exceptions.DomainExceptions.Kif;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Model.QuickLogin;
@@ -15,12 +14,10 @@ using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.Regulations;
-using RalbeFen.Main.Util;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using Newtonsoft.Json;
-using ErrorCodes = RalbeFen.Core.Constants.ErrorCodes;
 
 namespace RalbeFen.Core.ViewModel.Login.SmsLogin
 {
@@ -162,18 +159,18 @@ namespace RalbeFen.Core.ViewModel.Login.SmsLogin
             }
         }
 
-        private Task Next()
+        protected virtual Task Next()
         {
             AnalyticsService.TrackButtonClick("next", AnalyticsViewName);
             return LoginBySms();
         }
 
-        private Task NavigateForSmsResponse(SmsAuthorizeResponse smsAuthorizeResponse)
+        protected virtual Task NavigateForSmsResponse(SmsAuthorizeResponse smsAuthorizeResponse)
         {
             return NavigationService.Navigate<TNextVerificationViewModel, SmsAuthorizeResponse>(smsAuthorizeResponse);
         }
 
-        private Task ShowError(bool isNotFromMobileNumber = false)
+        protected virtual Task ShowError(bool isNotFromMobileNumber = false)
         {
             return NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(new AlertArgs(Wording.PAGE_SMS_LOGIN_ERROR_DESCRIPTION, AlertIcon.Info, Wording.PAGE_SMS_LOGIN_ERROR_TITLE,
                 Wording.NEXT, Wording.TRY_AGAIN, true, true, null, true,

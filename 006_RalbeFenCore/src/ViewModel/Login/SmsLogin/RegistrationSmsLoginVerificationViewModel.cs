@@ -1,6 +1,8 @@
 using System;
 using System.Threading.Tasks;
 using MvvmCross.Commands;
+using MvvmCross.ViewModels;
+using RalbeFen.Core.Exceptions.DomainExceptions;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Model.QuickLogin;
 using RalbeFen.Core.Model.Registration;
@@ -15,7 +17,8 @@ namespace RalbeFen.Core.ViewModel.Login.SmsLogin
     /// Verification step of registration; after a successful SMS code it routes by the scenario
     /// chosen on the previous screen.
     /// </summary>
-    public class RegistrationSmsLoginVerificationViewModel : BaseSmsLoginVerificationViewModel
+    public class RegistrationSmsLoginVerificationViewModel : BaseSmsLoginVerificationViewModel,
+        IMvxViewModel<(SmsAuthorizeResponse smsAuthorizeResponse, RegistrationInfo registrationInfo)>
     {
         private readonly IRegistrationConsultantService _registrationConsultantService;
 
@@ -56,7 +59,7 @@ namespace RalbeFen.Core.ViewModel.Login.SmsLogin
         /// Registration shows its own blocked-account alert with only a close button instead of the
         /// base behaviour.
         /// </summary>
-        protected override Task HandleBlockedAccount(QuickLoginBlockedAccountException exception)
+        protected override Task HandleBlockedAccount(BlockedException exception, string title)
         {
             var accountBlockedMessage = GetBlockedAccountAlertMessage(exception);
             var alertArgs = new AlertArgs(
@@ -73,7 +76,7 @@ namespace RalbeFen.Core.ViewModel.Login.SmsLogin
         /// <summary>
         /// Without a block end time the message is empty, so the alert shows only its title.
         /// </summary>
-        protected override string GetBlockedAccountAlertMessage(QuickLoginBlockedAccountException exception)
+        protected override string GetBlockedAccountAlertMessage(BlockedException exception)
         {
             return exception.BlockedUntil.HasValue
                 ? string.Format(Resources.Wording.PAGE_REGISTRATION_BLOCKED_ALERT_MESSAGE_WITH_DETAILS, exception.BlockedUntil.Value)

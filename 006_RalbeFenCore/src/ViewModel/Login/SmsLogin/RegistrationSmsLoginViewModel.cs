@@ -151,11 +151,10 @@ namespace RalbeFen.Core.ViewModel.Login.SmsLogin
                         Wording.ACCOUNT_EXISTS_ALERT_TITLE,
                         Wording.ACCOUNT_EXISTS_ALERT_LOGIN_TEXT,
                         Wording.PAGE_REMINDPASSWORD_TITLE,
-                        cancelIsVisible: false,
                         isCloseButtonVisible: true,
                         firstButtonAction: () => NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(new RemindPasswordArgs(string.Empty, false)),
                         isSecondButtonVisible: true,
-                        cancelAction: () => NavigationService.Navigate<LoginViewModel, LoginArgs, LoginResult>(new LoginArgs(false, false))
+                        secondButtonAction: () => NavigationService.Navigate<LoginViewModel, LoginArgs, LoginResult>(new LoginArgs(false, false))
                     );
 
                     return NavigationService.Navigate<Alerts.AlertViewModel, AlertArgs, AlertResult>(alertArgs);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using RalbeFen.Core.Model.Auth;
 using RalbeFen.Core.Model.Menu;
 using RalbeFen.Core.Model.Menu.Items;
 using RalbeFen.Core.Resources;

@@ -1,4 +1,3 @@
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.Menu.Items;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.ViewModel._base;

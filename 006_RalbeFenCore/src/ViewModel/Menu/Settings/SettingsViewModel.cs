@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.Menu;
 using RalbeFen.Core.Model.Menu.Items;
 using RalbeFen.Core.Model.NavigationArgs;

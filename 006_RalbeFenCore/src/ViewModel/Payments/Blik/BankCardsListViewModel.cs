@@ -87,7 +87,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Blik
         
         public override async Task Initialize()
         {
-            _paymentInfo = await _paymentService.GetPaymentMethodsInfo(this, DataStrategy.LoadIfNeeded);
+            _paymentInfo = await _paymentService.GetPaymentMethodsInfo(this, DataStrategy.NewIfNotCached);
             // Ordering by the numeric type value puts one of the two card types first; only those
             // two types are kept.
             var paymentMethodViewModels = _paymentInfo.PaymentMethods

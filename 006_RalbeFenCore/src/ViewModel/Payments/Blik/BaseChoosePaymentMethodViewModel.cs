@@ -61,7 +61,7 @@ public abstract class BaseChoosePaymentMethodViewModel<TItem, TModel> : BasePaym
 
     public override void ViewDestroy(bool viewFinishing = true)
     {
-        _messenger.UnsubscribeIfViewFinishing(viewFinishing, _token);
+        _messenger.UnsubscribeIfViewFinishing<PaymentMethodSelectedMessage>(viewFinishing, _token);
         base.ViewDestroy(viewFinishing);
     }
 

@@ -30,7 +30,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Blik
         /// Used only for the entry without a bank, where the user enters a Blik code instead of
         /// picking a bank.
         /// </summary>
-        private readonly IPaymentStrategy<Api.Online.Model.Payments.Blik> _blikCodeStrategy;
+        private readonly IPaymentStrategy<Core.Model.Payment.PaymentMethod.Blik> _blikCodeStrategy;
 
         /* Fields */
         private PaymentDetails _paymentDetails;
@@ -62,7 +62,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Blik
 
         /* Ctor */
         public BlikBankListViewModel(IPaymentService paymentService,
-                IPaymentStrategy<Api.Online.Model.Payments.Blik> blikCodeStrategy)
+                IPaymentStrategy<Core.Model.Payment.PaymentMethod.Blik> blikCodeStrategy)
         {
             Title = Wording.PAGE_PAYMENTS_TITLE;
 
@@ -106,10 +106,9 @@ namespace RalbeFen.Core.ViewModel.Payments.Blik
             {
                 // Replaces any payment method already on the details with an empty Blik one; the
                 // strategy is expected to fill in the code.
-                _paymentDetails.PaymentMethod = new PaymentMethod()
+                _paymentDetails.PaymentMethod = new Core.Model.Payment.PaymentMethod.PaymentMethod()
                 {
-                    Type = PaymentMethodType.Blik,
-                    Details = new Api.Online.Model.Payments.Blik()
+                    Type = Core.Model.Payment.PaymentMethod.PaymentMethodType.Blik
                 }; // blik code
 
                 await _blikCodeStrategy.Pay(_paymentDetails, this);
@@ -127,7 +126,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Blik
 
             await NavigationService.Navigate<BlikConfirmationViewModel,
                     PaymentPoolingArgs>(new PaymentPoolingArgs(paymentResponse,
-                            false, _paymentDetails.DocumentsToPay));
+                            false, _paymentDetails.PaymentProducts));
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using RalbeFen.Core.Model.Payment;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Payment;
 using RalbeFen.Core.Utils.Helpers;
+using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.ViewModel.Payments.Summary;
 using RalbeFen.Core.ViewModel.Payments.Summary.Args;

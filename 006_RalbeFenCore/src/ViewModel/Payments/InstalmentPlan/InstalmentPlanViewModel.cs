@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.Resources;
-using RalbeFen.Core.Services.Navigation;
 using MvvmCross.ViewModels;
 using RalbeFen.Core.ViewModel.Payments.InstalmentPlan.Items;
 using RalbeFen.Core.ViewModel.Payments.InstalmentPlan.Args;
@@ -10,7 +9,6 @@ using System.Linq;
 using RalbeFen.Core.Services.Contract;
 using RalbeFen.Core.Model.InstalmentPlan;
 using RalbeFen.Core.Services.Invoices;
-using RalbeFen.Core.Utils.Constants;
 using MvvmCross.Commands;
 using RalbeFen.Core.ViewModel.Payments.Invoices;
 

@@ -39,7 +39,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
 						}, () =>
 						{
 							viewModel.IsProgressVisible = false;
-						}, Wording.PAGE_INVOICES_ALERT_TITLE, text: Wording.PAGE_INVOICES_ALERT_TEXT);
+						}, Wording.PAGE_INVOICES_ALERT_TITLE, errorMessage: Wording.PAGE_INVOICES_ALERT_TEXT);
 				});
 		}
 	}

@@ -7,7 +7,6 @@ using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Alerts;
-using RalbeFen.Core.ViewModel.Helpers;
 
 namespace RalbeFen.Core.ViewModel.Payments.Summary
 {

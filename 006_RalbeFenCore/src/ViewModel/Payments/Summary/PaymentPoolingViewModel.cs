@@ -206,7 +206,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
 
             switch (response.Status)
             {
-                case PaymentStatusType.Paid:
+                case PaymentStatusType.Completed:
                     await ShowSuccess(parameter.ShouldSaveForOneClick, parameter.HasRecharge);
                     break;
                 case PaymentStatusType.Error:
@@ -297,7 +297,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
         {
             // Normal logins return to the full recharge screen. Every other login type returns to
             // the quick-recharge screen.
-            if (_userService.ActiveUser.LoginType == LoginType.Normal)
+            if (_userService.ActiveUser.LoginType == LoginType.LOGIN_PASSWORD)
             {
                 await NavigationService.ChangePresentation(new PopToRootHint<RechargeViewModel>());
             }
@@ -317,7 +317,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
         {
             // The screens to refresh must match the stack chosen in PopToRootAfterSuccess for the
             // same login type.
-            if (_userService.ActiveUser.LoginType == LoginType.Normal)
+            if (_userService.ActiveUser.LoginType == LoginType.LOGIN_PASSWORD)
             {
                 _messenger.Publish(new RefreshMessage(this, typeof(PrepaidNumberViewModel)));
                 _messenger.Publish(new RefreshMessage(this, typeof(RechargeNumberViewModel)));

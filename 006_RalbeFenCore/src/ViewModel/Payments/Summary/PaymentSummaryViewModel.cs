@@ -4,9 +4,7 @@ using System.Threading.Tasks;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions;
-using RalbeFen.Core.Helpers;
 using RalbeFen.Core.Model.ConfigurableTexts;
-using RalbeFen.Core.Model.NavigationPropositions;
 using RalbeFen.Core.Model.Payment;
 using RalbeFen.Core.Model.Payment.PaymentMethod;
 using RalbeFen.Core.Model.Regulations;
@@ -17,10 +15,8 @@ using RalbeFen.Core.Services.Regulations;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Builders;
 using RalbeFen.Core.ViewModel._base;
-using RalbeFen.Core.ViewModel.Payments.Main;
 using RalbeFen.Core.ViewModel.Payments.Summary.Items;
 using RalbeFen.Core.ViewModel.Payments.Summary.PaymentStrategies;
-using RalbeFen.Core.ViewModel.Payments.Summary.Regulations;
 using RalbeFen.Core.ViewModel.Payments.Summary.Utils;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
@@ -106,7 +102,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
                     CreatePaymentEntries();
                 },
                 () => IsProgressVisible = false,
-                closeViewModel: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
+                secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
         }
         
         /// <summary>
@@ -173,8 +169,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
                         IsProgressVisible = true;
                         ConfirmationEmail = await _paymentConfirmationEmailService.GetDefaultOrDecryptConfirmationEmail();
                     },
-                    () => IsProgressVisible = false,
-                    logError: true);
+                    () => IsProgressVisible = false);
             });
             
             BlueMediaRegulationsCommand = new MvxAsyncCommand(BlueMediaRegulationsExecute);
@@ -375,16 +370,15 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
                 () =>
                 {
                     IsProgressVisible = true;
-                    // Top-ups open the top-up terms; everything else opens the general provider
-                    // terms.
+                    // Top-ups open the top-up terms; everything else opens the provider's privacy
+                    // policy.
                     var regulationsType = PaymentProducts.IsRecharge()
-                        ? BlueMediaRegulationsType.RechargeRegulations
-                        : BlueMediaRegulationsType.BlueMediaRegulations;
+                        ? BlueMediaRegulationsType.Recharge
+                        : BlueMediaRegulationsType.PrivacyPolicy;
 
                     return _regulationService.OpenBlueMediaRegulation(regulationsType, this);
                 },
-                () => IsProgressVisible = false,
-                logError: true);
+                () => IsProgressVisible = false);
         }
 
         private Task BlueMediaPrivacyPolicyExecute()
@@ -395,8 +389,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
                     IsProgressVisible = true;
                     return _regulationService.OpenBlueMediaRegulation(BlueMediaRegulationsType.PrivacyPolicy, this);
                 },
-                () => IsProgressVisible = false,
-                logError: true);
+                () => IsProgressVisible = false);
         }
 
         /// <summary>
@@ -406,8 +399,8 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
         private DataStrategy GetDataStrategy()
         {
             return !PaymentProducts.IsFinancialDocument()
-                ? DataStrategy.OnlyOnline
-                : DataStrategy.OnlyCache;
+                ? DataStrategy.NoCache
+                : DataStrategy.CacheOnly;
         }
 
         public List<PaymentMethodViewModel> PresentedPaymentMethods { get; private set; }

@@ -1,4 +1,3 @@
-using RalbeFen.Api.Online.Responses;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Payments.Summary.Args;
 using MvvmCross;

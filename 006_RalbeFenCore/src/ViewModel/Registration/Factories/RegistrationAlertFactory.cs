@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using RalbeFen.Core.ViewModel.Login;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.QuickLogin;
@@ -46,8 +45,7 @@ public class RegistrationAlertFactory : IRegistrationAlertFactory
             string.Format(Wording.PAGE_REGISTRATION_LINK_ACCOUNT_BLOCKED_REGISTRATION_ALERT_DESCRIPTION_WITH_DATE, timeWithoutDateFormatter),
             AlertIcon.Error,
             Wording.PAGE_REGISTRATION_LINK_ACCOUNT_BLOCKED_REGISTRATION_ALERT_TITLE,
-            Wording.CLOSE,
-            timeWithoutDate: timeWithoutDateFormatter);
+            Wording.CLOSE);
     }
 
     public AlertArgs CreateEmailInUseAlertArgs(BaseViewModel actualViewModel, AlertArgs consultantArgs)
@@ -59,7 +57,7 @@ public class RegistrationAlertFactory : IRegistrationAlertFactory
             Wording.PAGE_REGISTRATION_ALERT_CONSULTANT_BUTTON_TEXT,
             "",
             false,
-            firstButtonCommand: () =>
+            firstButtonAction: () =>
             {
                 // The consultant button opens a second alert built from consultantArgs, so the
                 // caller must supply those args already complete.
@@ -89,7 +87,7 @@ public class RegistrationAlertFactory : IRegistrationAlertFactory
             Wording.PAGE_REGISTRATION_ALERT_CHANGE_EMAIL_BUTTON_TEXT,
             true,
             true,
-            firstButtonCommand: () =>
+            firstButtonAction: () =>
             {
                 return actualViewModel.NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(consultantArgs);
             },
@@ -110,7 +108,7 @@ public class RegistrationAlertFactory : IRegistrationAlertFactory
             Wording.OK,
             "",
             false,
-            firstButtonCommand: () =>
+            firstButtonAction: () =>
             {
                 return actualViewModel.NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(consultantArgs);
             }
@@ -125,20 +123,18 @@ public class RegistrationAlertFactory : IRegistrationAlertFactory
             Wording.PAGE_REGISTRATION_SUCCESS_ALERT_VIEW_TITLE_VERIFICATION,
             Wording.PAGE_REGISTRATION_SUCCESS_ALERT_VIEW_BUTTON_TEXT_LOGIN,
             Wording.PAGE_REGISTRATION_SUCCESS_ALERT_VIEW_BUTTON_TEXT_EMAIL,
-            isBlackTitle: true,
-            isCloseEnabled: true,
-            firstButtonCommand: async () =>
+            isCloseButtonVisible: true,
+            firstButtonAction: async () =>
             {
                 await GoToLoginView(actualViewModel, email);
             },
             isSecondButtonVisible: true,
-            secondButtonCommand: () =>
+            secondButtonAction: () =>
             {
                 // The e-mail app opens only after navigation to login completes, so returning from
                 // the mail app lands on the login view.
                 return OpenAppEmailAndGoToLoginView(actualViewModel, email);
-            },
-            timeWithoutDate: email);
+            });
     }
 
     public AlertArgs CreateSuccessPageArgs(BaseViewModel actualViewModel, string email)
@@ -148,13 +144,11 @@ public class RegistrationAlertFactory : IRegistrationAlertFactory
             AlertIcon.Success,
             Wording.PAGE_REGISTRATION_SUCCESS_ALERT_VIEW_TITLE_LOGIN,
             Wording.PAGE_REGISTRATION_SUCCESS_ALERT_VIEW_BUTTON_TEXT_LOGIN,
-            isBlackTitle: true,
-            isCloseEnabled: true,
-            firstButtonCommand: async () =>
+            isCloseButtonVisible: true,
+            firstButtonAction: async () =>
             {
                 await GoToLoginView(actualViewModel, email);
-            },
-            timeWithoutDate: email);
+            });
     }
 
     public AlertArgs CreateLargeB2BAlertArguments(System.Func<Task> goToLoginViewFunc, BaseViewModel baseViewModel, bool isCloseEnabled = true, bool isFirstButtonVisible = true, bool isSecondButtonVisible = false) =>
@@ -167,7 +161,7 @@ public class RegistrationAlertFactory : IRegistrationAlertFactory
     private static async Task GoToLoginView(BaseViewModel actualViewModel, string email)
     {
         actualViewModel.AnalyticsService.TrackButtonClick("goToFullLoginView", "RegistrationSuccessAlertView");
-        await actualViewModel.NavigationService.Navigate<LoginViewModel, LoginArgs>(new LoginArgs(email: email));
+        await actualViewModel.NavigationService.Navigate<LoginViewModel, LoginArgs>(new LoginArgs(false, userEmail: email));
     }
 
     private async Task OpenAppEmailAndGoToLoginView(BaseViewModel actualViewModel, string email)

@@ -26,7 +26,7 @@ namespace RalbeFen.Core.ViewModel.Usage.Details
         private bool _isPrepaid;
         private bool _isFiltered;
 
-        private Recharges.Items.UserDetails _productDetail;
+        private Core.Model.UserDetails _productDetail;
         private UsageDetails _usageDetails;
         private MvxObservableCollection<UsageTileCollection> _usageItems;
         private MvxObservableCollection<UsageItem> _allUsageItems = new MvxObservableCollection<UsageItem>();
@@ -47,7 +47,7 @@ namespace RalbeFen.Core.ViewModel.Usage.Details
             };
         }
 
-        public Recharges.Items.UserDetails ProductDetail
+        public Core.Model.UserDetails ProductDetail
         {
             get => _productDetail;
             set

@@ -9,9 +9,4 @@ namespace RalbeFen.Core.Model.Discover.Config.Header
 
         public OfferPhotoType PhotoType { get; set; }
     }
-
-    public enum OfferPhotoType
-    {
-        Bitmap, Vector
-    }
 }

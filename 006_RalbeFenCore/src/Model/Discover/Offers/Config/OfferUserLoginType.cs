@@ -11,5 +11,6 @@ public enum OfferUserLoginType
     FullOrPrepaidQuick,
     PrepaidQuick,
     Prepaid,
-    NonPrepaid
+    NonPrepaid,
+    NonBilling
 }

@@ -9,5 +9,6 @@ public enum MethodOfContactType
     Website = 1,
     CallGuide = 2,
     MeetGuide = 3,
-    Salon = 4
+    Salon = 4,
+    None = 0
 }

@@ -8,7 +8,6 @@ using RalbeFen.Core.Model;
 using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Sources.Users;
 using RalbeFen.Core.Utils.Helpers;
-using RalbeFen.Core.Utils.Links;
 using RalbeFen.Core.Utils.Navigation;
 using RalbeFen.Core.ViewModel.Vases;
 using RalbeFen.Core.ViewModel.Vases.Args;

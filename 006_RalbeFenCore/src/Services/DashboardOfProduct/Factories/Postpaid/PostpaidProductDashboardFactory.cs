@@ -106,7 +106,7 @@ namespace RalbeFen.Core.Services.DashboardOfProduct.Factories.Postpaid
                 }));
             // The same end-of-agreement text, with the turn-off time in bold, is used for every
             // HBO tile.
-            string description = new RichTextBuilder()
+            var description = new RichTextBuilder()
                 .WithSpan(Wording.PAGE_VAS_INFO_END_OF_AGREEMENT + " ")
                 .WithSpan(Wording.PAGE_VAS_INFO_TIME_OF_TURN_OFF, TextStyleType.Bold)
                 .Build();

@@ -115,8 +115,8 @@ namespace RalbeFen.Core.Services.Discover.Factories.GiftOffers
                     Wording.PAGE_DISCOVER_GIFT_STATUS_OPENED),
                 GiftActivatedStatusText = FillOptionalTextValue(giftContent.GiftActivatedStatusText,
                     Wording.PAGE_DISCOVER_GIFT_STATUS_ACTIVATED),
-                Status = FillTextValue(giftContent.Status).ParseEnumValue(GiftStatus.Unknown),
-                Type = FillTextValue(giftContent.Type).ParseEnumValue(GiftType.Unknown),
+                Status = FillTextValue(giftContent.Status).ParseEnumValue<GiftStatus>(GiftStatus.Unknown),
+                Type = FillTextValue(giftContent.Type).ParseEnumValue<GiftType>(GiftType.Unknown),
                 ActivationHashesForBusinessIds = GetAndMergeBusinessIdsWithActivationHash(giftContent.ActivationHashIds,
                     giftContent.AvailableForBusinessIds, nbaContent),
                 ValidUntil = DateTime.Parse(FillTextValue(giftContent.ValidUntilDate)),
@@ -124,34 +124,34 @@ namespace RalbeFen.Core.Services.Discover.Factories.GiftOffers
                 ButtonAction = giftContent.ButtonAction,
                 FirstDescription = new GiftDescriptionItem
                 {
-                    Icon = FillTextValue(giftContent.FirstDescriptionIcon).ParseEnumValue(OfferIconTypes.Unknown),
+                    Icon = FillTextValue(giftContent.FirstDescriptionIcon).ParseEnumValue<OfferIconTypes>(OfferIconTypes.Unknown),
                     Text = FillTextValue(giftContent.FirstDescriptionText)
                 },
                 SecondDescription = new GiftDescriptionItem
                 {
-                    Icon = FillTextValue(giftContent.SecondDescriptionIcon).ParseEnumValue(OfferIconTypes.Unknown),
+                    Icon = FillTextValue(giftContent.SecondDescriptionIcon).ParseEnumValue<OfferIconTypes>(OfferIconTypes.Unknown),
                     Text = FillTextValue(giftContent.SecondDescriptionText)
 
                 },
                 ThirdDescription = new GiftDescriptionItem
                 {
-                    Icon = FillTextValue(giftContent.ThirdDescriptionIcon).ParseEnumValue(OfferIconTypes.Unknown),
+                    Icon = FillTextValue(giftContent.ThirdDescriptionIcon).ParseEnumValue<OfferIconTypes>(OfferIconTypes.Unknown),
                     Text = FillTextValue(giftContent.ThirdDescriptionText)
                 },
                 SuccessTitle = FillTextValue(giftContent.SuccessTitle),
                 FirstSuccessDescription = new GiftDescriptionItem
                 {
-                    Icon = FillTextValue(giftContent.FirstSuccessDescriptionIcon).ParseEnumValue(OfferIconTypes.Unknown),
+                    Icon = FillTextValue(giftContent.FirstSuccessDescriptionIcon).ParseEnumValue<OfferIconTypes>(OfferIconTypes.Unknown),
                     Text = FillTextValue(giftContent.FirstSuccessDescriptionText)
                 },
                 SecondSuccessDescription = new GiftDescriptionItem
                 {
-                    Icon = FillTextValue(giftContent.SecondSuccessDescriptionIcon).ParseEnumValue(OfferIconTypes.Unknown),
+                    Icon = FillTextValue(giftContent.SecondSuccessDescriptionIcon).ParseEnumValue<OfferIconTypes>(OfferIconTypes.Unknown),
                     Text = FillTextValue(giftContent.SecondSuccessDescriptionText)
                 },
                 ThirdSuccessDescription = new GiftDescriptionItem
                 {
-                    Icon = FillTextValue(giftContent.ThirdSuccessDescriptionIcon).ParseEnumValue(OfferIconTypes.Unknown),
+                    Icon = FillTextValue(giftContent.ThirdSuccessDescriptionIcon).ParseEnumValue<OfferIconTypes>(OfferIconTypes.Unknown),
                     Text = FillTextValue(giftContent.ThirdSuccessDescriptionText)
                 },
                 TargetNumberWordingIsInactive = giftOfferConfig.TargetNumberWordingIsInactive

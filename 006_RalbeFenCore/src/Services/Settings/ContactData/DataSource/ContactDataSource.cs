@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using RalbeFen.Api.Online.ApiClient;
+using RalbeFen.Core.Enums;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Api.Online.Model.Addresses;
@@ -35,7 +36,7 @@ namespace RalbeFen.Core.Services.Settings.ContactData.DataSource
         {
             // Only TOKEN_TO_CRM logins can read contact data. Other users get an empty
             // CustomerContact instead of null, so the factory's header code does not throw.
-            if (_userService.ActiveUser?.LoginType != LoginType.TOKEN_TO_CRM)
+            if (_userService.ActiveUser?.LoginType != LoginType.LOGIN_PASSWORD)
             {
                 return new CustomerContact();
             }
@@ -54,7 +55,7 @@ namespace RalbeFen.Core.Services.Settings.ContactData.DataSource
         {
             // Installation addresses are keyed by the billing account's FixCrmId, not the
             // CustomerId, so a missing FixCrmId also yields an empty attempt.
-            if (_userService.ActiveUser?.LoginType != LoginType.TOKEN_TO_CRM || string.IsNullOrEmpty(_userService.ActiveUser?.ActiveBillingAccount?.FixCrmId))
+            if (_userService.ActiveUser?.LoginType != LoginType.LOGIN_PASSWORD || string.IsNullOrEmpty(_userService.ActiveUser?.ActiveBillingAccount?.FixCrmId))
             {
                 return new Attempt<InstallationAddress>();
             }

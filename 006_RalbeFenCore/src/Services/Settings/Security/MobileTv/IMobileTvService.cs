@@ -11,7 +11,7 @@ namespace RalbeFen.Core.Services.Settings.Security.MobileTv
     /// </summary>
     public interface IMobileTvService
     {
-        Task<IEnumerable<IMobileTvItem>> GetItems(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.PreferNetwork);
+        Task<IEnumerable<IMobileTvItem>> GetItems(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache);
         /// <summary>
         /// Registers a mobile TV account for the given msisdn.
         /// </summary>

@@ -4,6 +4,7 @@ using RalbeFen.Api.Online.Cache;
 using RalbeFen.Core.Model.Menu.Settings.Security.MobileTv;
 using RalbeFen.Core.Sources.Settings.Security.MobileTv;
 using RalbeFen.Core.Sources.Users;
+using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.ViewModel._base;
@@ -28,7 +29,7 @@ namespace RalbeFen.Core.Services.Settings.Security.MobileTv
         /// By default the cached data is used, and the web service is called only on a cache miss.
         /// Pass another strategy to force a refresh after registering.
         /// </summary>
-        public Task<IEnumerable<IMobileTvItem>> GetItems(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.CacheElseCallWebservice)
+        public Task<IEnumerable<IMobileTvItem>> GetItems(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             var user = _userRepository.ActiveUser;
             return _source.GetMobileTvItems(user.CustomerId, user.ActiveBillingAccount.MobileAccountId,

@@ -15,7 +15,7 @@ namespace RalbeFen.Core.Sources.Settings.Security.MobileTv
         /// Defaults to cache first.
         /// </summary>
         Task<IEnumerable<IMobileTvItem>> GetMobileTvItems(string customerId, string accountId, BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.CacheFirst);
+            DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
 
         /// <summary>
         /// Takes the view model first, unlike most calls here.

@@ -30,11 +30,11 @@ namespace RalbeFen.Core.Sources.Settings.Security.MobileTv
         /// By default the cache is invalidated before the API is asked, with a fallback to cache,
         /// so a fresh list is preferred after a registration.
         /// </summary>
-        public async Task<IEnumerable<IMobileTvItem>> GetMobileTvItems(string customerId, string accountId, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.InvalidateCacheThenGetFromApiOrFromCache)
+        public async Task<IEnumerable<IMobileTvItem>> GetMobileTvItems(string customerId, string accountId, BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
         {
             var response = await _connectionService.Request(
                 (apiClient, cancellationToken) => apiClient.MobileTvRequest.GetMobileTvServices(customerId, accountId, dataStrategy, cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             // The factory enumerates response.Data without a null check, so a missing body would
             // fail there rather than give an empty list.
@@ -45,7 +45,7 @@ namespace RalbeFen.Core.Sources.Settings.Security.MobileTv
         {
             await _connectionService.Request(
                 (apiClient, cancellationToken) => apiClient.MobileTvRequest.RegisterMobileTvAccount(msisdn, customerId, cancellationToken),
-                actualViewModel, hasPopUp: true, ignoreStatusCode: HttpStatusCode.Unauthorized);
+                actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
         }
     }
 }

@@ -130,12 +130,12 @@ setTimeout(SetupCallbacks, 2000);
             CanShowErrorPage = false;
 
             await GoToErrorPage(Wording.ERROR_DEFAULT_MESSAGE,
-                                secondAction: secondButtonFunc ?? (() =>
+                                firstButtonAction: secondButtonFunc ?? (() =>
                                 {
                                     InvokeOnMainThread(LoadRequest);
                                     return Task.FromResult(true);
                                 }),
-                                close: async () =>
+                                secondButtonAction: async () =>
                                 {
                                     await ExecuteOrRememberFunction(secondButtonFunc ?? (async () =>
                                     {

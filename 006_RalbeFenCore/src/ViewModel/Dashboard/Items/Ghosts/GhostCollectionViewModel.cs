@@ -15,7 +15,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Ghosts;
 /// <summary>
 /// Carousel of ghost tiles that sends each tile's visibility analytics at most once per index.
 /// </summary>
-public class GhostCollectionViewModel : BaseChildViewModel<DashboardGhostCollectionArgs>, ITabItemViewModel, IDashboardLazyAnalyticsItem, IVasCategoryItem
+public class GhostCollectionViewModel : BaseChildViewModel<DashboardGhostCollectionArgs>, ITabItemViewModel, IDashboardLazyAnalyticsItem, IVasCategoryItem, IDashboardItem
 {
     private readonly List<int> _sentEventsGhostIndices = new();
 

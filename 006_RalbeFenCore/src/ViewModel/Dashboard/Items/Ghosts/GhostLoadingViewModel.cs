@@ -6,5 +6,5 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Ghosts;
 /// <summary>
 /// Placeholder tab item shown while ghosts load; it has no state.
 /// </summary>
-public class GhostLoadingViewModel : BaseChildViewModel, ITabItemViewModel
+public class GhostLoadingViewModel : BaseChildViewModel, ITabItemViewModel, IDashboardItem
 { }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using RalbeFen.Api.Online.Services.Online.Dashboard;
 using RalbeFen.Core.Model.TelvilinPromotion;
 using RalbeFen.Core.Services.Dashboard;
 using RalbeFen.Core.Utils.Extensions;

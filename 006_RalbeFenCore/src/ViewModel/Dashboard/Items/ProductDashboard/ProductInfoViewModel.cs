@@ -1,4 +1,3 @@
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Services.ProductDetails;
 using RalbeFen.Core.Services.QuickLogin;
 using RalbeFen.Core.Services.Users;

@@ -1,6 +1,5 @@
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions.AppExceptions;
-using RalbeFen.Core.Exceptions.AppExceptions.Dashboard;
 using RalbeFen.Core.ViewModel._base;
 using MvvmCross.Commands;
 

@@ -1,5 +1,4 @@
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Utils.Extensions;

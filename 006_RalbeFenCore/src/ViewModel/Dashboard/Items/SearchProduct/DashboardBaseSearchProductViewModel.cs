@@ -1,7 +1,6 @@
 using MvvmCross.Commands;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.ViewModel.Dashboard.Items._base;
-using RalbeFen.Core.ViewModel.Dashboard.Swap.UiModel;
 
 namespace RalbeFen.Core.ViewModel.Dashboard.Items.SearchProduct
 {

@@ -1,11 +1,9 @@
 using RalbeFen.Core.Model;
-using RalbeFen.Core.Model.Dashboard.Summaries;
 using RalbeFen.Core.Services.RemoteAction;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.ViewModel.Dashboard.Items._base;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs;
-using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems.RemoteAction;
 
 namespace RalbeFen.Core.ViewModel.Dashboard.Items.Summaries
 {

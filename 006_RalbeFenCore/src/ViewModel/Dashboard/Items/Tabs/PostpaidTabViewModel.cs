@@ -25,7 +25,6 @@ using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Ghosts;
 using RalbeFen.Core.ViewModel.Dashboard.Items.MainDashboard;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems;
-using RalbeFen.Api.Online.Connection;
 using RalbeFen.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -238,7 +237,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Tabs
             }
         }
 
-        private async Task LoadAndSetPostpaidNumber(Product product, int position, DataStrategy dataStrategy = DataStrategy.Default)
+        private async Task LoadAndSetPostpaidNumber(Product product, int position, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             var numberDetailViewModels = await _productDetailsService.GetProductsDetails(new List<Product> { product }, _customRetentionPeriods, this, dataStrategy);
             // An empty result is raised as an error so callers show an error item in place of a

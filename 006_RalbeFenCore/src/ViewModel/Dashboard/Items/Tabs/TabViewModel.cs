@@ -121,7 +121,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Tabs
         {
             // Unsubscribing happens only when the view is finishing, so a tab whose view is merely
             // torn down keeps receiving refreshes.
-            _messenger.UnsubscribeIfViewFinishing(viewFinishing, _token);
+            _messenger.UnsubscribeIfViewFinishing<RefreshMessage>(viewFinishing, _token);
             base.ViewDestroy(viewFinishing);
 
             // ToList takes a snapshot, so item teardown is not affected if TabItems changes during

@@ -4,8 +4,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Core.Exceptions.AppExceptions;
-using RalbeFen.Core.Interfaces.Dashboard;
-using RalbeFen.Core.Interfaces.RemoteConfig;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Dashboard.Args;

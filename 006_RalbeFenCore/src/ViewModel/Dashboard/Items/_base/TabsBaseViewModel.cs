@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions;
-using RalbeFen.Core.Interfaces.Dashboard;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs;

@@ -5,6 +5,8 @@ using RalbeFen.Core.Model.Discover.Config.Header;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.ViewModel._base;
+using RalbeFen.Utils.Interfaces;
+using RalbeFen.Utils.Enums;
 
 namespace RalbeFen.Core.ViewModel.Discover.Items.Device
 {

@@ -1,4 +1,3 @@
-using RalbeFen.Core.Enums.AnalyticsEvent;
 using RalbeFen.Core.Model.ConfigurableTexts;
 using RalbeFen.Core.Model.Discover.Offers.Config;
 using RalbeFen.Core.Resources;

@@ -1,5 +1,4 @@
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Exceptions.AppExceptions.Deeplink;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Deeplink;

@@ -82,7 +82,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.ApplicationSettings
         private async Task PinSetAction()
         {
             // Opens the lock screen in NewPin mode and waits for its result.
-            var lockViewArgs = new LockViewArgs(argPinMain: null, argPinSecondary: null, argAction: null, argPreventClose: false, argFreezeApp: true, typeOfScreen: ScreenType.NewPin, argOnSuccessToCloseActions: null);
+            var lockViewArgs = new LockViewArgs(null, null, screenType: ScreenType.NewPin);
             LockViewResult result = await NavigationService.Navigate<LockViewModel, LockViewArgs, LockViewResult>(lockViewArgs);
 
             // A null result or no new PIN means the user left without setting one; nothing
@@ -108,7 +108,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.ApplicationSettings
         /// </summary>
         private async void PinChangeAction()
         {
-            var lockViewArgs = new LockViewArgs(argPinMain: null, argPinSecondary: null, argAction: null, argPreventClose: false, argFreezeApp: true, typeOfScreen: ScreenType.NewPin, argOnSuccessToCloseActions: null);
+            var lockViewArgs = new LockViewArgs(null, null, screenType: ScreenType.NewPin);
             LockViewResult result = await NavigationService.Navigate<LockViewModel, LockViewArgs, LockViewResult>(lockViewArgs);
 
             if (result == null || !result.IsNewPin)
@@ -140,7 +140,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.ApplicationSettings
         private async Task ShowLockScreen(ScreenType argType, System.Action argAction)
         {
             await NavigationService.Navigate<LockViewModel, LockViewArgs>(
-                new LockViewArgs(argPinMain:null, argPinSecondary:null, argAction:argAction, argPreventClose:false, argFreezeApp: true, argType, argOnSuccessToCloseActions: null)
+                new LockViewArgs(null, null, argAction, screenType: argType)
             );
         }
 

@@ -62,10 +62,10 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.ContactDetails
             
             // Both loads prefer cached data, so the summary may lag behind a change until the
             // cache is refreshed.
-            var contactData = await _contactDataService.GetFullContactData(this, DataStrategy.PreferCache);
+            var contactData = await _contactDataService.GetFullContactData(this, DataStrategy.NewIfNotCached);
             // The installation address comes wrapped in an Attempt and is passed on unchanged, so
             // the factory decides how a failed lookup is shown.
-            var installationAddress = await _contactDataService.GetInstallationAddresses(this, DataStrategy.PreferCache);
+            var installationAddress = await _contactDataService.GetInstallationAddresses(this, DataStrategy.NewIfNotCached);
             
             CreateAddressInfoItemsList(contactData, installationAddress);
         }

@@ -136,7 +136,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.ContactDetails
         private async Task LoadData()
         {
             IsProgressVisible = true;
-            var contactData = await _contactDataService.GetFullContactData(this, DataStrategy.PreferCache);
+            var contactData = await _contactDataService.GetFullContactData(this, DataStrategy.NewIfNotCached);
             
             // With no contact data all fields stay empty and CorrespondenceAddressItem stays null.
             if (contactData == null) return;

@@ -118,9 +118,9 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.ContactDetails
 
 		private async Task LoadContactsData()
 		{
-			// NetworkOnly reads the server's current data, so the "old" values used for change
+			// NoCache reads the server's current data, so the "old" values used for change
 			// detection match what is stored.
-			CustomerContact customerContact = await _contactDataService.GetFullContactData(this, DataStrategy.NetworkOnly);
+			CustomerContact customerContact = await _contactDataService.GetFullContactData(this, DataStrategy.NoCache);
 			Api.Online.Model.Addresses.Contact contactChannels = customerContact.ContactData;
 
 			if (customerContact.PreferredMethodOfContact != null)

@@ -30,7 +30,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Contracts
         {
             var allProduct = await _productDetailsService.GetContracts(this);
             
-            return allProduct.ToList();
+            return allProduct.ToList<IContractItem>();
         }
 
         protected override void PrepareCommandsToContractItem(IContractItem item)

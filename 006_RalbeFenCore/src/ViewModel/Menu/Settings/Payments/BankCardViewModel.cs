@@ -1,5 +1,4 @@
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions.Localization.TranslateMarkup;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Model.Payment.PaymentMethod;
 using RalbeFen.Core.Services.Payment;
@@ -71,15 +70,12 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Payments
             DeleteCardCommand = new MvxAsyncCommand(async () =>
             {
                 AlertArgs confirmationAlertArgs = new AlertArgs(
-                    message: Resources.Wording.PAGE_CARDS_SETTINGS_REMOVE_CARD_ALERT_MESSAGE,
+                    alertMessage: Resources.Wording.PAGE_CARDS_SETTINGS_REMOVE_CARD_ALERT_MESSAGE,
                     icon: AlertIcon.Info,
                     title: Resources.Wording.PAGE_CARDS_SETTINGS_REMOVE_CARD_ALERT_TITLE,
                     firstButtonText: Resources.Wording.REMOVE,
                     secondButtonText: Resources.Wording.DONT_REMOVE,
-                    hasHeaderAndCTAButtons: true,
-                    hasFirstButton: true,
-                    hasCloseButtonEnabled: true
-                );
+                    isFirstButtonVisible: true);
 
                 AlertResult confirmAlertResult = await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(confirmationAlertArgs);
                 // Only the first button, Remove, deletes the card; the second button and the close

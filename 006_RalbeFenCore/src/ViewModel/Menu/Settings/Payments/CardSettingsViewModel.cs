@@ -79,7 +79,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Payments
             IsProgressVisible = true;
             // The network is forced so that a card removed a moment earlier does not come back
             // from the cache.
-            var info = await _paymentService.GetPaymentMethodsInfo(this, DataStrategy.NetworkForceOnly);
+            var info = await _paymentService.GetPaymentMethodsInfo(this, DataStrategy.NoCache);
             IEnumerable<BankCardViewModel> cards = info.PaymentMethods
                 .Where(p => p.Type == PaymentMethodType.BankCardOneClick)
                 .Select(card =>
@@ -118,7 +118,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Payments
         {
             // The subscription is kept while the view is only being recreated, so removals still
             // trigger a reload.
-            _messenger.UnsubscribeIfViewFinishing(viewFinishing, _token);
+            _messenger.UnsubscribeIfViewFinishing<CardRemovedMessage>(viewFinishing, _token);
             base.ViewDestroy(viewFinishing);
             if (!viewFinishing)
             {

@@ -1,11 +1,7 @@
 using MvvmCross.Logging;
 using MvvmCross.Navigation;
 using RalbeFen.Core.ViewModel._base;
-using RalbeFen.Core.Managers;
-using RalbeFen.Core.Model.MobilePayment;
-using RalbeFen.Core.Services.Analytics.Events.PaymentAnalytic;
 using RalbeFen.Core.Utils.Attributes;
-using RalbeFen.Core.Utils.Analytics.Enums;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Enums;
 namespace RalbeFen.Core.ViewModel.Menu.Settings.Payments

@@ -348,9 +348,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Payments
                     AlertIcon.Success,
                     title,
                     Wording.OK, string.Empty,
-                    false, canCloseModal: true,
-                    onResetInvoked: null, isModal: false, onIgnoreInvoked: null, onIgnoreNextTime: null, 
-                    title1: "", title2: "", button1: "", button2: ""));
+                    true));
         }
 
         private bool CanSaveInvoiceEmail()

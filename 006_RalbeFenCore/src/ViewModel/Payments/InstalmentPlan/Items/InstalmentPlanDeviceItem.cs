@@ -1,6 +1,5 @@
 #nullable enable
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.ViewModel.Account.AccountDevices;
 
 namespace RalbeFen.Core.ViewModel.Payments.InstalmentPlan.Items;
 

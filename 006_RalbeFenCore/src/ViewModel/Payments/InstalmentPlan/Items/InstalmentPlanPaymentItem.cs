@@ -9,8 +9,6 @@ using RalbeFen.Core.Resources;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Builders;
 using RalbeFen.Core.Utils.Extensions;
-using RalbeFen.Core.Utils.UserInteractionWrapper;
-using RalbeFen.Core.ViewModel.Account.Cards;
 using RalbeFen.Core.ViewModel.Payments.InstalmentPlan.Utils;
 using RalbeFen.Core.ViewModel.Payments.Summary;
 using MvvmCross.Commands;

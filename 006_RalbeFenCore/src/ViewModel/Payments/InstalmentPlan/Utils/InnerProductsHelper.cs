@@ -69,7 +69,7 @@ public static class InnerProductsHelper
         buttonText = Wording.DETAILS;
         switch (plan.Status)
         {
-            case InstalmentPlanStatus.Open:
+            case InstalmentPlanStatus.Active:
                 name = Wording.SERVICE_CURRENT_INSTALLMENT;
                 // Shows the earliest due instalment number against the total count, e.g. 3 paid +
                 // 9 unpaid with instalment 4 due gives "4 from 12". If either list is null the sum
@@ -78,13 +78,13 @@ public static class InnerProductsHelper
                     $"{plan.EarliestDueDateInstalment?.Number} {Wording.FROM} {plan.PaidInstalments?.Count + plan.UnpaidInstalments?.Count}";
                 buttonText = Wording.INSTALLMENT_SCHEDULE.ToUpper();
                 break;
-            case InstalmentPlanStatus.Paid:
+            case InstalmentPlanStatus.Repaid:
                 name = Wording.SERVICE_REPAID_INSTALLMENT;
                 break;
-            case InstalmentPlanStatus.Breached:
+            case InstalmentPlanStatus.Broken:
                 name = Wording.SERVICE_BROKEN_INSTALLMENT;
                 break;
-            case InstalmentPlanStatus.Abolished:
+            case InstalmentPlanStatus.Deleted:
                 name = Wording.SERVICE_DELETED_INSTALLMENT;
                 break;
             case InstalmentPlanStatus.Transferred:

@@ -8,6 +8,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary.PaymentStrategies
 	using RalbeFen.Core.Services.Payment;
 	using RalbeFen.Core.Utils.Navigation;
 	using RalbeFen.Core.ViewModel.Payments.Summary.Args;
+	using BankCardOneClick = RalbeFen.Core.Model.Payment.PaymentMethod.BankCardOneClick;
 
 	/// <summary>
 	/// Pays with a saved card, then routes by the returned status to the web flow or the card

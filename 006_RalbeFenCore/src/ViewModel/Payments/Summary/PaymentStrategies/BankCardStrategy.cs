@@ -7,6 +7,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary.PaymentStrategies
 	using RalbeFen.Core.Services.Payment;
 	using RalbeFen.Core.Utils.Navigation;
 	using RalbeFen.Core.ViewModel.Payments.Summary.Args;
+	using BankCard = RalbeFen.Core.Model.Payment.PaymentMethod.BankCard;
 
 	/// <summary>
 	/// Behaves exactly as pay-by-link, but is registered under the bank card method type.

@@ -15,6 +15,8 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary.PaymentStrategies
 	using RalbeFen.Core.ViewModel._base;
 	using RalbeFen.Core.ViewModel.Payments.Blik;
 	using RalbeFen.Core.ViewModel.Payments.Summary.Args;
+	using BlikOneClick = RalbeFen.Core.Model.Payment.PaymentMethod.BlikOneClick;
+	using PaymentMethodsInfo = RalbeFen.Core.Model.Payment.PaymentMethod.PaymentMethodsInfo;
 	using BlikAmListItem = RalbeFen.Core.Model.Payment.PaymentMethod.BlikAmListItem;
 
 	/// <summary>
@@ -50,7 +52,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary.PaymentStrategies
 		public async Task Pay(PaymentDetails paymentDetails, BaseViewModel viewModel)
 		{
 			// Fetched once and shared by both attempts so the fallback needs no second request.
-			var paymentInfo = await _paymentService.GetPaymentMethodsInfo(viewModel, DataStrategy.RefreshExpired);
+			var paymentInfo = await _paymentService.GetPaymentMethodsInfo(viewModel, DataStrategy.NewIfNotCached);
 			try
 			{
 				await TryPayWithBlikOneClick(paymentDetails, viewModel, paymentInfo);

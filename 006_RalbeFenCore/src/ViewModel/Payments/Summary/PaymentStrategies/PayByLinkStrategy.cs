@@ -9,6 +9,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary.PaymentStrategies
 	using RalbeFen.Core.Utils;
 	using RalbeFen.Core.Utils.Navigation;
 	using RalbeFen.Core.ViewModel.Payments.Summary.Args;
+	using PayByLink = RalbeFen.Core.Model.Payment.PaymentMethod.PayByLink;
 
 	/// <summary>
 	/// Opens the web flow when the response carries a transaction link and throws otherwise,

@@ -19,9 +19,9 @@ namespace RalbeFen.Core.Sources.Settings.Security.MobileTv.Factories
             // Off and Pending both become OffMobileTvItem and differ only in text and whether
             // registering is allowed; On exposes login and PIN. Any other status has no arm and
             // throws when the lazy sequence is enumerated.
-            return items.Where(item => item.Status != MobileTvStatus.ToDelete).Select<MobileTvResponse, IMobileTvItem>(mobileTvResponse => mobileTvResponse.Status switch
+            return items.Where(item => item.Status != MobileTvStatus.Unknown).Select<MobileTvResponse, IMobileTvItem>(mobileTvResponse => mobileTvResponse.Status switch
             {
-                MobileTvStatus.Off => new OffMobileTvItem()
+                MobileTvStatus.NotRegistered => new OffMobileTvItem()
                 {
                     Msisdn = TelephoneNumberFormatter.Convert(mobileTvResponse.Msisdn, true),
                     Description = Wording.PAGE_MOBILE_TV_OFF_DESCRIPTION,
@@ -33,7 +33,7 @@ namespace RalbeFen.Core.Sources.Settings.Security.MobileTv.Factories
                     Description = Wording.PAGE_MOBILE_TV_PENDING_DESCRIPTION,
                     CanRegisterAccount = false,
                 }, 
-                MobileTvStatus.On => new EnabledMobileTvItem()
+                MobileTvStatus.Registered => new EnabledMobileTvItem()
                 {
                     Msisdn = TelephoneNumberFormatter.Convert(mobileTvResponse.Msisdn, true),
                     CodeValue = mobileTvResponse.Pin,

@@ -7,7 +7,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.PrepaidDashboard.Items;
 /// <summary>
 /// Summary item with an icon and a primary button, plus an optional secondary button.
 /// </summary>
-public class LockInfoViewModel : BaseSummaryItemViewModel
+public class LockInfoViewModel : BaseSummaryItemViewModel, IDashboardItem
 {
     private IconType _icon;
     public IconType Icon

@@ -10,25 +10,25 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.PrepaidDashboard.Items
     /// </summary>
     public class PrepaidBalanceItemViewModel : BaseChildViewModel, IDashboardItem
     {
-        public IMvxAsyncCommand PrimaryButtonCommand { get; init; }
+        public IMvxAsyncCommand PrimaryButtonCommand { get; set; }
         
-        public string PrimaryButtonText { get; init; }
+        public string PrimaryButtonText { get; set; }
         
-        public IMvxAsyncCommand SecondaryButtonCommand { get; init; }
+        public IMvxAsyncCommand SecondaryButtonCommand { get; set; }
 
-        public string SecondaryButtonText { get; init; }
+        public string SecondaryButtonText { get; set; }
         
         /// <summary>
         /// The secondary button shows only when it has text; for example, null or "" hides it.
         /// </summary>
         public bool IsSecondaryButtonVisible => !String.IsNullOrEmpty(SecondaryButtonText);
         
-        public string BalanceFormatted { get; init; }
+        public string BalanceFormatted { get; set; }
         
-        public string BalanceUnit { get; init; }
+        public string BalanceUnit { get; set; }
         
-        public RichText OutgoingCallsValidityFormatted { get; init; }
+        public RichText OutgoingCallsValidityFormatted { get; set; }
 
-        public RichText IncomingCallsValidityFormatted { get; init; }
+        public RichText IncomingCallsValidityFormatted { get; set; }
     }
 }

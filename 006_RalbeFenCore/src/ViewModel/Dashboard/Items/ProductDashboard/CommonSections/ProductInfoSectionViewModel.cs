@@ -1,4 +1,3 @@
-using Cheesecake.MvvmCross.AppManagement.Extensions;
 using RalbeFen.Core.ViewModel.Dashboard.Items.ProductDashboard.Errors;
 using RalbeFen.Core.ViewModel.Dashboard.Items.ProductDashboard.Skeletons;
 using MvvmCross.Commands;

@@ -73,7 +73,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Summaries.Factories
 						PrepaidStatus.Expired => CreatePrepaidExpiredViewModel(productDetail),
 						PrepaidStatus.Preactive => CreatePrepaidPreactiveViewModel(),
 						PrepaidStatus.SuspendMain => CreatePrepaidSuspendedViewModel(),
-						PrepaidStatus.Freeze => CreatePrepaidFreezeViewModel(),
+						PrepaidStatus.Frozen => CreatePrepaidFreezeViewModel(),
 						_ => CreatePrepaidTerminatedViewModel()
 					};
 

@@ -70,19 +70,17 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Summaries.Factories
         private async Task ShowDisabledPiggyAlertMessage(IMoNavigationService navigationService)
         {
             await navigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(
-                new AlertArgs(message: Wording.PAGE_QUICK_PIGGY_ALERT_MESSAGE,
+                new AlertArgs(alertMessage: Wording.PAGE_QUICK_PIGGY_ALERT_MESSAGE,
                     icon: AlertIcon.PIGGYBANK,
                     title: Wording.PAGE_QUICK_PIGGY_ALERT_TITLE,
                     firstButtonText: Wording.PAGE_QUICK_PIGGY_ALERT_FIRST_BUTTON_TEXT,
                     secondButtonText: String.Empty,
-                    firstButtonActionFinishes: true,
-                    secondButtonActionFinishes: true,
                     firstButtonAction: async () =>
                     {
                         // Log out before navigating so the login screen does not start inside the
                         // quick-login session.
                         await _quickLoginService.LogOut();
-                        await navigationService.Navigate<LoginViewModel, LoginArgs, LoginResult>(new LoginArgs());
+                        await navigationService.Navigate<LoginViewModel, LoginArgs, LoginResult>(new LoginArgs(false));
                     }
                 )
             );

@@ -8,7 +8,6 @@ using RalbeFen.Core.Services.RemoteAction;
 using RalbeFen.Core.Services.RemoteAction.Factories;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
-using RalbeFen.Core.ViewModel.ProductDashboard.Base;
 
 namespace RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems
 {

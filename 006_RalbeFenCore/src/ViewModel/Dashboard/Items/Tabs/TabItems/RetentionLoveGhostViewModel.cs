@@ -1,8 +1,7 @@
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services;
-using RalbeFen.Core.Services.RemoteAction;
+using RalbeFen.Core.Services.RemoteAction.Factories;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
 
 namespace RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems

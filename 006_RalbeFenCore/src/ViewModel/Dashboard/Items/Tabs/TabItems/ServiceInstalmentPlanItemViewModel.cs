@@ -11,6 +11,7 @@ using RalbeFen.Core.ViewModel.Payments.InstalmentPlan.Args;
 using RalbeFen.Core.ViewModel.Payments.InstalmentPlan.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
+using ServiceType = RalbeFen.Core.Enums.ServiceType;
 
 namespace RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems
 {
@@ -89,7 +90,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems
         private void SendInstallmentPlanAnalyticInfo(InstalmentPlan instalmentPlan)
         {
             // Only active plans are reported.
-            if (instalmentPlan.Status != InstalmentPlanStatus.ACTIVE)
+            if (instalmentPlan.Status != InstalmentPlanStatus.Active)
             {
                 return;
             }

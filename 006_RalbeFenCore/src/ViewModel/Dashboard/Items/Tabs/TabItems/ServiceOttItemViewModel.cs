@@ -44,7 +44,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems
             var vasItem = parameter.OttVasItem;
             
             // The formatted number is used for display only; navigation passes the raw MSISDN.
-            var msisdn = TelephoneNumberFormatter.Convert(vasItem.Msisdn, formatted:true);
+            var msisdn = TelephoneNumberFormatter.Convert(vasItem.Msisdn);
             
             Name = vasItem.Title;
             Description = string.Format(Wording.PAGE_DASHBOARD_ENTERTAINMENT_ITEM_DESCRIPTION_FOR, msisdn);

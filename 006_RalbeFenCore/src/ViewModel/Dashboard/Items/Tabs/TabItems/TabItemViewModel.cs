@@ -1,5 +1,4 @@
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Model._base;
 using RalbeFen.Core.Model.Usages;
 using RalbeFen.Core.Services.Analytics;
 using RalbeFen.Core.Services.Users;
@@ -7,7 +6,6 @@ using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.ViewModel.Dashboard.Items._base;
-using RalbeFen.Core.ViewModel.MyProducts.Args;
 using MvvmCross.Commands;
 using RalbeFen.Core.Resources;
 using MvvmCross;

@@ -1,5 +1,4 @@
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions.Localization.TranslateMarkup;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Services.Settings.Security;
 using RalbeFen.Core.Utils;
@@ -94,6 +93,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Security.Authorization
             await _securityService.ChangeSMSAuthorizationNumber(trimValue, this);
 
             AlertArgs args = new AlertArgs(
+                string.Empty,
                 icon: AlertIcon.Success,
                 title: Resources.Wording.PAGE_EDIT_AUTHORIZATION_NUMBER_SUCCESS,
                 firstButtonText: Resources.Wording.OK

@@ -1,6 +1,5 @@
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions.Localization.TranslateMarkup;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Services.Settings.Security;
 using RalbeFen.Core.Utils.Helpers;
@@ -77,8 +76,8 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Security.Authorization
 
             PhoneNumber = TelephoneNumberFormatter.Convert(await _securityService.GetSmsAuthorizationNumber(this), true);
             SMSAuthorizationStatus status = await _securityService.GetSmsAuthorizationStatus(this);
-            // Only status A000 counts as enabled; every other status is shown as off.
-            IsAuthorizationEnabled = status == SMSAuthorizationStatus.A000;
+            // Only status Enabled counts as enabled; every other status is shown as off.
+            IsAuthorizationEnabled = status == SMSAuthorizationStatus.Enabled;
         }
 
         private void InitializeCommands()
@@ -113,6 +112,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Security.Authorization
             IsAuthorizationEnabled = !IsAuthorizationEnabled;
 
             AlertArgs args = new AlertArgs(
+                string.Empty,
                 icon: AlertIcon.Success,
                 title: IsAuthorizationEnabled ? Resources.Wording.PAGE_SMS_AUTHORIZATION_CHANGE_STATUS_SUCCESS_ENABLED : Resources.Wording.PAGE_SMS_AUTHORIZATION_CHANGE_STATUS_SUCCESS_DISABLED,
                 firstButtonText: Resources.Wording.OK

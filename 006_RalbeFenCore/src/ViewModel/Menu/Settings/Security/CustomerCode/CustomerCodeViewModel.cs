@@ -1,6 +1,4 @@
-using RalbeFen.Api.Online.ApiRequestHandler.ExceptionHandler.Exceptions.ApiExceptions.Dbc;
 using RalbeFen.Core.Enums;
-using RalbeFen.Core.Extensions.Localization.TranslateMarkup;
 using RalbeFen.Core.Model.Authentication;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Services.Authentication;
@@ -217,6 +215,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Security.CustomerCode
         private async Task ShowSuccessAlert(string alertTitle) =>
             await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(
                 new AlertArgs(
+                    string.Empty,
                     icon: AlertIcon.Success,
                     title: alertTitle,
                     firstButtonText: Resources.Wording.OK

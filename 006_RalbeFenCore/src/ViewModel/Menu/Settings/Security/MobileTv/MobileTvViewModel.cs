@@ -57,10 +57,10 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Security.MobileTv
         {
             return HandleFuncAndErrors(async () => { await LoadMobileTvItems(); },
                 () => IsProgressVisible = false,
-                closeViewOnErrorAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
+                secondButtonAction: () => ExecuteOrRememberFunction(() => NavigationService.Close(this)));
         }
 
-        private async Task LoadMobileTvItems(DataStrategy dataStrategy = DataStrategy.FromCacheAndUpdateIfNecessary)
+        private async Task LoadMobileTvItems(DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
         {
             IsProgressVisible = true;
 			// Materialised once so command setup and the bound collection use the same item
@@ -102,7 +102,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Security.MobileTv
 
 			// The list is reloaded from the API, skipping the cache, so the newly registered
 			// account shows up at once; new items get fresh commands.
-			await LoadMobileTvItems(DataStrategy.FromApiAndUpdateCache);
+			await LoadMobileTvItems(DataStrategy.NoCache);
         }
     }
 }

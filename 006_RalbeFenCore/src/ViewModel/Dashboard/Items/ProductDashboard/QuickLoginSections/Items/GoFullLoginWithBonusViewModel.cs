@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using RalbeFen.Api.Online.Models.Request.Endpoints.Config;
 using RalbeFen.Core.Model.RemoteConfig;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.QuickLogin;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel._base;
-using RalbeFen.Utils.Logging;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 

@@ -1,6 +1,7 @@
 using MvvmCross;
 using MvvmCross.Plugin.Messenger;
 using RalbeFen.Core.Services.RemoteAction;
+using RalbeFen.Core.Services.RemoteAction.Factories;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
 

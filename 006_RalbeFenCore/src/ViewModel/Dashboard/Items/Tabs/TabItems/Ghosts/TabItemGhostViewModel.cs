@@ -6,6 +6,7 @@ using RalbeFen.Core.Model.RemoteAction;
 using RalbeFen.Core.Model.TelvilinPromotion;
 using RalbeFen.Core.Services;
 using RalbeFen.Core.Services.RemoteAction;
+using RalbeFen.Core.Services.RemoteAction.Factories;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.ViewModel.Dashboard.Args;
 using RalbeFen.Core.Utils.Messages;
@@ -83,7 +84,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems.Ghosts
             Value = args.DefaultTitle;
             Description = args.DefaultDescription;
             // The command is bound to the business id read at Prepare time, not at click time.
-            SelectCommand = _actionCommandFactory.CreateGhostActionCommand(GhostType, this,GetBusinessId());
+            SelectCommand = _actionCommandFactory.CreateGhostActionCommandByFirstMatchingGhost(GhostType, this,GetBusinessId());
         }
 
         public override void ViewDestroy(bool viewFinishing = true)

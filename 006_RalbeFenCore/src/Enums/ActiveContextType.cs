@@ -1,0 +1,8 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum ActiveContextType
+    {
+        BillingAccountContext,
+        UnknownContext
+    }
+}

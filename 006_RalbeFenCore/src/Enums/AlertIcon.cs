@@ -1,0 +1,34 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum AlertIcon
+    {
+        Error,
+        Info,
+        Success,
+        Warning,
+        PermissionContacts,
+        PermissionPush,
+        Update,
+        Locker,
+        EmailLocker,
+        VasConfirm,
+        Contract,
+        FullLoginNeeded,
+        LargeB2BAlert,
+        PIGGYBANK,
+        Exclamation,
+        NoInternetConnection,
+        DefaultError,
+        MissingAuth,
+        Offer,
+        Fail,
+        Granted,
+        Stopwatch,
+        ContactPermission,
+        Phone,
+        Protection,
+        WithMail,
+        Deposit,
+        AlertFullLogin
+    }
+}

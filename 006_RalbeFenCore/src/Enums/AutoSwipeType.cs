@@ -1,0 +1,9 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum AutoSwipeType
+    {
+        None,
+        PREVIEW,
+        CONSTANT
+    }
+}

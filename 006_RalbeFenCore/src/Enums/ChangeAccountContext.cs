@@ -1,0 +1,10 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum ChangeAccountContext
+    {
+        External,
+        None,
+        Internal,
+        Default
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum ColourType
+    {
+        Primary
+    }
+}

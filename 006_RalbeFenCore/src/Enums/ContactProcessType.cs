@@ -1,0 +1,12 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum ContactProcessType
+    {
+        Sale,
+        Registration,
+        Diagnostic,
+        Support,
+        Sales,
+        Sme
+    }
+}

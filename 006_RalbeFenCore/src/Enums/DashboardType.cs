@@ -1,0 +1,16 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum DashboardType
+    {
+        Main,
+        NonTelco,
+        VasContract,
+        QuickPostpaid,
+        QuickPrepaid,
+        Prepaid,
+        Postpaid,
+        Fix,
+        Classic,
+        HomePage
+    }
+}

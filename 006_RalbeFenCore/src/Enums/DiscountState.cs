@@ -1,0 +1,10 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum DiscountState
+    {
+        Loading,
+        NotAvailable,
+        Error,
+        Available
+    }
+}

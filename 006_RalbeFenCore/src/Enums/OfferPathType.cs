@@ -1,0 +1,8 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum OfferPathType
+    {
+        Cart,
+        GbForMsisdn
+    }
+}

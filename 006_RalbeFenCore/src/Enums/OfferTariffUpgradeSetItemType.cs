@@ -1,0 +1,10 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum OfferTariffUpgradeSetItemType
+    {
+        SeparationItem,
+        ServiceItem,
+        SummaryItem,
+        SubServiceItem
+    }
+}

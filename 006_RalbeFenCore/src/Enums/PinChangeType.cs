@@ -1,0 +1,10 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum PinChangeType
+    {
+        AddDigit,
+        RemoveDigit,
+        Clear,
+        None
+    }
+}

@@ -1,0 +1,10 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum RechargeType
+    {
+        Recharge,
+        RechargeUnlimited,
+        Account,
+        Unknown
+    }
+}

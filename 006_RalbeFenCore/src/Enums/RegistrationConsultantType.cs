@@ -1,0 +1,8 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum RegistrationConsultantType
+    {
+        None,
+        ChatAndClick2Call
+    }
+}

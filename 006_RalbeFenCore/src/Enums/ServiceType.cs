@@ -1,0 +1,34 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum ServiceType
+    {
+        Internet,
+        Tv,
+        Phone,
+        None,
+        InternetMobile,
+        Minutes,
+        Sms,
+        Devices,
+        Addons,
+        Additives,
+        OneTime,
+        Technical,
+        Usage,
+        InstallmentPlan,
+        Ott,
+        NonTelcoAdditives,
+        Vas,
+        ContractDetails,
+        UserGb,
+        UserMinutes,
+        UserOtt,
+        UserSms,
+        UserMms,
+        UserTelvonexFriends,
+        UserRingtones,
+        UserUsedBalance,
+        Device,
+        OneGb
+    }
+}

@@ -1,0 +1,11 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum TargetAfterLogout
+    {
+        BackView,
+        NewChangeAccountView,
+        LoginView,
+        WhatNewView,
+        ChangeAccount
+    }
+}

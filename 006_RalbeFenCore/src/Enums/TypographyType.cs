@@ -1,0 +1,11 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum TypographyType
+    {
+        Default,
+        TextXL,
+        TextBase,
+        TextSM,
+        TextXS
+    }
+}

@@ -1,0 +1,42 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum VasCategoryType
+    {
+        Others,
+        MyVases,
+        Internet,
+        Blockade,
+        SmsMms,
+        Settings,
+        Insurance,
+        ExtraServices,
+        Recharge,
+        ExpenseControl,
+        ExtraSimAndEsimCards,
+        RoamingAndInternationalCalls,
+        ForMe,
+        NoLimits,
+        Connections,
+        AdditionalServices,
+        OneTimePackages,
+        TechnicalServices,
+        Entertainment,
+        Promotions,
+        PackagesAvailableInSubscription,
+        UnknownCategory,
+        Unknown,
+        Financial,
+        Data,
+        Life,
+        Messaging,
+        AlarmNotify,
+        Security,
+        Smart,
+        Individual,
+        RechargeSettings,
+        TransferAndSaving,
+        SimAndEmergency,
+        International,
+        EmergencyCredit
+    }
+}

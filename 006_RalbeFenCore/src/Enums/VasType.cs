@@ -1,0 +1,11 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum VasType
+    {
+        Vas,
+        Technical,
+        Fix,
+        Ott,
+        Package
+    }
+}

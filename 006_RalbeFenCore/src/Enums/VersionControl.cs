@@ -1,0 +1,9 @@
+namespace RalbeFen.Core.Enums
+{
+    public enum VersionControl
+    {
+        Supported,
+        Obsolete,
+        Unsupported
+    }
+}

@@ -1,0 +1,9 @@
+namespace RalbeFen.Core.Exceptions.AppExceptions
+{
+    public class ActiveServiceActivationException : AppException
+    {
+        public ActiveServiceActivationException(string serviceId) : base(serviceId)
+        {
+        }
+    }
+}

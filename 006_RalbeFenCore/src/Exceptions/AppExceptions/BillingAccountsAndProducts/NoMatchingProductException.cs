@@ -1,0 +1,8 @@
+using RalbeFen.Core.Exceptions.AppExceptions;
+
+namespace RalbeFen.Core.Exceptions.AppExceptions.BillingAccountsAndProducts
+{
+    public class NoMatchingProductException : AppException
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Exceptions.AppExceptions
+{
+    public class InconsistentPushEnabledStatusesException : AppException
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RalbeFen.Core.Exceptions.AppExceptions
+{
+    public class NoConsentException : AppException
+    {
+        public NoConsentException(string consentId) : base(consentId)
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Exceptions.DomainExceptions
+{
+    public class OutOfRechargeLimitException : DomainException
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Contact
+{
+    public interface IContactItem
+    {
+    }
+}

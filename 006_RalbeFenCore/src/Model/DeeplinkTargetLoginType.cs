@@ -1,0 +1,9 @@
+namespace RalbeFen.Core.Model
+{
+    public enum DeeplinkTargetLoginType
+    {
+        Common,
+        Quick,
+        Full
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Discount
+{
+    public interface IDiscountItem
+    {
+    }
+}

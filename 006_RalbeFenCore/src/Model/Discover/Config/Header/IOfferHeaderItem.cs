@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Discover.Config.Header
+{
+    public interface IOfferHeaderItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Discover.Config
+{
+    public interface IOfferSection
+    {
+    }
+}

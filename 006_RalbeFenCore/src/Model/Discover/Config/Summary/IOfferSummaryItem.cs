@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Discover.Config.Summary
+{
+    public interface IOfferSummaryItem
+    {
+    }
+}

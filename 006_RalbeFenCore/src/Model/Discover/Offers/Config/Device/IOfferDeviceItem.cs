@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Discover.Offers.Config.Device
+{
+    public interface IOfferDeviceItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Discover.Offers.Config
+{
+    public interface IOfferIconItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Discover.Offers.Config.TariffSet
+{
+    public interface IOfferTariffSetItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Discover.Offers.Config.TariffUpgradeSet
+{
+    public interface IOfferTariffUpgradeSetItem
+    {
+    }
+}

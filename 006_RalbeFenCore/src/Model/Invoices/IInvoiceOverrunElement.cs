@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Invoices
+{
+    public interface IInvoiceOverrunElement
+    {
+    }
+}

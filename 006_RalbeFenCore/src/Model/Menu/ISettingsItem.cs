@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Menu
+{
+    public interface ISettingsItem
+    {
+    }
+}

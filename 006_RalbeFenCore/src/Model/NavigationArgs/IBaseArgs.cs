@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.NavigationArgs
+{
+    public interface IBaseArgs
+    {
+    }
+}

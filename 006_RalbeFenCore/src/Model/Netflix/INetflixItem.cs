@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Netflix
+{
+    public interface INetflixItem
+    {
+    }
+}

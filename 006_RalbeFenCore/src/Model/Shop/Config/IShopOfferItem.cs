@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.Model.Shop.Config
+{
+    public interface IShopOfferItem
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RalbeFen.Core.Services.Discover
+{
+    /// <summary>
+    /// Single-offer service for text header tiles.
+    /// </summary>
+    public interface ITextHeaderTileService : ISingleOfferService<Model.Discover.TextHeaderTile.TextHeaderTile>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.ChangeAccount.Items
+{
+    public interface IChangeAccountItem
+    {
+    }
+}

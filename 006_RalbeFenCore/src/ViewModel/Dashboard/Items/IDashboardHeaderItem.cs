@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Dashboard.Items
+{
+    public interface IDashboardHeaderItem : IDashboardItemVm
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalbeFen.Core.ViewModel.Dashboard.Items.ProductDashboard
+{
+    public interface ICardShortcutsViewModel : IDashboardItem
+    {
+        Task Initialize();
+    }
+}

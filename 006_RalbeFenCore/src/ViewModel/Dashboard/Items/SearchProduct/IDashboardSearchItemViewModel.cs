@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Dashboard.Items.SearchProduct
+{
+    public interface IDashboardSearchItemViewModel
+    {
+    }
+}

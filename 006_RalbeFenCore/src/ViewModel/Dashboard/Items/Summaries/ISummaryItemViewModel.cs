@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Dashboard.Items.Summaries
+{
+    public interface ISummaryItemViewModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems
+{
+    public interface ITabItemViewModel : IDashboardItemVm
+    {
+    }
+}

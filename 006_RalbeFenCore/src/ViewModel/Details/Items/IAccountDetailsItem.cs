@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Details.Items
+{
+    public interface IAccountDetailsItem
+    {
+    }
+}

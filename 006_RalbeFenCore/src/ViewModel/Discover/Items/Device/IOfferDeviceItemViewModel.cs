@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Discover.Items.Device
+{
+    public interface IOfferDeviceItemViewModel
+    {
+    }
+}

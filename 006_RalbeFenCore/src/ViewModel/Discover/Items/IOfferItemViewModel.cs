@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Discover.Items
+{
+    public interface IOfferItemViewModel
+    {
+    }
+}

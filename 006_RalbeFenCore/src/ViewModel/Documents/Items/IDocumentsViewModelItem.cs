@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Documents.Items
+{
+    public interface IDocumentsViewModelItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Menu.Settings.ContactDetails.Items
+{
+    public interface IAddressInfoItem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Messages.Items
+{
+    public interface IMessagesItem
+    {
+    }
+}

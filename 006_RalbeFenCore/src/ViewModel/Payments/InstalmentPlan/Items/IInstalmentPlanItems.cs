@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Payments.InstalmentPlan.Items
+{
+    public interface IInstalmentPlanItems
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Payments.Invoices.Items
+{
+    public interface IPaymentHistoryViewModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Payments.Summary.PaymentStrategies
+{
+    public interface IBankCardListStrategy : IPaymentStrategy
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Recharges.Items
+{
+    public interface IRechargeItem
+    {
+    }
+}

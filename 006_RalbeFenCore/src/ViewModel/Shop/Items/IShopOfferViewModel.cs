@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Shop.Items
+{
+    public interface IShopOfferViewModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Usage.Account
+{
+    public interface IAccountUsageItem
+    {
+    }
+}

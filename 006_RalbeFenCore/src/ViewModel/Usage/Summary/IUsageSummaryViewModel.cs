@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Usage.Summary
+{
+    public interface IUsageSummaryViewModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Utils.SearchProduct.Items
+{
+    public interface ISearchProductItemViewModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Vases.Items
+{
+    public interface IVasSearchItem
+    {
+    }
+}

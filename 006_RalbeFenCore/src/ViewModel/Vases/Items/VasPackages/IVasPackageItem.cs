@@ -1,0 +1,6 @@
+namespace RalbeFen.Core.ViewModel.Vases.Items.VasPackages
+{
+    public interface IVasPackageItem
+    {
+    }
+}
