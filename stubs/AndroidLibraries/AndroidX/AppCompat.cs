@@ -64,7 +64,7 @@ public class AlertDialog : Android.App.Dialog
 	// A tap on one of the listed items: its handler hears the index, then the dialog closes.
 	public void ClickItem(int which)
 	{
-		itemsHandler?.Invoke(this, new DialogClickEventArgs((DialogButtonType) which));
+		itemsHandler?.Invoke(this, new DialogClickEventArgs(which));
 		Dismiss();
 	}
 

@@ -380,6 +380,14 @@ public class LinearSnapHelper : SnapHelper { }
 [Register("androidx/recyclerview/widget/PagerSnapHelper", DoNotGenerateAcw = true)]
 public class PagerSnapHelper : SnapHelper { }
 
+[Register("androidx/recyclerview/widget/ItemTouchUIUtil", "", "AndroidX.RecyclerView.Widget.IItemTouchUIUtilInvoker")]
+public interface IItemTouchUIUtil : IJavaObject, Java.Interop.IJavaPeerable
+{
+	void OnDraw(Canvas c, RecyclerView recyclerView, View view, float dX, float dY, int actionState, bool isCurrentlyActive);
+	void OnDrawOver(Canvas c, RecyclerView recyclerView, View view, float dX, float dY, int actionState, bool isCurrentlyActive);
+	void ClearView(View view);
+}
+
 // Swipes and drags on a list's items: Swipe/Move act as the finger would and call the callback.
 [Register("androidx/recyclerview/widget/ItemTouchHelper", DoNotGenerateAcw = true)]
 public class ItemTouchHelper : RecyclerView.ItemDecoration
@@ -436,6 +444,16 @@ public class ItemTouchHelper : RecyclerView.ItemDecoration
 		public virtual void OnChildDraw(Canvas c, RecyclerView recyclerView, RecyclerView.ViewHolder viewHolder, float dX, float dY, int actionState, bool isCurrentlyActive) { }
 		public virtual void OnChildDrawOver(Canvas c, RecyclerView recyclerView, RecyclerView.ViewHolder viewHolder, float dX, float dY, int actionState, bool isCurrentlyActive) { }
 		internal virtual int SwipeDirsOf(RecyclerView recyclerView, RecyclerView.ViewHolder viewHolder) => (GetMovementFlags(recyclerView, viewHolder) >> 8) & 0xFF;
+
+		public static IItemTouchUIUtil DefaultUIUtil { get; } = new ItemTouchUIUtilImpl();
+	}
+
+	// Moves the swiped view by the finger's offset and puts it back when the swipe ends.
+	sealed class ItemTouchUIUtilImpl : Java.Lang.Object, IItemTouchUIUtil
+	{
+		public void OnDraw(Canvas c, RecyclerView recyclerView, View view, float dX, float dY, int actionState, bool isCurrentlyActive) { view.TranslationX = dX; view.TranslationY = dY; }
+		public void OnDrawOver(Canvas c, RecyclerView recyclerView, View view, float dX, float dY, int actionState, bool isCurrentlyActive) { }
+		public void ClearView(View view) { view.TranslationX = 0; view.TranslationY = 0; }
 	}
 
 	[Register("androidx/recyclerview/widget/ItemTouchHelper$SimpleCallback", DoNotGenerateAcw = true)]
