@@ -1,0 +1,31 @@
+using Newtonsoft.Json;
+using RalbeFen.Api.Online.Model;
+using RalbeFen.Core.Model.Deeplink;
+using RalbeFen.Core.ViewModel.Vases;
+using Xunit;
+
+namespace RalbeFen.Tests;
+
+public class RulesTests
+{
+    [Fact]
+    public void ApiEnum_ReadsItsWireValue_AndAnUnlistedOneAsUnknown()
+    {
+        Assert.Equal(RequiredAction.SmsCode, JsonConvert.DeserializeObject<RequiredAction>("\"SMS_CODE\""));
+        Assert.Equal(RequiredAction.Unknown, JsonConvert.DeserializeObject<RequiredAction>("\"SOMETHING_NEW\""));
+        Assert.Equal("\"COMPLETED\"", JsonConvert.SerializeObject(RequiredAction.Completed));
+    }
+
+    [Fact]
+    public void DeeplinkProtocol_FindsHostTargetAndParameters_AndRefusesWhatItCannotRead()
+    {
+        var link = DeeplinkProtocol.FromUrl("example.mobileapp://Service_Details?vasId=61931");
+        Assert.Equal("service_details", link.Host);
+        Assert.Equal(typeof(VasDetailsViewModel), link.TargetViewModel);
+        Assert.Equal("61931", link.Parameters["vasId"]);
+
+        Assert.Null(DeeplinkProtocol.FromUrl("service_details"));
+        Assert.Null(DeeplinkProtocol.FromUrl("https://elsewhere.example/x"));
+        Assert.Null(DeeplinkProtocol.FromUrl("example.mobileapp://no_such_screen").TargetViewModel);
+    }
+}
