@@ -8,7 +8,7 @@ namespace RalbeFen.Droid {
 		public Resource() {
 		}
 		
-		public class Animation {
+		public partial class Animation {
 			
 			// aapt resource value: 0x7f010000
 			public const int abc_fade_in = 2130771968;

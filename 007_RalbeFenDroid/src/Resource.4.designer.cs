@@ -2,7 +2,6 @@
 
 namespace RalbeFen.Droid {
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "12.3.99.76")]
     public partial class Resource {
         
         public partial class Color {

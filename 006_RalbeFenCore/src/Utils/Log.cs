@@ -13,6 +13,11 @@ namespace RalbeFen.Core.Utils
             Write("DEBUG", sender, methodName, message);
         }
 
+        public static void Warning(object sender, string message, string methodName = null)
+        {
+            Write("WARNING", sender, methodName, message);
+        }
+
         public static void Error(object sender, string message, string methodName = null)
         {
             Write("ERROR", sender, methodName, message);

@@ -3,6 +3,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.ViewPager.Widget;
 using Java.Lang;
+using Object = Java.Lang.Object;
 
 namespace RalbeFen.Droid.Adapters
 {

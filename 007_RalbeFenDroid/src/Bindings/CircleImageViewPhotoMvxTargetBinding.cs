@@ -1,5 +1,6 @@
 using Android.Graphics;
 using Android.Net;
+using Uri = Android.Net.Uri;
 using Android.Views;
 using Refractored.Controls;
 

@@ -13,7 +13,7 @@ namespace RalbeFen.Droid.Controls;
 /// </summary>
 public class CustomLoader
 {
-    private Dialog? _dialog;
+    private Android.App.Dialog? _dialog;
 
     public void Show(Context context, bool cancelable, Action? cancelAction = null)
     {
@@ -24,7 +24,7 @@ public class CustomLoader
             return;
         }
 
-        _dialog = new Dialog(context, 2131886402);
+        _dialog = new Android.App.Dialog(context, 2131886402);
         _dialog.SetContentView(view);
         _dialog.SetCancelable(cancelable);
         _dialog.Window?.SetBackgroundDrawable(new ColorDrawable(Color.Transparent));
@@ -34,7 +34,7 @@ public class CustomLoader
         _dialog.Show();
     }
 
-    public Dialog? GetDialog()
+    public Android.App.Dialog? GetDialog()
     {
         return _dialog;
     }

@@ -37,12 +37,12 @@ namespace RalbeFen.Droid.Controls
 
         public int SelectedTabPosition => _tabsLayout.SelectedTabPosition;
 
-        public void AddTab(Tab tab)
+        public void AddTab(TabLayout.Tab tab)
         {
             _tabsLayout.AddTab(tab);
         }
 
-        public Tab NewTab()
+        public TabLayout.Tab NewTab()
         {
             return _tabsLayout.NewTab();
         }
@@ -55,12 +55,12 @@ namespace RalbeFen.Droid.Controls
             SetTabModeAndGravity();
         }
 
-        public Tab GetTabAt(int index)
+        public TabLayout.Tab GetTabAt(int index)
         {
             return _tabsLayout.GetTabAt(index);
         }
 
-        public void SelectTab(Tab tab)
+        public void SelectTab(TabLayout.Tab tab)
         {
             _tabsLayout.SelectTab(tab);
         }

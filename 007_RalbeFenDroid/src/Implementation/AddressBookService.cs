@@ -6,10 +6,12 @@ using Android.Provider;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Services.Permissions;
 using RalbeFen.Core.Utils;
+using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.Utils.Interfaces;
 using Microsoft.Maui.ApplicationModel;
 using File = Java.IO.File;
 using ICursor = Android.Database.ICursor;
+using Uri = Android.Net.Uri;
 
 namespace RalbeFen.Droid.Implementation
 {
@@ -61,7 +63,7 @@ namespace RalbeFen.Droid.Implementation
 
                 if (contactCursor == null)
                 {
-                    Log.Exception(null, "contactCursor is null");
+                    Log.Error(null, "contactCursor is null");
                     return null;
                 }
 
@@ -122,7 +124,7 @@ namespace RalbeFen.Droid.Implementation
 
             public ContactPickerResultListener()
             {
-                View = Platform.CurrentActivity as Views.BaseView;
+                View = MvvmCross.Mvx.IoCProvider.Resolve<MvvmCross.Platforms.Android.IMvxAndroidCurrentTopActivity>().Activity as Views.BaseView;
 
                 if (View == null) return;
 

@@ -13,7 +13,7 @@ namespace RalbeFen.Droid.Implementation
     /// </summary>
     public class PlatformReadWriteStoragePermission : Permissions.BasePlatformPermission, IReadWriteStoragePermission
     {
-        public override (string androidPermission, bool isRuntime)[] RequiredPermissions => new[]
+        public (string androidPermission, bool isRuntime)[] RequiredPermissions => new[]
         {
             (Manifest.Permission.ReadExternalStorage, true),
             (Manifest.Permission.WriteExternalStorage, true)

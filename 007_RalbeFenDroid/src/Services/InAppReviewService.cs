@@ -12,7 +12,7 @@ namespace RalbeFen.Droid.Services
         {
             // The review flow is bound to the current activity, and the listener gets the manager
             // for when the request completes.
-            var manager = ReviewManagerFactory.Create(Platform.CurrentActivity);
+            var manager = ReviewManagerFactory.Create(MvvmCross.Mvx.IoCProvider.Resolve<MvvmCross.Platforms.Android.IMvxAndroidCurrentTopActivity>().Activity);
             var requestTask = manager.RequestReviewFlow();
 
             requestTask.AddOnCompleteListener(new OnCompleteListener(manager));

@@ -200,7 +200,7 @@ namespace RalbeFen.Droid.Services
                 {
                     // A custom in-app message is shown only in the foreground over a BaseView.
                     // Otherwise it is dropped and not stored.
-                    if (IsApplicationInTheBackground() || !(Platform.CurrentActivity is BaseView))
+                    if (IsApplicationInTheBackground() || !(MvvmCross.Mvx.IoCProvider.Resolve<MvvmCross.Platforms.Android.IMvxAndroidCurrentTopActivity>().Activity is BaseView))
                         return;
 
                     await notificationService.HandleCustomInApp(InAppNotificationHelper.CreateInAppItem(data["content"]));
@@ -275,7 +275,7 @@ namespace RalbeFen.Droid.Services
             await notificationService.StoreNotification(notificationItem);
             
             // The item stays stored even when it cannot be shown now.
-            if (IsApplicationInTheBackground() || !(Platform.CurrentActivity is BaseView))
+            if (IsApplicationInTheBackground() || !(MvvmCross.Mvx.IoCProvider.Resolve<MvvmCross.Platforms.Android.IMvxAndroidCurrentTopActivity>().Activity is BaseView))
                 return false;
 
             notificationService.Handle(notificationItem);
@@ -331,7 +331,7 @@ namespace RalbeFen.Droid.Services
             var contentText = notificationItem.Body;
             Intent intent;
 
-            if (notificationItem.NotificationActionType == NotificationActionType.Url)
+            if (notificationItem.NotificationActionType == NotificationActionType.OpenUrl)
             {
                 var actionValue = notificationItem.ActionValue;
 
@@ -358,7 +358,7 @@ namespace RalbeFen.Droid.Services
                 intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.ResetTaskIfNeeded);
 
                 if (notificationItem.Issuer == NotificationIssuer.MsPush)
-                    intent.MarkIntentAsMsPush(notificationItem.HashId, notificationItem.MsNotificationId);
+                    NotificationHelper.MarkIntentAsMsPush(intent, notificationItem.HashId, notificationItem.MsNotificationId);
 
                 if (!string.IsNullOrEmpty(notificationItem.ActionValue))
                     intent.SetData(Uri.Parse(notificationItem.ActionValue));

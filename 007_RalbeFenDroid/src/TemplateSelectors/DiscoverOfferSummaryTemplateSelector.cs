@@ -1,5 +1,5 @@
 using RalbeFen.Core.ViewModel.Discover.Items.Summary;
-using MvvmCross.Droid.Support.V7.RecyclerView.ItemTemplates;
+using MvvmCross.DroidX.RecyclerView.ItemTemplates;
 using System;
 using System.Collections.Generic;
 

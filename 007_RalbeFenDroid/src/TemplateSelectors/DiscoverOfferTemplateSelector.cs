@@ -1,5 +1,6 @@
 using RalbeFen.Core.ViewModel.Discover;
 using RalbeFen.Core.ViewModel.Discover.Offers;
+using RecommendedOfferViewModel = RalbeFen.Core.ViewModel.Discover.Offers.RecommendedOfferViewModel;
 using MvvmCross.DroidX.RecyclerView.ItemTemplates;
 
 namespace RalbeFen.Droid.TemplateSelectors;

@@ -10,6 +10,7 @@ using RalbeFen.Core.ViewModel.Dashboard.Items.ProductDashboard.Errors;
 using RalbeFen.Core.ViewModel.Dashboard.Items.ProductDashboard.QuickLoginSections.Items;
 using RalbeFen.Core.ViewModel.Dashboard.Items.ProductDashboard.Skeletons;
 using RalbeFen.Core.ViewModel.Dashboard.Items.QuickLogin;
+using GoFullLoginWithBonusViewModel = RalbeFen.Core.ViewModel.Dashboard.Items.ProductDashboard.QuickLoginSections.Items.GoFullLoginWithBonusViewModel;
 using RalbeFen.Core.ViewModel.Dashboard.NotAcceptedContract;
 using MvvmCross.DroidX.RecyclerView.ItemTemplates;
 

@@ -1,5 +1,5 @@
 using RalbeFen.Core.ViewModel.Recharges;
-using MvvmCross.Droid.Support.V7.RecyclerView.ItemTemplates;
+using MvvmCross.DroidX.RecyclerView.ItemTemplates;
 
 namespace RalbeFen.Droid.TemplateSelectors
 {
@@ -29,7 +29,7 @@ namespace RalbeFen.Droid.TemplateSelectors
 
             return viewModel.IsActive
                 ? Resource.Layout.RechargesPaymentMethodListItemViewXamarin
-                : viewModel.RechargePaymentMethodType != RechargePaymentMethodType.GiftCard
+                : viewModel.RechargePaymentMethodType != RechargePaymentMethodType.Piggy
                     ? Resource.Layout.RechargesPaymentMethodErrorBankListItemViewXamarin
                     : Resource.Layout.RechargesPaymentMethodErrorCardListItemViewXamarin;
         }

@@ -73,7 +73,7 @@ namespace RalbeFen.Droid.Utils
 				// A deeplink takes precedence over externalUrl; if both are empty, the action is
 				// None and ActionValue is empty.
 				var notificationActionType =
-					!string.IsNullOrEmpty(link) ? NotificationActionType.DeepLinking :
+					!string.IsNullOrEmpty(link) ? NotificationActionType.OpenDeeplink :
 					!string.IsNullOrEmpty(externalUrl) ? NotificationActionType.OpenUrl : NotificationActionType.None;
 
 				return new NotificationItem
@@ -192,7 +192,7 @@ namespace RalbeFen.Droid.Utils
 		private static NotificationActionType GetNotificationActionType(string actionType) => actionType switch
 		{
 			"OPEN_URL" => NotificationActionType.OpenUrl,
-			"DEEP_LINKING" => NotificationActionType.DeepLinking,
+			"DEEP_LINKING" => NotificationActionType.OpenDeeplink,
 			_ => NotificationActionType.None
 		};
 

@@ -42,12 +42,17 @@ public class Activity : ContextThemeWrapper
 	public virtual void SetContentView(int layoutResID) => SetContentView(LayoutInflater.Inflate(layoutResID, null));
 	public virtual void SetContentView(View? view)
 	{
+		ContentParent.RemoveAllViews();
+		ContentParent.AddView(view);
 		ContentView = view;
 		Window.DecorView = view;
 	}
 
-	public virtual T? FindViewById<T>(int id) where T : View => ContentView?.FindViewById<T>(id);
-	public virtual View? FindViewById(int id) => ContentView?.FindViewById(id);
+	// The window's content frame (android.R.id.content), which holds the content view.
+	Android.Widget.FrameLayout ContentParent => contentParent ??= new Android.Widget.FrameLayout(this) { Id = Android.Resource.Id.Content };
+	Android.Widget.FrameLayout? contentParent;
+	public virtual T? FindViewById<T>(int id) where T : View => ContentParent.FindViewById<T>(id);
+	public virtual View? FindViewById(int id) => ContentParent.FindViewById(id);
 
 	public virtual void Finish() => IsFinishing = true;
 	public void FinishAffinity() => Finish();

@@ -44,7 +44,7 @@ public class View : Java.Lang.Object
 	public Android.OS.IBinder? WindowToken => IsAttachedToWindow ? new Android.OS.Binder() : null;
 	public bool IsAttachedToWindow { get; private set; }
 	// The layout id this view was inflated from, when no factory built it.
-	public int LayoutResource { get; init; }
+	public int LayoutResource { get; internal set; }
 
 	public static View Inflate(Context? context, int resource, ViewGroup? root) => LayoutInflater.From(context).Inflate(resource, root);
 

@@ -97,6 +97,9 @@ namespace RalbeFen.Core.Services.Analytics
         public void TrackTileClick(string actionValue, string screenName, Dictionary<string, string> dic = null) =>
             TrackClick("tile", actionValue, screenName, dic);
 
+        public void TrackSwipe(string actionValue, string label, string screenName) =>
+            TrackClick("swipe", actionValue, screenName, new Dictionary<string, string> { { "label", label } });
+
         public void TrackCheckBoxState(string actionValue, bool isChecked, string screenName, Dictionary<string, string> dic = null)
         {
             var parameters = CreateClickParameters("checkbox", actionValue, screenName, dic);

@@ -28,6 +28,7 @@ namespace RalbeFen.Core.Services.Analytics
         void TrackError(string errorMessage, string errorType, string screenName);
         void TrackInfo(string eventName, Dictionary<string, string> parameters = null);
         void TrackTileClick(string actionValue, string screenName, Dictionary<string, string> dic = null);
+        void TrackSwipe(string actionValue, string label, string screenName);
         void TrackCheckBoxState(string actionValue, bool isChecked, string screenName, Dictionary<string, string> dic = null);
         void TrackJsonException(JsonSerializationException apiEx);
         void TrackException(Exception ex, string analyticsViewName = null);

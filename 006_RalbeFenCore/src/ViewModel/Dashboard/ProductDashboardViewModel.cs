@@ -11,6 +11,8 @@ namespace RalbeFen.Core.ViewModel.Dashboard
     /// </summary>
     public class ProductDashboardViewModel : BaseProductDashboardViewModel
     {
+        private readonly IProductDashboardService _productDashboardService;
+
         public ProductDashboardViewModel(
             IProductDashboardService productDashboardService,
             ITaskAdapter taskAdapter,
@@ -19,6 +21,9 @@ namespace RalbeFen.Core.ViewModel.Dashboard
             IGiftOfferCommandFactory giftOfferCommandFactory)
             : base(productDashboardService, taskAdapter, breakingNewsService, giftOfferService, giftOfferCommandFactory)
         {
+            _productDashboardService = productDashboardService;
         }
+
+        public void ResetActiveProduct() => _productDashboardService.ResetActiveProduct();
     }
 }

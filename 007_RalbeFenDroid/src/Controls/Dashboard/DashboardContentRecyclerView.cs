@@ -7,6 +7,7 @@ using AndroidX.RecyclerView.Widget;
 using RalbeFen.Core.ViewModel.Dashboard.Items;
 using RalbeFen.Droid.Utils;
 using RalbeFen.Droid.Utils.Listeners;
+using DashboardRecyclerScrollListener = RalbeFen.Droid.Utils.Listeners.DashboardRecyclerScrollListener;
 using MvvmCross.Commands;
 using MvvmCross.DroidX.RecyclerView;
 using Exception = System.Exception;

@@ -5,7 +5,6 @@ using Android.Content.Res;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using AndroidX.AppCompat.Content.Res;
 using RalbeFen.Core.Model.ConfigurableTexts;
 using RalbeFen.Droid.Utils;
 using RalbeFen.Droid.Utils.Extensions;
@@ -108,7 +107,7 @@ namespace RalbeFen.Droid.Controls.Layouts
             _checkboxLayout.Click += (_, _) =>
             {
                 // The command is wrapped on every click; when CheckCommand is null nothing runs.
-                _ = PreventMultiClickHelper.CreatePreventMultiClickCommand(CheckCommand, _checkboxLayout)?.Execute();
+                PreventMultiClickHelper.CreatePreventMultiClickCommand(CheckCommand, _checkboxLayout)?.Execute();
             };
         }
 

@@ -13,7 +13,7 @@ namespace RalbeFen.Droid.Controls.Layouts
     /// </summary>
     public sealed class MoFloatingAppBarLayout : AppBarLayout
     {
-        private Toolbar _toolbar;
+        private AndroidX.AppCompat.Widget.Toolbar _toolbar;
         public MoFloatingAppBarLayout(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
@@ -28,7 +28,7 @@ namespace RalbeFen.Droid.Controls.Layouts
             // later children need _toolbar set.
             if (child.Id == Resource.Id.collapsing_toolbar)
             {
-                _toolbar = (Toolbar)child;
+                _toolbar = (AndroidX.AppCompat.Widget.Toolbar)child;
                 base.AddView(child, index, @params);
                 return;
             }

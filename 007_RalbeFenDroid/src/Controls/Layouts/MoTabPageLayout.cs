@@ -99,7 +99,7 @@ namespace RalbeFen.Droid.Controls.Layouts
             {
                 _errorButton.Click += (_, _) =>
                 {
-                    _ = PreventMultiClickHelper.CreatePreventMultiClickCommand(value, _errorButton)?.Execute();
+                    PreventMultiClickHelper.CreatePreventMultiClickCommand(value, _errorButton)?.Execute();
                 };
             }
         }

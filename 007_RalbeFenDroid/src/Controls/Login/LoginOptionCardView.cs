@@ -67,15 +67,15 @@ namespace RalbeFen.Droid.Controls.Login
 
         private void UpdateControls()
         {
-            // Types other than FULL and QUICK leave the title and icon unchanged.
+            // Types other than LOGIN_PASSWORD and AUTO leave the title and icon unchanged.
             switch (_currentType)
             {
-                case LoginType.FULL:
+                case LoginType.LOGIN_PASSWORD:
                     _titleTextView.Text = Wording.PAGE_LOGIN_TYPE_FULL_LOGIN_HEADER;
                     _iconView.SetImageResource(Resource.Drawable.ic_login_options_full_login_24dp);
                     break;
 
-                case LoginType.QUICK:
+                case LoginType.AUTO:
                     _titleTextView.Text = Wording.PAGE_LOGIN_TYPE_QUICK_LOGIN_HEADER;
                     _iconView.SetImageResource(Resource.Drawable.ic_login_options_quick_login_24dp);
                     break;

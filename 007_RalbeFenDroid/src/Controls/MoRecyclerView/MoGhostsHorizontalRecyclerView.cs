@@ -1,5 +1,6 @@
 using System;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using Android.Content;
 using Android.Util;
 using AndroidX.RecyclerView.Widget;

@@ -6,9 +6,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using AndroidX.CardView.Widget;
-using Java.Util.Concurrent;
 using RalbeFen.Core.Utils;
-using RalbeFen.Droid.Base;
 using RalbeFen.Utils;
 
 namespace RalbeFen.Droid.Controls.ThreeStatesRadioView

@@ -4,8 +4,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Google.Android.Material.Tabs;
-using RalbeFen.Core.Restore;
-using RalbeFen.Core.Tools;
 using RalbeFen.Droid.Utils;
 using MvvmCross.Commands;
 using System;

@@ -68,7 +68,7 @@ namespace RalbeFen.Droid.Implementation.Analytics
             try
             {
                 // The token is split into two halves, each sent as its own parameter.
-                var (fbTokenPart1, fbTokenPart2) = AppSettings.FirebaseToken.DivideStringInHalf();
+                var (fbTokenPart1, fbTokenPart2) = StringHelpers.DivideStringInHalf(AppSettings.FirebaseToken);
                 // These lines modify the caller's dictionary, and Add throws when the keys are
                 // already there. Any exception here is reported through TrackException rather than
                 // propagated.
@@ -170,10 +170,8 @@ namespace RalbeFen.Droid.Implementation.Analytics
             _set.Clear();
             _set.AddErrorInfo("JsonMessageError", jsonException.Message);
 
-            // The JSON exception is converted before being recorded directly, bypassing
-            // CrashlyticsHelper.
-            var exception = Utils.CrashlyticsException.MonoExceptionHelper.Create(jsonException);
-            FirebaseCrashlytics.Instance.RecordException(exception);
+            // The JSON exception is converted to a Java throwable and recorded.
+            CrashlyticsHelper.LogCrashlyticsException(jsonException);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Net;
 using System.Net.Http;
+using RalbeFen.Api.Online.Http;
 using RalbeFen.Core.Utils.HttpClient;
 
 namespace RalbeFen.Droid.Implementation.Http
@@ -9,7 +10,7 @@ namespace RalbeFen.Droid.Implementation.Http
     /// </summary>
     public class HttpMessageHandlerProvider : BaseMessageHandlerProvider
     {
-        public override HttpMessageHandler Get()
+        public override HttpMessageHandler Create()
         {
             var handler = new AndroidRetryMessageHandler();
 

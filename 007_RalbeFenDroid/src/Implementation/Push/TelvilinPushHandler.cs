@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Android.Gms.Extensions;
 using Android.Runtime;
 using Com.Telvilin.Sdk;
 using Com.Telvilin.Sdk.Client;

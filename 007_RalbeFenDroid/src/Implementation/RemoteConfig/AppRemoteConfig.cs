@@ -114,6 +114,9 @@ namespace RalbeFen.Droid.Implementation.RemoteConfig
         public string ChatUrl() => _configService.GetStringValue("ChatUrl");
 
         public bool IsChatCloserEnabled() => _configService.GetBooleanValue("IsChatCloserEnabled");
+        public bool IsChatCloserEnabledForNotLogged() => _configService.GetBooleanValue("IsChatCloserEnabledForNotLogged");
+        public bool IsFeatureManageVasPackagesEnabled() => _configService.GetBooleanValue("IsFeatureManageVasPackagesEnabled");
+        public bool IsNewLoginFlow() => _configService.GetBooleanValue("IsNewLoginFlow");
 
         public bool IsChangeAccountFallbackEnabled() => _configService.GetBooleanValue("IsChangeAccountFallbackEnabled");
 
@@ -140,9 +143,9 @@ namespace RalbeFen.Droid.Implementation.RemoteConfig
 
         public string RequiredUpdateVersion() => _configService.GetStringValue("RequiredUpdateVersion");
 
-        public string MyOrangeiOSUrl() => _configService.GetStringValue("MyOrangeiOSUrl");
+        public string GaltaNixiOSUrl() => _configService.GetStringValue("MyOrangeiOSUrl");
 
-        public string MyCyrovikAndroidUrl() => _configService.GetStringValue("MyCyrovikAndroidUrl");
+        public string GaltaNixAndroidUrl() => _configService.GetStringValue("MyCyrovikAndroidUrl");
 
         public string ApiCacheParameters() => _configService.GetStringValue("ApiCacheParameters");
 

@@ -1,4 +1,4 @@
-using Android.Resource;
+using static Android.Resource;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace RalbeFen.Droid.Presenters.Attributes

@@ -1,4 +1,3 @@
-using RalbeFen.Droid.Base.Presenters.Architecture;
 
 namespace RalbeFen.Droid.Presenters.Attributes
 {

@@ -1,9 +1,7 @@
 using Android.Content;
-using Android.Hardware.Biometrics;
 using Android.OS;
 using Java.Security;
 using Javax.Crypto;
-using RalbeFen.Core.Implementation.Biometric;
 using RalbeFen.Utils;
 
 namespace RalbeFen.Droid.Utils.Biometric

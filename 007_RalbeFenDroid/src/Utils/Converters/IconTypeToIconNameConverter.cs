@@ -22,7 +22,7 @@ namespace RalbeFen.Droid.Utils.Converters
                     return string.Empty;
                 case IconType.Mobile:
                     return "mobile_default";
-                case IconType.Savings:
+                case IconType.PiggyBank:
                     return "piggy_bank";
                 case IconType.Eshop:
                     return "plus";
@@ -32,7 +32,7 @@ namespace RalbeFen.Droid.Utils.Converters
                     return "icon_phone";
                 case IconType.Sim:
                     return "sim";
-                case IconType.Tv:
+                case IconType.TV:
                     return "icon_tv";
                 case IconType.Discover:
                     return "nav_discover";
@@ -49,7 +49,7 @@ namespace RalbeFen.Droid.Utils.Converters
                     return "services";
                 case IconType.CreditDeduction:
                     return "gift";
-                case IconType.Locked:
+                case IconType.Padlock:
                     return "padlock";
                 case IconType.Warning:
                     return "functional_warning";
@@ -57,15 +57,15 @@ namespace RalbeFen.Droid.Utils.Converters
                     return "netflix";
                 case IconType.Consultant:
                     return "consultant";
-                // Only MIdOn has light and dark variants. The theme is read from
+                // Only MyId has light and dark variants. The theme is read from
                 // AppSettings.OperatingSystemTheme each time the converter runs.
-                case IconType.MIdOn:
+                case IconType.MyId:
                     return AppSettings.OperatingSystemTheme == ControlTheme.Dark ? "moje_id_on_dark" : "moje_id_on_light";
-                case IconType.Infinity:
+                case IconType.Unlimited:
                     return "infinity";
                 case IconType.Unmissable:
                     return "unmissable";
-                case IconType.Contracts:
+                case IconType.Contract:
                     return "contract";
                 // A newly added enum member lands here and returns an empty name until it gets its
                 // own case.

@@ -9,15 +9,15 @@ namespace RalbeFen.Droid.Utils.Converters
     {
         protected override string Convert(PaymentMethod value, Type targetType, object parameter, CultureInfo culture)
         {
-            // The result is a drawable name; Unknown leaves only the bare "payment_" prefix.
+            // The result is a drawable name; None leaves only the bare "payment_" prefix.
             var iconName = "payment_";
 
             switch (value.Type)
             {
-                case PaymentMethodType.BankTransfer:
+                case PaymentMethodType.PayByLink:
                     iconName += "bank_transfer";
                     break;
-                case PaymentMethodType.Card:
+                case PaymentMethodType.BankCard:
                     iconName += "card";
                     break;
                 case PaymentMethodType.BankCardOneClick:
@@ -28,7 +28,7 @@ namespace RalbeFen.Droid.Utils.Converters
                 case PaymentMethodType.BlikOneClick:
                     iconName += "blik";
                     break;
-                case PaymentMethodType.Unknown:
+                case PaymentMethodType.None:
                     break;
                 default:
                     // An enum value not listed here throws instead of returning a name.

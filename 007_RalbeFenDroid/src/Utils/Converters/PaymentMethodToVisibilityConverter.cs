@@ -10,9 +10,9 @@ namespace RalbeFen.Droid.Utils.Converters
         protected override Android.Views.ViewStates Convert(PaymentMethodType value, Type targetType, object parameter, CultureInfo culture)
         {
             Android.Views.ViewStates visibility;
-            // Only Unknown is hidden, with Gone; the icon converter likewise adds no suffix for
-            // Unknown.
-            if (value == PaymentMethodType.Unknown)
+            // Only None is hidden, with Gone; the icon converter likewise adds no suffix for
+            // None.
+            if (value == PaymentMethodType.None)
             {
                 visibility = Android.Views.ViewStates.Gone;
             }

@@ -13,9 +13,9 @@ namespace RalbeFen.Droid.Utils.Converters
         {
             switch (value)
             {
-                case RechargePaymentMethodType.BankTransfer:
+                case RechargePaymentMethodType.Transfer:
                     return "payment_bank_transfer";
-                case RechargePaymentMethodType.GiftCard:
+                case RechargePaymentMethodType.Piggy:
                     return "piggy_bank";
                 default:
                     throw new ArgumentOutOfRangeException(nameof(value), value, null);

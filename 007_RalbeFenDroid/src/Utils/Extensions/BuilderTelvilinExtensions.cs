@@ -1,4 +1,4 @@
-using Com.Telvilin.Sdk.Event.TrackerParams;
+using static Com.Telvilin.Sdk.Event.TrackerParams;
 
 namespace RalbeFen.Droid.Utils.Extensions
 {

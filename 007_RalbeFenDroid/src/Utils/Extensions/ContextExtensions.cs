@@ -9,6 +9,7 @@ using Android.Widget;
 using Android.Views;
 using Android.Util;
 using RalbeFen.Core.Utils;
+using ControlTheme = RalbeFen.Utils.Enums.ControlTheme;
 
 namespace RalbeFen.Droid.Utils.Extensions
 {
@@ -51,7 +52,7 @@ namespace RalbeFen.Droid.Utils.Extensions
             AppSettings.OperatingSystemTheme = context.GetCurrentSystemTheme();
 
             // Picks the app style that matches the detected system mode.
-            var themeResId = AppSettings.OperatingSystemTheme == ControlTheme.White ? Resource.Style.MOJTheme_Base : Resource.Style.MOJTheme_Dark;
+            var themeResId = AppSettings.OperatingSystemTheme == ControlTheme.Light ? Resource.Style.MOJTheme_Base : Resource.Style.MOJTheme_Dark;
 
             context.SetTheme(themeResId);
         }
@@ -61,9 +62,9 @@ namespace RalbeFen.Droid.Utils.Extensions
             var systemUse = context?.Resources?.Configuration?.UiMode;
             var systemTheme = systemUse & UiMode.NightMask;
 
-            // Night mode maps to ControlTheme.White and anything else to Dark;
+            // Night mode maps to ControlTheme.Light and anything else to Dark;
             // SetCurrentContextTheme depends on this mapping.
-            return systemTheme == UiMode.NightYes ? ControlTheme.White : ControlTheme.Dark;
+            return systemTheme == UiMode.NightYes ? ControlTheme.Light : ControlTheme.Dark;
         }
 
         internal static Drawable GetDrawableByDrawableName(this Context context, string drawableName)

@@ -1,7 +1,8 @@
 using Android.Content;
 using Android.Webkit;
 using RalbeFen.Droid.Views;
-using Microsoft.Maui.ApplicationModel;
+using MvvmCross;
+using MvvmCross.Platforms.Android;
 
 namespace RalbeFen.Droid.Utils.WebViewUtils
 {
@@ -27,7 +28,7 @@ namespace RalbeFen.Droid.Utils.WebViewUtils
             contentSelectionIntent.SetType(IMAGE_TYPE);
             var chooserIntent = Intent.CreateChooser(contentSelectionIntent, string.Empty);
             // Returning false tells the WebView that no chooser was shown.
-            if (Platform.CurrentActivity is not BaseView activity)
+            if (Mvx.IoCProvider.Resolve<IMvxAndroidCurrentTopActivity>().Activity is not BaseView activity)
             {
                 return false;
             }

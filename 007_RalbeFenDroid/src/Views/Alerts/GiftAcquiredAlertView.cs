@@ -2,9 +2,6 @@ using RalbeFen.Core.ViewModel;
 using RalbeFen.Core.ViewModel.Alerts;
 using Android.App;
 using Android.Content.PM;
-using RalbeFen.Core.Extentions;
-using Google.Android.Material.BottomSheet;
-using RalbeFen.Core.Contracts;
 
 namespace RalbeFen.Droid.Views.Alerts
 {

@@ -8,7 +8,7 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 namespace RalbeFen.Droid.Views.Dashboard
 {
     [Register(nameof(DashboardDetailView))]
-    public class DashboardDetailView : BaseFragmentView<DashboardDetailViewModel>
+    public class DashboardDetailView : BaseFragmentView<ProductDashboardViewModel>
     {
         #region OVERRIDES
 

@@ -11,7 +11,6 @@ using Android.Webkit;
 using Android;
 
 using Android.Graphics;
-using RalbeFen.Core.ViewModels;
 using RalbeFen.Droid.Utils;
 using RalbeFen.Utils;
 using MvvmCross.Base;

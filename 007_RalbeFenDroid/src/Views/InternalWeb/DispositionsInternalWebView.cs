@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Webkit;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Android.Content.PM;
-using RalbeFen.Core.ViewModels;
 using MvvmCross;
 using Android.Content;
 using RalbeFen.Droid.Presenters.Attributes;

@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Webkit;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Android.Content.PM;
-using RalbeFen.Core.ViewModels;
 using MvvmCross;
 using Android.Content;
 using RalbeFen.Droid.Presenters.Attributes;
@@ -19,5 +18,22 @@ namespace RalbeFen.Droid.Views.InternalWeb
     [Activity(Label = "InternalWebView", ScreenOrientation = ScreenOrientation.Portrait)]
     public class InternalWebView : BaseInternalWebView<InternalWebViewModel>
     {
+        private bool _isArrowShown;
+
+        /// <summary>
+        /// Raised on every assignment of IsArrowShown; IsArrowShownMvxTargetBinding passes it on to
+        /// the view model.
+        /// </summary>
+        public event EventHandler<bool> IsArrowShownChange;
+
+        public bool IsArrowShown
+        {
+            get => _isArrowShown;
+            set
+            {
+                _isArrowShown = value;
+                IsArrowShownChange?.Invoke(this, value);
+            }
+        }
     }
 }

@@ -15,11 +15,8 @@ using MvvmCross.Platforms.Android.Core;
 using MvvmCross.Platforms.Android.Views;
 using MvvmCross.ViewModels;
 using MvvmCross.Views;
-using AndroidX.Core.Content.PM;
 using RalbeFen.Droid.Utils.Extensions;
 using RalbeFen.Utils;
-using ShortcutInfoCompat = AndroidX.Core.Content.PM.ShortcutInfoCompat;
-using ShortcutManagerCompat = AndroidX.Core.Content.PM.ShortcutManagerCompat;
 
 namespace RalbeFen.Droid.Views.Login
 {

@@ -25,12 +25,12 @@ namespace RalbeFen.Droid.Views.Login
     {
         #region PRIVATE VARIABLES
 
-        private List<WhatsNewPageAdapter.PageItem> ItemPages = new List<WhatsNewPageAdapter.PageItem>();
+        private List<TutorialSwipePageAdapter.PageItem> ItemPages = new List<TutorialSwipePageAdapter.PageItem>();
         private IAnalyticsService _analyticsService;
         private AndroidX.ViewPager.Widget.ViewPager _introImages;
         private LinearLayout _pageIndicator;
         private ImageView[] _dots;
-        private WhatsNewPageAdapter _adapter;
+        private TutorialSwipePageAdapter _adapter;
 
         /// <summary>
         /// The number of pages also sizes the dot array; both come from ItemPages.
@@ -59,17 +59,17 @@ namespace RalbeFen.Droid.Views.Login
         private void Initialize()
         {
             // Page order here sets both the swipe order and the "contentN" analytics labels.
-            ItemPages.Add(new WhatsNewPageAdapter.PageItem(Wording.PAGE_WHATSNEW_PAGE1_FIRSTLINE_TEXT,
+            ItemPages.Add(new TutorialSwipePageAdapter.PageItem(Wording.PAGE_WHATSNEW_PAGE1_FIRSTLINE_TEXT,
                 Wording.PAGE_WHATSNEW_PAGE1_SECONDLINE_TEXT, Resource.Drawable.ADD_Icon_Plan));
-            ItemPages.Add(new WhatsNewPageAdapter.PageItem(Wording.PAGE_WHATSNEW_PAGE2_FIRSTLINE_TEXT,
+            ItemPages.Add(new TutorialSwipePageAdapter.PageItem(Wording.PAGE_WHATSNEW_PAGE2_FIRSTLINE_TEXT,
                 Wording.PAGE_WHATSNEW_PAGE2_SECONDLINE_TEXT, Resource.Drawable.ADD_Icon_Zoom));
-            ItemPages.Add(new WhatsNewPageAdapter.PageItem(Wording.PAGE_WHATSNEW_PAGE3_FIRSTLINE_TEXT,
+            ItemPages.Add(new TutorialSwipePageAdapter.PageItem(Wording.PAGE_WHATSNEW_PAGE3_FIRSTLINE_TEXT,
                 Wording.PAGE_WHATSNEW_PAGE3_SECONDLINE_TEXT, Resource.Drawable.ADD_Icon_Bigger_Data_Pool));
 
             _introImages = FindViewById<AndroidX.ViewPager.Widget.ViewPager>(Resource.Id.imagesPlusFonctionalitesSwiper);
             _pageIndicator = FindViewById<LinearLayout>(Resource.Id.interactionLineCarouselRadioButton);
 
-            _adapter = new WhatsNewPageAdapter(this, ItemPages.ToArray());
+            _adapter = new TutorialSwipePageAdapter(this, ItemPages.ToArray());
             _introImages.Adapter = _adapter;
             _introImages.CurrentItem = 0;
             _introImages.AddOnPageChangeListener(this);

@@ -2,7 +2,6 @@ using Android.Runtime;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.ViewModel.Main;
 using RalbeFen.Core.ViewModel.Menu;
-using RalbeFen.Droid.Resources;
 
 namespace RalbeFen.Droid.Views.Menu
 {

@@ -1,8 +1,6 @@
 using Android.OS;
 using Android.Views;
 using RalbeFen.Core.ViewModel.Messages;
-using RalbeFen.Droid.Resources;
-using RalbeFen.Droid.Views._base;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Android.Runtime;
 

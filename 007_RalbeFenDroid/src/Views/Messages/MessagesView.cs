@@ -2,9 +2,7 @@ using Android.OS;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using RalbeFen.Core.ViewModel.Messages;
-using RalbeFen.Droid.Resources;
 using RalbeFen.Droid.Utils;
-using RalbeFen.Droid.Views._base;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Android.Runtime;
 

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using RalbeFen.Core.ViewModel.Netflix;
-using RalbeFen.Droid.Views._base;
 
 namespace RalbeFen.Droid.Views.Netflix
 {

@@ -2,10 +2,6 @@ using Android.OS;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using RalbeFen.Core.ViewModel.Notification;
-using RalbeFen.Droid.Controls.ItemTouchHelper;
-using RalbeFen.Droid.Resources;
-using RalbeFen.Droid.Utils.TouchEvents;
-using RalbeFen.Droid.Views._base;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Android.Runtime;
 

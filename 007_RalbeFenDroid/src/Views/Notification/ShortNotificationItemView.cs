@@ -2,8 +2,6 @@ using Android.OS;
 using Android.Views;
 using RalbeFen.Core.ViewModel.Notification;
 using RalbeFen.Droid.Presenters.Attributes;
-using RalbeFen.Droid.Resources;
-using RalbeFen.Droid.Views._base;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Presenters.Attributes;
 using MvvmCross.ViewModels;

@@ -5,10 +5,8 @@ using Android.Runtime;
 using Android.Webkit;
 using RalbeFen.Core.ViewModel.Payments.Summary;
 using RalbeFen.Droid.Presenters.Attributes;
-using RalbeFen.Droid.Views._base;
 using MvvmCross.Platforms.Android.Views;
 using MvvmCross.Binding.BindingContext;
-using RalbeFen.Droid.Resources;
 using RalbeFen.Droid.Controls.Toolbar;
 using System.Linq.Expressions;
 

@@ -4,10 +4,7 @@ using Android.OS;
 using AndroidX.AppCompat.App;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Payments.Invoices;
-using RalbeFen.Droid.Controls.Background;
 using RalbeFen.Droid.Controls.Toolbar;
-using RalbeFen.Droid.Resources;
-using RalbeFen.Droid.Views._base;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Platforms.Android.Views.Fragments;
 

@@ -3,7 +3,6 @@ using Android.Content.PM;
 using Android.OS;
 using RalbeFen.Core.ViewModel.Payments;
 using RalbeFen.Droid.Presenters.Attributes;
-using RalbeFen.Droid.Views._base;
 
 namespace RalbeFen.Droid.Views.Payments
 {

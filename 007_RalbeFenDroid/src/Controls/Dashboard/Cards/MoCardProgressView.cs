@@ -263,12 +263,12 @@ namespace RalbeFen.Droid.Controls.Dashboard.Cards {
                     view.Visibility = ViewStates.Visible;
                     SetChildrenMargins();
                     (view as ViewGroup).GetChildrenViews().ToList().ForEach(child =>
-                        child.ExpandView(SetChildrenMargins, animationDurationMs: EXPAND_ANIMATION_DURATION));
+                        child.ExpandView(SetChildrenMargins, customAnimationDuration: EXPAND_ANIMATION_DURATION));
                 }
                 else {
                     (view as ViewGroup).GetChildrenViews()
                         .First()
-                        .CollapseView(SetChildrenMargins, animationDurationMs: EXPAND_ANIMATION_DURATION);
+                        .CollapseView(SetChildrenMargins, customAnimationDuration: EXPAND_ANIMATION_DURATION);
                 }
             });
         }

@@ -8,12 +8,12 @@ namespace RalbeFen.Droid.Utils.Converters.Donations;
 
 /// <summary>
 /// Converter that converts a <see cref="CoreServiceStatus"/> value to a 
-/// corresponding <see cref="MoImageView.MoImageViewArgs"/> value.
+/// corresponding <see cref="MoImageViewArgs"/> value.
 /// </summary>
-public class DonationStatusToMoImageViewArgsConverter : MvxValueConverter<CoreServiceStatus, MoImageView.MoImageViewArgs>
+public class DonationStatusToMoImageViewArgsConverter : MvxValueConverter<CoreServiceStatus, MoImageViewArgs>
 {
     /// <inheritdoc />
-    protected override MoImageView.MoImageViewArgs Convert(
+    protected override MoImageViewArgs Convert(
         CoreServiceStatus value,
         Type targetType,
         object parameter,

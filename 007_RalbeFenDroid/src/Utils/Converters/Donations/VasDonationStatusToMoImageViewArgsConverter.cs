@@ -11,10 +11,10 @@ namespace RalbeFen.Droid.Utils.Converters.Donations;
 /// with every other argument zero. Any other status, including Open, falls to the error icon on a
 /// red circle.
 /// </summary>
-public class VasDonationStatusToMoImageViewArgsConverter : MvxValueConverter<StatusType, MoImageView.MoImageViewArgs>
+public class VasDonationStatusToMoImageViewArgsConverter : MvxValueConverter<StatusType, MoImageViewArgs>
 {
     /// <inheritdoc />
-    protected override MoImageView.MoImageViewArgs Convert(
+    protected override MoImageViewArgs Convert(
         StatusType value,
         Type targetType,
         object parameter,

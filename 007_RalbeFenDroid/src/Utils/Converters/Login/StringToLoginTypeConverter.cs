@@ -11,9 +11,9 @@ namespace RalbeFen.Droid.Utils.Converters.Login
     public class StringToLoginTypeConverter : MvxValueConverter<String, LoginType>
     {
         /// <summary>
-        /// Null or unparsable text gives RegularLogin.
+        /// Null or unparsable text gives LOGIN_PASSWORD.
         /// </summary>
         protected override LoginType Convert(String value, Type targetType, object parameter, CultureInfo culture)
-            => Enum.TryParse(value, out LoginType loginType) ? loginType : LoginType.RegularLogin;
+            => Enum.TryParse(value, out LoginType loginType) ? loginType : LoginType.LOGIN_PASSWORD;
     }
 }

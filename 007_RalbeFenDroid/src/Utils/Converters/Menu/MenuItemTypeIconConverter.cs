@@ -14,17 +14,17 @@ namespace RalbeFen.Droid.Utils.Converters.Menu
         {
             switch (value)
             {
-                case MenuItemType.Account:
+                case MenuItemType.Payment:
                     return "payment";
                 case MenuItemType.Usage:
                     return "usage";
-                case MenuItemType.TopUp:
+                case MenuItemType.Recharges:
                     return "top_up";
                 case MenuItemType.Services:
                     return "services";
                 case MenuItemType.Settings:
                     return "settings";
-                case MenuItemType.DownloadInvoice:
+                case MenuItemType.Pdf:
                     return "download_pdf";
                 case MenuItemType.LogOut:
                     // LogOut uses the "next" icon name.

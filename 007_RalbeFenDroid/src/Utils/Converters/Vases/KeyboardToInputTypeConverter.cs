@@ -15,10 +15,10 @@ namespace RalbeFen.Droid.Utils.Converters.Vases
         {
             switch (value)
             {
-                case KeyboardType.Default:
+                case KeyboardType.String:
                     // Text input with suggestions turned off.
                     return InputTypes.ClassText | InputTypes.TextFlagNoSuggestions;
-                case KeyboardType.Numeric:
+                case KeyboardType.Number:
                     // The signed flag allows a minus sign as well as digits.
                     return InputTypes.ClassNumber | InputTypes.NumberFlagSigned;
                 default:

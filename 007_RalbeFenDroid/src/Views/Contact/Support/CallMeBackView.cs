@@ -1,3 +1,6 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
 using RalbeFen.Core.ViewModel.Contact.Support;
 using RalbeFen.Droid.Presenters.Attributes;
 

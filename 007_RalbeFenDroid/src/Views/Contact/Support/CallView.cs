@@ -1,3 +1,5 @@
+using Android.App;
+using Android.Content.PM;
 using RalbeFen.Core.ViewModel.Contact.Support;
 using RalbeFen.Droid.Utils.WebViewUtils;
 

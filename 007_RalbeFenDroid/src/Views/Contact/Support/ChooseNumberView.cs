@@ -1,5 +1,7 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
 using AndroidX.ViewPager.Widget;
-using Com.Google.Android.Material.DrawableIndicator;
 using RalbeFen.Core.ViewModel.Contact.Support;
 using RalbeFen.Droid.Adapters;
 using RalbeFen.Droid.Presenters.Attributes;

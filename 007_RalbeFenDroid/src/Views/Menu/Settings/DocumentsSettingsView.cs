@@ -2,9 +2,7 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using RalbeFen.Core.ViewModel.Menu.Settings;
-using RalbeFen.Droid.Resources;
 using RalbeFen.Droid.Utils;
-using RalbeFen.Droid.Views._base;
 
 namespace RalbeFen.Droid.Views.Menu.Settings
 {

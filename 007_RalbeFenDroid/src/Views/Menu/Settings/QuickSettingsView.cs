@@ -2,9 +2,7 @@ using Android.Runtime;
 using Android.OS;
 using Android.Views;
 using RalbeFen.Core.ViewModel.Menu.Settings;
-using RalbeFen.Droid.Views._base;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
-using RalbeFen.Droid.Resources;
 
 namespace RalbeFen.Droid.Views.Menu.Settings
 {

@@ -1,27 +1,14 @@
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
-using Android.Support.V7.Widget;
 using Android.Widget;
-using RalbeFen.Core.Extensions;
 using RalbeFen.Core.ViewModel;
-using RalbeFen.Droid.Adapter;
-using RalbeFen.Core.Extensions.Providers;
-using RalbeFen.Core.ViewModel.FrequentlyAsked;
-using RalbeFen.Core.Models.Enum;
-using RalbeFen.UI.Droid;
-using MvvmCross.Droid.Support.V7.RecyclerView;
-using RalbeFen.Core.ViewModel.Payments.BankList;
-using RalbeFen.Core.Modules.Payment.BankList.Items;
 using MvvmCross.Binding.BindingContext;
 using RalbeFen.Core.ViewModel.Payments;
-using RalbeFen.Core.Language;
 using System.Net.Http;
 using RalbeFen.Core.ViewModel.Payments.Blik;
-using RalbeFen.Core.Modules.Payment.Blik.Items;
 using Android.Graphics;
 using RalbeFen.Droid.Controls;
-using RalbeFen.Core.Modules.Payment.BankList.Banks;
 using RalbeFen.Core.ViewModel.Payments.Blik.Items;
 
 namespace RalbeFen.Droid.Views.Payments.Blik

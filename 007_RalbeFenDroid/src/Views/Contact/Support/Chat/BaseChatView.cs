@@ -150,7 +150,7 @@ namespace RalbeFen.Droid.Views.Contact.Support.Chat
             if (!ViewModel.IsCloserChat)
                 WebView!.AddJavascriptInterface(new JsChatInterface(ChatCloseCallback, CurrentStateReceived, DownloadFile), CALLBACK_NAME);
             else
-                WebView!.AddJavascriptInterface(new JsChatCloserInterface(ChatCloseCallback, IdTokenReceived), CALLBACK_NAME);
+                WebView!.AddJavascriptInterface(new JsChatCloserInterface(ChatCloseCallback, IdTokenReceived, () => Task.CompletedTask), CALLBACK_NAME);
         }
 
         private Task ChatCloseCallback()

@@ -1,3 +1,6 @@
+using Android.App;
+using Android.Content.PM;
+using Android.Views;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel.Contact.Support.Chat;

@@ -2,7 +2,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using RalbeFen.Core.ViewModel.Menu.Settings.Payments;
-using RalbeFen.Droid.Resources;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Views.Fragments;
 

@@ -2,8 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using RalbeFen.Core.ViewModel.Menu.Settings.Sessions;
-using RalbeFen.Droid.Resources;
-using RalbeFen.Droid.Views._base;
 
 namespace RalbeFen.Droid.Views.Menu.Settings.Sessions
 {

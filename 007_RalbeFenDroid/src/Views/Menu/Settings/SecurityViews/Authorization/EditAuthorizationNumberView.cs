@@ -9,8 +9,6 @@ using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Menu.Settings.Security.Authorization;
 using RalbeFen.Droid.Presenters.Attributes;
-using RalbeFen.Droid.Resources;
-using RalbeFen.Droid.Views._base;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.ViewModels;
 using System;

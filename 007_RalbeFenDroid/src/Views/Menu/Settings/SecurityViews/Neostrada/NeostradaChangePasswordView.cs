@@ -5,8 +5,6 @@ using Android.Text.Method;
 using Android.Widget;
 using Google.Android.Material.TextField;
 using RalbeFen.Core.ViewModel.Menu.Settings.Security.Neostrada;
-using RalbeFen.Droid.Resources;
-using RalbeFen.Droid.Views._base;
 using RalbeFen.Core.Utils;
 
 

@@ -1,0 +1,23 @@
+using System;
+using Android.Runtime;
+using RalbeFen.Core.Resources;
+using RalbeFen.Core.ViewModel.Dashboard;
+using RalbeFen.Core.ViewModel.Main;
+
+namespace RalbeFen.Droid.Views.Dashboard
+{
+    /// <summary>
+    /// Start tab of MainView for contract (postpaid) accounts.
+    /// </summary>
+    [Register(nameof(DashboardView))]
+    public class DashboardView : FragmentViewWithManualInitialization<DashboardViewModel>
+    {
+        protected override int LayoutId => Resource.Layout.DashboardView;
+
+        protected override string PresentationAttributeTitle => Wording.PAGE_DASHBOARD_TITLE;
+
+        protected override int DrawableItemId => Resource.Drawable.ADD_TABBAR_ACCUEIL_PressedActive;
+
+        protected override Type ActivityHostViewModelType => typeof(MainViewModel);
+    }
+}
