@@ -1,0 +1,59 @@
+using System.Globalization;
+using Android.Views;
+using MvvmCross.Commands;
+using MvvmCross.Converters;
+using RalbeFen.Core.Enums;
+using RalbeFen.Core.Model.Menu;
+using RalbeFen.Core.Model.Validation;
+using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems;
+using RalbeFen.Droid;
+using RalbeFen.Droid.Controls.ThreeStatesRadioView;
+using RalbeFen.Droid.TemplateSelectors;
+using RalbeFen.Droid.Utils.Converters;
+using RalbeFen.Droid.Utils.Converters.Recharges;
+using RalbeFen.Droid.Utils.Converters.StateEnumConverters;
+using Xunit;
+
+namespace RalbeFen.Tests;
+
+public class DroidRulesTests
+{
+    private static object Convert(IMvxValueConverter converter, object value, object parameter = null) =>
+        converter.Convert(value, typeof(object), parameter, CultureInfo.InvariantCulture);
+
+    [Fact]
+    public void ValueConverters_TurnViewModelValuesIntoWhatTheViewShows()
+    {
+        Assert.Equal("A B C ", Convert(new StretchedStringConverter(), "ABC"));
+
+        var columns = new RechargeOptionsEnumerableToGridColumnsCountConverter();
+        Assert.Equal(2, Convert(columns, new[] { 1, 2, 3, 4 }));
+        Assert.Equal(3, Convert(columns, new[] { 1, 2, 3, 4, 5 }));
+        Assert.Equal(4, Convert(columns, new[] { 1, 2, 3, 4, 5, 6, 7 }));
+
+        var visibility = new EnumerableCountToVisibilityConverter();
+        Assert.Equal(ViewStates.Gone, Convert(visibility, new[] { 1, 2 }, "3"));
+        Assert.Equal(ViewStates.Visible, Convert(visibility, new[] { 1 }));
+        Assert.Equal(ViewStates.Gone, Convert(visibility, null));
+
+        var state = new RegexStateToStateEnumConverter();
+        Assert.Equal(StateEnum.Success, Convert(state, RegexState.Good));
+        Assert.Equal(StateEnum.Failed, Convert(state, RegexState.Bad));
+    }
+
+    [Fact]
+    public void TemplateSelectors_PickTheItemLayoutForEachViewModelItem()
+    {
+        var menu = new MenuItemTemplateSelector();
+        Assert.Equal(Resource.Layout.Item_MenuItem_Layout, menu.GetItemLayoutId(menu.GetItemViewType(new MenuItem())));
+        Assert.Equal(Resource.Layout.Item_QuickDashboardMenuItem, menu.GetItemViewType(new QuickMenuItem()));
+
+        var dashboard = new DashboardItemTemplateSelector();
+        var refresh = new MvxAsyncCommand(() => Task.CompletedTask);
+        Assert.Equal(Resource.Layout.Item_ServiceItemErrorView,
+            dashboard.GetItemViewType(new ServiceItemErrorViewModel(refresh, DashboardType.Classic)));
+        Assert.Equal(Resource.Layout.Item_ServiceItemErrorView_WhiteList,
+            dashboard.GetItemViewType(new ServiceItemErrorViewModel(refresh, DashboardType.Main)));
+        Assert.Equal(Resource.Layout.Item_AppVersion, dashboard.GetItemViewType(new object()));
+    }
+}
