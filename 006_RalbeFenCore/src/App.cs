@@ -18,6 +18,7 @@ using RalbeFen.Core.Services.TelvilinPromotion;
 using RalbeFen.Core.Services.Vases.Parameters;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Adapters;
+using RalbeFen.Core.Utils.Device;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.Utils.Json;
 using RalbeFen.Core.Utils.Navigation;
@@ -120,6 +121,7 @@ namespace RalbeFen.Core
 
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IConsentsHelpers, ConsentsHelpers>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IDateTimeHelpers, DateTimeHelpers>();
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IDeviceInfoUtils, DeviceInfoUtils>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMoNavigationService, IMvxViewModelLoader, IMvxViewDispatcher, IMvxIoCProvider, IAppRemoteConfigService>((loader, dispatcher, provider, appRemoteConfig) => new MoNavigationService(loader, dispatcher, provider, appRemoteConfig));
 
             Mvx.IoCProvider.ConstructAndRegisterSingleton<IJsonSerializer, JsonSerializer>();

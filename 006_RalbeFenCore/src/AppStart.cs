@@ -5,6 +5,7 @@ using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Services.RemoteConfig;
 using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Utils;
+using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.ViewModel.Lock;
 using RalbeFen.Core.ViewModel.Login;
 using RalbeFen.Core.ViewModel.Main;
@@ -39,6 +40,12 @@ namespace RalbeFen.Core
 
         protected override async Task NavigateToFirstViewModel(object hint = null)
         {
+            var dataBase = Mvx.IoCProvider.Resolve<IDataBase>();
+            if (!dataBase.IsInitialized)
+            {
+                await dataBase.Init();
+            }
+
             var remoteConfigService = Mvx.IoCProvider.Resolve<IAppRemoteConfigService>();
             await remoteConfigService.FetchRemoteConfig();
 

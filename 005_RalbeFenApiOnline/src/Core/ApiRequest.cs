@@ -6,6 +6,7 @@ using RalbeFen.Api.Online.Management.Auth;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Api.Online.Utils.Helpers;
 using RalbeFen.Utils.Interfaces;
+using IHttpMessageHandlerProvider = RalbeFen.Api.Online.Http.IHttpMessageHandlerProvider;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

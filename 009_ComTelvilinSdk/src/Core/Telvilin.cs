@@ -40,7 +40,9 @@ namespace Com.Telvilin.Sdk.Core {
 					__args [1] = new JniArgumentValue (native_apiKey);
 					__args [2] = new JniArgumentValue (native_appName);
 					var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					// Where no Java answers (a host without the SDK's Java side), a managed peer is the builder.
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
+						?? new Builder (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
 				} finally {
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_apiKey);
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_appName);
@@ -57,7 +59,7 @@ namespace Com.Telvilin.Sdk.Core {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((listener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
 				} finally {
 					global::System.GC.KeepAlive (listener);
 				}
@@ -72,7 +74,7 @@ namespace Com.Telvilin.Sdk.Core {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
 				} finally {
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -87,7 +89,7 @@ namespace Com.Telvilin.Sdk.Core {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
 				} finally {
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -102,7 +104,7 @@ namespace Com.Telvilin.Sdk.Core {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
 				} finally {
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -117,7 +119,7 @@ namespace Com.Telvilin.Sdk.Core {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
 				} finally {
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 				}

@@ -1,5 +1,5 @@
 using RalbeFen.Api.Online.Errors;
-using RalbeFen.Utils.Interfaces;
+using RalbeFen.Api.Online.Http;
 using System.Net;
 using System.Threading;
 
@@ -31,7 +31,7 @@ namespace RalbeFen.Api.Online.Management.Download
             {
                 // The handler is disposed when the try block ends, before the stream is read, and
                 // the client is made new for each call.
-                using var handler = _handlerProvider.Get();
+                using var handler = _handlerProvider.Create();
                 var httpClient = new HttpClient(handler);
                 // A duplicate or invalid header name throws inside the try and so also surfaces as
                 // BadRequest.

@@ -22,6 +22,7 @@ using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel.InternalWeb;
 using RalbeFen.Core.ViewModel.Utils;
 using Newtonsoft.Json;
+using RalbeFen.Api.Online.Cache;
 
 namespace RalbeFen.Core.Services.RemoteConfig
 {
@@ -30,7 +31,7 @@ namespace RalbeFen.Core.Services.RemoteConfig
     /// JSON-backed getters deserialize on every call, so callers get a fresh object each time, and
     /// an edit to the remote value shows up on the next call without any local caching.
     /// </summary>
-    public class AppRemoteConfigService : IAppRemoteConfigService
+    public class AppRemoteConfigService : IAppRemoteConfigService, IManageRemoteCacheService
     {
         private readonly IAppRemoteConfig _remoteConfig;
         private readonly IMvxMessenger _messenger;
@@ -60,6 +61,18 @@ namespace RalbeFen.Core.Services.RemoteConfig
         public bool IsMaintenanceModeLightEnabled()
         {
             return _remoteConfig.IsMaintenanceModeLightEnabled();
+        }
+
+        public bool IsMaintenanceModeLight() => IsMaintenanceModeLightEnabled();
+
+        /// <summary>
+        /// An entry for the request name in ApiCacheParameters replaces the lifetime; the strategy stays.
+        /// </summary>
+        public CacheConfig GetCacheConfigFromRemoteConfig(string urlName, CacheConfig currentCacheConfig)
+        {
+            return urlName != null && ApiCacheParameters().TryGetValue(urlName, out var remote)
+                ? new CacheConfig(currentCacheConfig?.DataStrategy ?? DataStrategy.NewIfNotCached, remote.CacheLifeTimeMinutes)
+                : currentCacheConfig;
         }
 
         public string MaintenanceModeLightMessage()

@@ -1,6 +1,6 @@
 using System.Net.Http;
 using System.Threading.Tasks;
-using RalbeFen.Utils.Interfaces;
+using RalbeFen.Api.Online.Http;
 
 namespace RalbeFen.Core.Utils.HttpClient
 {

@@ -23,6 +23,17 @@ namespace Com.Telvilin.Sdk.Core.Settings {
 
 		protected AutoTrackingSettings (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
+		[Register (".ctor", "()V", "")]
+		public unsafe AutoTrackingSettings () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				return;
+
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
+		}
+
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.telvilin.sdk.core.settings']/class[@name='AutoTrackingSettings']/field[@name='enabled']"
 		[Register ("enabled")]
 		public bool Enabled {

@@ -23,6 +23,17 @@ namespace Com.Telvilin.Sdk.Core.Settings {
 
 		protected TrackerSettings (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
+		[Register (".ctor", "()V", "")]
+		public unsafe TrackerSettings () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				return;
+
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
+		}
+
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.telvilin.sdk.core.settings']/class[@name='TrackerSettings']/field[@name='autoTracking']"
 		[Register ("autoTracking")]
 		public global::Com.Telvilin.Sdk.Core.Settings.AutoTrackingSettings? AutoTracking {
@@ -31,6 +42,16 @@ namespace Com.Telvilin.Sdk.Core.Settings {
 
 				var __v = _members.InstanceFields.GetObjectValue (__id, this);
 				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Settings.AutoTrackingSettings> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			set {
+				const string __id = "autoTracking.Lcom/telvilin/sdk/core/settings/AutoTrackingSettings;";
+
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				try {
+					_members.InstanceFields.SetValue (__id, this, new JniObjectReference (native_value));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
 			}
 		}
 	}
