@@ -6,7 +6,7 @@ namespace Com.Telvilin.Sdk.Core.Net {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.telvilin.sdk.core.net']/class[@name='BasicApiCall']"
 	[global::Android.Runtime.Register ("com/telvilin/sdk/core/net/BasicApiCall", DoNotGenerateAcw=true)]
-	public partial class BasicApiCall : global::Java.Lang.Object {
+	public partial class BasicApiCall : global::Java.Lang.Object, global::Com.Telvilin.Sdk.Core.Net.IApiCall {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/telvilin/sdk/core/net/BasicApiCall", typeof (BasicApiCall));
 
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
@@ -21,6 +21,58 @@ namespace Com.Telvilin.Sdk.Core.Net {
 			get { return _members.ManagedPeerType; }
 		}
 
-		protected BasicApiCall (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		// Also used by the static SDK calls as the call object where no Java answers them (a host
+		// without the SDK's Java side).
+		protected internal BasicApiCall (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		[Register ("cancel", "()V", "")]
+		public virtual unsafe void Cancel ()
+		{
+			const string __id = "cancel.()V";
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
+		}
+
+		[Register ("doFinally", "(Lcom/telvilin/sdk/core/listeners/ActionListener;)Lcom/telvilin/sdk/core/net/BasicApiCall;", "")]
+		public virtual unsafe global::Com.Telvilin.Sdk.Core.Net.BasicApiCall? DoFinally (global::Com.Telvilin.Sdk.Core.Listeners.IActionListener? p0)
+		{
+			const string __id = "doFinally.(Lcom/telvilin/sdk/core/listeners/ActionListener;)Lcom/telvilin/sdk/core/net/BasicApiCall;";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.BasicApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+			} finally {
+				global::System.GC.KeepAlive (p0);
+			}
+		}
+
+		[Register ("execute", "(Lcom/telvilin/sdk/core/listeners/ActionListener;Lcom/telvilin/sdk/core/listeners/DataActionListener;)V", "")]
+		public virtual unsafe void Execute (global::Com.Telvilin.Sdk.Core.Listeners.IActionListener? p0, global::Com.Telvilin.Sdk.Core.Listeners.IDataActionListener? p1)
+		{
+			const string __id = "execute.(Lcom/telvilin/sdk/core/listeners/ActionListener;Lcom/telvilin/sdk/core/listeners/DataActionListener;)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
+			}
+		}
+
+		[Register ("onSubscribe", "(Lcom/telvilin/sdk/core/listeners/ActionListener;)Lcom/telvilin/sdk/core/net/BasicApiCall;", "")]
+		public virtual unsafe global::Com.Telvilin.Sdk.Core.Net.BasicApiCall? OnSubscribe (global::Com.Telvilin.Sdk.Core.Listeners.IActionListener? p0)
+		{
+			const string __id = "onSubscribe.(Lcom/telvilin/sdk/core/listeners/ActionListener;)Lcom/telvilin/sdk/core/net/BasicApiCall;";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.BasicApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+			} finally {
+				global::System.GC.KeepAlive (p0);
+			}
+		}
 	}
 }
