@@ -53,7 +53,13 @@ public sealed class PhoneWithApp
     }
 }
 
-public class AppOnPhoneTests : IClassFixture<PhoneWithApp>
+[CollectionDefinition("Phone")]
+public class PhoneCollection : ICollectionFixture<PhoneWithApp>
+{
+}
+
+[Collection("Phone")]
+public class AppOnPhoneTests
 {
     private readonly PhoneWithApp _app;
 
