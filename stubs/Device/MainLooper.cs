@@ -28,9 +28,9 @@ public sealed class MainLooper : SynchronizationContext
 	public override void OperationStarted() => Interlocked.Increment(ref pendingOperations);
 	public override void OperationCompleted() => Interlocked.Decrement(ref pendingOperations);
 
-	// Runs posted work until the task (if any) is done and nothing arrives for a short while with no
-	// async void work pending; gives up waiting after maxWait.
-	public void RunUntilIdle(Task? task = null, int quietMs = 250, int maxWaitMs = 15000)
+	// Runs posted work until the awaited work (if any) is done and nothing arrives for a short while with
+	// no async void work pending; gives up waiting after maxWait.
+	public void RunUntilIdle(Func<bool>? done = null, int quietMs = 250, int maxWaitMs = 15000)
 	{
 		var clock = Stopwatch.StartNew();
 		var quiet = Stopwatch.StartNew();
@@ -40,7 +40,7 @@ public sealed class MainLooper : SynchronizationContext
 				quiet.Restart();
 				continue;
 			}
-			var busy = (task != null && !task.IsCompleted) || Volatile.Read(ref pendingOperations) > 0;
+			var busy = done?.Invoke() == false || Volatile.Read(ref pendingOperations) > 0;
 			if (!busy && quiet.ElapsedMilliseconds >= quietMs)
 				return;
 		}

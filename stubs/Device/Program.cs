@@ -4,6 +4,7 @@
 using System.Collections;
 using System.Reflection;
 using System.Windows.Input;
+using Android.Content;
 using AndroidX.Fragment.App;
 using MvvmCross.Commands;
 using MvvmCross.Views;
@@ -148,6 +149,7 @@ public static class Program
 			Console.WriteLine($"  {name} cannot run now (its button is disabled)");
 			return false;
 		}
+		var before = Views();
 		Task? task = null;
 		if (parameterType != null && typeof(IMvxAsyncCommand<>).MakeGenericType(parameterType) is var typed && typed.IsInstanceOfType(command))
 			task = (Task?) typed.GetMethod("ExecuteAsync")!.Invoke(command, [parameter]);
@@ -155,7 +157,10 @@ public static class Program
 			task = asyncCommand.ExecuteAsync(parameter);
 		else
 			command.Execute(parameter);
-		looper.RunUntilIdle(task);
+		// A command may await a screen it opened (navigation with a result): the tap is over once the
+		// command is done or the screen has changed.
+		looper.RunUntilIdle(() => task == null || task.IsCompleted || Context.StartedActivities.Count > 0
+			|| phone.Top?.IsFinishing == true || !Views().SequenceEqual(before));
 		if (task is { IsFaulted: true })
 			ReportError(task.Exception!.GetBaseException());
 		return true;

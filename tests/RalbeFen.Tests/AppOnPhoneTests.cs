@@ -9,6 +9,7 @@ using RalbeFen.Core;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel.Login;
+using RalbeFen.Core.ViewModel.Lock;
 using RalbeFen.Demo;
 using RalbeFen.Demo.Exceptions;
 using RalbeFen.Droid;
@@ -42,13 +43,15 @@ public sealed class PhoneWithApp
         Phone.Settle(Looper);
     }
 
+    public LoginViewModel Login { get; set; }
+
     public object ScreenViewModel => ((IMvxView)Phone.Top).ViewModel;
 
     public void Finger(Func<Task> action)
     {
         SynchronizationContext.SetSynchronizationContext(Looper);
         var task = action();
-        Looper.RunUntilIdle(task, maxWaitMs: 3000);
+        Looper.RunUntilIdle(() => task.IsCompleted, maxWaitMs: 3000);
         Phone.Settle(Looper);
     }
 }
@@ -69,6 +72,41 @@ public class AppOnPhoneTests
     public void Job1_Start_ShowsTheLoginTypeSelection()
     {
         Assert.IsType<LoginTypeSelectViewModel>(_app.ScreenViewModel);
+    }
+
+    [Fact]
+    public void Job2a_Login_RefusesAnEmptyFieldAndAWrongDemoPassword()
+    {
+        var select = Assert.IsType<LoginTypeSelectViewModel>(_app.ScreenViewModel);
+        _app.Finger(() => { select.LoginTypeSelectCommand.Execute(LoginType.LOGIN_PASSWORD); return Task.CompletedTask; });
+        _app.Finger(() => select.GoButtonCommand.ExecuteAsync());
+        var login = _app.Login = Assert.IsType<LoginViewModel>(_app.ScreenViewModel);
+
+        login.Login = "demo@example.com";
+        login.Password = "";
+        Assert.False(login.LoginCommand.CanExecute(null));
+
+        login.Password = "wrong";
+        _app.Finger(() => login.LoginCommand.ExecuteAsync());
+        Assert.NotEqual(ApiServerScenario.Demo, AppSettings.ApiServerScenario);
+    }
+
+    [Fact]
+    public void Job2b_DemoLogin_SwitchesToTheDemoEnvironmentAndAnswersFromDemoData()
+    {
+        var login = _app.Login;
+        login.Login = "demo@example.com";
+        login.Password = "Demo123";
+        _app.Finger(() => login.LoginCommand.ExecuteAsync());
+
+        Assert.Equal(ApiServerScenario.Demo, AppSettings.ApiServerScenario);
+        Assert.IsType<LockViewModel>(_app.ScreenViewModel);
+        var client = Mvx.IoCProvider.Resolve<IOnlineApiClient>();
+        Assert.IsType<DemoApiClient>(client);
+        var buckets = client.Usage.GetBuckets("510600600", false, DataStrategy.NoCache, CancellationToken.None).Result.Data;
+        Assert.Equal(2, buckets.Count);
+        var notServed = Assert.ThrowsAsync<NotAvailableInDemoException>(() =>
+            client.Payments.GetPaymentHistory(default, "1010101", DataStrategy.NoCache, CancellationToken.None)).Result;
     }
 
     [Fact]

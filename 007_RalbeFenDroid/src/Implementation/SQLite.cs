@@ -7,7 +7,7 @@ using RalbeFen.Core.Utils.Interfaces;
 namespace RalbeFen.Droid.Implementation
 {
     /// <summary>
-    /// Opens the app's SQLite databases in the app's personal folder, one connection per database
+    /// Opens the app's SQLite databases in the app's files folder, one connection per database
     /// name, kept for the life of the process.
     /// </summary>
     public class SQLite : ISQLite
@@ -18,7 +18,7 @@ namespace RalbeFen.Droid.Implementation
         {
             if (!_connections.TryGetValue(dbName, out var connection))
             {
-                var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), dbName);
+                var path = Path.Combine(Android.App.Application.Context.FilesDir.AbsolutePath, dbName);
                 connection = new SQLiteAsyncConnectionAdapter(path);
                 _connections[dbName] = connection;
             }

@@ -7,6 +7,10 @@ namespace Android.Content;
 [Register("android/content/Context", DoNotGenerateAcw = true)]
 public abstract class Context : Java.Lang.Object
 {
+	// The app's private storage; a fresh folder per run of the host, as on a newly installed app.
+	public static string DataDirectory { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-data-" + Environment.ProcessId);
+	public virtual Java.IO.File FilesDir { get { var dir = new Java.IO.File(System.IO.Path.Combine(DataDirectory, "files")); dir.Mkdirs(); return dir; } }
+
 	public const string InputMethodService = "input_method";
 	public const string ClipboardService = "clipboard";
 	public const string NotificationService = "notification";

@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Details;
+
+namespace RalbeFen.Droid.Views.Details
+{
+    [Activity(Label = "DetailsView", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class DetailsView : BaseView<DetailsViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            BindControls();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Discover;
+
+namespace RalbeFen.Droid.Views.Discover
+{
+    [Activity(Label = "OfferDetailsView", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class OfferDetailsView : BaseView<OfferDetailsViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            BindControls();
+        }
+    }
+}

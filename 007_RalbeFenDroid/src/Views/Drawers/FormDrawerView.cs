@@ -1,0 +1,19 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Drawers;
+using RalbeFen.Droid.Presenters.Attributes;
+
+namespace RalbeFen.Droid.Views.Drawers
+{
+    [Activity(Label = "FormDrawerView", ScreenOrientation = ScreenOrientation.Portrait)]
+    [BottomAnimationPresentation]
+    public class FormDrawerView : BaseView<FormDrawerViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            BindControls();
+        }
+    }
+}

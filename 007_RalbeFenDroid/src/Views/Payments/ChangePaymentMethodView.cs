@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Payments.Summary;
+
+namespace RalbeFen.Droid.Views.Payments
+{
+    [Activity(Label = "ChangePaymentMethodView", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class ChangePaymentMethodView : BaseView<ChangePaymentMethodViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            BindControls();
+        }
+    }
+}

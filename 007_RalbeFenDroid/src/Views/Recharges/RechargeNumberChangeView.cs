@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Recharges;
+
+namespace RalbeFen.Droid.Views.Recharges
+{
+    [Activity(Label = "RechargeNumberChangeView", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class RechargeNumberChangeView : BaseView<RechargeNumberChangeViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            BindControls();
+        }
+    }
+}

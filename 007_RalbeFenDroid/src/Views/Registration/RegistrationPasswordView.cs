@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Registration;
+
+namespace RalbeFen.Droid.Views.Registration
+{
+    [Activity(Label = "RegistrationPasswordView", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class RegistrationPasswordView : BaseView<RegistrationPasswordViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            BindControls();
+        }
+    }
+}

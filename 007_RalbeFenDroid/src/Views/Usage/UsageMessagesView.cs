@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Usage.Details;
+
+namespace RalbeFen.Droid.Views.Usage
+{
+    [Activity(Label = "UsageMessagesView", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class UsageMessagesView : BaseView<UsageMessagesViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            BindControls();
+        }
+    }
+}

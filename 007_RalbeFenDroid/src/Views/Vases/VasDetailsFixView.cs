@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Vases;
+
+namespace RalbeFen.Droid.Views.Vases
+{
+    [Activity(Label = "VasDetailsFixView", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class VasDetailsFixView : BaseView<VasDetailsFixViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            BindControls();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Vases;
+
+namespace RalbeFen.Droid.Views.Vases
+{
+    [Activity(Label = "VasDetailsView", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class VasDetailsView : BaseView<VasDetailsViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            BindControls();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using RalbeFen.Core.ViewModel.Vases;
+
+namespace RalbeFen.Droid.Views.Vases
+{
+    [Activity(Label = "VasPackageDetailsView", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class VasPackageDetailsView : BaseView<VasPackageDetailsViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            BindControls();
+        }
+    }
+}
