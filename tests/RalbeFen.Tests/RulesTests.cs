@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Core.Model.Deeplink;
+using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.ViewModel.Vases;
 using Xunit;
 
@@ -27,5 +28,20 @@ public class RulesTests
         Assert.Null(DeeplinkProtocol.FromUrl("service_details"));
         Assert.Null(DeeplinkProtocol.FromUrl("https://elsewhere.example/x"));
         Assert.Null(DeeplinkProtocol.FromUrl("example.mobileapp://no_such_screen").TargetViewModel);
+    }
+
+    [Fact]
+    public void CoreHelpers_FormatNumbersCheckAddressesAndPickPolishNumeralForms()
+    {
+        Assert.Equal("+48 510 500 500", "+48510500500".Convert());
+        Assert.Equal("Call 22 123 45 67 now", "Call 221234567 now".Convert(isMobile: false));
+
+        Assert.True("demo@example.com".IsValidEmail());
+        Assert.False("demo@example".IsValidEmail());
+        Assert.False(" ".IsValidEmail());
+
+        Assert.Equal("1 day", 1.LocalizeNumerals("{0} day", "{0} dni-dual", "{0} dni"));
+        Assert.Equal("22 dni-dual", 22.LocalizeNumerals("{0} day", "{0} dni-dual", "{0} dni"));
+        Assert.Equal("12 dni", 12.LocalizeNumerals("{0} day", "{0} dni-dual", "{0} dni"));
     }
 }
