@@ -155,7 +155,8 @@ namespace RalbeFen.Core
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IOfferCollectionContentEnricher<NbaContent>, NbaRecommendationCollectionContentEnricher>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton(() => Microsoft.Maui.ApplicationModel.AppInfo.Current);
 
-            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IPermissions, PermissionsCustomImplementation>();
+            if (!Mvx.IoCProvider.CanResolve<IPermissions>())
+                Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IPermissions, PermissionsCustomImplementation>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IOfferActionCommandFactory, OfferActionCommandFactory>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IShopActionCommandFactory, ShopActionCommandFactory>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IStoredDeeplinkProvider, StoredDeeplinkProvider>();

@@ -74,6 +74,7 @@ namespace RalbeFen.Droid
             iocProvider.LazyConstructAndRegisterSingleton<IClipBoardService, ClipBoardService>();
             iocProvider.LazyConstructAndRegisterSingleton<IAddressBookService, AddressBookService>();
             iocProvider.LazyConstructAndRegisterSingleton<IReadWriteStoragePermission, PlatformReadWriteStoragePermission>();
+            iocProvider.LazyConstructAndRegisterSingleton<IPermissions, PlatformPermissions>();
             iocProvider.LazyConstructAndRegisterSingleton<INotificationUtils, NotificationUtils>();
             iocProvider.LazyConstructAndRegisterSingleton<IPromotionSource, PromotionSource>();
             iocProvider.LazyConstructAndRegisterSingleton<IDocumentSource, DocumentSource>();

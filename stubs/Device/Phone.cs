@@ -23,6 +23,9 @@ public sealed class Phone
 			?? throw new InvalidOperationException("The app declares no [Application] class.");
 		launcher = types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
 			?? throw new InvalidOperationException("The app declares no [Activity(MainLauncher = true)].");
+		// The phone's system services: it is on Wi-Fi, with internet access.
+		Context.RegisterSystemService(Context.ConnectivityService, new Android.Net.ConnectivityManager {
+			ActiveNetwork = new Android.Net.Network(new([Android.Net.TransportType.Wifi], [Android.Net.NetCapability.Internet, Android.Net.NetCapability.Validated])) });
 		application = (Application) Create(applicationType);
 		application.OnCreate();
 	}

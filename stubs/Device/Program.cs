@@ -14,7 +14,7 @@ namespace Device;
 public static class Program
 {
 	const string Help = """
-		  run <Command> [argument]   tap what the command of that name is bound to
+		  run <Command> [argument]   tap what the command of that name is bound to (a list row's: List.N.Command)
 		  set <Property> <text>      type the text into the field bound to the property
 		  back                       press the back button
 		  screen                     show the screen again
@@ -124,12 +124,17 @@ public static class Program
 	}
 
 	// The innermost view model on screen that has the member: that is where the finger lands.
+	// A row of a list is reached as List.index.Member (e.g. Items.1.SelectCommand).
 	static (object? ViewModel, PropertyInfo? Property) Find(string name)
 	{
+		var path = name.Split('.');
 		foreach (var viewModel in Views().Select(v => v.ViewModel).Where(v => v != null).Reverse()) {
-			var property = viewModel.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+			object? owner = viewModel;
+			for (var i = 0; i < path.Length - 1 && owner != null; i += 2)
+				owner = (owner.GetType().GetProperty(path[i])?.GetValue(owner) as IEnumerable)?.Cast<object>().ElementAtOrDefault(int.Parse(path[i + 1]));
+			var property = owner?.GetType().GetProperty(path[^1], BindingFlags.Public | BindingFlags.Instance);
 			if (property != null)
-				return (viewModel, property);
+				return (owner, property);
 		}
 		Console.WriteLine($"  nothing on screen is bound to {name}");
 		return (null, null);
@@ -192,6 +197,8 @@ public static class Program
 			return Enum.Parse(type, text, ignoreCase: true);
 		if (type == typeof(DateTime))
 			return DateTime.Parse(text);
+		if (type == typeof(Type)) // a screen, by its view model's name
+			return AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name!.StartsWith("RalbeFen")).SelectMany(a => a.GetTypes()).First(t => t.Name == text);
 		return System.Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
 	}
 
@@ -235,12 +242,22 @@ public static class Program
 			}
 			if (simple)
 				Console.WriteLine($"   {property.Name} = {Show(value)}");
-			else if (value is ICollection collection)
+			else if (value is ICollection collection) {
 				Console.WriteLine($"   {property.Name}: {collection.Count} items");
+				var row = 0;
+				foreach (var item in collection)
+					Console.WriteLine($"     {property.Name}.{row++}: {item?.GetType().Name} {ItemText(item)}");
+			}
 		}
 		if (commands.Count > 0)
 			Console.WriteLine($"   commands: {string.Join(", ", commands)}");
 	}
+
+	// A row's own texts and commands, on one line.
+	static string ItemText(object? item) => item == null || IsSimple(item.GetType()) ? Show(item) : string.Join(", ", item.GetType()
+		.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0 && p.DeclaringType?.Namespace?.StartsWith("MvvmCross") != true && p.DeclaringType?.Namespace?.EndsWith("_base") != true)
+		.Where(p => p.PropertyType == typeof(string) || typeof(ICommand).IsAssignableFrom(p.PropertyType))
+		.Select(p => p.PropertyType == typeof(string) ? $"{p.Name}={Show(p.GetValue(item))}" : $"{p.Name}()").Take(8));
 
 	static bool IsSimple(Type type)
 	{

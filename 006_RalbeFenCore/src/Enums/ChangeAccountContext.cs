@@ -5,6 +5,7 @@ namespace RalbeFen.Core.Enums
         External,
         None,
         Internal,
-        Default
+        // The dashboard's name for "no switch needed", the value UserService returns as None.
+        Default = None
     }
 }

@@ -1,4 +1,5 @@
-// Stands in for AndroidX Core (Xamarin.AndroidX.Core): the notification builder and manager.
+// Stands in for AndroidX Core (Xamarin.AndroidX.Core): the notification builder and manager, and ActivityCompat's
+// permission requests.
 // Build() gives a notification that holds what the builder was given; the manager works on the
 // system notification manager.
 using Android.App;
@@ -6,6 +7,14 @@ using Android.Content;
 using Android.Graphics;
 
 namespace AndroidX.Core.App;
+
+// Runtime permission requests: the host shows no system dialog, so a request is dismissed unanswered
+// and the user has never denied one (no rationale to show).
+public static class ActivityCompat
+{
+	public static void RequestPermissions(Activity activity, string[] permissions, int requestCode) { }
+	public static bool ShouldShowRequestPermissionRationale(Activity activity, string permission) => false;
+}
 
 public class NotificationCompat
 {
