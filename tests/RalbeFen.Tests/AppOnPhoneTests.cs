@@ -47,6 +47,13 @@ public sealed class PhoneWithApp
 
     public object ScreenViewModel => ((IMvxView)Phone.Top).ViewModel;
 
+    /// <summary>Taps what a command of the view model on top is bound to, as the host's "run" does.</summary>
+    public void Tap(string command, object owner = null)
+    {
+        var command0 = (System.Windows.Input.ICommand)(owner ?? ScreenViewModel).GetType().GetProperty(command).GetValue(owner ?? ScreenViewModel);
+        Finger(() => command0 is MvvmCross.Commands.IMvxAsyncCommand asyncCommand ? asyncCommand.ExecuteAsync() : Task.Run(() => command0.Execute(null)));
+    }
+
     public void Finger(Func<Task> action)
     {
         SynchronizationContext.SetSynchronizationContext(Looper);
@@ -107,6 +114,19 @@ public class AppOnPhoneTests
         Assert.Equal(2, buckets.Count);
         var notServed = Assert.ThrowsAsync<NotAvailableInDemoException>(() =>
             client.Payments.GetPaymentHistory(default, "1010101", DataStrategy.NoCache, CancellationToken.None)).Result;
+    }
+
+    [Fact]
+    public void Job6_AfterTheDemoLogin_TheMainScreenShowsTheChosenAccountsDashboard()
+    {
+        _app.Tap("SkipCommand");              // no PIN
+        _app.Tap("SecondButtonCommand");      // confirm
+        _app.Tap("StartCommand");             // welcome screen
+        _app.Tap("SecondButtonCommand");      // skip the contacts permission
+        var accounts = Assert.IsType<RalbeFen.Core.ViewModel.ChangeAccount.ChangeAccountViewModel>(_app.ScreenViewModel);
+        _app.Tap("SelectAccountCommand", accounts.ChangeAccountItems[1]);
+
+        Assert.IsType<RalbeFen.Core.ViewModel.Main.MainViewModel>(_app.ScreenViewModel);
     }
 
     [Fact]
