@@ -1,6 +1,7 @@
 // Stands in for Firebase Remote Config (Xamarin.Firebase.Config): no config server is reached,
 // so a fetch brings nothing and the getters answer the defaults the app set.
 using Android.Runtime;
+using System.Reflection;
 using System.Xml.Linq;
 
 namespace Firebase.RemoteConfig;
@@ -22,12 +23,29 @@ public class FirebaseRemoteConfig : Java.Lang.Object
 
 	public Task SetConfigSettingsAsync(FirebaseRemoteConfigSettings settings) { Settings = settings; return Task.CompletedTask; }
 
-	// The defaults are the resource's <entry><key/><value/></entry> pairs, as in a defaults XML file.
+	// The defaults are the resource's <entry><key/><value/></entry> pairs, as in a defaults XML file:
+	// the assembly holding the app's Resource class embeds it as "xml/<name>.xml", the name being
+	// that of the Resource.Xml constant with this id (else the host may put the XML in as a string).
 	public Task SetDefaultsAsync(int resourceId)
 	{
-		var xml = Android.App.Application.Context.Resources.GetString(resourceId);
+		var xml = ReadXmlResource(resourceId) ?? Android.App.Application.Context.Resources.GetString(resourceId);
 		var entries = xml.TrimStart().StartsWith('<') ? XDocument.Parse(xml).Descendants("entry") : Enumerable.Empty<XElement>();
 		return SetDefaultsAsync(entries.ToDictionary(e => (string) e.Element("key")!, e => (Java.Lang.Object) new Java.Lang.String((string?) e.Element("value") ?? "")));
+	}
+
+	static string? ReadXmlResource(int resourceId)
+	{
+		foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)) {
+			Type[] types;
+			try { types = assembly.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.OfType<Type>().ToArray(); }
+			var name = types.Where(t => t.Name == "Resource" && !t.IsNested)
+				.SelectMany(t => t.GetNestedType("Xml")?.GetFields(BindingFlags.Public | BindingFlags.Static) ?? [])
+				.FirstOrDefault(f => f.IsLiteral && (int) f.GetRawConstantValue()! == resourceId)?.Name;
+			using var stream = name == null ? null : assembly.GetManifestResourceStream("xml/" + name.ToLowerInvariant() + ".xml");
+			if (stream != null)
+				return new StreamReader(stream).ReadToEnd();
+		}
+		return null;
 	}
 
 	public Task SetDefaultsAsync(IDictionary<string, Java.Lang.Object> defaults)
