@@ -32,6 +32,16 @@ public sealed class Phone
 
 	public Activity? Top => stack.LastOrDefault();
 
+	// The app's process ends: what it held in memory goes (the framework's singletons, the asked-for
+	// activities); on an uninstall its storage goes too, and the next start is a fresh install.
+	public static void EndProcess(bool uninstall)
+	{
+		MvvmCross.Base.MvxSingleton.ClearAllSingletons();
+		Context.StartedActivities.Clear();
+		if (uninstall)
+			Context.DataDirectory = Path.Combine(Path.GetTempPath(), $"android-data-{Environment.ProcessId}-{Guid.NewGuid():N}");
+	}
+
 	// The home screen's icon: the launcher activity, as a fresh task.
 	public void Launch() => Context.StartedActivities.Enqueue(new Intent(application, launcher));
 

@@ -10,6 +10,8 @@ using RalbeFen.Core.Enums;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel.Login;
 using RalbeFen.Core.ViewModel.Lock;
+using RalbeFen.Core.ViewModel.ChangeAccount;
+using RalbeFen.Core.ViewModel.Main;
 using RalbeFen.Demo;
 using RalbeFen.Demo.Exceptions;
 using RalbeFen.Droid;
@@ -29,7 +31,7 @@ public class ByName : ITestCaseOrderer
         testCases.OrderBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal);
 }
 
-/// <summary>The app started as the phone starts it (stubs/Device): MainApplication, then the launcher.</summary>
+/// <summary>The app freshly installed and started as the phone starts it (stubs/Device): MainApplication, then the launcher.</summary>
 public sealed class PhoneWithApp
 {
     public MainLooper Looper { get; } = new();
@@ -37,6 +39,7 @@ public sealed class PhoneWithApp
 
     public PhoneWithApp()
     {
+        Phone.EndProcess(uninstall: true);
         SynchronizationContext.SetSynchronizationContext(Looper);
         Phone = new Phone(typeof(MainApplication).Assembly.GetTypes());
         Phone.Launch();
@@ -52,6 +55,23 @@ public sealed class PhoneWithApp
     {
         var command0 = (System.Windows.Input.ICommand)(owner ?? ScreenViewModel).GetType().GetProperty(command).GetValue(owner ?? ScreenViewModel);
         Finger(() => command0 is MvvmCross.Commands.IMvxAsyncCommand asyncCommand ? asyncCommand.ExecuteAsync() : Task.Run(() => command0.Execute(null)));
+    }
+
+    /// <summary>The README's demo session: e-mail login with the demo password, no PIN, welcome, then the chosen account's main screen.</summary>
+    public MainViewModel DemoLoginToMainScreen(int account = 1)
+    {
+        Tap("GoButtonCommand");
+        var login = (LoginViewModel)ScreenViewModel;
+        login.Login = "demo@example.com";
+        login.Password = "Demo123";
+        Tap("LoginCommand");
+        Tap("SkipCommand");              // no PIN
+        Tap("SecondButtonCommand");      // confirm
+        Tap("StartCommand");             // welcome screen
+        Tap("SecondButtonCommand");      // skip the contacts permission
+        var accounts = (ChangeAccountViewModel)ScreenViewModel;
+        Tap("SelectAccountCommand", accounts.ChangeAccountItems[account]);
+        return (MainViewModel)ScreenViewModel;
     }
 
     public void Finger(Func<Task> action)

@@ -1,13 +1,18 @@
 // Stands in for MvvmCross's Android platform (MvxAndroidSetupSingleton): the one setup of the process. It is
 // created on first use from the app's setup class (the one its MvxAndroidApplication registered, else the
-// non-abstract MvxAndroidSetup subclass among the loaded assemblies) and given the application context; EnsureInitialized runs its two initialization phases once.
+// non-abstract MvxAndroidSetup subclass among the loaded assemblies) and given the application context; EnsureInitialized runs its two initialization phases once. It goes with the process (ClearAllSingletons).
 using System.Reflection;
 using Android.Content;
 
 namespace MvvmCross.Platforms.Android.Core;
 
-public class MvxAndroidSetupSingleton
+public class MvxAndroidSetupSingleton : MvvmCross.Base.MvxSingleton
 {
+    static MvxAndroidSetupSingleton()
+    {
+        OnClearAll(() => _instance = null);
+    }
+
     private static readonly object Lock = new();
     private static MvxAndroidSetupSingleton _instance;
     private static Type _setupType;
