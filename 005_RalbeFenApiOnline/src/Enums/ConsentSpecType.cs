@@ -5,7 +5,7 @@ using Newtonsoft.Json.Converters;
 namespace RalbeFen.Api.Online.Enums;
 
 /// <summary>
-/// Only NEW and OLD are defined, so any other value fails to convert.
+/// Only NEW, OLD and CONSENT are defined, so any other value fails to convert.
 /// </summary>
 [JsonConverter(typeof(StringEnumConverter))]
 public enum ConsentSpecType
@@ -14,5 +14,8 @@ public enum ConsentSpecType
     New,
     
     [EnumMember(Value = "OLD")]
-    Old
+    Old,
+
+    [EnumMember(Value = "CONSENT")]
+    Consent
 }

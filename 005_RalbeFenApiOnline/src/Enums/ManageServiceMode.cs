@@ -13,5 +13,7 @@ public enum ManageServiceMode
     [EnumMember(Value = "VERIFY")]
     Verify,
     [EnumMember(Value = "VERIFY_AND_COMPLETE")]
-    VerifyAndComplete
+    VerifyAndComplete,
+    [EnumMember(Value = "MODIFY_NOW")]
+    ModifyNow
 }

@@ -21,5 +21,7 @@ public enum RelationType
     [EnumMember(Value = "COMPATIBLE")]
     Compatible, 
     [EnumMember(Value = "APPLY_ON")]
-    ApplyOn
+    ApplyOn,
+    [EnumMember(Value = "DEPRECATES")]
+    Deprecates
 }

@@ -15,5 +15,7 @@ public enum ServiceResultType
     [EnumMember(Value = "ERROR")]
     Error, 
     [EnumMember(Value = "WARN")]
-    Warn
+    Warn,
+    [EnumMember(Value = "ERROR_WITH_MESSAGE")]
+    ErrorWithMessage
 }

@@ -40,6 +40,8 @@ public enum ServiceStatus
     [EnumMember(Value = "SUSPENSION_PENDING")] SuspensionPending,
     [EnumMember(Value = "OVERRIDEN")] Overriden,
     [EnumMember(Value = "DISABLED")] Disabled,
-    [EnumMember(Value = "DISABLED_BARRED")] DisabledBarred
+    [EnumMember(Value = "DISABLED_BARRED")] DisabledBarred,
+    [EnumMember(Value = "AVAILABLE_FOR_DEACTIVATION")] AvailableForDeactivation,
+    [EnumMember(Value = "AVAILABLE_FOR_ACTIVATION")] AvailableForActivation
     
 }

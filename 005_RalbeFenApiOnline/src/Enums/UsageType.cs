@@ -126,5 +126,21 @@ public enum UsageType
     [EnumMember(Value = "VODSCOST")] VODSCOST,
     [EnumMember(Value = "VODSINTERNET")] VODSINTERNET,
     [EnumMember(Value = "VODSMMS")] VODSMMS,
-    [EnumMember(Value = "VODSSMS")] VODSSMS
+    [EnumMember(Value = "VODSSMS")] VODSSMS,
+    [EnumMember(Value = "internet")] Internet,
+    [EnumMember(Value = "gprs")] Gprs,
+    [EnumMember(Value = "mmsTransferDesi")] MmsTransferDesi,
+    [EnumMember(Value = "mmsTransferSspa")] MmsTransferSspa,
+    [EnumMember(Value = "nationalVoiceMobile")] NationalVoiceMobile,
+    [EnumMember(Value = "nationalVoiceLandline")] NationalVoiceLandline,
+    [EnumMember(Value = "internationalVoiceMobile")] InternationalVoiceMobile,
+    [EnumMember(Value = "internationalVoiceEu")] InternationalVoiceEu,
+    [EnumMember(Value = "internationalVoiceNonEu")] InternationalVoiceNonEu,
+    [EnumMember(Value = "callForwarding")] CallForwarding,
+    [EnumMember(Value = "nationalSmsMobile")] NationalSmsMobile,
+    [EnumMember(Value = "nationalSmsLandline")] NationalSmsLandline,
+    [EnumMember(Value = "internationalSms")] InternationalSms,
+    [EnumMember(Value = "internationalSmsEu")] InternationalSmsEu,
+    [EnumMember(Value = "internationalSmsNonEu")] InternationalSmsNonEu,
+    [EnumMember(Value = "roamingEUData752")] RoamingEUData752
 }

@@ -2,7 +2,7 @@ namespace RalbeFen.Core.Utils
 {
     /// <summary>
     /// The outcome of an operation that may give no result: built with a value it has one,
-    /// built empty it has none.
+    /// built empty or with an exception it has none.
     /// </summary>
     public class Attempt<T>
     {
@@ -16,7 +16,17 @@ namespace RalbeFen.Core.Utils
             HasResult = true;
         }
 
+        /// <summary>
+        /// A failed attempt: no result, and the exception that stopped it.
+        /// </summary>
+        public Attempt(Exception exception)
+        {
+            Exception = exception;
+        }
+
         public bool HasResult { get; }
+
+        public Exception Exception { get; }
 
         public T Result { get; }
 

@@ -167,7 +167,7 @@ namespace RalbeFen.Core.Services.Consents
             foreach (var consent in consents)
             {
                 var deprecatedEntriesInNew = consent.RelatedObjects
-                    .Where(relatedObject => relatedObject.RelationType.Equals(RelationType.Substitute))
+                    .Where(relatedObject => relatedObject.RelationType.Equals(RelationType.Deprecates))
                     .ToList();
 
                 // Cross join of Deprecates relations with the converted old consents, matched on
@@ -246,7 +246,7 @@ namespace RalbeFen.Core.Services.Consents
         {
             // Every spec whose Type is not Consent counts as deprecated. These are moved out of
             // copyConsents, so they are never shown as current consents.
-            var consentsDeprecatedList = copyConsents.FindAll(obj => obj.Type != ConsentSpecType.New);
+            var consentsDeprecatedList = copyConsents.FindAll(obj => obj.Type != ConsentSpecType.Consent);
 
             var convertedDeprecatedConsents = new List<OldConsentItem>();
             foreach (var deprecated in consentsDeprecatedList)

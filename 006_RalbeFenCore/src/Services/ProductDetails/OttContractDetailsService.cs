@@ -62,8 +62,8 @@ namespace RalbeFen.Core.Services.ProductDetails {
                 var ottVasStatus = await GetOttSubscriptionStatus(actualViewModel, dataStrategy, ottProduct);
                 return _ottContractFactory.CreateOttDetail(ottProduct, ottVasStatus);
             }
-            catch (ApiResponseException) {
-                return new Attempt<OttDetail>();
+            catch (ApiResponseException e) {
+                return new Attempt<OttDetail>(e);
             }
         }
 

@@ -181,6 +181,8 @@ namespace RalbeFen.Core.Utils.Extensions
 				case OttVasStatus.Created:
 				case OttVasStatus.PendingActive:
 					return StatusType.Pending;
+				case OttVasStatus.Suspended:
+					return StatusType.Suspended;
 				default:
 					return StatusType.Deactive;
 			}
@@ -289,6 +291,7 @@ namespace RalbeFen.Core.Utils.Extensions
 				case ServiceResultType.Ok:
 					return ResponseStatus.Ok;
 				case ServiceResultType.Error:
+				case ServiceResultType.ErrorWithMessage:
 					return ResponseStatus.Error;
 				default:
 					return ResponseStatus.Info;

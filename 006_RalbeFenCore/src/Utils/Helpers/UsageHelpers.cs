@@ -6,33 +6,35 @@ namespace RalbeFen.Core.Utils.Helpers
     {
         public static bool IsInternet(UsageType type)
         {
-            // MMS and roaming data also count as internet usage.
+            // Gprs and the MMS transfer types also count as internet usage.
             switch (type)
             {
-                case UsageType.Data:
-                case UsageType.MMS:
+                case UsageType.Internet:
+                case UsageType.MmsTransferDesi:
+                case UsageType.MmsTransferSspa:
                     return true;
                 default:
-                    return type == UsageType.DataRoaming;
+                    return type == UsageType.Gprs;
             }
         }
 
         public static bool IsVoice(UsageType type)
         {
-            return type == UsageType.Voice
-                   || type == UsageType.FixVoice
-                   || type == UsageType.MobileVoice
-                   || type == UsageType.VoiceLocal
-                   || type == UsageType.VoiceLongDistance
-                   || type == UsageType.VoiceInternational;
+            return type == UsageType.NationalVoiceMobile
+                   || type == UsageType.NationalVoiceLandline
+                   || type == UsageType.InternationalVoiceMobile
+                   || type == UsageType.InternationalVoiceEu
+                   || type == UsageType.InternationalVoiceNonEu
+                   || type == UsageType.CallForwarding;
         }
 
         public static bool IsSms(UsageType type)
         {
-            return type == UsageType.SMS
-                   || type == UsageType.SMSOnly
-                   || type == UsageType.SMSInternational
-                   || type == UsageType.SMSRoaming;
+            return type == UsageType.NationalSmsMobile
+                   || type == UsageType.NationalSmsLandline
+                   || type == UsageType.InternationalSms
+                   || type == UsageType.InternationalSmsEu
+                   || type == UsageType.InternationalSmsNonEu;
         }
     }
 }

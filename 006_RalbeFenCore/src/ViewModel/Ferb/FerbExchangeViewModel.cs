@@ -117,7 +117,7 @@ public class FerbExchangeViewModel : BaseViewModel<FerbArgs>
             var navigationArgs = new AlertArgs(
                 alertMessage: string.Format(Wording.PAGE_FERB_EXCHANGE_ALERT_TEXT, DaysToConvert, Wording.DAYS, FundsAfterConvert, Wording.CURRENCY_UNIT),
                 icon: AlertIcon.Info,
-                title: Wording.PAGE_FERB_EXCHANGE_ALERT_TITLE,
+                alertTitle: Wording.PAGE_FERB_EXCHANGE_ALERT_TITLE,
                 firstButtonText: Wording.YES,
                 secondButtonText: Wording.NO,
                 isSecondButtonVisible: true,
@@ -138,7 +138,7 @@ public class FerbExchangeViewModel : BaseViewModel<FerbArgs>
             var response = await _ferbService.FerbConversion(_msisdn!, DaysToConvert!, this);
 
             var navigationArgs = response!.Result == ResponseStatus.Ok
-                ? new AlertArgs(response!.Message, AlertIcon.Success, Wording.PAGE_FERB_EXCHANGE_ALERT_SUCCESS_TITLE, Wording.OK)
+                ? new AlertArgs(response!.Message, AlertIcon.Success, Wording.PAGE_FERB_EXCHANGE_ALERT_SUCCESS_TITLE, Wording.OK, isSecondButtonVisible: true, firstButtonAction: null, secondButtonAction: RefreshData)
                 : new AlertArgs(response!.Message, AlertIcon.Error, Wording.ERROR_TITLE, Wording.OK);
 
             await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(navigationArgs);

@@ -6,13 +6,14 @@ using System.Runtime.Serialization;
 namespace RalbeFen.Api.Online.Model.Services.OttVases
 {
     /// <summary>
-    /// Only amount replacement is modelled; other alteration kinds deserialize as Unknown.
+    /// Only amount replacement and one-time alterations are modelled; other kinds deserialize as Unknown.
     /// </summary>
     [JsonConverter(typeof(StringToEnumWithDefaultConverter))]
     public enum OttPriceAlterationType
     {
         [EnumMember(Value = "unknown")] Unknown,
-        [EnumMember(Value = "AMOUNT_REPLACE")] AmountReplace
+        [EnumMember(Value = "AMOUNT_REPLACE")] AmountReplace,
+        [EnumMember(Value = "ONE_TIME")] OneTime
     }
 
     /// <summary>
@@ -29,7 +30,8 @@ namespace RalbeFen.Api.Online.Model.Services.OttVases
         [EnumMember(Value = "PENDING_TERMINATE")]
         PendingTerminate,
         [EnumMember(Value = "TERMINATED")] Terminated,
-        [EnumMember(Value = "INACTIVE")] Inactive
+        [EnumMember(Value = "INACTIVE")] Inactive,
+        [EnumMember(Value = "SUSPENDED")] Suspended
     }
 
     /// <summary>
@@ -42,6 +44,9 @@ namespace RalbeFen.Api.Online.Model.Services.OttVases
         PostpaidContract,
         [EnumMember(Value = "MOBILE")] Mobile,
         [EnumMember(Value = "CUSTOMER")] Customer,
+        [EnumMember(Value = "BILLING_ACCOUNT")] BillingAccount,
+        [EnumMember(Value = "SUBSCRIPTION")] Subscription,
+        [EnumMember(Value = "MOBILE_POTENTIAL_PRODUCT_OFFERING")] MobilePotentialProductOffering,
         [EnumMember(Value = "unknown")] Unknown
     }
 }

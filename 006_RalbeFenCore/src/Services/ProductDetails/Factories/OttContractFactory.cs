@@ -143,7 +143,7 @@ public class OttContractFactory : IOttContractFactory
         OttContract ottService = ottProduct?.Products?.FirstOrDefault();
         if (ottService == null)
         {
-            return new Attempt<OttDetail>();
+            return new Attempt<OttDetail>(new ArgumentNullException());
         }
 
         // Empty strings mean no subscription relationship was found.
@@ -176,7 +176,7 @@ public class OttContractFactory : IOttContractFactory
     private static (string dependencyIdProduct, string dependencyMsisdnProduct) GetDependencyProduct(OttContract firstProduct)
     {
         ProductRelatedParty product =
-            firstProduct.ProductRelationships?.FirstOrDefault(relation => relation.Product.Type == RelatedPartyType.Mobile)?.Product;
+            firstProduct.ProductRelationships?.FirstOrDefault(relation => relation.Product.Type == RelatedPartyType.Subscription)?.Product;
 
         var dependencyIdProduct = string.Empty;
         var dependencyMsisdnProduct = string.Empty;
@@ -222,7 +222,7 @@ public class OttContractFactory : IOttContractFactory
                        BillingAccount = new RelatedParty
                        {
                            Id = billingAccount.MobileAccountId,
-                           Type = RelatedPartyType.Mobile
+                           Type = RelatedPartyType.BillingAccount
                        },
                        ItemPrice = new List<ProductPrice>
                        {

@@ -28,18 +28,18 @@ namespace RalbeFen.Core.Sources.Usages.Mappers
                     case UsageType.DataRoamingUE:
                         freeRoamingBucket = bucket;
                         break;
-                    case UsageType.Data:
+                    case UsageType.Internet:
                         resultList.Remove(bucket);
                         break;
                 }
 
                 var newSevenFreeBucket = bucket.AdditionalBuckets?.ToList().Find(b => b.Id == "752");
-                if (bucket.UsageType == UsageType.Data && newSevenFreeBucket != null)
+                if (bucket.UsageType == UsageType.Internet && newSevenFreeBucket != null)
                 {
                     sharedNonConsumedInternetBucket = newSevenFreeBucket;
                     // Relabelling the child is what lets MergeInternetBuckets find it afterwards.
                     // The bucket object itself is changed, not a copy.
-                    sharedNonConsumedInternetBucket.UsageType = UsageType.DataRoamingUePrepaid;
+                    sharedNonConsumedInternetBucket.UsageType = UsageType.RoamingEUData752;
                 }
             }
 
@@ -64,7 +64,7 @@ namespace RalbeFen.Core.Sources.Usages.Mappers
             var resultList = buckets.ToList();
 
             var parentBucket = resultList.ToList().Find(b => b.UsageType == UsageType.DataRoamingUE);
-            var childBucket = resultList.ToList().Find(b => b.UsageType == UsageType.DataRoamingUePrepaid);
+            var childBucket = resultList.ToList().Find(b => b.UsageType == UsageType.RoamingEUData752);
 
             if (parentBucket == null) return resultList;
 

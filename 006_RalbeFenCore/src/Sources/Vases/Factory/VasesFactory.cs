@@ -117,7 +117,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                 CatalogPrice = catalogPrice,
                 RichPriceText = richPriceText,
                 Status = service.Status.ToStatus(),
-                PendingStatus = (service.Status is ServiceStatus.Active or ServiceStatus.Inactive or ServiceStatus.Pending
+                PendingStatus = (service.Status is ServiceStatus.AvailableForDeactivation or ServiceStatus.AvailableForActivation or ServiceStatus.Pending
                                 ? service.PendingStatus ?? service.Status
                                 : service.PendingStatus).ToCoreStatus(),
                 ChangeTypesMap = service.ChangeTypesMap,
@@ -629,7 +629,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                 AccountId = accountId,
                 MobileCrmId = mobileCrmId,
                 InformationEmail = requestData.InformationEmail,
-                Mode = ManageServiceMode.VerifyAndComplete,
+                Mode = ManageServiceMode.ModifyNow,
                 Parameters = new List<ServiceParameter>()
             };
         }
@@ -675,7 +675,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
             // Only one-time alterations become promotional entries, each with its billing-cycle
             // window; other alteration kinds are skipped.
             var priceAlterations = price?.PriceAlteration?
-                .Where(alteration => alteration.Type == OttPriceAlterationType.AmountReplace)
+                .Where(alteration => alteration.Type == OttPriceAlterationType.OneTime)
                 .Select(alteration => new OttVasPrice
                 {
                     PriceDecimal = alteration.Price?.TaxIncludedAmount ?? 0,
@@ -727,7 +727,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                     BillingAccount = new RelatedParty
                     {
                         Id = activeAccount.MobileAccountId,
-                        Type = RelatedPartyType.PostpaidContract
+                        Type = RelatedPartyType.BillingAccount
                     },
                     ItemPrice = new List<ProductPrice>()
                     {
@@ -764,7 +764,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                             Product = new RelatedParty
                             {
                                 Id = chosenProduct?.ProductId,
-                                Type = RelatedPartyType.Mobile,
+                                Type = RelatedPartyType.MobilePotentialProductOffering,
                                 ProductCharacteristic = new List<Api.Online.Model.Characteristic>
                                 {
                                     new()
