@@ -40,6 +40,10 @@ namespace RalbeFen.Core
 
         protected override async Task NavigateToFirstViewModel(object hint = null)
         {
+            // Each start is a session; an error shown to the user sets the count back to zero
+            // (BaseViewModel.ResetErrorFreeAppHistory), and the app rate suggestion reads it.
+            AppHistory.ErrorFreeSessionCount++;
+
             var dataBase = Mvx.IoCProvider.Resolve<IDataBase>();
             if (!dataBase.IsInitialized)
             {

@@ -1,5 +1,8 @@
 using System.Globalization;
+using Android.Content;
+using Android.Net;
 using Android.Views;
+using Microsoft.Maui.Networking;
 using MvvmCross.Commands;
 using MvvmCross.Converters;
 using RalbeFen.Core.Enums;
@@ -8,6 +11,7 @@ using RalbeFen.Core.Model.Validation;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems;
 using RalbeFen.Droid;
 using RalbeFen.Droid.Controls.ThreeStatesRadioView;
+using RalbeFen.Droid.Implementation;
 using RalbeFen.Droid.TemplateSelectors;
 using RalbeFen.Droid.Utils.Converters;
 using RalbeFen.Droid.Utils.Converters.Recharges;
@@ -55,5 +59,24 @@ public class DroidRulesTests
         Assert.Equal(Resource.Layout.Item_ServiceItemErrorView_WhiteList,
             dashboard.GetItemViewType(new ServiceItemErrorViewModel(refresh, DashboardType.Main)));
         Assert.Equal(Resource.Layout.Item_AppVersion, dashboard.GetItemViewType(new object()));
+    }
+
+    [Fact]
+    public void PlatformConnectivity_TellsOnlyAChangeOfTheDefaultNetwork()
+    {
+        var wifi = new NetworkCapabilities([TransportType.Wifi], [NetCapability.Internet, NetCapability.Validated]);
+        var cellular = new NetworkCapabilities([TransportType.Cellular], [NetCapability.Internet, NetCapability.Validated]);
+        Context.RegisterSystemService(Context.ConnectivityService, new ConnectivityManager { ActiveNetwork = new Network(wifi) });
+        var connectivity = new PlatformConnectivity();
+        var told = new List<ConnectivityChangedEventArgs>();
+        connectivity.ConnectivityChanged += (_, e) => told.Add(e);
+
+        connectivity.OnCapabilitiesChanged(new Network(wifi), wifi);
+        connectivity.OnCapabilitiesChanged(new Network(cellular), cellular);
+        connectivity.OnLost(new Network(cellular));
+
+        Assert.Equal(2, told.Count);
+        Assert.Equal([ConnectionProfile.Cellular], told[0].ConnectionProfiles);
+        Assert.Equal(NetworkAccess.None, told[1].NetworkAccess);
     }
 }

@@ -1,5 +1,7 @@
 using Newtonsoft.Json;
 using RalbeFen.Api.Online.Model;
+using RalbeFen.Api.Online.Model.Registration;
+using RalbeFen.Core.Model.Registration;
 using RalbeFen.Core.Model.Deeplink;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.ViewModel.Vases;
@@ -43,5 +45,15 @@ public class RulesTests
         Assert.Equal("1 day", 1.LocalizeNumerals("{0} day", "{0} dni-dual", "{0} dni"));
         Assert.Equal("22 dni-dual", 22.LocalizeNumerals("{0} day", "{0} dni-dual", "{0} dni"));
         Assert.Equal("12 dni", 12.LocalizeNumerals("{0} day", "{0} dni-dual", "{0} dni"));
+    }
+
+    [Fact]
+    public void RegistrationInfo_NeedsTheSmsAuthorizationOnlyForARegistrationWithStepsAndNoExecutionYet()
+    {
+        var registration = new RegistrationInfo(ScenarioType.Registration, AccountStatus.Unknown, TotalSteps: 1);
+        Assert.True(registration.NeedsAuthorize);
+        Assert.False((registration with { ExecutionId = "execution" }).NeedsAuthorize);
+        Assert.False((registration with { TotalSteps = 0 }).NeedsAuthorize);
+        Assert.False((registration with { ScenarioType = ScenarioType.Voice }).NeedsAuthorize);
     }
 }

@@ -9,6 +9,17 @@ public class ConnectivityManager : Java.Lang.Object
 {
 	public Network? ActiveNetwork { get; set; }
 	public NetworkCapabilities? GetNetworkCapabilities(Network? network) => network?.Capabilities;
+
+	public List<NetworkCallback> DefaultNetworkCallbacks { get; } = new();
+	public void RegisterDefaultNetworkCallback(NetworkCallback networkCallback) => DefaultNetworkCallbacks.Add(networkCallback);
+	public void UnregisterNetworkCallback(NetworkCallback networkCallback) => DefaultNetworkCallbacks.Remove(networkCallback);
+
+	[Register("android/net/ConnectivityManager$NetworkCallback", DoNotGenerateAcw = true)]
+	public class NetworkCallback : Java.Lang.Object
+	{
+		public virtual void OnLost(Network network) { }
+		public virtual void OnCapabilitiesChanged(Network network, NetworkCapabilities networkCapabilities) { }
+	}
 }
 
 [Register("android/net/Network", DoNotGenerateAcw = true)]

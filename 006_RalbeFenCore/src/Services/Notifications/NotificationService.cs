@@ -175,9 +175,11 @@ namespace RalbeFen.Core.Services.Notifications
 
         public async Task ShowShortNotification(NotificationItem notificationItem)
         {
+            // The Android head is a phone app: its short notification is a screen of its own.
             switch (_platformUtils.DeviceType)
             {
                 case DeviceType.Phone:
+                case DeviceType.Android:
                     await _navigationService
                         .Navigate<ShortNotificationItemViewModel, NotificationItem>(notificationItem);
                     break;

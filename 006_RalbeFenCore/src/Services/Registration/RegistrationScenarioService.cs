@@ -210,6 +210,7 @@ namespace RalbeFen.Core.Services.Registration
                 ScenarioType.Chat => "chatScenario",
                 ScenarioType.MyId => "myIdScenario",
                 ScenarioType.EasyNumberChange => "chatScenario",
+                ScenarioType.Registration => "registrationScenario",
                 _ => throw new ArgumentOutOfRangeException(nameof(scenarioType), scenarioType, null)
             };
         }

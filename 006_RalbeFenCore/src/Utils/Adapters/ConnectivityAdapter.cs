@@ -5,13 +5,23 @@ namespace RalbeFen.Core.Utils.Adapters
 {
     public class ConnectivityAdapter : IConnectivityAdapter
     {
+        private readonly IConnectivity _connectivity;
+
         /// <summary>
-        /// Handlers go to the static Connectivity event and stay attached until removed.
+        /// The platform's connectivity, which the head supplies.
+        /// </summary>
+        public ConnectivityAdapter(IConnectivity connectivity)
+        {
+            _connectivity = connectivity;
+        }
+
+        /// <summary>
+        /// Handlers go to the platform's Connectivity event and stay attached until removed.
         /// </summary>
         public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged
         {
-            add => Connectivity.ConnectivityChanged += value;
-            remove => Connectivity.ConnectivityChanged -= value;
+            add => _connectivity.ConnectivityChanged += value;
+            remove => _connectivity.ConnectivityChanged -= value;
         }
     }
 }

@@ -1,4 +1,5 @@
 using RalbeFen.Core.Services.Contacts;
+using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Utils.Messages;
 using MvvmCross.Plugin.Messenger;
 using RalbeFen.Utils.Interfaces;
@@ -14,8 +15,8 @@ namespace RalbeFen.Core.ViewModel.Contact
 
         public override string AnalyticsViewName { get; set; } = "QuickContactView";
 
-        public QuickContactViewModel(IContactService contactService, IPlatformUtils platformUtils, IMvxMessenger messenger)
-            : base(contactService, platformUtils)
+        public QuickContactViewModel(IContactService contactService, IPlatformUtils platformUtils, IUserService userService, IMvxMessenger messenger)
+            : base(contactService, platformUtils, userService)
         {
             _token = messenger.Subscribe<RefreshMessage>(message =>
             {

@@ -81,9 +81,9 @@ namespace RalbeFen.Core.ViewModel.Notification
         public async void StopTimerAndRaiseCloseDialogInteraction()
         {
             StopTimer();
-            // On mobile the view model is closed through navigation; on other devices the view is
-            // asked to close the dialog itself.
-            if (PlatformUtils.DeviceType == DeviceType.Phone)
+            // On mobile (the Android head included) the view model is closed through navigation; on
+            // other devices the view is asked to close the dialog itself.
+            if (PlatformUtils.DeviceType is DeviceType.Phone or DeviceType.Android)
                 await NavigationService.Close(this);
             else
                 _closeDialogInteraction.Raise();

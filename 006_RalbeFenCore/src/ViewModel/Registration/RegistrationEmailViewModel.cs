@@ -266,9 +266,10 @@ namespace RalbeFen.Core.ViewModel.Registration
             switch (_registrationInfo.ScenarioType)
             {
                 case ScenarioType.HasAccount:
-                    // A HasAccount scenario only moves on by itself for an existing account with a
-                    // known invoice e-mail; otherwise the user stays here to enter an address and
-                    // accept terms.
+                case ScenarioType.Registration:
+                    // A HasAccount scenario, or a Registration one whose SMS authorization is done,
+                    // only moves on by itself for an existing account with a known invoice e-mail;
+                    // otherwise the user stays here to enter an address and accept terms.
                     if (_registrationInfo.AccountStatus == AccountStatus.Active && _registrationInfo.DoesInvoiceEmailExist)
                     {
                         await ExecuteOrRememberFunction(GoToLinkAccountView);

@@ -186,11 +186,12 @@ namespace RalbeFen.Core.ViewModel.Registration
             // The new ExecutionId from the completed check is carried forward so the next step
             // continues the same execution.
             _registrationInfo = _registrationInfo with { ExecutionId = registrationRequiredActionResponse.ExecutionId };
-            // Only ChangeEmail, NoAction and RequiresXoverSoon are handled; any other scenario
+            // Registration (the scenario that reaches this screen) and ChangeEmail go on to the
+            // e-mail step; NoAction and RequiresXoverSoon go to a consultant; any other scenario
             // type throws.
             return _registrationInfo.ScenarioType switch
             {
-                ScenarioType.ChangeEmail => NavigationService.Navigate<RegistrationEmailViewModel, RegistrationEmailArgs>(new RegistrationEmailArgs(true, _registrationInfo)),
+                ScenarioType.Registration or ScenarioType.ChangeEmail => NavigationService.Navigate<RegistrationEmailViewModel, RegistrationEmailArgs>(new RegistrationEmailArgs(true, _registrationInfo)),
                 ScenarioType.NoAction => _registrationConsultantService.NavigateToRegistrationConsultant(this, _registrationInfo),
                 ScenarioType.RequiresXoverSoon => _registrationConsultantService.NavigateToRegistrationConsultant(this, _registrationInfo),
                 _ => throw new ArgumentOutOfRangeException("MyId not possible here")

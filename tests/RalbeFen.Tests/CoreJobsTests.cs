@@ -1,0 +1,96 @@
+using AndroidX.Fragment.App;
+using MvvmCross.Views;
+using RalbeFen.Core.Resources;
+using RalbeFen.Core.ViewModel.Alerts;
+using RalbeFen.Core.ViewModel.Contact;
+using RalbeFen.Core.ViewModel.Contact.Support;
+using RalbeFen.Core.ViewModel.Dashboard;
+using RalbeFen.Core.ViewModel.Dashboard.Items.PrepaidDashboard.Items;
+using RalbeFen.Core.ViewModel.Diagnostics;
+using RalbeFen.Core.ViewModel.Ferb;
+using RalbeFen.Core.ViewModel.Login;
+using RalbeFen.Core.ViewModel.Login.SmsLogin;
+using RalbeFen.Core.ViewModel.Menu;
+using RalbeFen.Core.ViewModel.Registration;
+using RalbeFen.Core.ViewModel.Regulations;
+using RalbeFen.Core.Enums;
+using Xunit;
+
+namespace RalbeFen.Tests;
+
+/// <summary>Jobs 13, 22, 5 and 20, each on a freshly installed app.</summary>
+public class CoreJobsTests
+{
+    /// <summary>The view model of the tab (fragment) of that type shown in the activity on top.</summary>
+    private static T Tab<T>(PhoneWithApp app) =>
+        ((FragmentActivity)app.Phone.Top).SupportFragmentManager.Fragments.Select(f => (f as IMvxView)?.ViewModel).OfType<T>().Last();
+
+    [Fact]
+    public void Job13_Contact_AProductOpensItsContactMethods()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen();
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(ContactViewModel)));
+        var contact = Tab<ContactViewModel>(app);
+
+        app.Tap("Command", contact.SupportProducts[1]);
+
+        var methods = Assert.IsType<ContactMethodsViewModel>(app.ScreenViewModel);
+        Assert.True(methods.CallCommand.CanExecute(null));
+    }
+
+    [Fact]
+    public void Job22_LicencesHaveContent_AndFerbExchangeRefusesMoreDaysThanLeft()
+    {
+        var app = new PhoneWithApp();
+        app.Tap("RegulationCommand");
+        app.Tap("Command", ((RegulationsViewModel)app.ScreenViewModel).Items[2]);
+        var licences = Assert.IsType<ExternalLibraryLicensesViewModel>(app.ScreenViewModel);
+        Assert.Contains("<body", licences.Content);
+        Assert.DoesNotContain("MO.Color", licences.Content);
+
+        app = new PhoneWithApp();
+        app.DemoLoginToMainScreen(account: 3);
+        var balance = Tab<PrepaidDashboardViewModel>(app).Items.OfType<PrepaidBalanceItemViewModel>().Single();
+        app.Tap("SecondaryButtonCommand", balance);
+        var ferb = Assert.IsType<FerbExchangeViewModel>(app.ScreenViewModel);
+        ferb.DaysToConvert = "40";
+        Assert.False(ferb.ExchangeCommand.CanExecute(null));
+        ferb.DaysToConvert = "7";
+        Assert.True(ferb.ExchangeCommand.CanExecute(null));
+    }
+
+    [Fact]
+    public void Job5_Registration_AGoodNumberInTheDemoReachesTheSmsCode()
+    {
+        var app = new PhoneWithApp();
+        app.Finger(() => { ((LoginTypeSelectViewModel)app.ScreenViewModel).LoginTypeSelectCommand.Execute(LoginType.AUTO); return Task.CompletedTask; });
+        app.Tap("GoButtonCommand");
+        ((SmsQuickLoginViewModel)app.ScreenViewModel).RawInputNumber = "510100100"; // the demo number
+        app.Tap("NextCommand");
+        app.Tap("RegistrationCommand");
+        var number = Assert.IsType<RegistrationNumberViewModel>(app.ScreenViewModel);
+        number.RawInputNumber = "123";
+        Assert.False(number.NextCommand.CanExecute(null));
+        number.RawInputNumber = "510100100";
+
+        app.Tap("NextCommand");
+
+        Assert.IsType<RegistrationSmsVerificationViewModel>(app.ScreenViewModel);
+    }
+
+    [Fact]
+    public void Job20_Diagnostics_TheSpeedTestOnWiFiAsksToTurnItOff()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen();
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
+        app.Tap("DiagnosticsCommand", Tab<MenuViewModel>(app));
+        var diagnostics = Assert.IsType<DiagnosticsViewModel>(app.ScreenViewModel);
+
+        app.Tap("Command", diagnostics.DiagnosticsItems[1]);   // check net speed
+
+        var alert = Assert.IsAssignableFrom<AlertViewModel>(app.ScreenViewModel);
+        Assert.Equal(Wording.PAGE_ALERT_WIFI_CONNECTION_TITLE, alert.AlertTitle);
+    }
+}
