@@ -6,6 +6,8 @@ using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Model;
 using RalbeFen.Api.Online.Model.Consent;
 using RalbeFen.Core.Model.Consents.Items;
+using RalbeFen.Api.Online.Model.Registration;
+using RalbeFen.Core.Model.Registration;
 using RalbeFen.Core.Model.Deeplink;
 using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Model.Usages;
@@ -127,5 +129,15 @@ public class RulesTests
         public Task SendConsents(ConsentItem item, RalbeFen.Core.ViewModel._base.BaseViewModel viewModel) => throw new NotSupportedException();
         public Task SendConsents(PhonesConsentItem consentItem, RalbeFen.Core.ViewModel._base.BaseViewModel viewModel) => throw new NotSupportedException();
         public Task<RalbeFen.Core.Model.Discover.ConsentInfo> GetConsentInfo(RalbeFen.Core.ViewModel._base.BaseViewModel viewModel, RalbeFen.Api.Online.Cache.DataStrategy dataStrategy) => throw new NotSupportedException();
+    }
+
+    [Fact]
+    public void RegistrationInfo_NeedsTheSmsAuthorizationOnlyForARegistrationWithStepsAndNoExecutionYet()
+    {
+        var registration = new RegistrationInfo(ScenarioType.Registration, AccountStatus.Unknown, TotalSteps: 1);
+        Assert.True(registration.NeedsAuthorize);
+        Assert.False((registration with { ExecutionId = "execution" }).NeedsAuthorize);
+        Assert.False((registration with { TotalSteps = 0 }).NeedsAuthorize);
+        Assert.False((registration with { ScenarioType = ScenarioType.Voice }).NeedsAuthorize);
     }
 }
