@@ -47,6 +47,21 @@ public sealed class MainLooper : SynchronizationContext
 		Console.WriteLine("  (the app is still busy; showing the screen as it is)");
 	}
 
+	// Runs posted work for as long as the condition holds: the user leaves the phone alone.
+	public void RunWhile(Func<bool> condition)
+	{
+		while (condition())
+			if (queue.TryTake(out var item, 20))
+				Run(item);
+	}
+
+	// The app's process has ended: the work it posted goes with it.
+	public void Forget()
+	{
+		while (queue.TryTake(out _)) { }
+		Volatile.Write(ref pendingOperations, 0);
+	}
+
 	static void Run((SendOrPostCallback Callback, object? State) item)
 	{
 		try {

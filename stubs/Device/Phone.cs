@@ -13,37 +13,105 @@ namespace Device;
 public sealed class Phone
 {
 	readonly List<Activity> stack = new();
-	readonly Application application;
+	readonly List<Type> types;
+	readonly Type applicationType;
 	readonly Type launcher;
+	Application application = null!;
+	Android.Net.ConnectivityManager connectivity = null!;
+	// The phone's network: it is on Wi-Fi, with internet access, until switched.
+	Android.Net.Network? network = Network("wifi");
+
+	// The app's classes, as the last phone was given them.
+	static List<Type> appClasses = new();
 
 	public Phone(IEnumerable<Type> appTypes)
 	{
-		var types = appTypes.ToList();
-		var applicationType = types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t))
+		types = appClasses = appTypes.ToList();
+		applicationType = types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t))
 			?? throw new InvalidOperationException("The app declares no [Application] class.");
 		launcher = types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
 			?? throw new InvalidOperationException("The app declares no [Activity(MainLauncher = true)].");
-		// The phone's system services: it is on Wi-Fi, with internet access.
-		Context.RegisterSystemService(Context.ConnectivityService, new Android.Net.ConnectivityManager {
-			ActiveNetwork = new Android.Net.Network(new([Android.Net.TransportType.Wifi], [Android.Net.NetCapability.Internet, Android.Net.NetCapability.Validated])) });
-		application = (Application) Create(applicationType);
-		application.OnCreate();
+		StartProcess();
 	}
 
 	public Activity? Top => stack.LastOrDefault();
 
+	// The app has asked for an activity, or finished one, that the phone has not taken yet.
+	public bool HasWork => Context.StartedActivities.Count > 0 || stack.Any(a => a.IsFinishing);
+
+	// The app's process starts: the phone's system services for it, then its application object.
+	void StartProcess()
+	{
+		connectivity = new Android.Net.ConnectivityManager { ActiveNetwork = network };
+		Context.RegisterSystemService(Context.ConnectivityService, connectivity);
+		application = (Application) Create(applicationType);
+		application.OnCreate();
+	}
+
 	// The app's process ends: what it held in memory goes (the framework's singletons, the asked-for
-	// activities); on an uninstall its storage goes too, and the next start is a fresh install.
+	// activities, its dialogs); on an uninstall its storage goes too, and the next start is a fresh install.
 	public static void EndProcess(bool uninstall)
 	{
 		MvvmCross.Base.MvxSingleton.ClearAllSingletons();
 		Context.StartedActivities.Clear();
+		Dialog.ForgetShowing();
+		ForgetScreens();
 		if (uninstall)
 			Context.DataDirectory = Path.Combine(Path.GetTempPath(), $"android-data-{Environment.ProcessId}-{Guid.NewGuid():N}");
 	}
 
+	// Here the app's process is the phone's own: what the app's classes keep of its screens in static
+	// fields (a list of its open views, a view) would outlive the process, so it goes with it.
+	static void ForgetScreens()
+	{
+		static bool IsScreen(Type t) => typeof(Activity).IsAssignableFrom(t) || typeof(Android.Views.View).IsAssignableFrom(t) || typeof(MvvmCross.Views.IMvxView).IsAssignableFrom(t);
+		var fields = appClasses.Where(t => !t.ContainsGenericParameters)
+			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)).Where(f => !f.IsLiteral);
+		foreach (var field in fields) {
+			if (IsScreen(field.FieldType) && !field.IsInitOnly)
+				field.SetValue(null, null);
+			else if (field.FieldType.IsGenericType && field.FieldType.GetGenericArguments() is [var item] && IsScreen(item) && field.GetValue(null) is System.Collections.IList list)
+				list.Clear();
+		}
+	}
+
+	// The user closes the app (its process ends, storage and settings stay) and opens it from its icon.
+	public void Restart()
+	{
+		EndProcess(uninstall: false);
+		stack.Clear();
+		StartProcess();
+		Launch();
+	}
+
 	// The home screen's icon: the launcher activity, as a fresh task.
 	public void Launch() => Context.StartedActivities.Enqueue(new Intent(application, launcher));
+
+	// A link opened outside the app (a browser, another app): a VIEW intent with the URL as data, in a new task.
+	public void OpenLink(string url) => Context.StartedActivities.Enqueue(new Intent(Intent.ActionView, Android.Net.Uri.Parse(url)).AddFlags(ActivityFlags.NewTask));
+
+	// A push message reaches the app's messaging service as the Firebase SDK delivers it (here on the
+	// app's one thread): the service is created and hears of the message.
+	public void Push(IDictionary<string, string> data)
+	{
+		var serviceType = types.FirstOrDefault(t => typeof(Firebase.Messaging.FirebaseMessagingService).IsAssignableFrom(t)
+			&& t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains("com.google.firebase.MESSAGING_EVENT")))
+			?? throw new InvalidOperationException("The app declares no messaging service.");
+		var service = (Firebase.Messaging.FirebaseMessagingService) Create(serviceType);
+		service.OnCreate();
+		service.OnMessageReceived(new Firebase.Messaging.RemoteMessage.Builder("app").SetData(data).Build());
+	}
+
+	// Switches the phone's network (off, wifi or cellular); returns the app's callbacks that were told.
+	public IReadOnlyList<object> SwitchNetwork(string kind)
+	{
+		network = kind == "off" ? null : Network(kind);
+		return connectivity.SwitchDefaultNetwork(network);
+	}
+
+	static Android.Net.Network? Network(string kind) => new(new(
+		[kind switch { "wifi" => Android.Net.TransportType.Wifi, "cellular" => Android.Net.TransportType.Cellular, _ => throw new ArgumentException("off, wifi or cellular") }],
+		[Android.Net.NetCapability.Internet, Android.Net.NetCapability.Validated]));
 
 	// Takes every activity the app asked for and every finish it made, until none is left.
 	public void Settle(MainLooper looper)
@@ -61,6 +129,13 @@ public sealed class Phone
 
 	void Start(Intent intent)
 	{
+		if (intent.Component == null && Resolve(intent) is { } answering)
+			intent = new Intent(intent) { Component = answering };
+		if (intent.Component == null && intent.Data != null) {
+			// Another app of the phone (browser, store, dialer) answers.
+			Console.WriteLine($"  opens {intent.DataString}{(intent.Type == null ? "" : $" ({intent.Type})")}");
+			return;
+		}
 		if (intent.Component == null || !typeof(Activity).IsAssignableFrom(intent.Component)) {
 			Console.WriteLine($"  (no activity on this phone answers intent {intent.Action ?? intent.Component?.Name})");
 			return;
@@ -124,6 +199,14 @@ public sealed class Phone
 	}
 
 	static ActivityFlags FlagsOf(Intent intent) => intent.Flags;
+
+	// The app's activity whose intent filter takes an implicit intent: its action, its categories
+	// (an activity started this way must take the default one) and its data's scheme and host.
+	Type? Resolve(Intent intent) => types.FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && t.GetCustomAttributes<IntentFilterAttribute>().Any(f =>
+		f.Actions.Contains(intent.Action)
+		&& intent.Categories.Append(Intent.CategoryDefault).All(c => f.Categories?.Contains(c) == true)
+		&& (f.DataScheme == null ? intent.Data == null : f.DataScheme == intent.Data?.Scheme)
+		&& (f.DataHost == null || f.DataHost == intent.Data?.Host)));
 
 	// Android creates the app's classes through their Java peer constructor or their default one.
 	static object Create(Type type)

@@ -1,6 +1,8 @@
 // Stands in for the phone (Android device): its screen and the user's finger. It starts the app as the
 // home screen's icon does, prints the screen on top (view, view model, the values bound on it and its
-// commands) and acts on it with typed commands: run a command, type into a field, press back.
+// commands, the dialogs over it) and acts on it with typed commands: run a command, type into a field,
+// tap a dialog, press back, wait; and with what the phone itself does: restart the app, open a link,
+// deliver a push message, switch the network, take a remote-config value from the operator's console.
 using System.Collections;
 using System.Reflection;
 using System.Windows.Input;
@@ -16,7 +18,14 @@ public static class Program
 	const string Help = """
 		  run <Command> [argument]   tap what the command of that name is bound to (a list row's: List.N.Command)
 		  set <Property> <text>      type the text into the field bound to the property
+		  tap <item|button>          tap a dialog's list item (its number or text) or button (its text)
 		  back                       press the back button
+		  wait <seconds>             leave the phone alone that long (the app keeps running), then show the screen
+		  restart                    close the app and open it again from its icon (storage and settings stay)
+		  link <url>                 open a link from outside the app, as a browser does
+		  push <json>                a push message arrives with this data, e.g. {"issuer":"MS Push","title":"Hi","body":"Text"}
+		  network off|wifi|cellular  switch the phone's network
+		  config <key> <value>       the operator's console publishes a remote-config value (the app fetches it, e.g. at its start)
 		  screen                     show the screen again
 		  help                       show this list
 		  quit                       leave
@@ -58,10 +67,22 @@ public static class Program
 		return 0;
 	}
 
+	// The typed lines; while the user types nothing, the app's main thread keeps running.
 	static IEnumerable<string> ReadLines()
 	{
-		while (Console.ReadLine() is { } line)
-			yield return line;
+		var lines = new System.Collections.Concurrent.BlockingCollection<string>();
+		new Thread(() => {
+			while (Console.ReadLine() is { } line)
+				lines.Add(line);
+			lines.CompleteAdding();
+		}) { IsBackground = true }.Start();
+		while (true) {
+			looper.RunWhile(() => lines.Count == 0 && !lines.IsAddingCompleted);
+			if (lines.TryTake(out var line))
+				yield return line;
+			else if (lines.IsCompleted)
+				yield break;
+		}
 	}
 
 	// The app's classes: the Android head is installed beside this program (or built into an assembly it uses).
@@ -92,10 +113,68 @@ public static class Program
 			Console.WriteLine(Help);
 			return false;
 		case "back":
+			if (Android.App.Dialog.Showing.LastOrDefault() is { } dialog) {
+				// The dialog on top takes the key, pressed and released.
+				dialog.DispatchKey(Android.Views.Keycode.Back, new Android.Views.KeyEvent(Android.Views.KeyEventActions.Down, Android.Views.Keycode.Back));
+				if (dialog.IsShowing)
+					dialog.DispatchKey(Android.Views.Keycode.Back, new Android.Views.KeyEvent(Android.Views.KeyEventActions.Up, Android.Views.Keycode.Back));
+				return true;
+			}
 			if (phone.Top == null)
 				return false;
 			phone.Top.OnBackPressed();
 			return true;
+		case "tap":
+			return Tap(rest);
+		case "wait":
+			if (!double.TryParse(rest, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var seconds)) {
+				Console.WriteLine("  wait <seconds>");
+				return false;
+			}
+			// The app runs on its own; what it asks for meanwhile is taken as it comes.
+			var until = DateTime.UtcNow.AddSeconds(seconds);
+			while (DateTime.UtcNow < until) {
+				looper.RunWhile(() => DateTime.UtcNow < until && !phone.HasWork);
+				phone.Settle(looper);
+			}
+			return true;
+		case "restart":
+			looper.Forget();
+			phone.Restart();
+			return true;
+		case "link":
+			phone.OpenLink(rest);
+			return true;
+		case "push":
+			Dictionary<string, string>? data;
+			try {
+				data = System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, string>>(rest);
+			} catch (System.Text.Json.JsonException) {
+				data = null;
+			}
+			if (data == null) {
+				Console.WriteLine("  push <json object of strings>");
+				return false;
+			}
+			phone.Push(data);
+			return true;
+		case "network":
+			if (rest is not ("off" or "wifi" or "cellular")) {
+				Console.WriteLine("  network off|wifi|cellular");
+				return false;
+			}
+			var told = phone.SwitchNetwork(rest);
+			Console.WriteLine($"  (network {rest}; the app's network callbacks told: {(told.Count == 0 ? "none" : string.Join(", ", told.Select(c => c.GetType().Name)))})");
+			return true;
+		case "config":
+			var config = rest.Split(' ', 2, StringSplitOptions.TrimEntries);
+			if (config[0].Length == 0) {
+				Console.WriteLine("  config <key> <value>");
+				return false;
+			}
+			Firebase.RemoteConfig.FirebaseRemoteConfig.Publish(config[0], config.Length > 1 ? config[1] : "");
+			Console.WriteLine($"  (published {config[0]}; the app takes it at its next fetch)");
+			return false;
 		case "run":
 			var run = rest.Split(' ', 2, StringSplitOptions.TrimEntries);
 			return Run(run[0], run.Length > 1 ? run[1] : null);
@@ -124,14 +203,20 @@ public static class Program
 	}
 
 	// The innermost view model on screen that has the member: that is where the finger lands.
-	// A row of a list is reached as List.index.Member (e.g. Items.1.SelectCommand).
+	// A row of a list is reached as List.index.Member (e.g. Items.1.SelectCommand), a member of a
+	// nested view model as Owner.Member (e.g. NavigationBarViewModel.MessagesCommand).
 	static (object? ViewModel, PropertyInfo? Property) Find(string name)
 	{
 		var path = name.Split('.');
 		foreach (var viewModel in Views().Select(v => v.ViewModel).Where(v => v != null).Reverse()) {
 			object? owner = viewModel;
-			for (var i = 0; i < path.Length - 1 && owner != null; i += 2)
-				owner = (owner.GetType().GetProperty(path[i])?.GetValue(owner) as IEnumerable)?.Cast<object>().ElementAtOrDefault(int.Parse(path[i + 1]));
+			for (var i = 0; i < path.Length - 1 && owner != null; i++) {
+				owner = owner.GetType().GetProperty(path[i])?.GetValue(owner);
+				if (owner is IEnumerable list and not string && i + 1 < path.Length - 1 && int.TryParse(path[i + 1], out var row)) {
+					owner = list.Cast<object>().ElementAtOrDefault(row);
+					i++;
+				}
+			}
 			var property = owner?.GetType().GetProperty(path[^1], BindingFlags.Public | BindingFlags.Instance);
 			if (property != null)
 				return (owner, property);
@@ -155,6 +240,7 @@ public static class Program
 			return false;
 		}
 		var before = Views();
+		var dialogs = DialogOnTop();
 		Task? task = null;
 		if (parameterType != null && typeof(IMvxAsyncCommand<>).MakeGenericType(parameterType) is var typed && typed.IsInstanceOfType(command))
 			task = (Task?) typed.GetMethod("ExecuteAsync")!.Invoke(command, [parameter]);
@@ -162,12 +248,39 @@ public static class Program
 			task = asyncCommand.ExecuteAsync(parameter);
 		else
 			command.Execute(parameter);
-		// A command may await a screen it opened (navigation with a result): the tap is over once the
-		// command is done or the screen has changed.
+		// A command may await a screen it opened (navigation with a result) or a dialog's answer: the tap
+		// is over once the command is done, the screen has changed or a dialog waits for the finger.
 		looper.RunUntilIdle(() => task == null || task.IsCompleted || Context.StartedActivities.Count > 0
-			|| phone.Top?.IsFinishing == true || !Views().SequenceEqual(before));
+			|| phone.Top?.IsFinishing == true || !Views().SequenceEqual(before) || DialogOnTop() != dialogs);
 		if (task is { IsFaulted: true })
 			ReportError(task.Exception!.GetBaseException());
+		return true;
+	}
+
+	// The dialog on top that waits for the finger: one with buttons or list items.
+	static Android.App.Dialog? DialogOnTop() => Android.App.Dialog.Showing.LastOrDefault(d => d.Buttons.Any() || Items(d).Count > 0);
+
+	static IReadOnlyList<string> Items(Android.App.Dialog dialog) => (dialog as AndroidX.AppCompat.App.AlertDialog)?.Items ?? [];
+
+	// A tap on the dialog on top: a list item by its number or text, else a button by its text.
+	static bool Tap(string what)
+	{
+		if (DialogOnTop() is not { } dialog) {
+			Console.WriteLine("  no dialog is showing");
+			return false;
+		}
+		var items = Items(dialog);
+		var item = int.TryParse(what, out var n) && n >= 0 && n < items.Count ? n : items.ToList().FindIndex(i => string.Equals(i, what, StringComparison.OrdinalIgnoreCase));
+		if (item >= 0) {
+			((AndroidX.AppCompat.App.AlertDialog) dialog).ClickItem(item);
+			return true;
+		}
+		var button = dialog.Buttons.FirstOrDefault(b => string.Equals(b.Text, what, StringComparison.OrdinalIgnoreCase));
+		if (button.Text == null) {
+			Console.WriteLine($"  the dialog has no item or button {what}");
+			return false;
+		}
+		dialog.Click(button.Which);
 		return true;
 	}
 
@@ -217,7 +330,27 @@ public static class Program
 			if (view.ViewModel != null)
 				PrintValues(view.ViewModel);
 		}
+		foreach (var dialog in Android.App.Dialog.Showing)
+			PrintDialog(dialog);
 		Console.WriteLine();
+	}
+
+	// A dialog over the screen: what it says, its list items and its buttons.
+	static void PrintDialog(Android.App.Dialog dialog)
+	{
+		var owner = (phone.Top as FragmentActivity)?.SupportFragmentManager.Fragments.OfType<DialogFragment>().FirstOrDefault(f => f.Dialog == dialog);
+		Console.WriteLine($"== dialog {(owner ?? (object) dialog).GetType().Name}{(dialog.Title == null ? "" : " " + Show(dialog.Title))}");
+		if (dialog is AndroidX.AppCompat.App.AlertDialog { Message: { } message })
+			Console.WriteLine($"   Message = {Show(message)}");
+		if (dialog.ContentView is Android.Widget.TextView field)
+			Console.WriteLine($"   Text = {Show(field.Text)}");
+		if (dialog is Android.App.DatePickerDialog date)
+			Console.WriteLine($"   Date = {date.DatePicker.DateTime:yyyy-MM-dd}");
+		var items = Items(dialog);
+		for (var i = 0; i < items.Count; i++)
+			Console.WriteLine($"   {i}: {Show(items[i])}");
+		if (dialog.Buttons.Any())
+			Console.WriteLine($"   buttons: {string.Join(", ", dialog.Buttons.Select(b => b.Text))}");
 	}
 
 	static void PrintValues(object viewModel)

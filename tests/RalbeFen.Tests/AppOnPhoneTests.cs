@@ -50,6 +50,37 @@ public sealed class PhoneWithApp
 
     public object ScreenViewModel => ((IMvxView)Phone.Top).ViewModel;
 
+    /// <summary>The view model of the innermost view on screen: the fragment shown in the activity on top, else the activity's.</summary>
+    public object InnerViewModel
+    {
+        get
+        {
+            var viewModel = ScreenViewModel;
+            var manager = (Phone.Top as AndroidX.Fragment.App.FragmentActivity)?.SupportFragmentManager;
+            while (manager?.Fragments.LastOrDefault(f => f.IsVisible) is { } fragment)
+            {
+                viewModel = (fragment as IMvxView)?.ViewModel ?? viewModel;
+                manager = fragment.ChildFragmentManager;
+            }
+            return viewModel;
+        }
+    }
+
+    /// <summary>The user closes the app and opens it again from its icon, as the host's "restart" does.</summary>
+    public void Restart()
+    {
+        Looper.Forget();
+        Phone.Restart();
+        Phone.Settle(Looper);
+    }
+
+    /// <summary>What the phone itself does, as the host's "link", "push" and "network" do.</summary>
+    public void Link(string url) => Finger(() => { Phone.OpenLink(url); return Task.CompletedTask; });
+
+    public void Push(IDictionary<string, string> data) => Finger(() => { Phone.Push(data); return Task.CompletedTask; });
+
+    public void Network(string kind) => Finger(() => { Phone.SwitchNetwork(kind); return Task.CompletedTask; });
+
     /// <summary>Taps what a command of the view model on top is bound to, as the host's "run" does.</summary>
     public void Tap(string command, object owner = null)
     {

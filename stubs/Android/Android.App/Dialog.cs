@@ -1,5 +1,6 @@
 // Stands in for the Android host (Mono.Android): android.app.Dialog and DatePickerDialog. A
-// dialog keeps its settings and buttons; showing, cancelling and keys reach its handlers.
+// dialog keeps its settings and buttons; showing, cancelling and keys reach its handlers. The dialogs
+// showing are listed for the host (Showing), which prints them and lets the finger tap them.
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
@@ -13,6 +14,12 @@ public class Dialog : Java.Lang.Object, IDialogInterface
 
 	public Dialog(Context context) { Context = context; }
 	public Dialog(Context context, int themeResId) : this(context) { ThemeResId = themeResId; }
+
+	// The dialogs on screen, the last shown on top.
+	public static IReadOnlyList<Dialog> Showing { get { lock (showing) return showing.ToList(); } }
+	static readonly List<Dialog> showing = new();
+	// The app's process ends: its dialogs go with it, and no handler hears of it.
+	public static void ForgetShowing() { lock (showing) showing.Clear(); }
 
 	public Context Context { get; }
 	public int ThemeResId { get; }
@@ -37,13 +44,20 @@ public class Dialog : Java.Lang.Object, IDialogInterface
 	public void SetButton(DialogButtonType whichButton, string? text, EventHandler<DialogClickEventArgs>? handler) => buttons[whichButton] = (text, handler);
 	public void SetButton(int whichButton, Java.Lang.ICharSequence? text, EventHandler<DialogClickEventArgs>? handler) => SetButton((DialogButtonType) whichButton, text?.ToString(), handler);
 	public string? GetButtonText(DialogButtonType whichButton) => buttons.TryGetValue(whichButton, out var b) ? b.Text : null;
+	public IEnumerable<(DialogButtonType Which, string? Text)> Buttons => buttons.Select(b => (b.Key, b.Value.Text));
 
-	public virtual void Show() => IsShowing = true;
+	public virtual void Show()
+	{
+		IsShowing = true;
+		lock (showing) { showing.Remove(this); showing.Add(this); }
+	}
+
 	public virtual void Dismiss()
 	{
 		if (!IsShowing)
 			return;
 		IsShowing = false;
+		lock (showing) showing.Remove(this);
 		DismissEvent?.Invoke(this, EventArgs.Empty);
 	}
 

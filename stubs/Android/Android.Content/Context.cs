@@ -1,5 +1,6 @@
 // Stands in for the Android host (Mono.Android): android.content.Context. Activities that are
 // asked to start are queued for the host, which runs them (StartedActivities).
+using System.Reflection;
 using Android.Runtime;
 
 namespace Android.Content;
@@ -77,8 +78,15 @@ public abstract class Context : Java.Lang.Object
 
 	public sealed class PackageManagerInfo
 	{
-		// No other app is installed here.
-		public Intent? GetLaunchIntentForPackage(string packageName) => null;
+		// No other app is installed here; this app's launch intent starts its launcher activity.
+		public Intent? GetLaunchIntentForPackage(string packageName)
+		{
+			var context = Android.App.Application.Context;
+			var launcher = packageName == context.PackageName
+				? context.GetType().Assembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<Android.App.ActivityAttribute>()?.MainLauncher == true)
+				: null;
+			return launcher == null ? null : new Intent(context, launcher).SetAction(Intent.ActionMain).AddCategory(Intent.CategoryLauncher);
+		}
 		// This app's package: its version is the version of the application's assembly.
 		public Android.Content.PM.PackageInfo GetPackageInfo(string packageName, Android.Content.PM.PackageInfoFlags flags)
 		{

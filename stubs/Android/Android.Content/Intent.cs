@@ -16,6 +16,9 @@ public class Intent : Java.Lang.Object
 	public const string ActionGetContent = "android.intent.action.GET_CONTENT";
 	public const string ActionChooser = "android.intent.action.CHOOSER";
 	public const string CategoryOpenable = "android.intent.category.OPENABLE";
+	public const string CategoryDefault = "android.intent.category.DEFAULT";
+	public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
+	public const string CategoryLauncher = "android.intent.category.LAUNCHER";
 	public const string CategoryAppEmail = "android.intent.category.APP_EMAIL";
 	public const string ExtraSubject = "android.intent.extra.SUBJECT";
 	public const string ExtraText = "android.intent.extra.TEXT";

@@ -1,5 +1,7 @@
-// Stands in for Firebase Remote Config (Xamarin.Firebase.Config): no config server is reached,
-// so a fetch brings nothing and the getters answer the defaults the app set.
+// Stands in for Firebase Remote Config (Xamarin.Firebase.Config): the config server is the operator's
+// console, which the host plays (Publish). A fetch brings the values published there (every fetch
+// reaches it: no fetch interval is kept), Activate makes them the active values, and the getters answer
+// an active value, else the default the app set.
 using Android.Runtime;
 using System.Reflection;
 using System.Xml.Linq;
@@ -14,8 +16,24 @@ public class FirebaseRemoteConfig : Java.Lang.Object
 	public const bool DefaultValueForBoolean = false;
 
 	readonly Dictionary<string, string> defaults = new();
+	Dictionary<string, string>? fetched;
+	Dictionary<string, string> active = new();
+
+	// The values the console has published, by key.
+	static readonly Dictionary<string, string> published = new();
 
 	FirebaseRemoteConfig() { }
+
+	// The operator's console publishes a value (null takes it back); apps get it at their next fetch.
+	public static void Publish(string key, string? value)
+	{
+		lock (published) {
+			if (value == null)
+				published.Remove(key);
+			else
+				published[key] = value;
+		}
+	}
 
 	public static FirebaseRemoteConfig Instance { get; } = new();
 
@@ -58,14 +76,28 @@ public class FirebaseRemoteConfig : Java.Lang.Object
 		return Task.CompletedTask;
 	}
 
-	public Task FetchAsync() => Task.CompletedTask;
-	public Task FetchAsync(long minimumFetchIntervalInSeconds) => Task.CompletedTask;
-	public Task<bool> FetchAndActivateAsync() => System.Threading.Tasks.Task.FromResult(false);
+	public Task FetchAsync()
+	{
+		lock (published) { var values = new Dictionary<string, string>(published); lock (defaults) fetched = values; }
+		return Task.CompletedTask;
+	}
 
-	// Nothing was fetched, so there is nothing to activate.
-	public bool Activate() => false;
+	public Task FetchAsync(long minimumFetchIntervalInSeconds) => FetchAsync();
+	public async Task<bool> FetchAndActivateAsync() { await FetchAsync(); return Activate(); }
 
-	public string GetString(string key) { lock (defaults) return defaults.TryGetValue(key, out var v) ? v : DefaultValueForString; }
+	// The fetched values become the active ones; false when nothing new was fetched.
+	public bool Activate()
+	{
+		lock (defaults) {
+			if (fetched == null)
+				return false;
+			active = fetched;
+			fetched = null;
+			return true;
+		}
+	}
+
+	public string GetString(string key) { lock (defaults) return active.TryGetValue(key, out var a) ? a : defaults.TryGetValue(key, out var v) ? v : DefaultValueForString; }
 	public long GetLong(string key) => long.TryParse(GetString(key), out var v) ? v : DefaultValueForLong;
 	public double GetDouble(string key) => double.TryParse(GetString(key), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var v) ? v : 0;
 	public bool GetBoolean(string key) => GetString(key).ToLowerInvariant() is "true" or "1" or "yes" or "y" or "on";

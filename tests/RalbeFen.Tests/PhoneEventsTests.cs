@@ -1,0 +1,74 @@
+using Firebase.RemoteConfig;
+using RalbeFen.Core.Resources;
+using RalbeFen.Core.ViewModel.ChangeAccount;
+using RalbeFen.Core.ViewModel.Dashboard;
+using RalbeFen.Core.ViewModel.Login;
+using RalbeFen.Core.ViewModel.Messages;
+using RalbeFen.Core.ViewModel.Messages.Items;
+using RalbeFen.Core.ViewModel.Recharges;
+using RalbeFen.Core.ViewModel.Utils;
+using Xunit;
+
+namespace RalbeFen.Tests;
+
+/// <summary>What the phone itself brings to the app: remote config, the network, links and pushes.</summary>
+public class PhoneEventsTests
+{
+    [Fact]
+    public void Job18_Alerts_RequiredUpdateAndMaintenanceFromRemoteConfig_NoNetworkRefusesTheAccount()
+    {
+        var app = new PhoneWithApp();
+        try
+        {
+            FirebaseRemoteConfig.Publish("RequiredUpdateVersion", "99.0");
+            app.Restart();
+            Assert.True(Assert.IsType<AppUpdateViewModel>(app.ScreenViewModel).IsRequiredUpdate);
+
+            FirebaseRemoteConfig.Publish("MaintenanceModeEnabled", "true");
+            app.Restart();
+            Assert.IsType<MaintenanceModeViewModel>(app.ScreenViewModel);
+        }
+        finally
+        {
+            FirebaseRemoteConfig.Publish("RequiredUpdateVersion", null);
+            FirebaseRemoteConfig.Publish("MaintenanceModeEnabled", null);
+        }
+
+        app.Restart();
+        app.Tap("GoButtonCommand");
+        var login = (LoginViewModel)app.ScreenViewModel;
+        login.Login = "demo@example.com";
+        login.Password = "Demo123";
+        foreach (var command in new[] { "LoginCommand", "SkipCommand", "SecondButtonCommand", "StartCommand", "SecondButtonCommand" })
+            app.Tap(command);
+        var accounts = Assert.IsType<ChangeAccountViewModel>(app.ScreenViewModel);
+        app.Network("off");
+        app.Tap("SelectAccountCommand", accounts.ChangeAccountItems[1]);
+        Assert.Same(accounts, app.ScreenViewModel);
+        Assert.Equal(Wording.ERROR_NO_NETWORK, accounts.ErrorMessage);
+    }
+
+    [Fact]
+    public void Job17_Deeplinks_ALinkFromOutsideOpensItsScreen()
+    {
+        var app = new PhoneWithApp();
+        app.DemoLoginToMainScreen();
+
+        app.Link("example.mobileapp://recharges");
+
+        Assert.IsType<RechargeViewModel>(app.ScreenViewModel);
+    }
+
+    [Fact]
+    public void Job16_Messages_APushArrivesAndTheMessagesListShowsIt()
+    {
+        var app = new PhoneWithApp();
+        app.DemoLoginToMainScreen();
+
+        app.Push(new Dictionary<string, string> { ["issuer"] = "MS Push", ["title"] = "Invoice", ["body"] = "Your invoice is ready" });
+        app.Tap("MessagesCommand", ((DashboardViewModel)app.InnerViewModel).NavigationBarViewModel);
+
+        var messages = Assert.IsType<MessagesViewModel>(app.InnerViewModel);
+        Assert.Equal("Invoice", Assert.IsType<MessageItemViewModel>(Assert.Single(messages.MessageItems)).Title);
+    }
+}
