@@ -756,6 +756,17 @@ namespace RalbeFen.Droid
 			public const int vw_blik_single_char_text_view = 2131559225; // 0x7f0d0339
 			public const int vw_mo_tab = 2131559226; // 0x7f0d033a
 			public const int vw_mo_toolbar_with_navigation = 2131559227; // 0x7f0d033b
+			public const int fragment_offer_additional_info_tab = 2131559228; // 0x7f0d033c
+			public const int fragment_recharge_history = 2131559229; // 0x7f0d033d
+			public const int fragment_recharge_number = 2131559230; // 0x7f0d033e
+			public const int fragment_selected_offers_tab = 2131559231; // 0x7f0d033f
+			public const int fragment_vases_categories = 2131559232; // 0x7f0d0340
+			public const int fragment_vases_packages = 2131559233; // 0x7f0d0341
+			public const int OfferAdditionalInfoView = 2131559234; // 0x7f0d0342
+			public const int RechargeView = 2131559235; // 0x7f0d0343
+			public const int SelectedOffersView = 2131559236; // 0x7f0d0344
+			public const int VasesView = 2131559237; // 0x7f0d0345
+			public const int RechargeAmountOptionsView = 2131559238; // 0x7f0d0346
 		}
 
 		public partial class Style

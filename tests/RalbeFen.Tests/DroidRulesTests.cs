@@ -2,13 +2,16 @@ using System.Globalization;
 using Android.Views;
 using MvvmCross.Commands;
 using MvvmCross.Converters;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Menu;
 using RalbeFen.Core.Model.Validation;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems;
+using RalbeFen.Core.ViewModel.Main;
 using RalbeFen.Droid;
 using RalbeFen.Droid.Controls.ThreeStatesRadioView;
 using RalbeFen.Droid.TemplateSelectors;
+using RalbeFen.Droid.Views.Dashboard;
 using RalbeFen.Droid.Utils.Converters;
 using RalbeFen.Droid.Utils.Converters.Recharges;
 using RalbeFen.Droid.Utils.Converters.StateEnumConverters;
@@ -55,5 +58,16 @@ public class DroidRulesTests
         Assert.Equal(Resource.Layout.Item_ServiceItemErrorView_WhiteList,
             dashboard.GetItemViewType(new ServiceItemErrorViewModel(refresh, DashboardType.Main)));
         Assert.Equal(Resource.Layout.Item_AppVersion, dashboard.GetItemViewType(new object()));
+    }
+
+    [Fact]
+    public void InnerFragmentScreens_GoOnTheMainScreensBackStack()
+    {
+        // A product dashboard (like settings or messages) opens over the main screen's tab: back returns to it.
+        _ = new PhoneWithApp();
+        var attribute = Assert.IsAssignableFrom<MvxFragmentPresentationAttribute>(new DashboardDetailView().PresentationAttribute(null));
+        Assert.True(attribute.AddToBackStack);
+        Assert.Equal(Resource.Id.contentFrame, attribute.FragmentContentId);
+        Assert.Equal(typeof(MainViewModel), attribute.ActivityHostViewModelType);
     }
 }

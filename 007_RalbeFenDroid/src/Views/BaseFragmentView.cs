@@ -2,7 +2,12 @@ using System;
 using Android.Views;
 using AndroidX.AppCompat.App;
 using AndroidX.AppCompat.Widget;
+using RalbeFen.Core.ViewModel.Main;
+using RalbeFen.Droid.Presenters.Attributes;
+using RalbeFen.Droid.Views.Main;
+using MvvmCross;
 using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Android;
 using MvvmCross.Platforms.Android.Views.Fragments;
 using MvvmCross.Presenters;
 using MvvmCross.Presenters.Attributes;
@@ -34,9 +39,11 @@ namespace RalbeFen.Droid.Views
         }
 
         /// <summary>
-        /// No override by default: the attributes declared on the view decide.
+        /// By default an inner screen of the main screen (the quick one when that is on top): in its
+        /// content frame and on its back stack, so back returns to the screen below.
         /// </summary>
-        public virtual MvxBasePresentationAttribute PresentationAttribute(MvxViewModelRequest request) => null;
+        public virtual MvxBasePresentationAttribute PresentationAttribute(MvxViewModelRequest request) =>
+            new MainFragmentPresentationAttribute(Mvx.IoCProvider.Resolve<IMvxAndroidCurrentTopActivity>().Activity is QuickMainView ? typeof(QuickMainViewModel) : typeof(MainViewModel));
 
         public override void OnViewModelSet()
         {

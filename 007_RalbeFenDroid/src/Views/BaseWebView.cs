@@ -65,6 +65,8 @@ namespace RalbeFen.Droid.Views
 
             WebClientWithPdfDownload = CreateWebClient();
             WebView.SetWebViewClient(WebClientWithPdfDownload);
+            // The PDF download script calls back through this bridge.
+            WebView.AddJavascriptInterface(new PdfDownloadInterface(), WebViewClientWithPdfDownload.JS_BRIDGE_NAME);
         }
 
         protected override void BindAdditionalControls(MvxFluentBindingDescriptionSet<BaseView, TBaseWebViewModel> set)

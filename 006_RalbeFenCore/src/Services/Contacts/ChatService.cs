@@ -23,7 +23,7 @@ namespace RalbeFen.Core.Services.Contacts
     /// Builds widget configuration, decides which chat variant to use and handles files downloaded
     /// from the chat.
     /// </summary>
-    public class ChatService : IChatService
+    public class ChatService : IChatService, Chat.IChatService
     {
         private readonly IUserService _userService;
         private readonly IAnalyticsService _analyticsService;
@@ -91,6 +91,28 @@ namespace RalbeFen.Core.Services.Contacts
         public Task<string> GetAuthorizationCode(BaseViewModel actualViewModel)
         {
             return _chatSource.GetAuthorizationCode(actualViewModel);
+        }
+
+        /// <summary>
+        /// Only a signed-in customer gets a code: a chat without a session opens with none.
+        /// </summary>
+        public Task<string> GetAuthorizationCode(ContactProcessType contactProcessType, BaseViewModel actualViewModel)
+        {
+            return _userService.ActiveUser == null ? Task.FromResult(string.Empty) : _chatSource.GetAuthorizationCode(actualViewModel);
+        }
+
+        /// <summary>
+        /// A signed-in customer's chat needs its code; a chat without a session loads without one.
+        /// </summary>
+        public bool CanLoadWebView(string authorizationCode, ContactProcessType contactProcessType)
+        {
+            return _userService.ActiveUser == null || !string.IsNullOrEmpty(authorizationCode);
+        }
+
+        public string GetArgumentsForCloserChatConfig(string authorizationCode, ContactProcessType contactProcessType, Product product = null,
+            string number = "", Dictionary<string, string> diagnosticParameters = null, string chatChannel = "")
+        {
+            return _chatArgumentsFactory.GetArgumentsForCloserChatConfig(contactProcessType, authorizationCode, product, number, diagnosticParameters, chatChannel);
         }
 
         public Task<bool> VerifyIdToken(string idToken, BaseViewModel actualViewModel)

@@ -30,6 +30,8 @@ namespace RalbeFen.Droid.Views.Payments
             toolbar.ToolbarRightCommand = ViewModel.SettingsCommand;
         }
 
+        protected override void OnPageSelected(int position) => ViewModel.SelectedIndex = position;
+
         /// <summary>
         /// Each tab view model maps to exactly one fragment; a tab view model with no case here
         /// throws ArgumentException.

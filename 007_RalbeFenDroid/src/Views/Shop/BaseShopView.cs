@@ -47,6 +47,7 @@ namespace RalbeFen.Droid.Views.Shop
                 _webView.Settings.JavaScriptEnabled = true;
                 _webView.Settings.DomStorageEnabled = true;
                 _webView.SetWebViewClient(new WebViewClientWithPdfDownload());
+                _webView.AddJavascriptInterface(new PdfDownloadInterface(), WebViewClientWithPdfDownload.JS_BRIDGE_NAME);
             }
 
             var set = this.CreateBindingSet<BaseShopView<TViewModel>, TViewModel>();

@@ -1,17 +1,24 @@
 using Android.App;
 using Android.Content.PM;
-using Android.OS;
 using RalbeFen.Core.ViewModel.Vases;
+using RalbeFen.Core.ViewModel._base;
+using MvvmCross.Platforms.Android.Views.Fragments;
 
 namespace RalbeFen.Droid.Views.Vases
 {
+    /// <summary>
+    /// Hosts the view model's pages as tabs, one fragment each.
+    /// </summary>
     [Activity(Label = "VasesView", ScreenOrientation = ScreenOrientation.Portrait)]
-    public class VasesView : BaseView<VasesViewModel>
+    public class VasesView : BaseTabView<VasesViewModel>
     {
-        protected override void OnCreate(Bundle bundle)
+        protected override int ResourceId => Resource.Layout.VasesView;
+
+        protected override MvxFragment CreateFragmentForViewModel(BaseViewModel baseViewModel) => baseViewModel switch
         {
-            base.OnCreate(bundle);
-            BindControls();
-        }
+            VasesPackagesViewModel _ => new VasesPackagesFragment(),
+            VasesCategoriesViewModel _ => new VasesCategoriesFragment(),
+            _ => throw new System.ArgumentException("Cannot find fragment view for unhandled ViewModel type.")
+        };
     }
 }

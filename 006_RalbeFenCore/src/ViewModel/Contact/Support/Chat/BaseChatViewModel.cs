@@ -21,9 +21,9 @@ namespace RalbeFen.Core.ViewModel.Contact.Support.Chat
         /// Format templates: the first placeholder takes the JSON config, the second the callback
         /// object built from EventCloserCallbackObjectContent.
         /// </summary>
-        private const string CLOSER_START = @"window.WC.Closer.open({0}, {1});";
-        private const string OPL_WIDGET_START = @"window.OPLWidgetStart({0});";
-        private const string EVENT_JS_METHOD_NEXT_STEP = "window.OPLWidget.NextStepChatView();";
+        internal const string CLOSER_START = @"window.WC.Closer.open({0}, {1});";
+        internal const string OPL_WIDGET_START = @"window.OPLWidgetStart({0});";
+        internal const string EVENT_JS_METHOD_NEXT_STEP = "window.OPLWidget.NextStepChatView();";
         protected readonly IChatService ChatService;
         public const string JS_METHOD_GET_CURRENT_STATE = "OPLInjected.CurrentState();";
         public const string JS_STATE_CURRENT = "state.current";
@@ -70,7 +70,7 @@ setTimeout(SetupCallbacks, 2000);
         /// Callback object passed to the closer widget; {0} runs on close with reason, {1} on
         /// authorization with id_token.
         /// </summary>
-        private static string EventCloserCallbackObjectContent => @"
+        internal static string EventCloserCallbackObjectContent => @"
 {{
     onClose: (reason) => {{ {0}; }},
     onAuthorized: (id_token) => {{ {1}; }}

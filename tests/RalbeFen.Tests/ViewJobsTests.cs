@@ -1,0 +1,102 @@
+using Android.Webkit;
+using AndroidX.Fragment.App;
+using MvvmCross.Views;
+using RalbeFen.Core.Enums;
+using RalbeFen.Core.Model.Lock;
+using RalbeFen.Core.Resources;
+using RalbeFen.Core.Services.WebView;
+using RalbeFen.Core.ViewModel.Lock;
+using RalbeFen.Core.ViewModel.Login;
+using RalbeFen.Core.ViewModel.Login.SmsLogin;
+using RalbeFen.Core.ViewModel.Main;
+using RalbeFen.Core.ViewModel.Menu;
+using RalbeFen.Core.ViewModel.Recharges;
+using RalbeFen.Core.ViewModel.Recharges.Items;
+using RalbeFen.Core.ViewModel.Shop;
+using RalbeFen.Droid;
+using RalbeFen.Droid.Controls.Tab;
+using RalbeFen.Droid.Utils.WebViewUtils;
+using Xunit;
+
+namespace RalbeFen.Tests;
+
+/// <summary>Jobs that rest on 007's views, each on a freshly installed app.</summary>
+public class ViewJobsTests
+{
+    /// <summary>The innermost visible fragment of the activity on top, as the phone host shows it.</summary>
+    private static Fragment TopFragment(PhoneWithApp app) =>
+        ((FragmentActivity)app.Phone.Top).SupportFragmentManager.Fragments.LastOrDefault(f => f.IsVisible);
+
+    /// <summary>Taps the digits on the PIN screen on top; returns the PIN screen then on top, if any.</summary>
+    private static LockViewModel Digits(PhoneWithApp app, params int[] digits)
+    {
+        foreach (var digit in digits)
+            app.Finger(() => { ((LockViewModel)app.ScreenViewModel).NumpadCommand.Execute(digit); return Task.CompletedTask; });
+        return app.ScreenViewModel as LockViewModel;
+    }
+
+    [Fact]
+    public void Job3_SmsCode_OpensTheCodeScreenAndLogsInToTheQuickMainScreen()
+    {
+        var app = new PhoneWithApp();
+        var select = (LoginTypeSelectViewModel)app.ScreenViewModel;
+        app.Finger(() => { select.LoginTypeSelectCommand.Execute(LoginType.AUTO); return Task.CompletedTask; });
+        app.Tap("GoButtonCommand");
+        ((SmsQuickLoginViewModel)app.ScreenViewModel).RawInputNumber = "510100100";
+        app.Tap("NextCommand");
+
+        var code = Assert.IsType<SmsQuickLoginVerificationViewModel>(app.ScreenViewModel);
+        code.Code = "123456";
+        app.Tap("VerifyBySmsCommand");
+        Assert.IsType<QuickMainViewModel>(app.ScreenViewModel);
+    }
+
+    [Fact]
+    public void Job9_RechargeHistoryTab_ShowsTheDemoTopUps()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen();
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
+        app.Tap("RechargesCommand", ((IMvxView)TopFragment(app)).ViewModel);
+
+        var recharge = Assert.IsType<RechargeViewModel>(app.ScreenViewModel);
+        var tabs = (MoTabLayout)app.Phone.Top.FindViewById(Resource.Id.tabs_layout);
+        app.Finger(() => { tabs.SelectTab(tabs.GetTabAt(1)); return Task.Delay(500); });
+
+        Assert.Equal(1, recharge.SelectedIndex);
+        var history = Assert.IsType<RechargeHistoryViewModel>(((IMvxView)TopFragment(app)).ViewModel);
+        Assert.Same(recharge.Pages[1], history);
+        Assert.Contains(history.RechargeHistory.OfType<RechargeItem>(), item => item.Amount == "50.00" && item.Currency == "PLN");
+    }
+
+    [Fact]
+    public void Job19_NewPin_AsksForItAgainAndRefusesAMismatch()
+    {
+        var app = new PhoneWithApp();
+        app.Tap("GoButtonCommand");
+        var login = (LoginViewModel)app.ScreenViewModel;
+        login.Login = "demo@example.com";
+        login.Password = "Demo123";
+        app.Tap("LoginCommand");
+
+        Assert.Equal(ScreenType.RepeatPin, Digits(app, 1, 2, 3, 4).CurrentScreen);
+        Assert.Equal(Wording.PAGE_PIN_PIN_SETUP_MISMATCH, Digits(app, 9, 9, 9, 9).ErrorMessage);
+        Assert.Null(Digits(app, 1, 2, 3, 4)); // set: the lock screen has closed
+    }
+
+    [Fact]
+    public void Job21_ShopTab_LoadsTheShopPageWithTheCustomersHeaderAndThePdfBridge()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen();
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(ShopViewModel)));
+        app.Tap("FirstButtonCommand"); // the demo alert: no web identity in demo mode
+
+        var shop = TopFragment(app);
+        Assert.IsType<ShopViewModel>(((IMvxView)shop).ViewModel);
+        var web = (WebView)shop.View.FindViewById(Resource.Id.webview);
+        Assert.Equal("https://www.mobileapp.example/shop", web.Url);
+        Assert.Contains("\"customerId\":\"1000123\"", web.Headers[WebViewService.X_OPL_PROCESS_DATA_HEADER]);
+        Assert.IsType<PdfDownloadInterface>(web.JavascriptInterfaces[WebViewClientWithPdfDownload.JS_BRIDGE_NAME]);
+    }
+}
