@@ -5,14 +5,17 @@ using Android.Views;
 using Microsoft.Maui.Networking;
 using MvvmCross.Commands;
 using MvvmCross.Converters;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Menu;
 using RalbeFen.Core.Model.Validation;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems;
+using RalbeFen.Core.ViewModel.Main;
 using RalbeFen.Droid;
 using RalbeFen.Droid.Controls.ThreeStatesRadioView;
 using RalbeFen.Droid.Implementation;
 using RalbeFen.Droid.TemplateSelectors;
+using RalbeFen.Droid.Views.Dashboard;
 using RalbeFen.Droid.Utils.Converters;
 using RalbeFen.Droid.Utils.Converters.Recharges;
 using RalbeFen.Droid.Utils.Converters.StateEnumConverters;
@@ -78,5 +81,16 @@ public class DroidRulesTests
         Assert.Equal(2, told.Count);
         Assert.Equal([ConnectionProfile.Cellular], told[0].ConnectionProfiles);
         Assert.Equal(NetworkAccess.None, told[1].NetworkAccess);
+    }
+
+    [Fact]
+    public void InnerFragmentScreens_GoOnTheMainScreensBackStack()
+    {
+        // A product dashboard (like settings or messages) opens over the main screen's tab: back returns to it.
+        _ = new PhoneWithApp();
+        var attribute = Assert.IsAssignableFrom<MvxFragmentPresentationAttribute>(new DashboardDetailView().PresentationAttribute(null));
+        Assert.True(attribute.AddToBackStack);
+        Assert.Equal(Resource.Id.contentFrame, attribute.FragmentContentId);
+        Assert.Equal(typeof(MainViewModel), attribute.ActivityHostViewModelType);
     }
 }
