@@ -19,6 +19,7 @@ public static class Program
 		  run <Command> [argument]   tap what the command of that name is bound to (a list row's: List.N.Command)
 		  set <Property> <text>      type the text into the field bound to the property
 		  tap <item|button>          tap a dialog's list item (its number or text) or button (its text)
+		  tab <number|title>         tap a tab of the tab bar on screen
 		  back                       press the back button
 		  wait <seconds>             leave the phone alone that long (the app keeps running), then show the screen
 		  restart                    close the app and open it again from its icon (storage and settings stay)
@@ -126,6 +127,8 @@ public static class Program
 			return true;
 		case "tap":
 			return Tap(rest);
+		case "tab":
+			return TapTab(rest);
 		case "wait":
 			if (!double.TryParse(rest, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var seconds)) {
 				Console.WriteLine("  wait <seconds>");
@@ -194,12 +197,47 @@ public static class Program
 		if (phone.Top is IMvxView activityView)
 			views.Add(activityView);
 		var manager = (phone.Top as FragmentActivity)?.SupportFragmentManager;
-		while (manager?.Fragments.LastOrDefault(f => f.IsVisible) is { } fragment) {
+		while (manager?.Fragments.LastOrDefault(f => f.IsVisible && !OnOtherPage(f.View)) is { } fragment) {
 			if (fragment is IMvxView fragmentView)
 				views.Add(fragmentView);
 			manager = fragment.ChildFragmentManager;
 		}
 		return views;
+	}
+
+	// A view on a pager's page is on screen only while that page is the pager's current one.
+	static bool OnOtherPage(Android.Views.View? view)
+	{
+		for (; view?.Parent is Android.Views.ViewGroup parent; view = parent)
+			if (parent.Parent is AndroidX.ViewPager2.Widget.ViewPager2 pager && parent.IndexOfChild(view) != pager.CurrentItem)
+				return true;
+		return false;
+	}
+
+	// The innermost tab bar on screen: the finger taps its tab (by position or title).
+	static bool TapTab(string which)
+	{
+		var roots = Views().Select(v => v switch { Fragment f => f.View, Android.App.Activity a => a.ContentView, _ => null });
+		var bar = roots.Reverse().Select(r => Descendants(r).OfType<Google.Android.Material.Tabs.TabLayout>().LastOrDefault()).FirstOrDefault(b => b != null);
+		var tab = bar == null ? null : int.TryParse(which, out var index) ? bar.GetTabAt(index)
+			: Enumerable.Range(0, bar.TabCount).Select(bar.GetTabAt).FirstOrDefault(t => t?.Text == which);
+		if (tab == null) {
+			Console.WriteLine(bar == null ? "  no tab bar on screen" : $"  no tab {which} on the tab bar");
+			return false;
+		}
+		bar!.SelectTab(tab);
+		return true;
+	}
+
+	static IEnumerable<Android.Views.View> Descendants(Android.Views.View? view)
+	{
+		if (view == null)
+			yield break;
+		yield return view;
+		if (view is Android.Views.ViewGroup group)
+			for (var i = 0; i < group.ChildCount; i++)
+				foreach (var child in Descendants(group.GetChildAt(i)))
+					yield return child;
 	}
 
 	// The innermost view model on screen that has the member: that is where the finger lands.

@@ -17,6 +17,7 @@ public abstract class ViewGroup : View, IViewParent
 	public int ChildCount => children.Count;
 	public Android.Animation.LayoutTransition? LayoutTransition { get; set; }
 	public View? GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
+	public int IndexOfChild(View? child) => child == null ? -1 : children.IndexOf(child);
 
 	public virtual void AddView(View? child) => AddView(child, -1);
 	public virtual void AddView(View? child, int index) => AddView(child, index, child?.LayoutParameters);

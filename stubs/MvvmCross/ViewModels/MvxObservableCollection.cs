@@ -55,13 +55,8 @@ public class MvxObservableCollection<T> : ObservableCollection<T>
             RaiseChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
     }
 
-    /// <summary>Keeps the items that are in <paramref name="items"/>, drops the others and appends the new ones.</summary>
-    public void SwitchTo(IEnumerable<T> items)
-    {
-        var target = items.ToList();
-        RemoveItems(Items.Where(item => !target.Contains(item)));
-        AddRange(target.Where(item => !Items.Contains(item)));
-    }
+    /// <summary>Switches the whole content to <paramref name="items"/>, in their order (callers switch a list wholesale).</summary>
+    public void SwitchTo(IEnumerable<T> items) => ReplaceWith(items);
 
     private void RaiseChanged(NotifyCollectionChangedEventArgs args)
     {
