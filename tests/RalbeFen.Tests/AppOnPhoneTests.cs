@@ -148,37 +148,4 @@ public class AppOnPhoneTests
 
         Assert.IsType<RalbeFen.Core.ViewModel.Main.MainViewModel>(_app.ScreenViewModel);
     }
-
-    [Fact]
-    public async Task Job23_Online_TokenReadsAndRefreshAgainstTheServer()
-    {
-        // The app's URL setting (GlobalSettings.ApiHost) points at this machine, where the server stand-in listens.
-        var server = ApiServer.StandInApi.Create(new[] { "--urls", GlobalSettings.ApiHost });
-        await server.StartAsync();
-        try
-        {
-            var client = Mvx.IoCProvider.Resolve<IOnlineApiClient>();
-            var refused = await Assert.ThrowsAsync<ApiResponseException>(() => client.Auth.Login("demo@example.com", "bad", "phone", CancellationToken.None));
-            Assert.Equal(HttpStatusCode.Unauthorized, refused.Error);
-
-            var tokens = (await client.Auth.Login("demo@example.com", "Online123", "phone", CancellationToken.None)).Data;
-            client.SetToken(tokens.AccessToken);
-            Assert.Equal("1000123", (await client.Customer.GetCustomer("1000123", CancellationToken.None)).Data.Id);
-
-            client.SetToken("expired");
-            // A read already made is answered from the cache; one that must go to the server is refused.
-            Assert.Equal("1000123", (await client.Customer.GetCustomer("1000123", CancellationToken.None)).Data.Id);
-            var expired = await Assert.ThrowsAsync<ApiResponseException>(() =>
-                client.Usage.GetBuckets("510500500", false, DataStrategy.NoCache, CancellationToken.None));
-            Assert.Equal(HttpStatusCode.Unauthorized, expired.Error);
-
-            var renewed = (await client.Auth.RefreshToken(tokens.RefreshToken, CancellationToken.None)).Data;
-            client.SetToken(renewed.AccessToken);
-            Assert.NotEmpty((await client.Usage.GetBuckets("510500500", false, DataStrategy.NoCache, CancellationToken.None)).Data);
-        }
-        finally
-        {
-            await server.StopAsync();
-        }
-    }
 }

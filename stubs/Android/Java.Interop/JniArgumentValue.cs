@@ -27,6 +27,9 @@ public struct JniArgumentValue
 	public JniArgumentValue(IntPtr value) { this = default; l = value; }
 	public JniArgumentValue(JniObjectReference value) { this = default; l = value.Handle; }
 	public JniArgumentValue(IJavaPeerable? value) { this = default; l = value?.PeerReference.Handle ?? IntPtr.Zero; }
+
+	// The jvalue as its widest member (a handle, or a primitive widened): the unused bytes are zero.
+	internal long Raw => j;
 }
 
 // The arguments of a call: the generated code passes a stackalloc'd JniArgumentValue* or null
@@ -38,4 +41,6 @@ public readonly unsafe struct JniArgumentValues
 	JniArgumentValues(JniArgumentValue* values) { this.values = values; }
 
 	public static implicit operator JniArgumentValues(JniArgumentValue* values) => new(values);
+
+	internal long this[int index] => values == null ? 0 : values[index].Raw;
 }

@@ -1,6 +1,7 @@
 // Stands in for the Android host (Java.Interop): the members of a bound Java class. No Java runs
-// here: a method call returns the default of its type, a constructor gives the new peer a handle,
-// and a field keeps the value last set on it (per instance, or per class for a static field).
+// here: a method call returns the default of its type (or what the stand-in of the library's Java
+// side answers, see JavaSide), a constructor gives the new peer a handle, and a field keeps the
+// value last set on it (per instance, or per class for a static field).
 using System.Runtime.CompilerServices;
 using Android.Runtime;
 
@@ -16,8 +17,8 @@ public class JniPeerMembers
 		ManagedPeerType = managedPeerType;
 		IsInterface = isInterface;
 		JniPeerType = new JniType(jniPeerTypeName);
-		InstanceMethods = new JniInstanceMethods();
-		StaticMethods = new JniStaticMethods();
+		InstanceMethods = new JniInstanceMethods(this);
+		StaticMethods = new JniStaticMethods(this);
 		InstanceFields = new JniInstanceFields();
 		StaticFields = new JniStaticFields();
 	}
@@ -51,30 +52,38 @@ public class JniPeerMembers
 
 	public sealed class JniInstanceMethods
 	{
+		readonly JniPeerMembers owner;
+		internal JniInstanceMethods(JniPeerMembers owner) => this.owner = owner;
+		object? Call(string member, IJavaPeerable self, JniArgumentValues? parameters) => JavaSide.Invoke(owner, member, self, parameters);
+
 		public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValues? parameters) => new(JNIEnv.Keep(declaringType), JniObjectReferenceType.Local);
 		public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValues? parameters) { }
 
-		public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) { }
-		public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) { }
-		public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) { }
-		public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => default;
-		public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => default;
-		public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => default;
-		public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => default;
-		public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => default;
-		public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => default;
-		public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => default;
-		public int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => default;
-		public long InvokeVirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => default;
-		public long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => default;
+		public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Call(encodedMember, self, parameters);
+		public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Call(encodedMember, self, parameters);
+		public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Call(encodedMember, self, parameters);
+		public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Out(Call(encodedMember, self, parameters));
+		public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Out(Call(encodedMember, self, parameters));
+		public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Out(Call(encodedMember, self, parameters));
+		public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Call(encodedMember, self, parameters) is true;
+		public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Call(encodedMember, self, parameters) is true;
+		public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Call(encodedMember, self, parameters) is true;
+		public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Call(encodedMember, self, parameters) is int i ? i : default;
+		public int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Call(encodedMember, self, parameters) is int i ? i : default;
+		public long InvokeVirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Call(encodedMember, self, parameters) is long l ? l : default;
+		public long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValues? parameters) => Call(encodedMember, self, parameters) is long l ? l : default;
 	}
 
 	public sealed class JniStaticMethods
 	{
-		public void InvokeVoidMethod(string encodedMember, JniArgumentValues? parameters) { }
-		public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValues? parameters) => default;
-		public bool InvokeBooleanMethod(string encodedMember, JniArgumentValues? parameters) => default;
-		public int InvokeInt32Method(string encodedMember, JniArgumentValues? parameters) => default;
+		readonly JniPeerMembers owner;
+		internal JniStaticMethods(JniPeerMembers owner) => this.owner = owner;
+		object? Call(string member, JniArgumentValues? parameters) => JavaSide.Invoke(owner, member, null, parameters);
+
+		public void InvokeVoidMethod(string encodedMember, JniArgumentValues? parameters) => Call(encodedMember, parameters);
+		public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValues? parameters) => Out(Call(encodedMember, parameters));
+		public bool InvokeBooleanMethod(string encodedMember, JniArgumentValues? parameters) => Call(encodedMember, parameters) is true;
+		public int InvokeInt32Method(string encodedMember, JniArgumentValues? parameters) => Call(encodedMember, parameters) is int i ? i : default;
 	}
 
 	public sealed class JniInstanceFields

@@ -1,0 +1,127 @@
+using System.Net;
+using Microsoft.AspNetCore.Builder;
+using MvvmCross;
+using RalbeFen.Api.Online.ApiClient;
+using RalbeFen.Api.Online.Cache;
+using RalbeFen.Api.Online.Errors;
+using RalbeFen.Api.Online.Model.Registration;
+using RalbeFen.Core.Model.Registration;
+using RalbeFen.Core.Services.Invoices;
+using RalbeFen.Core.Services.SignedDocuments;
+using RalbeFen.Core.Sources.Registration;
+using RalbeFen.Core.Utils;
+using RalbeFen.Core.ViewModel._base;
+using RalbeFen.Core.ViewModel.ChangeAccount;
+using RalbeFen.Core.ViewModel.Documents.Items;
+using RalbeFen.Core.ViewModel.Login;
+using RalbeFen.Core.ViewModel.Main;
+using Xunit;
+
+namespace RalbeFen.Tests;
+
+/// <summary>Online mode: a freshly installed app against the API server stand-in, started on the app's URL setting (GlobalSettings.ApiHost).</summary>
+public class OnlineTests : IAsyncLifetime
+{
+    private WebApplication _server;
+
+    public async Task InitializeAsync()
+    {
+        _server = ApiServer.StandInApi.Create(new[] { "--urls", GlobalSettings.ApiHost });
+        await _server.StartAsync();
+    }
+
+    public Task DisposeAsync() => _server.StopAsync();
+
+    /// <summary>The README's online session: e-mail login with the server's password, no PIN, welcome, the account's main screen.</summary>
+    private static MainViewModel OnlineLoginToMainScreen(PhoneWithApp app)
+    {
+        app.Tap("GoButtonCommand");
+        var login = (LoginViewModel)app.ScreenViewModel;
+        login.Login = "demo@example.com";
+        login.Password = "Online123";
+        app.Tap("LoginCommand");
+        foreach (var command in new[] { "SkipCommand", "SecondButtonCommand", "StartCommand", "SecondButtonCommand" })
+            app.Tap(command);
+        app.Tap("SelectAccountCommand", ((ChangeAccountViewModel)app.ScreenViewModel).ChangeAccountItems[1]);
+        return Assert.IsType<MainViewModel>(app.ScreenViewModel);
+    }
+
+    /// <summary>The app's work, run as the finger starts it (the app's main looper turning), and its result.</summary>
+    private static T Run<T>(PhoneWithApp app, Func<Task<T>> work)
+    {
+        Task<T> task = null;
+        app.Finger(() => task = work());
+        return task.GetAwaiter().GetResult();
+    }
+
+    [Fact]
+    public async Task Job23_Online_TokenReadsAndRefreshAgainstTheServer()
+    {
+        // The app's IoC gives the client; the client's calls need no main looper.
+        var context = SynchronizationContext.Current;
+        new PhoneWithApp();
+        SynchronizationContext.SetSynchronizationContext(context);
+        var client = Mvx.IoCProvider.Resolve<IOnlineApiClient>();
+        var refused = await Assert.ThrowsAsync<ApiResponseException>(() => client.Auth.Login("demo@example.com", "bad", "phone", CancellationToken.None));
+        Assert.Equal(HttpStatusCode.Unauthorized, refused.Error);
+
+        var tokens = (await client.Auth.Login("demo@example.com", "Online123", "phone", CancellationToken.None)).Data;
+        client.SetToken(tokens.AccessToken);
+        Assert.Equal("1000123", (await client.Customer.GetCustomer("1000123", CancellationToken.None)).Data.Id);
+
+        client.SetToken("expired");
+        // A read already made is answered from the cache; one that must go to the server is refused.
+        Assert.Equal("1000123", (await client.Customer.GetCustomer("1000123", CancellationToken.None)).Data.Id);
+        var expired = await Assert.ThrowsAsync<ApiResponseException>(() =>
+            client.Usage.GetBuckets("510500500", false, DataStrategy.NoCache, CancellationToken.None));
+        Assert.Equal(HttpStatusCode.Unauthorized, expired.Error);
+
+        var renewed = (await client.Auth.RefreshToken(tokens.RefreshToken, CancellationToken.None)).Data;
+        client.SetToken(renewed.AccessToken);
+        Assert.NotEmpty((await client.Usage.GetBuckets("510500500", false, DataStrategy.NoCache, CancellationToken.None)).Data);
+    }
+
+    [Fact]
+    public void Job15_Online_DocumentsListedForTheCustomerAndTheChosenProduct()
+    {
+        var app = new PhoneWithApp();
+        var main = OnlineLoginToMainScreen(app);
+        var documents = Mvx.IoCProvider.Resolve<ISignedDocumentsService>();
+
+        var care = Run(app, () => documents.GetCustomerCareSignedDocumentsItems(main)).OfType<SignedDocumentItem>().ToList();
+        Assert.Equal(3, care.Count);
+        var contract = Run(app, () => documents.GetContractDocumentsListItems("PR-2", main)).OfType<SignedDocumentItem>().ToList();
+        Assert.Equal(new[] { "DS2025060100108", "DS2025060100107" }, contract.Select(d => d.Barcode).Order().Reverse());
+    }
+
+    [Fact]
+    public void Job8_Online_PaymentHistoryShown()
+    {
+        var app = new PhoneWithApp();
+        var main = OnlineLoginToMainScreen(app);
+
+        var history = Run(app, () => Mvx.IoCProvider.Resolve<IInvoicesService>().GetPaymentHistory(main));
+
+        Assert.Equal(3, history.Count);
+        Assert.All(history, payment => Assert.NotEqual("-", payment.EntryDate));
+    }
+
+    [Fact]
+    public void Job5_Online_RegistrationGoesPastTheSmsCodeToALogin()
+    {
+        var app = new PhoneWithApp();
+        var screen = (BaseViewModel)app.ScreenViewModel;
+        var registration = Mvx.IoCProvider.Resolve<IRegistrationSource>();
+
+        var scenario = Run(app, () => registration.CalculateScenario("510800800", screen));
+        Assert.Equal(ScenarioType.Registration, scenario.ScenarioType);
+        var sms = Run(app, () => registration.AuthorizeRegistrationBySms(scenario.RegistrationProcessId, null, screen));
+        Assert.Throws<ApiResponseException>(() => Run(app, () => registration.GetRequiredAction(sms.ExecutionId, "000000", sms.State, screen)));
+        var verified = Run(app, () => registration.GetRequiredAction(sms.ExecutionId, "123456", sms.State, screen));
+        Assert.Equal(RegistrationRequiredAction.Completed, verified.RequiredAction);
+
+        var account = new RegistrationFullArgs(new RegistrationBasicArgs("nowy@example.com", scenario.RegistrationProcessId, true, verified.ExecutionId), "Nowe123!");
+        Assert.True(Run(app, () => registration.RegisterAccount(account, screen)).IsAccountCreated);
+        Assert.False(string.IsNullOrEmpty(Run(app, () => registration.LinkAccountAndLogIn(account, screen)).AccessToken));
+    }
+}
