@@ -81,6 +81,9 @@ public sealed class PhoneWithApp
 
     public void Network(string kind) => Finger(() => { Phone.SwitchNetwork(kind); return Task.CompletedTask; });
 
+    /// <summary>Presses the back button, as the host's "back" does.</summary>
+    public void Back() => Finger(() => { Phone.Top.OnBackPressed(); return Task.CompletedTask; });
+
     /// <summary>Taps what a command of the view model on top is bound to, as the host's "run" does.</summary>
     public void Tap(string command, object owner = null)
     {

@@ -68,6 +68,7 @@ public class CoreJobsTests
         app.Tap("GoButtonCommand");
         ((SmsQuickLoginViewModel)app.ScreenViewModel).RawInputNumber = "510100100"; // the demo number
         app.Tap("NextCommand");
+        app.Back();                                   // from the SMS code screen
         app.Tap("RegistrationCommand");
         var number = Assert.IsType<RegistrationNumberViewModel>(app.ScreenViewModel);
         number.RawInputNumber = "123";

@@ -2,6 +2,7 @@ using Firebase.RemoteConfig;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.ViewModel.ChangeAccount;
 using RalbeFen.Core.ViewModel.Dashboard;
+using RalbeFen.Core.ViewModel.Notification;
 using RalbeFen.Core.ViewModel.Login;
 using RalbeFen.Core.ViewModel.Messages;
 using RalbeFen.Core.ViewModel.Messages.Items;
@@ -66,6 +67,8 @@ public class PhoneEventsTests
         app.DemoLoginToMainScreen();
 
         app.Push(new Dictionary<string, string> { ["issuer"] = "MS Push", ["title"] = "Invoice", ["body"] = "Your invoice is ready" });
+        Assert.IsType<ShortNotificationItemViewModel>(app.InnerViewModel);   // the app is open: its short notification shows
+        app.Back();
         app.Tap("MessagesCommand", ((DashboardViewModel)app.InnerViewModel).NavigationBarViewModel);
 
         var messages = Assert.IsType<MessagesViewModel>(app.InnerViewModel);
