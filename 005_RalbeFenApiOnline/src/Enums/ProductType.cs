@@ -63,5 +63,7 @@ public enum ProductType
     [EnumMember(Value = "OTT_CPO_NETFLIX_BS_BASIC_LOYAL")]
     NetflixBasic4U,
     [EnumMember(Value = "fixPrimary")] FixPrimary,
-    [EnumMember(Value = "fixProduct")] FixProduct
+    [EnumMember(Value = "fixProduct")] FixProduct,
+    [EnumMember(Value = "postpaidBusiness")]
+    PostpaidBusiness
 }

@@ -38,6 +38,7 @@ public static class ProductTypeMappingExtension
             RalbeFen.Api.Online.Enums.ProductType.NetflixPremium4U => CoreProductType.NetflixPremium4U,
             RalbeFen.Api.Online.Enums.ProductType.NetflixBasic4U => CoreProductType.NetflixBasic4U,
             RalbeFen.Api.Online.Enums.ProductType.NetflixStandard4U => CoreProductType.NetflixStandard4U,
+            RalbeFen.Api.Online.Enums.ProductType.PostpaidBusiness => CoreProductType.PostpaidBusiness,
             _ => CoreProductType.Unknown
         };
     }
@@ -69,6 +70,7 @@ public static class ProductTypeMappingExtension
             CoreProductType.NetflixPremium4U => RalbeFen.Api.Online.Enums.ProductType.NetflixPremium4U,
             CoreProductType.NetflixBasic4U => RalbeFen.Api.Online.Enums.ProductType.NetflixBasic4U,
             CoreProductType.NetflixStandard4U => RalbeFen.Api.Online.Enums.ProductType.NetflixStandard4U,
+            CoreProductType.PostpaidBusiness => RalbeFen.Api.Online.Enums.ProductType.PostpaidBusiness,
             _ => RalbeFen.Api.Online.Enums.ProductType.Unknown
         };
     }
