@@ -78,6 +78,10 @@ public sealed class Backend
             if (characteristics[product.Text("id")] is JsonNode extra)
                 product["characteristics"] = extra.DeepClone();
 
+        // The server's own accounts (Data/BillingAccountBriefs.json) follow the demo's.
+        foreach (var brief in StandInApi.ReadNode("BillingAccountBriefs.json").AsArray())
+            Briefs.Add(brief.DeepClone());
+
         Numbers = Briefs.SelectMany(brief => brief["serviceNumbers"].AsArray().Select(n => n.GetValue<string>())).ToHashSet();
         var login = AuthInfo.Text("customerLogin");
         var user = new User { Login = login, Password = "Online123", Msisdn = Msisdn(AuthInfo.Text("productId")) };

@@ -20,6 +20,7 @@ using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.Dashboard.Items;
+using RalbeFen.Core.ViewModel.Extension;
 using RalbeFen.Core.ViewModel.Ferb;
 using RalbeFen.Core.ViewModel.Vases;
 using Xunit;
@@ -139,5 +140,18 @@ public class RulesTests
         Assert.False((registration with { ExecutionId = "execution" }).NeedsAuthorize);
         Assert.False((registration with { TotalSteps = 0 }).NeedsAuthorize);
         Assert.False((registration with { ScenarioType = ScenarioType.Voice }).NeedsAuthorize);
+    }
+
+    [Fact]
+    public void PrepaidExtension_ShowsItsSuccessUnderTheAlertsTitle()
+    {
+        var app = new PhoneWithApp();
+        app.DemoLoginToMainScreen(3);
+        app.Finger(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<ExtendPrepaidViewModel, PrepaidStatus?>(PrepaidStatus.Active));
+        app.Tap("SelectCommand", Assert.IsType<ExtendPrepaidViewModel>(app.ScreenViewModel).Items[0]);
+
+        app.Tap("ExtendCommand");
+
+        Assert.Equal(Wording.PAGE_PREPAID_EXTENSION_SUCCESS_ALERT_TITLE, Assert.IsType<AlertViewModel>(app.ScreenViewModel).AlertTitle);
     }
 }

@@ -185,7 +185,7 @@ public class ExtendPrepaidViewModel : BaseViewModel<PrepaidStatus?>
             return new AlertArgs(
                 alertMessage: changeResult.Description,
                 icon: alertIconType,
-                title: changeResult.Title,
+                alertTitle: changeResult.Title,
                 firstButtonText: Wording.OK,
                 secondButtonText: "",
                 isSecondButtonVisible: true,
