@@ -99,23 +99,29 @@ internal sealed class ClientClass : IJavaClass
 [JavaClass("com/telvilin/sdk/core/net/BasicApiCall")]
 internal sealed class ApiCallClass : IJavaClass
 {
-    public bool TryInvoke(string member, IJavaPeerable self, object[] args, out object result)
+    public bool TryInvoke(string member, IJavaPeerable self, object[] args, out object result) =>
+        Execute(member, self, args, out result, _ => (args[0] as IActionListener)?.OnAction());
+
+    // A call runs its work on execute: a failure goes to the error listener (the second argument),
+    // the outcome to the success one.
+    public static bool Execute(string member, IJavaPeerable self, object[] args, out object result, Action<object> succeeded)
     {
         result = null;
         if (member.StartsWith("cancel."))
             return true;
         if (!member.StartsWith("execute.") || self == null || !Platform.Calls.TryGetValue(self, out var work))
             return false;
+        object outcome;
         try
         {
-            work();
+            outcome = work();
         }
         catch (PlatformError error)
         {
             (args[1] as IDataActionListener)?.OnDataAction(new global::Java.Lang.String(error.Message));
             return true;
         }
-        (args[0] as IActionListener)?.OnAction();
+        succeeded(outcome);
         return true;
     }
 }
@@ -123,26 +129,8 @@ internal sealed class ApiCallClass : IJavaClass
 [JavaClass("com/telvilin/sdk/core/net/BasicDataApiCall")]
 internal sealed class DataApiCallClass : IJavaClass
 {
-    public bool TryInvoke(string member, IJavaPeerable self, object[] args, out object result)
-    {
-        result = null;
-        if (member.StartsWith("cancel."))
-            return true;
-        if (!member.StartsWith("execute.") || self == null || !Platform.Calls.TryGetValue(self, out var work))
-            return false;
-        global::Java.Lang.Object data;
-        try
-        {
-            data = (global::Java.Lang.Object)work();
-        }
-        catch (PlatformError error)
-        {
-            (args[1] as IDataActionListener)?.OnDataAction(new global::Java.Lang.String(error.Message));
-            return true;
-        }
-        (args[0] as IDataActionListener)?.OnDataAction(data);
-        return true;
-    }
+    public bool TryInvoke(string member, IJavaPeerable self, object[] args, out object result) =>
+        ApiCallClass.Execute(member, self, args, out result, data => (args[0] as IDataActionListener)?.OnDataAction((global::Java.Lang.Object)data));
 }
 
 [JavaClass("com/telvilin/sdk/promotions/Promotions")]
