@@ -106,7 +106,8 @@ public static class AuthRoutes
             var owner = backend.Tokens.Find(session);
             if (owner?.Login == null || query["scope"] != "customer-full")
                 return Error(http, StatusCodes.Status401Unauthorized, InvalidGrant, "login_hint or a session token expected");
-            var authorization = backend.SendSms(SmsAuthorizationNumber(backend), state, session: session);
+            // The code goes to the customer's SMS authorization number (credentialManagement).
+            var authorization = backend.SendSms(backend.Part<CustomerRoutes.State>().SmsAuthorization.Text("phoneNumber"), state, session: session);
             return Results.Json(new JsonObject { ["state"] = authorization.State, ["sms_index"] = authorization.Index });
         });
 
@@ -242,11 +243,8 @@ public static class AuthRoutes
         Results.Json(new JsonObject
         {
             ["identity_token"] = identity.Token,
-            ["expiration_date"] = identity.ExpiresAt.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss"),
+            ["expiration_date"] = identity.ExpiresAt.ToLocalTime().Stamp(),
         });
-
-    // The SMS authorization number of the customer (credentialManagement), else the login's number.
-    private static string SmsAuthorizationNumber(Backend backend) => CustomerRoutes.SmsAuthorization(backend).Text("phoneNumber");
 
     public static Dictionary<string, object> Attempts(int left) => new()
     {
@@ -257,7 +255,7 @@ public static class AuthRoutes
 
     public static Dictionary<string, object> Blocked() => new()
     {
-        ["BLOCKED_DATE"] = DateTime.Now.AddSeconds(Backend.SmsBlockSeconds).ToString("yyyy-MM-ddTHH:mm:ss"),
-        ["UNBLOCK_DATE"] = DateTime.Now.AddSeconds(Backend.SmsBlockSeconds).ToString("yyyy-MM-ddTHH:mm:ss"),
+        ["BLOCKED_DATE"] = DateTime.Now.AddSeconds(Backend.SmsBlockSeconds).Stamp(),
+        ["UNBLOCK_DATE"] = DateTime.Now.AddSeconds(Backend.SmsBlockSeconds).Stamp(),
     };
 }

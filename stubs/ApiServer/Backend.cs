@@ -144,7 +144,7 @@ public sealed class Backend
         {
             ["sessionId"] = sessionId,
             ["phoneModel"] = phoneModel ?? "",
-            ["lastAccess"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"),
+            ["lastAccess"] = DateTime.Now.Stamp(),
         });
         return Tokens.Issue(new Grant(user?.Login, msisdn ?? user?.Msisdn, sessionId, scope, default));
     }

@@ -99,7 +99,7 @@ public static class BillingRoutes
     }
 
     // The data of an account: its own file ("GetBillingAccount3030303"), else the customer's file if it is that account's.
-    private static JsonNode ForAccount(string resource, JsonNode brief)
+    public static JsonNode ForAccount(string resource, JsonNode brief)
     {
         var id = brief.Text("billingAccountId");
         if (ReadNode(resource + id) is { } own)

@@ -2,7 +2,6 @@
 // app's call and call-me-back screens load in a web view: its script API (OPLWCGWE) gives the call
 // configuration for the app's arguments and registers a call back to a number with the contact
 // centre (POST contact/click2call/callMeBack).
-using System.Collections.Concurrent;
 using System.Globalization;
 using System.Text.Json.Nodes;
 using static ApiServer.StandInApi;
@@ -11,11 +10,6 @@ namespace ApiServer;
 
 public static class ContactRoutes
 {
-    public sealed class State
-    {
-        public ConcurrentQueue<JsonNode> CallBacks { get; } = new();
-    }
-
     public static void Map(RouteGroupBuilder open, Backend backend)
     {
         open.MapGet("contact/click2call", (HttpContext http) =>
@@ -63,7 +57,6 @@ public static class ContactRoutes
             var number = request.Text("cmbPhoneNumber");
             if (number is not { Length: 9 } || !number.All(char.IsDigit) || string.IsNullOrEmpty(request.Text("CMBengagementID")))
                 return BadRequest(http, "CMBengagementID and cmbPhoneNumber (9 digits) expected");
-            backend.Part<State>().CallBacks.Enqueue(request);
             backend.Log.LogInformation("Call back to {Number} registered", number);
             return Results.Json(new JsonObject { ["status"] = "REGISTERED" });
         });

@@ -22,8 +22,6 @@ public static class CustomerRoutes
         public ConcurrentDictionary<string, string> MobileTv { get; } = new();
     }
 
-    public static JsonObject SmsAuthorization(Backend backend) => backend.Part<State>().SmsAuthorization;
-
     /// <summary>Records a disposition (the order a change makes) and gives its id.</summary>
     public static long AddDisposition(Backend backend, string type, string description, string parameter)
     {
@@ -32,8 +30,8 @@ public static class CustomerRoutes
         disposition["id"] = id;
         disposition["customerRequestId"] = $"CR-{id}";
         disposition["type"] = new JsonObject { ["dictNameId"] = 2, ["value"] = type, ["description"] = description };
-        disposition["createDate"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
-        disposition["lastModificationDateTime"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
+        disposition["createDate"] = DateTime.Now.Stamp();
+        disposition["lastModificationDateTime"] = DateTime.Now.Stamp();
         if (disposition["dispParams"] is JsonArray { Count: > 0 } parameters)
             parameters[0]["paramValue"] = parameter;
         backend.Part<State>().Dispositions[id] = disposition;
@@ -44,8 +42,7 @@ public static class CustomerRoutes
     {
         var state = backend.Part<State>();
 
-        secured.MapGet("customerManagement/v1/customer/{customerId}", (HttpContext http, string customerId) =>
-            backend.IsCustomer(customerId) ? Json(backend.Customer) : NotFound(http, "Customer"));
+        secured.MapGet("customerManagement/v1/customer/{customerId}", () => Json(backend.Customer));
 
         secured.MapGet("partyManagement/v1/individual/{partyId}", (HttpContext http, string partyId) =>
             partyId == backend.PartyId && backend.PartyType == "INDIVIDUAL" ? Json(ReadNode("GetIndividualParty")) : NotFound(http, "Individual"));
@@ -93,19 +90,15 @@ public static class CustomerRoutes
 
         secured.MapGet("customerManagement/v2/customer/segment/byMSISDN/{msisdn}", (HttpContext http, string msisdn) =>
             backend.IsMobile(msisdn) ? Json(ReadNode("GetQuickCustomer")) : NotFound(http, "Number"));
-        secured.MapGet("consultantManagement/v2/consultants/byCustomer/{customerId}", (HttpContext http, string customerId) =>
-            backend.IsCustomer(customerId) ? Json(ReadNode("GetConsultant")) : NotFound(http, "Customer"));
+        secured.MapGet("consultantManagement/v2/consultants/byCustomer/{customerId}", () => Json(ReadNode("GetConsultant")));
 
         // Contact data and addresses.
-        secured.MapGet("customerManagement/v1/customer/{customerId}/fullContactData", (HttpContext http, string customerId) =>
-            backend.IsCustomer(customerId) ? Json(state.Contact) : NotFound(http, "Customer"));
+        secured.MapGet("customerManagement/v1/customer/{customerId}/fullContactData", () => Json(state.Contact));
         secured.MapGet("customerManagement/v1/fix/customer/{fixCustomerId}/findInstallationAddress", (HttpContext http, string fixCustomerId) =>
             fixCustomerId == backend.FixCrmId ? Json(ReadNode("GetInstallationAddresses")) : NotFound(http, "Fix customer"));
-        secured.MapPut("customerManagement/v1/customer/{customerId}/correspondenceAddress", async (HttpContext http, string customerId) =>
+        secured.MapPut("customerManagement/v1/customer/{customerId}/correspondenceAddress", async (HttpContext http) =>
         {
             var address = (await Body(http))?["address"];
-            if (!backend.IsCustomer(customerId))
-                return NotFound(http, "Customer");
             string city = address.Text("city"), street = address.Text("street"), estate = address.Text("estateNumber"),
                 code1 = address.Text("postalCode1"), code2 = address.Text("postalCode2");
             if (new[] { city, street, estate, code1, code2 }.Any(string.IsNullOrWhiteSpace) || code1.Length != 2 || code2.Length != 3)
@@ -123,11 +116,9 @@ public static class CustomerRoutes
             };
             return Results.Json(new JsonArray());
         });
-        secured.MapPut("customerManagement/v1/customer/{customerId}/contactData", async (HttpContext http, string customerId) =>
+        secured.MapPut("customerManagement/v1/customer/{customerId}/contactData", async (HttpContext http) =>
         {
             var body = await Body(http);
-            if (!backend.IsCustomer(customerId))
-                return NotFound(http, "Customer");
             string email = body.Text("contactEmail"), phone = body.Text("contactPhone");
             if (string.IsNullOrEmpty(email) && string.IsNullOrEmpty(phone) || email?.Contains('@') == false ||
                 phone is { Length: > 0 } && !(phone.Length == 9 && phone.All(char.IsDigit)))
@@ -139,11 +130,9 @@ public static class CustomerRoutes
                 contact["contactPhone"] = phone;
             return Results.Json(new JsonArray());
         });
-        secured.MapPut("customerManagement/v1/customer/{customerId}/contactPolicy", async (HttpContext http, string customerId) =>
+        secured.MapPut("customerManagement/v1/customer/{customerId}/contactPolicy", async (HttpContext http) =>
         {
             var policy = (await Body(http)).Text("policyTypeId");
-            if (!backend.IsCustomer(customerId))
-                return NotFound(http, "Customer");
             var method = ((JsonArray)ReadNode("ContactPolicies.json")).FirstOrDefault(p => p.Text("id") == policy);
             if (method == null)
                 return BadRequest(http, $"Unknown policyTypeId '{policy}'");
@@ -152,13 +141,10 @@ public static class CustomerRoutes
         });
 
         // The customer code (authentication entity).
-        secured.MapGet("authenticationManagement/v1/customer/{customerId}/authenticationEntity", (HttpContext http, string customerId) =>
-            backend.IsCustomer(customerId) ? Json(state.CustomerCodes) : NotFound(http, "Customer"));
-        secured.MapPost("authenticationManagement/v1/customer/{customerId}/authenticationEntity", async (HttpContext http, string customerId) =>
+        secured.MapGet("authenticationManagement/v1/customer/{customerId}/authenticationEntity", () => Json(state.CustomerCodes));
+        secured.MapPost("authenticationManagement/v1/customer/{customerId}/authenticationEntity", async (HttpContext http) =>
         {
             var body = await Body(http);
-            if (!backend.IsCustomer(customerId))
-                return NotFound(http, "Customer");
             if (!IsCustomerCode(body.Text("value")))
                 return BadRequest(http, "A code of 4 to 8 digits expected");
             var code = (JsonObject)body.DeepClone();
@@ -166,10 +152,10 @@ public static class CustomerRoutes
             state.CustomerCodes.Add(code);
             return Json(code);
         });
-        secured.MapPut("authenticationManagement/v1/customer/{customerId}/authenticationEntity/{codeId}", async (HttpContext http, string customerId, string codeId) =>
+        secured.MapPut("authenticationManagement/v1/customer/{customerId}/authenticationEntity/{codeId}", async (HttpContext http, string codeId) =>
         {
             var body = await Body(http);
-            var code = backend.IsCustomer(customerId) ? state.CustomerCodes.FirstOrDefault(c => c.Text("id") == codeId) : null;
+            var code = state.CustomerCodes.FirstOrDefault(c => c.Text("id") == codeId);
             if (code == null)
                 return NotFound(http, "Customer code");
             if (!IsCustomerCode(body.Text("value")))
@@ -198,8 +184,8 @@ public static class CustomerRoutes
             var saved = (JsonObject)consent.DeepClone();
             saved["_id"] = $"C-{backend.NextId()}";
             saved["consentSpec"] = spec.DeepClone();
-            saved["createDateTime"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
-            saved["modificationDateTime"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
+            saved["createDateTime"] = DateTime.Now.Stamp();
+            saved["modificationDateTime"] = DateTime.Now.Stamp();
             var old = state.Consents.FirstOrDefault(c => c["consentSpec"].Text("id") == specId);
             if (old != null)
                 state.Consents.Remove(old);
@@ -216,23 +202,22 @@ public static class CustomerRoutes
             if (consent["consentSpec"]["consentValue"] is JsonArray values && !values.Any(v => v.Text("value") == value.Text("value")))
                 return BadRequest(http, "One of the consent's values expected");
             consent["consentValue"] = value.DeepClone();
-            consent["modificationDateTime"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
+            consent["modificationDateTime"] = DateTime.Now.Stamp();
             return Json(consent);
         });
 
         // Dispositions (the orders that the customer's changes made) and orders to accept.
-        secured.MapGet("customerManagement/v1/mobile/customer/{customerId}/dispositions/disposition/{dispositionId}", (HttpContext http, string customerId, long dispositionId) =>
+        secured.MapGet("customerManagement/v1/mobile/customer/{crmId}/dispositions/disposition/{dispositionId}", (HttpContext http, string crmId, long dispositionId) =>
         {
-            if (!backend.IsCustomer(customerId) && customerId != backend.MobileCrmId)
+            if (!backend.IsCustomer(crmId) && crmId != backend.MobileCrmId)
                 return NotFound(http, "Customer");
             var known = ReadNode("GetDetailedMobileDisposition");
             return state.Dispositions.TryGetValue(dispositionId, out var made) ? Json(made)
                 : (long)known["id"] == dispositionId ? Json(known) : NotFound(http, "Disposition");
         });
+        // The customer has no orders to accept.
         secured.MapGet("moaaManagement/v1/ordersToAccept", (HttpContext http) =>
-            backend.IsCustomer(http.Request.Query["cimId"])
-                ? Json(ReadNode("OrdersToAccept.json")[backend.CustomerId] ?? new JsonArray())
-                : NotFound(http, "Customer"));
+            backend.IsCustomer(http.Request.Query["cimId"]) ? Json(new JsonArray()) : NotFound(http, "Customer"));
 
         secured.MapGet("customerManagement/v1/welcomeDiscountDetails", (HttpContext http) =>
             ReadNode("Discounts.json")[http.Request.Query["customerId"].ToString()] is { } discount
@@ -311,7 +296,7 @@ public static class CustomerRoutes
         });
     }
 
-    /// <summary>The data file of a number ("GetServices510600600"), else the customer's file for its numbers.</summary>
+    /// <summary>The data file of a number ("GetCustomerSim510600600"), else the customer's file for its numbers.</summary>
     public static JsonNode ForNumber(string resource, string number) => ReadNode(resource + number) ?? ReadNode(resource);
 
     private static bool IsCustomerCode(string value) => value is { Length: >= 4 and <= 8 } && value.All(char.IsDigit);

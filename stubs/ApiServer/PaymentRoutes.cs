@@ -231,9 +231,8 @@ public static class PaymentRoutes
     private static JsonNode UnpaidInvoice(Backend backend, string accountCode, string number)
     {
         var brief = backend.AccountByCode(accountCode);
-        var balance = brief == null ? null : ReadNode("GetBillingAccountBalanceWithCoverPages");
-        return balance?["accountBalance"].Text("billingAccountId") != brief?.Text("billingAccountId") ? null
-            : balance["coverPages"].AsArray().FirstOrDefault(page => page.Text("number") == number && page["paid"]?.GetValue<bool>() == false);
+        var balance = brief == null ? null : BillingRoutes.ForAccount("GetBillingAccountBalanceWithCoverPages", brief);
+        return balance?["coverPages"].AsArray().FirstOrDefault(page => page.Text("number") == number && page["paid"]?.GetValue<bool>() == false);
     }
 
     // The top-up limits, with the top-ups completed today and this month.

@@ -46,17 +46,17 @@ public static class PrepaidRoutes
             var days = amount >= 50 ? 180 : amount >= 25 ? 90 : 30;
             var expiry = DateTime.Parse(account.Text("accountExpiryDate"), CultureInfo.InvariantCulture);
             var extended = expiry < DateTime.Now.AddDays(days) ? DateTime.Now.Date.AddDays(days).AddSeconds(-1) : expiry;
-            account["accountExpiryDate"] = extended.ToString("yyyy-MM-ddTHH:mm:ss");
-            account["gc"]["expiryDate"] = extended.ToString("yyyy-MM-ddTHH:mm:ss");
+            account["accountExpiryDate"] = extended.Stamp();
+            account["gc"]["expiryDate"] = extended.Stamp();
             Recharges(backend, msisdn).Insert(0, new JsonObject
             {
                 ["amountBefore"] = Gr(before),
                 ["rechargeAmount"] = Gr(grosze),
                 ["amountAfter"] = Gr(before + grosze),
                 ["description"] = "Doładowanie w aplikacji",
-                ["recordTime"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"),
+                ["recordTime"] = DateTime.Now.Stamp(),
                 ["validityExtendedBy"] = days,
-                ["validityExtendedTo"] = extended.ToString("yyyy-MM-ddTHH:mm:ss"),
+                ["validityExtendedTo"] = extended.Stamp(),
                 ["voucher"] = null,
             });
         }
@@ -126,10 +126,10 @@ public static class PrepaidRoutes
         });
 
         // An operation of a vas (ACTIVATE, DEACTIVATE, ...), as its details offer it.
-        secured.MapPost("prepaid/v2/vas/operation/{serviceId}/{msisdn}/{operation}/{customerId}", (HttpContext http, string serviceId, string msisdn, string operation, string customerId) =>
+        secured.MapPost("prepaid/v2/vas/operation/{serviceId}/{msisdn}/{operation}/{customerId}", (HttpContext http, string serviceId, string msisdn, string operation) =>
         {
-            if (Account(backend, msisdn) == null || !backend.IsCustomer(customerId))
-                return NotFound(http, "Customer or prepaid number");
+            if (Account(backend, msisdn) == null)
+                return NotFound(http, "Prepaid number");
             var details = ReadNode("GetServiceParameters" + serviceId.Replace(" ", "")) ?? ReadNode("GetPrepaidServiceParameters");
             var offered = details["operations"]?.AsArray().Any(o => o.Text("name") == operation) == true;
             if (!offered && operation is not ("ACTIVATE" or "DEACTIVATE"))
@@ -197,7 +197,7 @@ public static class PrepaidRoutes
             if (ferb?["transferAllowed"]?.GetValue<bool>() != true || !int.TryParse(days, out var count) || count <= 0 || count > left)
                 return Results.Json(new JsonObject { ["status"] = "ERROR", ["message"] = $"Można zamienić najwyżej {Math.Max(0, left)} dni." });
             lock (account)
-                ferb["expiryDate"] = DateTime.Parse(ferb.Text("expiryDate"), CultureInfo.InvariantCulture).AddDays(-count).ToString("yyyy-MM-ddTHH:mm:ss");
+                ferb["expiryDate"] = DateTime.Parse(ferb.Text("expiryDate"), CultureInfo.InvariantCulture).AddDays(-count).Stamp();
             return Json(ReadNode("PostFerbConversion"));
         });
     }
@@ -212,7 +212,7 @@ public static class PrepaidRoutes
                 return Error(http, NoFunds, "422", "Za mało środków na koncie.");
             account["gc"]["value"]["amount"] = balance - price;
             var expiry = DateTime.Parse(account.Text("accountExpiryDate"), CultureInfo.InvariantCulture);
-            var extended = (expiry < DateTime.Now ? DateTime.Now.Date.AddDays(1).AddSeconds(-1) : expiry).AddDays(int.Parse(days)).ToString("yyyy-MM-ddTHH:mm:ss");
+            var extended = (expiry < DateTime.Now ? DateTime.Now.Date.AddDays(1).AddSeconds(-1) : expiry).AddDays(int.Parse(days)).Stamp();
             account["accountExpiryDate"] = extended;
             account["gc"]["expiryDate"] = extended;
         }

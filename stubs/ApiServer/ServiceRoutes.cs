@@ -21,15 +21,20 @@ public static class ServiceRoutes
         public ConcurrentDictionary<string, bool> OttOrders { get; } = new();
     }
 
-    /// <summary>The services of a number (the data file of its kind of number).</summary>
+    /// <summary>The services of a number: the data file of its kind of number, with the number's own values (Data/NumberServices.json).</summary>
     private static JsonArray Services(Backend backend, string msisdn)
     {
         var kind = backend.IsPrepaid(msisdn) ? "Prepaid" : backend.ProductOf(msisdn)?.Text("type") == "nontelco" ? "NonTelco" : "";
         var services = (JsonArray)(ReadNode("GetServices" + msisdn) ?? ReadNode("GetServices" + kind));
+        var own = ReadNode("NumberServices.json")[msisdn];
         var state = backend.Part<State>();
         foreach (var service in services)
+        {
+            foreach (var (name, value) in own?[service.Text("serviceId")]?.AsObject() ?? new JsonObject())
+                service[name] = value?.DeepClone();
             if (state.Statuses.TryGetValue($"{msisdn}/{service.Text("serviceId")}", out var status))
                 service["status"] = status;
+        }
         return services;
     }
 
@@ -102,7 +107,7 @@ public static class ServiceRoutes
                 return NotFound(http, "Active service");
             var details = ReadNode("GetActiveServiceParameters" + serviceId + (packageId == "undefined" ? "" : packageId)) ?? new JsonObject
             {
-                ["activationDate"] = DateTime.Today.ToString("yyyy-MM-ddTHH:mm:ss"),
+                ["activationDate"] = DateTime.Today.Stamp(),
                 ["expirationDate"] = null,
             };
             details["parameters"] = Parameters(state, msisdn, serviceId);
@@ -157,8 +162,8 @@ public static class ServiceRoutes
             return Results.Json(new JsonObject
             {
                 ["orderId"] = $"ORD-{backend.NextId()}",
-                ["orderDate"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"),
-                ["orderRealizationDate"] = DateTime.Now.AddMinutes(1).ToString("yyyy-MM-ddTHH:mm:ss"),
+                ["orderDate"] = DateTime.Now.Stamp(),
+                ["orderRealizationDate"] = DateTime.Now.AddMinutes(1).Stamp(),
                 ["businessStatus"] = "COMPLETED",
             });
         });

@@ -51,6 +51,9 @@ public static class StandInApi
                 return Error(http, StatusCodes.Status401Unauthorized, "401", "Missing, unknown or expired access token");
             }
             http.Items[nameof(Grant)] = grant;
+            // The customer services answer 404 to a customer id in the path that is not the customer's.
+            if (http.Request.RouteValues["customerId"] is string customerId && !backend.IsCustomer(customerId))
+                return NotFound(http, "Customer");
             return await next(context);
         });
 
@@ -93,10 +96,11 @@ public static class StandInApi
         }
     }
 
-    public static string Text(this JsonNode node, string name) =>
-        node?[name] is JsonValue value && value.TryGetValue<JsonElement>(out var element)
-            ? element.ValueKind == JsonValueKind.String ? element.GetString() : element.ToString()
-            : node?[name] is JsonValue other ? other.ToString() : null;
+    /// <summary>A value as text: a string unquoted, a number or flag as written.</summary>
+    public static string Text(this JsonNode node, string name) => node?[name] is JsonValue value ? value.ToString() : null;
+
+    /// <summary>A time as the services write it.</summary>
+    public static string Stamp(this DateTime time) => time.ToString("yyyy-MM-ddTHH:mm:ss");
 
     public static IResult Json(JsonNode node) => Results.Text(node.ToJsonString(), "application/json");
 

@@ -153,7 +153,6 @@ internal sealed class PromotionsClass : IJavaClass
                 .Select(p => Model<Promotion>(p!))
                 .ToList();
             var response = JavaSide.NewPeer<PromotionResponse>();
-            Platform.Data.Add(response, new JsonObject());
             PromotionResponseClass.Lists.Add(response, promotions);
             return response;
         });

@@ -91,13 +91,13 @@ public sealed class PhoneWithApp
         Finger(() => command0 is MvvmCross.Commands.IMvxAsyncCommand asyncCommand ? asyncCommand.ExecuteAsync() : Task.Run(() => command0.Execute(null)));
     }
 
-    /// <summary>The README's demo session: e-mail login with the demo password, no PIN, welcome, then the chosen account's main screen.</summary>
-    public MainViewModel DemoLoginToMainScreen(int account = 1)
+    /// <summary>The README's demo session (online with the server's password): e-mail login, no PIN, welcome, then the chosen account's main screen.</summary>
+    public MainViewModel DemoLoginToMainScreen(int account = 1, string password = "Demo123")
     {
         Tap("GoButtonCommand");
         var login = (LoginViewModel)ScreenViewModel;
         login.Login = "demo@example.com";
-        login.Password = "Demo123";
+        login.Password = password;
         Tap("LoginCommand");
         Tap("SkipCommand");              // no PIN
         Tap("SecondButtonCommand");      // confirm

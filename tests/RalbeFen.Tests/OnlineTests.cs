@@ -11,10 +11,7 @@ using RalbeFen.Core.Services.SignedDocuments;
 using RalbeFen.Core.Sources.Registration;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel._base;
-using RalbeFen.Core.ViewModel.ChangeAccount;
 using RalbeFen.Core.ViewModel.Documents.Items;
-using RalbeFen.Core.ViewModel.Login;
-using RalbeFen.Core.ViewModel.Main;
 using Xunit;
 
 namespace RalbeFen.Tests;
@@ -31,20 +28,6 @@ public class OnlineTests : IAsyncLifetime
     }
 
     public Task DisposeAsync() => _server.StopAsync();
-
-    /// <summary>The README's online session: e-mail login with the server's password, no PIN, welcome, the account's main screen.</summary>
-    private static MainViewModel OnlineLoginToMainScreen(PhoneWithApp app)
-    {
-        app.Tap("GoButtonCommand");
-        var login = (LoginViewModel)app.ScreenViewModel;
-        login.Login = "demo@example.com";
-        login.Password = "Online123";
-        app.Tap("LoginCommand");
-        foreach (var command in new[] { "SkipCommand", "SecondButtonCommand", "StartCommand", "SecondButtonCommand" })
-            app.Tap(command);
-        app.Tap("SelectAccountCommand", ((ChangeAccountViewModel)app.ScreenViewModel).ChangeAccountItems[1]);
-        return Assert.IsType<MainViewModel>(app.ScreenViewModel);
-    }
 
     /// <summary>The app's work, run as the finger starts it (the app's main looper turning), and its result.</summary>
     private static T Run<T>(PhoneWithApp app, Func<Task<T>> work)
@@ -85,7 +68,7 @@ public class OnlineTests : IAsyncLifetime
     public void Job15_Online_DocumentsListedForTheCustomerAndTheChosenProduct()
     {
         var app = new PhoneWithApp();
-        var main = OnlineLoginToMainScreen(app);
+        var main = app.DemoLoginToMainScreen(password: "Online123");
         var documents = Mvx.IoCProvider.Resolve<ISignedDocumentsService>();
 
         var care = Run(app, () => documents.GetCustomerCareSignedDocumentsItems(main)).OfType<SignedDocumentItem>().ToList();
@@ -98,7 +81,7 @@ public class OnlineTests : IAsyncLifetime
     public void Job8_Online_PaymentHistoryShown()
     {
         var app = new PhoneWithApp();
-        var main = OnlineLoginToMainScreen(app);
+        var main = app.DemoLoginToMainScreen(password: "Online123");
 
         var history = Run(app, () => Mvx.IoCProvider.Resolve<IInvoicesService>().GetPaymentHistory(main));
 
