@@ -38,9 +38,9 @@ public class DemoJobsTests
     private static T Tab<T>(PhoneWithApp app) =>
         ((FragmentActivity)app.Phone.Top).SupportFragmentManager.Fragments.Select(f => (f as IMvxView)?.ViewModel).OfType<T>().Last();
 
-    private static T MenuTab<T>(PhoneWithApp app, string command)
+    private static T MenuTab<T>(PhoneWithApp app, string command, int account = 1)
     {
-        var main = app.DemoLoginToMainScreen();
+        var main = app.DemoLoginToMainScreen(account);
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
         app.Tap(command, Tab<MenuViewModel>(app));
         return command == "SettingsCommand" ? (T)(object)Tab<SettingsViewModel>(app) : (T)app.ScreenViewModel;
@@ -61,6 +61,16 @@ public class DemoJobsTests
         var minutes = Assert.IsType<UsageMinutesViewModel>(app.ScreenViewModel);
         Assert.Equal(5, minutes.Minutes);
         Assert.Contains(minutes.AllUsageItems, item => item.MainInfo == "510 200 200");
+    }
+
+    [Fact]
+    public void Job7_PrepaidUsage_CardsShowTheDemoHistorysCostAndMessages()
+    {
+        var app = new PhoneWithApp();
+        var usage = MenuTab<UsageViewModel>(app, "UsageCommand", 3);
+        var cards = usage.SummaryViewModels.OfType<UsageCommonSummaryViewModel>().ToList();
+        Assert.Equal("1", cards.Single(c => c.UsageSummaryType == UsageSummaryType.SmsMms).ValueText);
+        Assert.Equal("2.98 PLN", cards.Single(c => c.UsageSummaryType == UsageSummaryType.Roaming).TotalCostWithCurrency);
     }
 
     [Fact]
