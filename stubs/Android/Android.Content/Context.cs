@@ -8,8 +8,9 @@ namespace Android.Content;
 [Register("android/content/Context", DoNotGenerateAcw = true)]
 public abstract class Context : Java.Lang.Object
 {
-	// The app's private storage; a fresh folder per run of the host, as on a newly installed app.
-	public static string DataDirectory { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-data-" + Environment.ProcessId);
+	// The app's private storage; a fresh folder per run of the host, as on a newly installed app (a process
+	// id alone comes round again, and would hand a run an earlier run's folder).
+	public static string DataDirectory { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), $"android-data-{Environment.ProcessId}-{Guid.NewGuid():N}");
 	public virtual Java.IO.File FilesDir { get { var dir = new Java.IO.File(System.IO.Path.Combine(DataDirectory, "files")); dir.Mkdirs(); return dir; } }
 
 	public const string InputMethodService = "input_method";
@@ -101,14 +102,14 @@ public abstract class Context : Java.Lang.Object
 public class ContentResolver : Java.Lang.Object
 {
 	// No content providers run here: a query finds nothing, and a row inserted into a table gets its
-	// own content URI under the table's, whose file is a local file.
+	// own content URI under the table's, whose file is a local file of the phone's storage.
 	int rows;
 
 	public Android.Net.Uri? Insert(Android.Net.Uri url, ContentValues? values) => Android.Net.Uri.WithAppendedPath(url, Interlocked.Increment(ref rows).ToString());
 
 	public Android.OS.ParcelFileDescriptor? OpenFileDescriptor(Android.Net.Uri uri, string mode)
 	{
-		var path = Path.Combine(Path.GetTempPath(), "content", uri.ToString().Replace("://", "/"));
+		var path = Path.Combine(Android.OS.Environment.StorageRoot, uri.ToString().Replace("://", "/"));
 		Directory.CreateDirectory(Path.GetDirectoryName(path)!);
 		return new Android.OS.ParcelFileDescriptor(path, mode);
 	}

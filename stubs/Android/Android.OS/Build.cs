@@ -19,8 +19,8 @@ public static class Environment
 {
 	public const string DirectoryDownloads = "Download";
 
-	// Public directories lie under the host's storage folder.
-	public static string StorageRoot { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "android-storage");
+	// Public directories lie under the phone's storage folder, one per run of the host.
+	public static string StorageRoot { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), $"android-storage-{System.Environment.ProcessId}-{Guid.NewGuid():N}");
 
 	public static Java.IO.File GetExternalStoragePublicDirectory(string type) => new(System.IO.Path.Combine(StorageRoot, type));
 }
