@@ -1,14 +1,17 @@
 // Stands in for the Java side of the operator's marketing SDK (Com.Telvilin.Sdk), which talks to the
-// marketing platform: the client's sign-in with the operator's identity token, its account updates
-// and push registration, and the platform's promotions for the app (Data/Promotions.json, the
-// offers of the Discover tab and the dashboard). A call runs when it is executed and answers
-// through its listeners, as the SDK's calls do.
+// marketing platform: the SDK's start (Telvilin.Builder) and settings, the client's sign-in with the
+// operator's identity token, its account updates and push registration, the platform's promotions
+// for the app (Data/Promotions.json, the offers of the Discover tab and the dashboard), its content
+// documents (Data/Documents.json) and the push payloads it sends. A call runs when it is executed
+// and answers through its listeners, as the SDK's calls do.
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text.Json.Nodes;
 using Android.Runtime;
+using Com.Telvilin.Sdk.Content.Model;
 using Com.Telvilin.Sdk.Core.Listeners;
 using Com.Telvilin.Sdk.Core.Net;
+using Com.Telvilin.Sdk.Core.Settings;
 using Com.Telvilin.Sdk.Promotions.Model.Promotion;
 using Java.Interop;
 
@@ -27,16 +30,21 @@ internal static class Platform
     /// <summary>The data behind a model object of the platform (a promotion, an image).</summary>
     public static readonly ConditionalWeakTable<IJavaPeerable, JsonNode> Data = new();
 
+    /// <summary>The app's API key, from the SDK's start (Telvilin.Builder.build).</summary>
+    public static string ApiKey { get; set; }
+
+    // The platform answers the calls of an app that started the SDK with its API key.
     public static T Call<T>(Func<object> work) where T : class, IJavaPeerable
     {
         var call = JavaSide.NewPeer<T>();
-        Calls.Add(call, work);
+        Calls.Add(call, () => ApiKey != null ? work() : throw new PlatformError("SDK is not initialized"));
         return call;
     }
 
-    public static JsonArray Promotions()
+    /// <summary>A data file of the platform (Data/...).</summary>
+    public static JsonArray Load(string file)
     {
-        using var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Data.Promotions.json")!;
+        using var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Data." + file)!;
         return (JsonArray)JsonNode.Parse(stream)!;
     }
 }
@@ -146,7 +154,7 @@ internal sealed class PromotionsClass : IJavaClass
         result = Platform.Call<BasicDataApiCall>(() =>
         {
             var types = query?.Types?.OfType<PromotionType>().Select(PromotionTypeClass.Name).Where(t => t != null).ToHashSet();
-            var promotions = Platform.Promotions()
+            var promotions = Platform.Load("Promotions.json")
                 .Where(p => types == null || types.Count == 0 || types.Contains(p!["type"]?.GetValue<string>() ?? "GENERAL"))
                 .OrderByDescending(p => (int?)p!["priority"] ?? 0)
                 .Take(query?.Limit > 0 ? query.Limit : int.MaxValue)
@@ -264,5 +272,125 @@ internal sealed class PromotionTypeClass : IJavaClass
     {
         result = null;
         return false;
+    }
+}
+
+/// <summary>The SDK's start: with(application, apiKey, appName) makes a builder, its options return it, build starts the SDK.</summary>
+[JavaClass("com/telvilin/sdk/core/Telvilin$Builder")]
+internal sealed class BuilderClass : IJavaClass
+{
+    static readonly ConditionalWeakTable<IJavaPeerable, string> Keys = new();
+
+    public bool TryInvoke(string member, IJavaPeerable self, object[] args, out object result)
+    {
+        result = null;
+        if (member.StartsWith("with."))
+        {
+            var builder = JavaSide.NewPeer<Core.Telvilin.Builder>();
+            Keys.Add(builder, args[1] as string);
+            result = builder;
+        }
+        else if (member.StartsWith("build."))
+            Platform.ApiKey = Keys.TryGetValue(self, out var apiKey) ? apiKey : null;
+        // The push registration listener and the notification channels: options of the SDK's own pushes.
+        else if (member.EndsWith(")Lcom/telvilin/sdk/core/Telvilin$Builder;"))
+            result = self;
+        else
+            return false;
+        return true;
+    }
+}
+
+/// <summary>The SDK's settings: one instance, holding the settings that its constructor makes.</summary>
+[JavaClass("com/telvilin/sdk/core/settings/Settings")]
+internal sealed class SettingsClass : IJavaClass
+{
+    static readonly Lazy<Settings> Instance = new(() =>
+    {
+        var settings = JavaSide.NewPeer<Settings>();
+        settings.Injector = new InjectorSettings();
+        settings.Notifications = new NotificationSettings();
+        settings.Tracker = new TrackerSettings { AutoTracking = new AutoTrackingSettings() };
+        return settings;
+    });
+
+    public bool TryInvoke(string member, IJavaPeerable self, object[] args, out object result)
+    {
+        result = member.StartsWith("getInstance.") ? Instance.Value : null;
+        return result != null;
+    }
+}
+
+[JavaClass("com/telvilin/sdk/content/Content")]
+internal sealed class ContentClass : IJavaClass
+{
+    public bool TryInvoke(string member, IJavaPeerable self, object[] args, out object result)
+    {
+        result = null;
+        if (!member.StartsWith("getDocument."))
+            return false;
+        var slug = args[0] as string;
+        result = Platform.Call<BasicDataApiCall>(() => Document.Of(
+            Platform.Load("Documents.json").FirstOrDefault(d => d!["slug"]?.GetValue<string>() == slug)
+            ?? throw new PlatformError($"Document not found: {slug}")));
+        return true;
+    }
+}
+
+/// <summary>A document of the platform's content as the SDK hands it over: its fields, which Gson writes out.</summary>
+internal sealed class Document : BaseModel
+{
+    Document(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+    public string Uuid { get; private set; }
+    public string Slug { get; private set; }
+    public string Schema { get; private set; }
+    public object Content { get; private set; }
+
+    public static Document Of(JsonNode data)
+    {
+        var document = JavaSide.NewPeer<Document>();
+        document.Uuid = data["uuid"]?.GetValue<string>();
+        document.Slug = data["slug"]?.GetValue<string>();
+        document.Schema = data["schema"]?.GetValue<string>();
+        document.Content = Plain(data["content"]);
+        return document;
+    }
+
+    // A JSON value as the Java side holds it: maps, lists, strings, numbers and booleans.
+    static object Plain(JsonNode node) => node switch
+    {
+        JsonObject o => o.ToDictionary(p => p.Key, p => Plain(p.Value)),
+        JsonArray a => a.Select(Plain).ToList(),
+        JsonValue v when v.TryGetValue(out string text) => text,
+        JsonValue v when v.TryGetValue(out bool flag) => flag,
+        JsonValue v when v.TryGetValue(out long number) => number,
+        JsonValue v => v.GetValue<double>(),
+        _ => null,
+    };
+}
+
+/// <summary>The SDK's pushes: a payload that is not encrypted (the platform here sends none encrypted) comes back as it is.</summary>
+[JavaClass("com/telvilin/sdk/injector/Injector")]
+internal sealed class InjectorClass : IJavaClass
+{
+    public bool TryInvoke(string member, IJavaPeerable self, object[] args, out object result)
+    {
+        result = null;
+        if (!member.StartsWith("decryptPushPayload.") || args[0] is not IDictionary<string, string> payload)
+            return false;
+        result = new Dictionary<string, string>(payload);
+        return true;
+    }
+}
+
+/// <summary>An analytics event's parameters: each add returns the builder, build makes the parameters.</summary>
+[JavaClass("com/telvilin/sdk/event/TrackerParams$Builder")]
+internal sealed class TrackerParamsBuilderClass : IJavaClass
+{
+    public bool TryInvoke(string member, IJavaPeerable self, object[] args, out object result)
+    {
+        result = member.StartsWith("add") ? self : member.StartsWith("build.") ? JavaSide.NewPeer<Com.Telvilin.Sdk.Event.TrackerParams>() : null;
+        return result != null;
     }
 }

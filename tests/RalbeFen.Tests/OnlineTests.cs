@@ -11,6 +11,9 @@ using RalbeFen.Core.Services.SignedDocuments;
 using RalbeFen.Core.Sources.Registration;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel._base;
+using RalbeFen.Core.ViewModel.Discover;
+using RalbeFen.Core.ViewModel.Discover.Items;
+using RalbeFen.Core.ViewModel.Discover.Offers;
 using RalbeFen.Core.ViewModel.Documents.Items;
 using Xunit;
 
@@ -106,5 +109,23 @@ public class OnlineTests : IAsyncLifetime
         var account = new RegistrationFullArgs(new RegistrationBasicArgs("nowy@example.com", scenario.RegistrationProcessId, true, verified.ExecutionId), "Nowe123!");
         Assert.True(Run(app, () => registration.RegisterAccount(account, screen)).IsAccountCreated);
         Assert.False(string.IsNullOrEmpty(Run(app, () => registration.LinkAccountAndLogIn(account, screen)).AccessToken));
+    }
+
+    [Fact]
+    public void Job11_Online_DiscoverListsTheSdkOffersAndAnOffersDetailsOpen()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen(password: "Online123");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(DiscoverViewModel)));
+
+        var allTab = (DiscoverTabViewModel)((DiscoverViewModel)app.InnerViewModel).Pages[0];
+        var offers = allTab.OfferItemsCollection.OfferSections.OfType<OfferTileCollectionViewModel>()
+            .SelectMany(section => section.OfferTileCollection).OfType<BaseOfferViewModel>().ToList();
+        Assert.Contains(offers, offer => offer.Title == "Pakiet 20 GB");
+        app.Tap("NavigateToDetailsCommand", offers.Single(offer => offer.Title == "Roaming w UE"));
+
+        // The offer's voucher code comes from its SDK document.
+        var details = (OfferDetailsViewModel)app.ScreenViewModel;
+        Assert.Equal("ROAM-7K2Q", details.OfferItemViewModels.OfType<OfferVoucherViewModel>().Single().Voucher);
     }
 }

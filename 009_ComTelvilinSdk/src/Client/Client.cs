@@ -166,9 +166,7 @@ namespace Com.Telvilin.Sdk.Client {
 				__args [3] = new JniArgumentValue (attributes == null ? IntPtr.Zero : ((global::Java.Lang.Object) attributes).Handle);
 				__args [4] = new JniArgumentValue (native_authId);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				// Where no Java answers (a host without the SDK's Java side), a managed peer is the call.
-				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.IApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
-					?? new global::Com.Telvilin.Sdk.Core.Net.BasicApiCall (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.IApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_token);
 				JNIEnv.DeleteLocalRef (native_authId);
@@ -660,9 +658,7 @@ namespace Com.Telvilin.Sdk.Client {
 				// reference to free.
 				__args [1] = new JniArgumentValue (mobilePushAgreement);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				// Where no Java answers (a host without the SDK's Java side), a managed peer is the call.
-				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.IApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
-					?? new global::Com.Telvilin.Sdk.Core.Net.BasicApiCall (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.IApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_firebaseId);
 			}
@@ -891,9 +887,7 @@ namespace Com.Telvilin.Sdk.Client {
 				// accountInformation is passed by handle; a null value arrives as Java null.
 				__args [0] = new JniArgumentValue (accountInformation == null ? IntPtr.Zero : ((global::Java.Lang.Object) accountInformation).Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				// Where no Java answers (a host without the SDK's Java side), a managed peer is the call.
-				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.IApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
-					?? new global::Com.Telvilin.Sdk.Core.Net.BasicApiCall (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.IApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				GC.KeepAlive (accountInformation);
 			}

@@ -33,9 +33,7 @@ namespace Com.Telvilin.Sdk.Content {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_slug);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				// Where no Java answers (a host without the SDK's Java side), a managed peer is the call.
-				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.IDataApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
-					?? new global::Com.Telvilin.Sdk.Core.Net.BasicDataApiCall (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.IDataApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_slug);
 			}

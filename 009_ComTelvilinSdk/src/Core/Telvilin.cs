@@ -40,9 +40,7 @@ namespace Com.Telvilin.Sdk.Core {
 					__args [1] = new JniArgumentValue (native_apiKey);
 					__args [2] = new JniArgumentValue (native_appName);
 					var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-					// Where no Java answers (a host without the SDK's Java side), a managed peer is the builder.
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
-						?? new Builder (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_apiKey);
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_appName);
@@ -59,7 +57,7 @@ namespace Com.Telvilin.Sdk.Core {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((listener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					global::System.GC.KeepAlive (listener);
 				}
@@ -74,7 +72,7 @@ namespace Com.Telvilin.Sdk.Core {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -89,7 +87,7 @@ namespace Com.Telvilin.Sdk.Core {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -104,7 +102,7 @@ namespace Com.Telvilin.Sdk.Core {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -119,7 +117,7 @@ namespace Com.Telvilin.Sdk.Core {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);
 					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Telvilin.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 				}

@@ -164,7 +164,7 @@ namespace Com.Telvilin.Sdk.Event {
 					// GetObject takes over the returned local reference. If Java hands back the
 					// same builder, the managed peer already registered for it is looked up and
 					// returned. The result is null when Java returns null.
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_key);
 				}
@@ -202,7 +202,7 @@ namespace Com.Telvilin.Sdk.Event {
 					__args [0] = new JniArgumentValue (native_key);
 					__args [1] = new JniArgumentValue (value);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("add.(Ljava/lang/String;D)Lcom/telvilin/sdk/event/TrackerParams$Builder;", this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_key);
 				}
@@ -236,7 +236,7 @@ namespace Com.Telvilin.Sdk.Event {
 					__args [0] = new JniArgumentValue (native_key);
 					__args [1] = new JniArgumentValue (value);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("add.(Ljava/lang/String;F)Lcom/telvilin/sdk/event/TrackerParams$Builder;", this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_key);
 				}
@@ -270,7 +270,7 @@ namespace Com.Telvilin.Sdk.Event {
 					__args [0] = new JniArgumentValue (native_key);
 					__args [1] = new JniArgumentValue (value);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("add.(Ljava/lang/String;I)Lcom/telvilin/sdk/event/TrackerParams$Builder;", this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_key);
 				}
@@ -308,7 +308,7 @@ namespace Com.Telvilin.Sdk.Event {
 					// A null value is sent as a Java null.
 					__args [1] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("add.(Ljava/lang/String;Ljava/io/Serializable;)Lcom/telvilin/sdk/event/TrackerParams$Builder;", this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_key);
 					// Keeps the managed wrapper reachable until Java has finished with its handle.
@@ -349,7 +349,7 @@ namespace Com.Telvilin.Sdk.Event {
 					// only the key needs freeing afterwards.
 					__args [1] = new JniArgumentValue ((value == null) ? IntPtr.Zero : value.Handle);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("add.(Ljava/lang/String;Ljava/lang/Object;)Lcom/telvilin/sdk/event/TrackerParams$Builder;", this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_key);
 					// Same reason as for the serializable overload: the value's handle must stay
@@ -391,7 +391,7 @@ namespace Com.Telvilin.Sdk.Event {
 					__args [0] = new JniArgumentValue (native_key);
 					__args [1] = new JniArgumentValue (native_value);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("add.(Ljava/lang/String;Ljava/lang/String;)Lcom/telvilin/sdk/event/TrackerParams$Builder;", this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_key);
 					JNIEnv.DeleteLocalRef (native_value);
@@ -426,7 +426,7 @@ namespace Com.Telvilin.Sdk.Event {
 					__args [0] = new JniArgumentValue (native_key);
 					__args [1] = new JniArgumentValue (value);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("add.(Ljava/lang/String;J)Lcom/telvilin/sdk/event/TrackerParams$Builder;", this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_key);
 				}
@@ -463,7 +463,7 @@ namespace Com.Telvilin.Sdk.Event {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native__params);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("addAll.(Ljava/util/HashMap;)Lcom/telvilin/sdk/event/TrackerParams$Builder;", this, __args);
-					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+					return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Event.TrackerParams.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native__params);
 					// Keeps the dictionary alive until the call completes, because the handle

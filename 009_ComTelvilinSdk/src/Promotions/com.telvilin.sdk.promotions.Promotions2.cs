@@ -283,9 +283,7 @@ namespace Com.Telvilin.Sdk.Promotions {
 				// is passed as is, with no new reference to delete.
 				__args [0] = new JniArgumentValue ((promotionsApiQuery == null) ? IntPtr.Zero : ((global::Java.Lang.Object) promotionsApiQuery).Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				// Where no Java answers (a host without the SDK's Java side), a managed peer is the call.
-				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.IDataApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
-					?? new global::Com.Telvilin.Sdk.Core.Net.BasicDataApiCall (IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.IDataApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Only the raw handle was passed, so the query is kept reachable until the Java
 				// call returns.

@@ -99,7 +99,7 @@ namespace RalbeFen.Core.Services.Discover
                 foreach (var retentionTile in retentionTilesWithTargetBusinessIdList)
                 {
                     // Tiles whose TargetBusinessId matches no product of the user are dropped.
-                    if (CheckIfTileIsInRetention(retentionTile, products.FirstOrDefault(p => p.ProductId == retentionTile.TargetBusinessId)))
+                    if (CheckIfTileIsInRetention(retentionTile, products.FirstOrDefault(p => p.BusinessId == retentionTile.TargetBusinessId)))
                         filteredTargetRetentionList.Add(retentionTile);
                 }
 

@@ -74,11 +74,12 @@ public class PromotionService : IPromotionService
             }
             else if (_userService.ActiveUser.LoginType != LoginType.AUTO && !_userService.ActiveUser.ActiveBillingAccount.IsPrepaid)
             {
-                // Non-prepaid full logins accept FullOrPrepaidQuick as well. Prepaid full logins
-                // do not accept it.
+                // Non-prepaid full logins accept Full (gifts, GB donations) and FullOrPrepaidQuick
+                // as well. Prepaid full logins do not accept them.
                 return promotion.UserLoginType switch
                 {
-                    OfferUserLoginType.NonPrepaid
+                    OfferUserLoginType.Full
+                        or OfferUserLoginType.NonPrepaid
                         or OfferUserLoginType.NonBilling
                         or OfferUserLoginType.FullOrQuick
                         or OfferUserLoginType.FullOrPrepaidQuick => true,

@@ -21,9 +21,7 @@ namespace Com.Telvilin.Sdk.Core.Net {
 			get { return _members.ManagedPeerType; }
 		}
 
-		// Also used by the static SDK calls as the call object where no Java answers them (a host
-		// without the SDK's Java side).
-		protected internal BasicApiCall (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		protected BasicApiCall (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register ("cancel", "()V", "")]
 		public virtual unsafe void Cancel ()
@@ -40,7 +38,7 @@ namespace Com.Telvilin.Sdk.Core.Net {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.BasicApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.BasicApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				global::System.GC.KeepAlive (p0);
 			}
@@ -69,7 +67,7 @@ namespace Com.Telvilin.Sdk.Core.Net {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.BasicApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef) ?? this;
+				return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Net.BasicApiCall> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				global::System.GC.KeepAlive (p0);
 			}

@@ -742,17 +742,9 @@ namespace Com.Telvilin.Sdk.Core.Settings
                 // This is a static call with no argument buffer. The result is a local reference
                 // that the wrapper takes over, and a Java null result returns null.
                 var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
-                return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Settings.Settings> (__rm.Handle, JniHandleOwnership.TransferLocalRef)
-                    ?? (peer ??= new Settings (global::System.IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
-                        Injector = new InjectorSettings (), Notifications = new NotificationSettings (), Tracker = new TrackerSettings { AutoTracking = new AutoTrackingSettings () } });
+                return global::Java.Lang.Object.GetObject<global::Com.Telvilin.Sdk.Core.Settings.Settings> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
-
-        /// <summary>
-        /// Where no Java answers getInstance (a host without the SDK's Java side), this one managed
-        /// peer is the singleton, holding the settings objects that the SDK's constructor makes.
-        /// </summary>
-        static Settings? peer;
 
     }
 }
