@@ -1,5 +1,3 @@
-using AndroidX.Fragment.App;
-using MvvmCross.Views;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.Contact;
@@ -21,17 +19,13 @@ namespace RalbeFen.Tests;
 /// <summary>Jobs 13, 22, 5 and 20, each on a freshly installed app.</summary>
 public class CoreJobsTests
 {
-    /// <summary>The view model of the tab (fragment) of that type shown in the activity on top.</summary>
-    private static T Tab<T>(PhoneWithApp app) =>
-        ((FragmentActivity)app.Phone.Top).SupportFragmentManager.Fragments.Select(f => (f as IMvxView)?.ViewModel).OfType<T>().Last();
-
     [Fact]
     public void Job13_Contact_AProductOpensItsContactMethods()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen();
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(ContactViewModel)));
-        var contact = Tab<ContactViewModel>(app);
+        var contact = (ContactViewModel)app.InnerViewModel;
 
         app.Tap("Command", contact.SupportProducts[1]);
 
@@ -51,7 +45,7 @@ public class CoreJobsTests
 
         app = new PhoneWithApp();
         app.DemoLoginToMainScreen(account: 3);
-        var balance = Tab<PrepaidDashboardViewModel>(app).Items.OfType<PrepaidBalanceItemViewModel>().Single();
+        var balance = ((PrepaidDashboardViewModel)app.InnerViewModel).Items.OfType<PrepaidBalanceItemViewModel>().Single();
         app.Tap("SecondaryButtonCommand", balance);
         var ferb = Assert.IsType<FerbExchangeViewModel>(app.ScreenViewModel);
         ferb.DaysToConvert = "40";
@@ -86,7 +80,7 @@ public class CoreJobsTests
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen();
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
-        app.Tap("DiagnosticsCommand", Tab<MenuViewModel>(app));
+        app.Tap("DiagnosticsCommand", app.InnerViewModel);
         var diagnostics = Assert.IsType<DiagnosticsViewModel>(app.ScreenViewModel);
 
         app.Tap("Command", diagnostics.DiagnosticsItems[1]);   // check net speed

@@ -1,6 +1,4 @@
-using AndroidX.Fragment.App;
 using MvvmCross;
-using MvvmCross.Views;
 using RalbeFen.Api.Online.ApiClient;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Enums;
@@ -35,15 +33,12 @@ namespace RalbeFen.Tests;
 /// <summary>Jobs 7, 10, 12 and 14 in demo mode, each on a freshly installed app, and the demo data they read.</summary>
 public class DemoJobsTests
 {
-    private static T Tab<T>(PhoneWithApp app) =>
-        ((FragmentActivity)app.Phone.Top).SupportFragmentManager.Fragments.Select(f => (f as IMvxView)?.ViewModel).OfType<T>().Last();
-
     private static T MenuTab<T>(PhoneWithApp app, string command, int account = 1)
     {
         var main = app.DemoLoginToMainScreen(account);
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
-        app.Tap(command, Tab<MenuViewModel>(app));
-        return command == "SettingsCommand" ? (T)(object)Tab<SettingsViewModel>(app) : (T)app.ScreenViewModel;
+        app.Tap(command, app.InnerViewModel);
+        return (T)app.InnerViewModel;
     }
 
     [Fact]
