@@ -13,7 +13,6 @@ namespace Device;
 public sealed class Phone
 {
 	readonly List<Activity> stack = new();
-	readonly List<Type> types;
 	readonly Type applicationType;
 	readonly Type launcher;
 	Application application = null!;
@@ -26,10 +25,10 @@ public sealed class Phone
 
 	public Phone(IEnumerable<Type> appTypes)
 	{
-		types = appClasses = appTypes.ToList();
-		applicationType = types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t))
+		appClasses = appTypes.ToList();
+		applicationType = appClasses.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t))
 			?? throw new InvalidOperationException("The app declares no [Application] class.");
-		launcher = types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
+		launcher = appClasses.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
 			?? throw new InvalidOperationException("The app declares no [Activity(MainLauncher = true)].");
 		StartProcess();
 	}
@@ -94,7 +93,7 @@ public sealed class Phone
 	// app's one thread): the service is created and hears of the message.
 	public void Push(IDictionary<string, string> data)
 	{
-		var serviceType = types.FirstOrDefault(t => typeof(Firebase.Messaging.FirebaseMessagingService).IsAssignableFrom(t)
+		var serviceType = appClasses.FirstOrDefault(t => typeof(Firebase.Messaging.FirebaseMessagingService).IsAssignableFrom(t)
 			&& t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains("com.google.firebase.MESSAGING_EVENT")))
 			?? throw new InvalidOperationException("The app declares no messaging service.");
 		var service = (Firebase.Messaging.FirebaseMessagingService) Create(serviceType);
@@ -202,7 +201,7 @@ public sealed class Phone
 
 	// The app's activity whose intent filter takes an implicit intent: its action, its categories
 	// (an activity started this way must take the default one) and its data's scheme and host.
-	Type? Resolve(Intent intent) => types.FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && t.GetCustomAttributes<IntentFilterAttribute>().Any(f =>
+	Type? Resolve(Intent intent) => appClasses.FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && t.GetCustomAttributes<IntentFilterAttribute>().Any(f =>
 		f.Actions.Contains(intent.Action)
 		&& intent.Categories.Append(Intent.CategoryDefault).All(c => f.Categories?.Contains(c) == true)
 		&& (f.DataScheme == null ? intent.Data == null : f.DataScheme == intent.Data?.Scheme)

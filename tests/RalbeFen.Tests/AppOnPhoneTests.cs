@@ -3,8 +3,6 @@ using MvvmCross;
 using MvvmCross.Views;
 using RalbeFen.Api.Online.ApiClient;
 using RalbeFen.Api.Online.Cache;
-using System.Net;
-using RalbeFen.Api.Online.Errors;
 using RalbeFen.Core;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Utils;

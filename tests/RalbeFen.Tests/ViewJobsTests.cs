@@ -23,10 +23,6 @@ namespace RalbeFen.Tests;
 /// <summary>Jobs that rest on 007's views, each on a freshly installed app.</summary>
 public class ViewJobsTests
 {
-    /// <summary>The innermost visible fragment of the activity on top, as the phone host shows it.</summary>
-    private static Fragment TopFragment(PhoneWithApp app) =>
-        ((FragmentActivity)app.Phone.Top).SupportFragmentManager.Fragments.LastOrDefault(f => f.IsVisible);
-
     /// <summary>Taps the digits on the PIN screen on top; returns the PIN screen then on top, if any.</summary>
     private static LockViewModel Digits(PhoneWithApp app, params int[] digits)
     {
@@ -57,14 +53,14 @@ public class ViewJobsTests
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen();
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
-        app.Tap("RechargesCommand", ((IMvxView)TopFragment(app)).ViewModel);
+        app.Tap("RechargesCommand", app.InnerViewModel);
 
         var recharge = Assert.IsType<RechargeViewModel>(app.ScreenViewModel);
         var tabs = (MoTabLayout)app.Phone.Top.FindViewById(Resource.Id.tabs_layout);
         app.Finger(() => { tabs.SelectTab(tabs.GetTabAt(1)); return Task.Delay(500); });
 
         Assert.Equal(1, recharge.SelectedIndex);
-        var history = Assert.IsType<RechargeHistoryViewModel>(((IMvxView)TopFragment(app)).ViewModel);
+        var history = Assert.IsType<RechargeHistoryViewModel>(app.InnerViewModel);
         Assert.Same(recharge.Pages[1], history);
         Assert.Contains(history.RechargeHistory.OfType<RechargeItem>(), item => item.Amount == "50.00" && item.Currency == "PLN");
     }
@@ -92,7 +88,7 @@ public class ViewJobsTests
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(ShopViewModel)));
         app.Tap("FirstButtonCommand"); // the demo alert: no web identity in demo mode
 
-        var shop = TopFragment(app);
+        var shop = ((FragmentActivity)app.Phone.Top).SupportFragmentManager.Fragments.LastOrDefault(f => f.IsVisible);
         Assert.IsType<ShopViewModel>(((IMvxView)shop).ViewModel);
         var web = (WebView)shop.View.FindViewById(Resource.Id.webview);
         Assert.Equal("https://www.mobileapp.example/shop", web.Url);
