@@ -5,7 +5,6 @@ using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Contacts;
 using RalbeFen.Core.Services.WebIdentity;
-using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.Payments.Summary.Utils;
 using ICloserChatService = RalbeFen.Core.Services.Contacts.Chat.IChatService;
