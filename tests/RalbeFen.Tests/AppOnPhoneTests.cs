@@ -55,13 +55,22 @@ public sealed class PhoneWithApp
         {
             var viewModel = ScreenViewModel;
             var manager = (Phone.Top as AndroidX.Fragment.App.FragmentActivity)?.SupportFragmentManager;
-            while (manager?.Fragments.LastOrDefault(f => f.IsVisible) is { } fragment)
+            while (manager?.Fragments.LastOrDefault(f => f.IsVisible && !OnOtherPage(f.View)) is { } fragment)
             {
                 viewModel = (fragment as IMvxView)?.ViewModel ?? viewModel;
                 manager = fragment.ChildFragmentManager;
             }
             return viewModel;
         }
+    }
+
+    /// <summary>As the host sees it: a view on a pager's page is on screen only while that page is the pager's current one.</summary>
+    private static bool OnOtherPage(Android.Views.View view)
+    {
+        for (; view?.Parent is Android.Views.ViewGroup parent; view = parent)
+            if (parent.Parent is AndroidX.ViewPager2.Widget.ViewPager2 pager && parent.IndexOfChild(view) != pager.CurrentItem)
+                return true;
+        return false;
     }
 
     /// <summary>The user closes the app and opens it again from its icon, as the host's "restart" does.</summary>

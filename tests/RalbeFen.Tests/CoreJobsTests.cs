@@ -1,4 +1,7 @@
+using MvvmCross;
+using MvvmCross.Plugin.Messenger;
 using RalbeFen.Core.Resources;
+using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.Contact;
 using RalbeFen.Core.ViewModel.Contact.Support;
@@ -34,7 +37,7 @@ public class CoreJobsTests
     }
 
     [Fact]
-    public void Job22_LicencesHaveContent_AndFerbExchangeRefusesMoreDaysThanLeft()
+    public void Job22_LicencesHaveContent_AndFerbExchangeConvertsOnYesAndRefreshesOnOk()
     {
         var app = new PhoneWithApp();
         app.Tap("RegulationCommand");
@@ -51,7 +54,17 @@ public class CoreJobsTests
         ferb.DaysToConvert = "40";
         Assert.False(ferb.ExchangeCommand.CanExecute(null));
         ferb.DaysToConvert = "7";
-        Assert.True(ferb.ExchangeCommand.CanExecute(null));
+        var refreshed = new List<Type>();
+        using var token = Mvx.IoCProvider.Resolve<IMvxMessenger>().Subscribe<RefreshMessage>(m => refreshed.Add(m.ViewModelToRefreshType), MvxReference.Strong);
+
+        app.Tap("ExchangeCommand");
+        Assert.Equal(Wording.PAGE_FERB_EXCHANGE_ALERT_TITLE, Assert.IsType<AlertViewModel>(app.ScreenViewModel).AlertTitle);
+        app.Tap("FirstButtonCommand");   // Yes
+        Assert.Equal(Wording.PAGE_FERB_EXCHANGE_ALERT_SUCCESS_TITLE, Assert.IsType<AlertViewModel>(app.ScreenViewModel).AlertTitle);
+        app.Tap("FirstButtonCommand");   // OK
+
+        Assert.Single(refreshed);
+        Assert.IsNotType<FerbExchangeViewModel>(app.ScreenViewModel);
     }
 
     [Fact]

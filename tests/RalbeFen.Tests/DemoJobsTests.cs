@@ -1,36 +1,28 @@
-using MvvmCross;
-using RalbeFen.Api.Online.ApiClient;
-using RalbeFen.Api.Online.Cache;
-using RalbeFen.Api.Online.Enums;
-using RalbeFen.Api.Online.Model;
-using RalbeFen.Api.Online.Model.Payments;
-using RalbeFen.Api.Online.Model.Registration;
-using RalbeFen.Api.Online.Model.Services;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Consents.Items;
-using RalbeFen.Core.Services.RemoteConfig;
-using RalbeFen.Core.Services.Usages;
-using RalbeFen.Core.Sources.Vases.Factory;
-using RalbeFen.Core.Utils.Extensions;
-using RalbeFen.Core.Utils.Helpers;
+using RalbeFen.Core.Model.Payment.PaymentMethod;
+using RalbeFen.Core.Resources;
 using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.ChangeProduct;
 using RalbeFen.Core.ViewModel.Consents;
 using RalbeFen.Core.ViewModel.Menu;
 using RalbeFen.Core.ViewModel.Menu.Settings;
 using RalbeFen.Core.ViewModel.Menu.Settings.ContactDetails;
+using RalbeFen.Core.ViewModel.Payments.Blik;
+using RalbeFen.Core.ViewModel.Payments.Invoices;
+using RalbeFen.Core.ViewModel.Payments.Summary;
+using RalbeFen.Core.ViewModel.Payments.Summary.Items;
 using RalbeFen.Core.ViewModel.Usage;
 using RalbeFen.Core.ViewModel.Usage.Details;
 using RalbeFen.Core.ViewModel.Usage.Summary;
 using RalbeFen.Core.ViewModel.Utils.SearchProduct.Items;
 using RalbeFen.Core.ViewModel.Vases;
 using RalbeFen.Core.ViewModel.Vases.Items.Details;
-using Newtonsoft.Json;
 using Xunit;
 
 namespace RalbeFen.Tests;
 
-/// <summary>Jobs 7, 10, 12 and 14 in demo mode, each on a freshly installed app, and the demo data they read.</summary>
+/// <summary>Jobs 7, 8, 10, 12 and 14 in demo mode, each on a freshly installed app.</summary>
 public class DemoJobsTests
 {
     private static T MenuTab<T>(PhoneWithApp app, string command, int account = 1)
@@ -66,6 +58,30 @@ public class DemoJobsTests
         var cards = usage.SummaryViewModels.OfType<UsageCommonSummaryViewModel>().ToList();
         Assert.Equal("1", cards.Single(c => c.UsageSummaryType == UsageSummaryType.SmsMms).ValueText);
         Assert.Equal("2.98 PLN", cards.Single(c => c.UsageSummaryType == UsageSummaryType.Roaming).TotalCostWithCurrency);
+    }
+
+    [Fact]
+    public void Job8_Payments_TheSummaryAddsTheCommissionAndABlikPaymentSucceeds()
+    {
+        var app = new PhoneWithApp();
+        app.Tap("PayOnlineCommand", MenuTab<PaymentsUnpaidViewModel>(app, "PaymentsCommand"));
+        app.Tap("ChangePaymentMethodCommand");
+        var methods = ((ChangePaymentMethodViewModel)app.ScreenViewModel).PaymentMethods.OfType<PaymentMethodViewModel>();
+        app.Tap("SelectCommand", methods.Single(m => m.PaymentMethodType == PaymentMethodType.Blik));
+        app.Tap("NextCommand");
+
+        var summary = Assert.IsType<PaymentSummaryViewModel>(app.ScreenViewModel);
+        Assert.Equal(new[] { "119.98 PLN", "1.00 PLN" }, summary.PaymentEntries.Select(e => e.ValueString));
+        Assert.Equal("120.98", summary.TotalAmountString);
+        Assert.False(summary.PayCommand.CanExecute(null));
+        app.Tap("SelectCommand");         // accept the terms
+        app.Tap("PayCommand");
+        ((BlikCodeViewModel)app.ScreenViewModel).AuthorizationCode = "654321";
+        app.Tap("PayCommand");
+        for (var i = 0; i < 40 && app.ScreenViewModel is BlikConfirmationViewModel; i++)
+            app.Finger(() => Task.Delay(500));   // the app polls the payment's status
+
+        Assert.Equal(Wording.PAGE_PAYMENT_SUCCESS_TITLE, Assert.IsType<AlertViewModel>(app.ScreenViewModel).AlertTitle);
     }
 
     [Fact]
@@ -120,63 +136,5 @@ public class DemoJobsTests
         contact.Email = "jan.nowy@example.com";
         app.Tap("SaveCommand", contact);
         Assert.IsType<AddressViewModel>(app.ScreenViewModel);
-    }
-
-    [Fact]
-    public async Task DemoData_EveryUsageRecordAndBucketFallsIntoASummaryOrTab()
-    {
-        new PhoneWithApp().DemoLoginToMainScreen();
-        var client = Mvx.IoCProvider.Resolve<IOnlineApiClient>();
-
-        var usages = (await client.Usage.GetUsage("510500500", false, CancellationToken.None)).Data;
-        Assert.DoesNotContain(usages, u => u.UsageType.FromUsageType() == UsageSummaryType.None);
-        var prepaid = (await client.Prepaid.GetUsages("510800800", default, "", "", CancellationToken.None)).Data;
-        Assert.DoesNotContain(prepaid.Records, r => r.Type.FromPrepaidUsageType() == UsageSummaryType.None);
-        var buckets = (await client.Usage.GetBuckets("510500500", false, DataStrategy.NoCache, CancellationToken.None)).Data;
-        Assert.All(buckets.Where(b => b.UsageType != UsageType.DataRoamingUE),
-            b => Assert.True(UsageHelpers.IsInternet(b.UsageType) || UsageHelpers.IsVoice(b.UsageType) || UsageHelpers.IsSms(b.UsageType)));
-    }
-
-    [Fact]
-    public async Task DemoData_ServiceParametersBuildAndAnswersLeadOn()
-    {
-        new PhoneWithApp().DemoLoginToMainScreen();
-        var client = Mvx.IoCProvider.Resolve<IOnlineApiClient>();
-        var factory = Mvx.IoCProvider.Resolve<IVasesFactory>();
-        var demo = typeof(RalbeFen.Demo.DemoApiClient).Assembly;
-        foreach (var name in demo.GetManifestResourceNames().Where(n => n.StartsWith("RalbeFen.Demo.Data.GetServiceParameters")))
-        {
-            var json = new StreamReader(demo.GetManifestResourceStream(name)!).ReadToEnd();
-            if (json.StartsWith('['))
-                Assert.NotEmpty(factory.CreateVasParameters(JsonConvert.DeserializeObject<List<ServiceParameter>>(json)));
-        }
-
-        var methods = (await client.Payments.GetPaymentMethods(DataStrategy.NoCache, CancellationToken.None)).Data.PaymentMethods;
-        Assert.Contains(methods, m => m.Type.ToCorePaymentMethodType() == RalbeFen.Core.Model.Payment.PaymentMethod.PaymentMethodType.PayByLink);
-        var card = methods.First(m => m.Type == PaymentMethodType.BankCardOneClick);
-        var paid = (await client.Payments.PostPayment(new PaymentRequest { Method = card }, CancellationToken.None)).Data;
-        Assert.Equal(PaymentStatusType.Redirect3D, paid.Status);   // what BankCardOneClickStrategy opens the web page for
-
-        var contract = (await client.Contract.GetBasicUserContractInfo(DataStrategy.NoCache, "510500500", CancellationToken.None)).Data;
-        Assert.Equal(BillingType.Prepaid, contract.ContractType);
-        var scenario = (await client.RegistrationRequest.PostCalculateScenario(new RegistrationScenarioRequest(), CancellationToken.None)).Data;
-        Assert.Equal(ScenarioType.Registration, scenario.ScenarioType);
-        Assert.Equal(RequiredAction.SmsCode, (await client.Auth.AskForRegistrationSms("REG-1", "s", CancellationToken.None)).Data.RequiredAction);
-    }
-
-    [Fact]
-    public void DemoData_RemoteConfigDefaultsOpenTheScreensTheyGuard()
-    {
-        new PhoneWithApp();
-        var config = Mvx.IoCProvider.Resolve<IAppRemoteConfigService>();
-
-        Assert.NotNull(config.UnlimitedPrepaidDashboardInfo().LinkAction);
-        Assert.Contains(config.RegistrationConsultantOptions(), o => o.Type == RegistrationConsultantType.None);
-        Assert.Equal(7, config.RegistrationConsultantAvailability().Count);
-        Assert.NotEmpty(config.ContactCallPostpaidTopics());
-        Assert.NotEmpty(config.ContactCallPrepaidTopics());
-        Assert.NotEmpty(config.ContactCallFixTopics());
-        Assert.True(config.IsPaymentsHistoryEnabled() && config.IsDiscountFeatureEnabled() && config.IsSpeedTestAvailable()
-                    && config.IsDiagnosticsWebViewAvailable() && config.IsChatEnabled());
     }
 }

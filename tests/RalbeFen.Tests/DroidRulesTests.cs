@@ -5,17 +5,16 @@ using Android.Views;
 using Microsoft.Maui.Networking;
 using MvvmCross.Commands;
 using MvvmCross.Converters;
-using MvvmCross.Platforms.Android.Presenters.Attributes;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Menu;
 using RalbeFen.Core.Model.Validation;
+using RalbeFen.Core.ViewModel.Dashboard;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems;
 using RalbeFen.Core.ViewModel.Main;
 using RalbeFen.Droid;
 using RalbeFen.Droid.Controls.ThreeStatesRadioView;
 using RalbeFen.Droid.Implementation;
 using RalbeFen.Droid.TemplateSelectors;
-using RalbeFen.Droid.Views.Dashboard;
 using RalbeFen.Droid.Utils.Converters;
 using RalbeFen.Droid.Utils.Converters.Recharges;
 using RalbeFen.Droid.Utils.Converters.StateEnumConverters;
@@ -84,13 +83,17 @@ public class DroidRulesTests
     }
 
     [Fact]
-    public void InnerFragmentScreens_GoOnTheMainScreensBackStack()
+    public void InnerFragmentScreens_BackFromAProductDashboardReturnsToTheMainDashboard()
     {
-        // A product dashboard (like settings or messages) opens over the main screen's tab: back returns to it.
-        _ = new PhoneWithApp();
-        var attribute = Assert.IsAssignableFrom<MvxFragmentPresentationAttribute>(new DashboardDetailView().PresentationAttribute(null));
-        Assert.True(attribute.AddToBackStack);
-        Assert.Equal(Resource.Id.contentFrame, attribute.FragmentContentId);
-        Assert.Equal(typeof(MainViewModel), attribute.ActivityHostViewModelType);
+        var app = new PhoneWithApp();
+        app.DemoLoginToMainScreen();
+        var dashboard = (DashboardViewModel)app.InnerViewModel;
+        app.Tap("SelectCommand", dashboard.Items.OfType<PostpaidNumberDetailViewModel>().First());
+        Assert.IsType<ProductDashboardViewModel>(app.InnerViewModel);
+
+        app.Back();
+
+        Assert.IsType<MainViewModel>(app.ScreenViewModel);
+        Assert.Same(dashboard, app.InnerViewModel);
     }
 }

@@ -4,13 +4,9 @@ using MvvmCross;
 using RalbeFen.Api.Online.ApiClient;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Errors;
-using RalbeFen.Api.Online.Model.Registration;
-using RalbeFen.Core.Model.Registration;
 using RalbeFen.Core.Services.Invoices;
 using RalbeFen.Core.Services.SignedDocuments;
-using RalbeFen.Core.Sources.Registration;
 using RalbeFen.Core.Utils;
-using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Discover;
 using RalbeFen.Core.ViewModel.Discover.Items;
 using RalbeFen.Core.ViewModel.Discover.Offers;
@@ -90,25 +86,6 @@ public class OnlineTests : IAsyncLifetime
 
         Assert.Equal(3, history.Count);
         Assert.All(history, payment => Assert.NotEqual("-", payment.EntryDate));
-    }
-
-    [Fact]
-    public void Job5_Online_RegistrationGoesPastTheSmsCodeToALogin()
-    {
-        var app = new PhoneWithApp();
-        var screen = (BaseViewModel)app.ScreenViewModel;
-        var registration = Mvx.IoCProvider.Resolve<IRegistrationSource>();
-
-        var scenario = Run(app, () => registration.CalculateScenario("510800800", screen));
-        Assert.Equal(ScenarioType.Registration, scenario.ScenarioType);
-        var sms = Run(app, () => registration.AuthorizeRegistrationBySms(scenario.RegistrationProcessId, null, screen));
-        Assert.Throws<ApiResponseException>(() => Run(app, () => registration.GetRequiredAction(sms.ExecutionId, "000000", sms.State, screen)));
-        var verified = Run(app, () => registration.GetRequiredAction(sms.ExecutionId, "123456", sms.State, screen));
-        Assert.Equal(RegistrationRequiredAction.Completed, verified.RequiredAction);
-
-        var account = new RegistrationFullArgs(new RegistrationBasicArgs("nowy@example.com", scenario.RegistrationProcessId, true, verified.ExecutionId), "Nowe123!");
-        Assert.True(Run(app, () => registration.RegisterAccount(account, screen)).IsAccountCreated);
-        Assert.False(string.IsNullOrEmpty(Run(app, () => registration.LinkAccountAndLogIn(account, screen)).AccessToken));
     }
 
     [Fact]

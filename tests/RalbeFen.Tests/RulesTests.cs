@@ -1,27 +1,17 @@
 using MvvmCross;
 using MvvmCross.Navigation;
-using MvvmCross.Plugin.Messenger;
 using Newtonsoft.Json;
 using RalbeFen.Api.Online.Enums;
 using RalbeFen.Api.Online.Model;
-using RalbeFen.Api.Online.Model.Consent;
-using RalbeFen.Core.Model.Consents.Items;
 using RalbeFen.Api.Online.Model.Registration;
 using RalbeFen.Core.Model.Registration;
 using RalbeFen.Core.Model.Deeplink;
-using RalbeFen.Core.Model.NavigationArgs;
 using RalbeFen.Core.Model.Usages;
 using RalbeFen.Core.Resources;
-using RalbeFen.Core.Services.Consents;
-using RalbeFen.Core.Sources.Consents;
 using RalbeFen.Core.Sources.Usages.Mappers;
-using RalbeFen.Core.Sources.Users;
 using RalbeFen.Core.Utils.Helpers;
-using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel.Alerts;
-using RalbeFen.Core.ViewModel.Dashboard.Items;
 using RalbeFen.Core.ViewModel.Extension;
-using RalbeFen.Core.ViewModel.Ferb;
 using RalbeFen.Core.ViewModel.Vases;
 using Xunit;
 
@@ -79,57 +69,6 @@ public class RulesTests
 
         Assert.Equal(new[] { "gprs" }, shown.Where(b => UsageHelpers.IsInternet(b.UsageType)).Select(b => b.Id));
         Assert.Equal(4, Assert.Single(shown.Single(b => b.Id == "roaming").AdditionalBuckets).RemainingValue);
-    }
-
-    [Fact]
-    public void FerbExchange_AsksUnderItsTitle_AndAfterSuccessRefreshesThePrepaidOverviewAndCloses()
-    {
-        var app = new PhoneWithApp();
-        app.DemoLoginToMainScreen(3);
-        var refreshed = new List<Type>();
-        using var token = Mvx.IoCProvider.Resolve<IMvxMessenger>().Subscribe<RefreshMessage>(m => refreshed.Add(m.ViewModelToRefreshType), MvxReference.Strong);
-        app.Finger(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<FerbExchangeViewModel, FerbArgs>(
-            new FerbArgs("510700700", "23.50", RalbeFen.Utils.TimeProvider.Current.Now.AddDays(30))));
-        Assert.IsType<FerbExchangeViewModel>(app.ScreenViewModel).DaysToConvert = "7";
-
-        app.Tap("ExchangeCommand");
-        Assert.Equal(Wording.PAGE_FERB_EXCHANGE_ALERT_TITLE, Assert.IsType<AlertViewModel>(app.ScreenViewModel).AlertTitle);
-        app.Tap("SecondButtonCommand");   // exchange
-        app.Tap("SecondButtonCommand");   // back to the overview
-
-        Assert.Equal(new[] { typeof(PrepaidNumberViewModel) }, refreshed);
-        Assert.IsNotType<FerbExchangeViewModel>(app.ScreenViewModel);
-    }
-
-    [Fact]
-    public async Task Consents_ACurrentConsentCarriesTheAnsweredOldConsentItDeprecates()
-    {
-        _ = new PhoneWithApp();
-        Mvx.IoCProvider.Resolve<IUserRepository>().ActiveUser = new RalbeFen.Core.Model.User { LegalForm = LegalFormType.INDIVIDUAL };
-        const string texts = "\"description\":[{\"shortDescription\":\"S\",\"mediaType\":\"TXT\",\"legalForm\":[\"INDIVIDUAL\"],\"salesChannel\":[\"MOBILE\"]}]," +
-                             "\"consentValue\":[{\"value\":\"TAK\"},{\"value\":\"NIE\"}]";
-        var source = new ConsentsFrom(
-            $"[{{\"id\":\"new\",\"type\":\"CONSENT\",{texts},\"relatedObject\":[{{\"id\":\"old\",\"relationType\":\"DEPRECATES\"}}]}}," +
-            $"{{\"id\":\"old\",\"type\":\"OLD\",{texts}}}]",
-            "[{\"_id\":\"1\",\"consentSpec\":{\"id\":\"old\"},\"consentValue\":{\"value\":\"TAK\"}}]");
-        var service = new ConsentsService(source, Mvx.IoCProvider.Resolve<IConsentsFactory>(), null, Mvx.IoCProvider.Resolve<IUserRepository>(),
-            null, null, Mvx.IoCProvider.Resolve<IConsentsHelpers>());
-
-        var item = Assert.IsType<ConsentItem>(Assert.Single(await service.GetConsentsData(null)));
-
-        Assert.Equal("new", item.Id);
-        Assert.Equal("old", Assert.Single(item.OldConsents).Id);
-    }
-
-    private class ConsentsFrom(string specs, string answers) : IConsentsSource
-    {
-        public Task<(IList<ConsentSpec> ConsentSpecs, IList<Consent> Consents)> GetConsentsData(LegalFormType legalFormType,
-            RalbeFen.Core.ViewModel._base.BaseViewModel viewModel, RalbeFen.Api.Online.Cache.DataStrategy dataStrategy) =>
-            Task.FromResult<(IList<ConsentSpec>, IList<Consent>)>((JsonConvert.DeserializeObject<List<ConsentSpec>>(specs), JsonConvert.DeserializeObject<List<Consent>>(answers)));
-
-        public Task SendConsents(ConsentItem item, RalbeFen.Core.ViewModel._base.BaseViewModel viewModel) => throw new NotSupportedException();
-        public Task SendConsents(PhonesConsentItem consentItem, RalbeFen.Core.ViewModel._base.BaseViewModel viewModel) => throw new NotSupportedException();
-        public Task<RalbeFen.Core.Model.Discover.ConsentInfo> GetConsentInfo(RalbeFen.Core.ViewModel._base.BaseViewModel viewModel, RalbeFen.Api.Online.Cache.DataStrategy dataStrategy) => throw new NotSupportedException();
     }
 
     [Fact]

@@ -5,11 +5,14 @@ using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Lock;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.WebView;
+using RalbeFen.Core.ViewModel.Dashboard;
+using RalbeFen.Core.ViewModel.Dashboard.Items.PrepaidDashboard.Items;
 using RalbeFen.Core.ViewModel.Lock;
 using RalbeFen.Core.ViewModel.Login;
 using RalbeFen.Core.ViewModel.Login.SmsLogin;
 using RalbeFen.Core.ViewModel.Main;
 using RalbeFen.Core.ViewModel.Menu;
+using RalbeFen.Core.ViewModel.Payments.Summary;
 using RalbeFen.Core.ViewModel.Recharges;
 using RalbeFen.Core.ViewModel.Recharges.Items;
 using RalbeFen.Core.ViewModel.Shop;
@@ -45,6 +48,28 @@ public class ViewJobsTests
         code.Code = "123456";
         app.Tap("VerifyBySmsCommand");
         Assert.IsType<QuickMainViewModel>(app.ScreenViewModel);
+    }
+
+    [Fact]
+    public void Job4_QuickMainScreen_TopsUpTheLoggedInNumber()
+    {
+        var app = new PhoneWithApp();
+        app.Finger(() => { ((LoginTypeSelectViewModel)app.ScreenViewModel).LoginTypeSelectCommand.Execute(LoginType.AUTO); return Task.CompletedTask; });
+        app.Tap("GoButtonCommand");
+        ((SmsQuickLoginViewModel)app.ScreenViewModel).RawInputNumber = "510100100";
+        app.Tap("NextCommand");
+        ((SmsQuickLoginVerificationViewModel)app.ScreenViewModel).Code = "123456";
+        app.Tap("VerifyBySmsCommand");
+
+        var balance = ((QuickPrepaidDashboardViewModel)app.InnerViewModel).Items.OfType<PrepaidBalanceItemViewModel>().Single();
+        app.Tap("PrimaryButtonCommand", balance);   // top up
+        app.Tap("NextCommand", app.InnerViewModel);  // the number on screen
+        app.Tap("SelectCommand", ((RechargeAmountOptionsViewModel)app.ScreenViewModel).AvailableOptions.Single(o => o.Id == "25"));
+        app.Tap("ConfirmCommand");
+
+        var summary = Assert.IsType<PaymentSummaryViewModel>(app.ScreenViewModel);
+        Assert.Equal("25.00", summary.TotalAmountString);
+        Assert.Equal("510 500 500", Assert.Single(summary.PaymentEntries).ValueString);
     }
 
     [Fact]
