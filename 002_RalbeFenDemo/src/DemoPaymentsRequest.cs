@@ -25,13 +25,13 @@ namespace RalbeFen.Demo
         public Task<Unit> DeletePaymentMethod(string paymentMethodId, CancellationToken token) => Task.FromResult(Unit.Instance);
 
         /// <summary>
-        /// Only Blik gets the extra authentication step; every other method returns Redirect3D with
-        /// a transaction link to open.
+        /// Only Blik gets the extra authentication step; every other method returns New with a
+        /// transaction link to open.
         /// </summary>
         public Task<ApiBaseModel<PaymentResponse>> PostPayment(PaymentRequest paymentRequest, CancellationToken token)
         {
             if (paymentRequest.Method.Type != PaymentMethodType.Blik)
-                return Task.FromResult(new ApiBaseModel<PaymentResponse> { Data = new PaymentResponse { Id = "1", Status = PaymentStatusType.Redirect3D, TransactionLink = "https://payments.example" } });
+                return Task.FromResult(new ApiBaseModel<PaymentResponse> { Data = new PaymentResponse { Id = "1", Status = PaymentStatusType.New, TransactionLink = "https://payments.example" } });
 
             // A Blik payment always asks for authentication and offers two fixed bank choices to
             // pick from.
@@ -89,7 +89,7 @@ namespace RalbeFen.Demo
         {
             PaymentMethods = new List<PaymentMethod>
             {
-                new() { Id = "1", Type = PaymentMethodType.PayByLink },
+                new() { Id = "1", Type = PaymentMethodType.New },
                 new() { Id = "11", Type = PaymentMethodType.Blik },
                 new() { Id = "2", Type = PaymentMethodType.BankCard },
                 new()

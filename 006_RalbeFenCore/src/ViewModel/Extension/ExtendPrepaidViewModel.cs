@@ -10,7 +10,7 @@ using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Alerts;
-using RalbeFen.Core.ViewModel.Dashboard.Items;
+using RalbeFen.Core.ViewModel.Dashboard;
 using RalbeFen.Core.ViewModel.Extension.Items;
 using RalbeFen.Core.ViewModel.Recharges;
 using RalbeFen.Utils;
@@ -155,7 +155,7 @@ public class ExtendPrepaidViewModel : BaseViewModel<PrepaidStatus?>
         {
             // Only a successful change triggers a refresh of the prepaid overview; failures still
             // get tracked and shown.
-            _messenger.Publish(new RefreshMessage(this, typeof(PrepaidNumberViewModel)));
+            _messenger.Publish(new RefreshMessage(this, typeof(BasePrepaidDashboardViewModel)));
         }
 
 

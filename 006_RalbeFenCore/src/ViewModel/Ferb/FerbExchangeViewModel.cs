@@ -11,7 +11,7 @@ using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Alerts;
-using RalbeFen.Core.ViewModel.Dashboard.Items;
+using RalbeFen.Core.ViewModel.Dashboard;
 using RalbeFen.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -121,8 +121,8 @@ public class FerbExchangeViewModel : BaseViewModel<FerbArgs>
                 firstButtonText: Wording.YES,
                 secondButtonText: Wording.NO,
                 isSecondButtonVisible: true,
-                firstButtonAction: null,
-                secondButtonAction: ExecuteExchange,
+                firstButtonAction: ExecuteExchange,
+                secondButtonAction: null,
                 linkAction: null);
             await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(navigationArgs);
         }, CanExecuteExchangeCommand);
@@ -138,7 +138,7 @@ public class FerbExchangeViewModel : BaseViewModel<FerbArgs>
             var response = await _ferbService.FerbConversion(_msisdn!, DaysToConvert!, this);
 
             var navigationArgs = response!.Result == ResponseStatus.Ok
-                ? new AlertArgs(response!.Message, AlertIcon.Success, Wording.PAGE_FERB_EXCHANGE_ALERT_SUCCESS_TITLE, Wording.OK, isSecondButtonVisible: true, firstButtonAction: null, secondButtonAction: RefreshData)
+                ? new AlertArgs(response!.Message, AlertIcon.Success, Wording.PAGE_FERB_EXCHANGE_ALERT_SUCCESS_TITLE, Wording.OK, isSecondButtonVisible: true, firstButtonAction: RefreshData, secondButtonAction: null)
                 : new AlertArgs(response!.Message, AlertIcon.Error, Wording.ERROR_TITLE, Wording.OK);
 
             await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(navigationArgs);
@@ -187,7 +187,7 @@ public class FerbExchangeViewModel : BaseViewModel<FerbArgs>
     private async Task RefreshData()
     {
         // The overview refreshes before this page closes, so it shows the new balance.
-        _messenger.Publish(new RefreshMessage(this, typeof(PrepaidNumberViewModel)));
+        _messenger.Publish(new RefreshMessage(this, typeof(BasePrepaidDashboardViewModel)));
 
         await ExecuteOrRememberFunction(async () => await NavigationService.Close(this));
     }

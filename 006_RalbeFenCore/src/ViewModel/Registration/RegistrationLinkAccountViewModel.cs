@@ -243,7 +243,7 @@ public class RegistrationLinkAccountViewModel : BaseViewModel<RegistrationBasicA
     {
         var alertArgs = new AlertArgs(Wording.REGISTRATION_LINK_ACCOUNT_ALERT_REMIND_MESSAGE, AlertIcon.EmailLocker, Wording.LOGIN_ALERT_REMIND_TITLE,
             Wording.PAGE_REMINDPASSWORD_RESETPASSWORDBUTTON_TITLE, Wording.TRY_AGAIN, true, true,
-            secondButtonAction: () =>
+            firstButtonAction: () =>
             {
                 AnalyticsService.TrackButtonClick("remindPassword", AnalyticsViewName);
                 return NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(

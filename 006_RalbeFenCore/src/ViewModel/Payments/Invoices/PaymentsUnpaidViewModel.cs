@@ -34,6 +34,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
         private readonly ITransactionManager _transactionManager;
         private readonly IPaymentsUnpaidFactory _paymentsUnpaidFactory;
         private readonly IMaintenanceModeLightService _maintenanceModeLightService;
+        private readonly IPaymentService _paymentService;
 
         /// <summary>
         /// Holds the invoices chosen for payment; it is cleared and refilled on every load, so the
@@ -137,7 +138,8 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
             IMvxMessenger messenger,
             ITransactionManager transactionManager,
             IPaymentsUnpaidFactory paymentsUnpaidFactory,
-            IMaintenanceModeLightService maintenanceModeLightService)
+            IMaintenanceModeLightService maintenanceModeLightService,
+            IPaymentService paymentService)
         {
             Title = Wording.PAGE_PAYMENTS_UNPAID;
 
@@ -146,6 +148,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
             _invoicesService = invoicesService;
             _messenger = messenger;
             _transactionManager = transactionManager;
+            _paymentService = paymentService;
 
             SelectedInvoices = new ObservableCollection<InvoiceViewModel>();
 
@@ -325,6 +328,9 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
                 }
                 else
                 {
+                    // The summary reads an invoice's payment methods from the cache only; this
+                    // read fills it.
+                    await _paymentService.GetPaymentMethodsInfo(this);
                     await NavigationService.Navigate<PaymentSummaryViewModel, PaymentSummaryDetails>(new PaymentSummaryDetails(SelectedInvoices.Select(s => s.Document)));
                 }
             });

@@ -393,14 +393,14 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
         }
 
         /// <summary>
-        /// Financial documents read payment methods from the cache when it holds them, else from the
-        /// server; other products, such as top-ups, always go to the server.
+        /// Financial documents read payment methods from cache only; other products, such as
+        /// top-ups, always go to the server.
         /// </summary>
         private DataStrategy GetDataStrategy()
         {
             return !PaymentProducts.IsFinancialDocument()
                 ? DataStrategy.NoCache
-                : DataStrategy.NewIfNotCached;
+                : DataStrategy.CacheOnly;
         }
 
         public List<PaymentMethodViewModel> PresentedPaymentMethods { get; private set; }

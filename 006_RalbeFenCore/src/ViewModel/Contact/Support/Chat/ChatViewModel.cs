@@ -175,7 +175,7 @@ namespace RalbeFen.Core.ViewModel.Contact.Support.Chat
                 var args = new AlertArgs(Wording.PAGE_CHAT_CLOSE_DESCRIPTION, AlertIcon.Info, Wording.PAGE_CHAT_CLOSE_TITLE,
                     Wording.PAGE_CHAT_CLOSE_FIRST_BUTTON, Wording.PAGE_CHAT_CLOSE_SECOND_BUTTON, true, true);
                 var result = await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(args);
-                if (result?.IsFirstButtonClicked != true)
+                if (!result.IsFirstButtonClicked)
                     return;
             }
 
