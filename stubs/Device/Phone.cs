@@ -26,6 +26,7 @@ public sealed class Phone
 	public Phone(IEnumerable<Type> appTypes)
 	{
 		appClasses = appTypes.ToList();
+		AndroidX.Biometric.BiometricManager.FingerprintEnrolled = false;
 		applicationType = appClasses.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t))
 			?? throw new InvalidOperationException("The app declares no [Application] class.");
 		launcher = appClasses.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
@@ -48,13 +49,18 @@ public sealed class Phone
 	}
 
 	// The app's process ends: what it held in memory goes (the framework's singletons, the asked-for
-	// activities, its dialogs); on an uninstall its storage goes too, and the next start is a fresh install.
+	// activities, its dialogs, the Java side's state, the pending deeplink that Core's DeeplinkHelper keeps
+	// in static properties); on an uninstall its storage goes too, and the next start is a fresh install.
 	public static void EndProcess(bool uninstall)
 	{
 		MvvmCross.Base.MvxSingleton.ClearAllSingletons();
 		Context.StartedActivities.Clear();
 		Dialog.ForgetShowing();
 		ForgetScreens();
+		Java.Interop.JavaSide.EndProcess();
+		RalbeFen.Core.Utils.Helpers.DeeplinkHelper.Deeplink = null;
+		RalbeFen.Core.Utils.Helpers.DeeplinkHelper.CanHandleDeeplink = true;
+		RalbeFen.Core.Utils.Helpers.DeeplinkHelper.ShouldRestartApp = false;
 		if (uninstall)
 			Context.DataDirectory = Path.Combine(Path.GetTempPath(), $"android-data-{Environment.ProcessId}-{Guid.NewGuid():N}");
 	}
@@ -88,6 +94,9 @@ public sealed class Phone
 
 	// A link opened outside the app (a browser, another app): a VIEW intent with the URL as data, in a new task.
 	public void OpenLink(string url) => Context.StartedActivities.Enqueue(new Intent(Intent.ActionView, Android.Net.Uri.Parse(url)).AddFlags(ActivityFlags.NewTask));
+
+	// The phone's owner enrols a fingerprint in the phone's settings.
+	public void EnrolFingerprint() => AndroidX.Biometric.BiometricManager.FingerprintEnrolled = true;
 
 	// A push message reaches the app's messaging service as the Firebase SDK delivers it (here on the
 	// app's one thread): the service is created and hears of the message.

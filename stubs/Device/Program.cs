@@ -1,8 +1,9 @@
 // Stands in for the phone (Android device): its screen and the user's finger. It starts the app as the
 // home screen's icon does, prints the screen on top (view, view model, the values bound on it and its
 // commands, the dialogs over it) and acts on it with typed commands: run a command, type into a field,
-// tap a dialog, press back, wait; and with what the phone itself does: restart the app, open a link,
-// deliver a push message, switch the network, take a remote-config value from the operator's console.
+// tap a dialog or a web page's link, press back, wait, touch the fingerprint sensor; and with what the phone
+// itself does: restart the app, open a link, deliver a push message, switch the network, take a
+// remote-config value from the operator's console, enrol a fingerprint.
 using System.Collections;
 using System.Reflection;
 using System.Windows.Input;
@@ -27,6 +28,8 @@ public static class Program
 		  push <json>                a push message arrives with this data, e.g. {"issuer":"MS Push","title":"Hi","body":"Text"}
 		  network off|wifi|cellular  switch the phone's network
 		  config <key> <value>       the operator's console publishes a remote-config value (the app fetches it, e.g. at its start)
+		  follow <link>              tap a link of the web page on screen (its address or its text)
+		  fingerprint enrol|match|other  enrol a fingerprint in the phone's settings; touch the sensor with it or another finger
 		  screen                     show the screen again
 		  help                       show this list
 		  quit                       leave
@@ -178,6 +181,23 @@ public static class Program
 			Firebase.RemoteConfig.FirebaseRemoteConfig.Publish(config[0], config.Length > 1 ? config[1] : "");
 			Console.WriteLine($"  (published {config[0]}; the app takes it at its next fetch)");
 			return false;
+		case "follow":
+			return Follow(rest);
+		case "fingerprint":
+			if (rest == "enrol") {
+				phone.EnrolFingerprint();
+				Console.WriteLine("  (a fingerprint is enrolled)");
+				return false;
+			}
+			if (rest is not ("match" or "other")) {
+				Console.WriteLine("  fingerprint enrol|match|other");
+				return false;
+			}
+			if (!AndroidX.Biometric.BiometricPrompt.Touch(enrolledFinger: rest == "match")) {
+				Console.WriteLine("  no fingerprint prompt is showing");
+				return false;
+			}
+			return true;
 		case "run":
 			var run = rest.Split(' ', 2, StringSplitOptions.TrimEntries);
 			return Run(run[0], run.Length > 1 ? run[1] : null);
@@ -188,6 +208,22 @@ public static class Program
 			Console.WriteLine("  unknown command; type help");
 			return false;
 		}
+	}
+
+	// The web page on screen: the innermost view's web view that was asked to load one.
+	static Android.Webkit.WebView? WebPage() => Views().Select(v => v switch { Fragment f => f.View, Android.App.Activity a => a.ContentView, _ => null })
+		.Reverse().Select(r => Descendants(r).OfType<Android.Webkit.WebView>().LastOrDefault(w => w.Url != null)).FirstOrDefault(w => w != null);
+
+	// A tap on a link of the web page on screen: by its text, else its address.
+	static bool Follow(string link)
+	{
+		var web = WebPage();
+		if (web == null || link.Length == 0) {
+			Console.WriteLine(web == null ? "  no web page on screen" : "  follow <link>");
+			return false;
+		}
+		web.FollowLink(web.Links.FirstOrDefault(l => l.Text == link).Href ?? link);
+		return true;
 	}
 
 	// The views on screen, top activity first, then its visible fragments down to the innermost one.
@@ -368,6 +404,8 @@ public static class Program
 			if (view.ViewModel != null)
 				PrintValues(view.ViewModel);
 		}
+		if (WebPage() is { } web)
+			Console.WriteLine($"== web page {Show(web.Url)}: {(web.Page == null ? "not loaded" : $"{web.Links.Count()} links")}, {web.EvaluatedScripts.Count} scripts run by the app");
 		foreach (var dialog in Android.App.Dialog.Showing)
 			PrintDialog(dialog);
 		Console.WriteLine();

@@ -20,6 +20,9 @@ namespace Com.Telvilin.Sdk.Java;
 /// <summary>The platform as this app install sees it: the signed-in client and the calls made.</summary>
 internal static class Platform
 {
+    // All of it lives in the app's process: the process's end takes it.
+    static Platform() => JavaSide.ProcessEnded += () => { IsSignedIn = false; Uuid = Guid.NewGuid().ToString(); ExternalId = null; ApiKey = null; };
+
     public static bool IsSignedIn { get; set; }
     public static string Uuid { get; set; } = Guid.NewGuid().ToString();
     public static string ExternalId { get; set; }

@@ -1,6 +1,11 @@
-// Stands in for the Android host (Mono.Android): android.webkit. No page is rendered and no
-// script runs: a web view keeps its settings, clients, script interfaces and the URL it was asked
-// to load, and tells its client the page started and finished.
+// Stands in for the Android host (Mono.Android): android.webkit. Nothing is drawn. A web view keeps
+// its settings, clients, script interfaces and the URL it was asked to load. An http(s) page is fetched
+// from its server as Android loads it, telling the client (ShouldInterceptRequest for the page and its
+// resources, OnReceivedError, OnPageFinished); its scripts' plain calls of the registered interfaces
+// (Name.Method(...) with literal arguments) are performed, and no other script runs. A link of the page
+// followed (FollowLink) goes to the client's ShouldOverrideUrlLoading first, as a tap does.
+using System.Reflection;
+using System.Text.RegularExpressions;
 using Android.Content;
 using Android.Runtime;
 using Java.Interop;
@@ -38,13 +43,124 @@ public class WebView : Android.Widget.FrameLayout
 		Show(url, additionalHttpHeaders);
 	}
 
+	// The page on screen as its server sent it (null before it has loaded, or when it could not).
+	public string? Page { get; private set; }
+
 	void Show(string? url, IDictionary<string, string>? additionalHttpHeaders)
 	{
 		Url = url;
 		Headers = additionalHttpHeaders;
+		Page = null;
+		var load = ++loads;
 		Client?.OnPageStarted(this, url, null);
-		Client?.OnPageFinished(this, url);
+		if (url != null && (url.StartsWith("http://") || url.StartsWith("https://")))
+			Load(load, url, additionalHttpHeaders);
+		else
+			Client?.OnPageFinished(this, url);
 	}
+
+	static readonly HttpClient http = new(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = false });
+	const string Literal = @"""(?:[^""\\\n]|\\.)*""|'(?:[^'\\\n]|\\.)*'|-?\d+(?:\.\d+)?|true|false|null";
+	int loads;
+
+	// The page loads while the main thread goes on, as on Android, and the client hears of it on the main
+	// thread: the page, its resources (its scripts in the page's order, each script's plain calls performed),
+	// then OnPageFinished, also after an error. A newer load, StopLoading or Destroy ends this one.
+	async void Load(int load, string url, IDictionary<string, string>? headers)
+	{
+		var (page, finalUrl) = await Fetch(url, headers, mainFrame: true);
+		if (load != loads)
+			return;
+		if (page != null) {
+			Url = finalUrl;
+			Page = page;
+			foreach (Match element in Regex.Matches(page, @"<(script|img|link|iframe)\b([^>]*)>(?:(?<=<script\b[^>]*>)(.*?)</script>)?", RegexOptions.Singleline | RegexOptions.IgnoreCase)) {
+				var source = Regex.Match(element.Groups[2].Value, @"\b(?:src|href)\s*=\s*[""']([^""']+)[""']", RegexOptions.IgnoreCase);
+				var script = source.Success ? (await Fetch(new Uri(new Uri(finalUrl), source.Groups[1].Value).ToString(), null, mainFrame: false)).Body : element.Groups[3].Value;
+				if (load != loads)
+					return;
+				if (script != null && element.Groups[1].Value.Equals("script", StringComparison.OrdinalIgnoreCase))
+					PerformPlainCalls(script);
+			}
+		}
+		Client?.OnPageFinished(this, finalUrl);
+	}
+
+	// One request of the page: the client may answer it (ShouldInterceptRequest), else its server does,
+	// with the cookies kept for it. A redirect of the page goes to ShouldOverrideUrlLoading; a page that is
+	// a file (not text) is handed over as a download.
+	async Task<(string? Body, string Url)> Fetch(string url, IDictionary<string, string>? headers, bool mainFrame)
+	{
+		var request = new ResourceRequest(url, headers, mainFrame);
+		if (Client?.ShouldInterceptRequest(this, request) is { } answer)
+			return (answer.Data == null ? "" : await new StreamReader(answer.Data).ReadToEndAsync(), url);
+		try {
+			using var message = new HttpRequestMessage(HttpMethod.Get, url);
+			foreach (var header in headers ?? new Dictionary<string, string>())
+				message.Headers.TryAddWithoutValidation(header.Key, header.Value);
+			if (CookieManager.Instance.GetCookie(url) is { Length: > 0 } cookie)
+				message.Headers.Add("Cookie", cookie);
+			using var response = await http.SendAsync(message);
+			foreach (var setCookie in response.Headers.TryGetValues("Set-Cookie", out var set) ? set : [])
+				CookieManager.Instance.SetCookie(url, setCookie);
+			if (mainFrame && response.Headers.Location is { } location) {
+				var target = new Uri(new Uri(url), location).ToString();
+				return Client?.ShouldOverrideUrlLoading(this, new ResourceRequest(target, null, true)) == true ? (null, url) : await Fetch(target, headers, mainFrame);
+			}
+			var type = response.Content.Headers.ContentType?.MediaType ?? "text/html";
+			if (mainFrame && !type.StartsWith("text/")) {
+				OnDownload(new DownloadEventArgs(url, "", response.Content.Headers.ContentDisposition?.ToString() ?? "", type, response.Content.Headers.ContentLength ?? -1));
+				return (null, url);
+			}
+			return (await response.Content.ReadAsStringAsync(), url);
+		} catch (HttpRequestException e) {
+			if (mainFrame)
+				Client?.OnReceivedError(this, request, new ResourceError(e.HttpRequestError == HttpRequestError.NameResolutionError ? ClientError.HostLookup : ClientError.Connect, e.Message));
+			return (null, url);
+		}
+	}
+
+	// Name.Method('text', 1, true, null) of a registered interface, its [JavascriptInterface] method called
+	// with the literal arguments; an exception of the method goes to the page's script (here: the console).
+	void PerformPlainCalls(string script)
+	{
+		if (interfaces.Count == 0)
+			return;
+		var names = string.Join("|", interfaces.Keys.Select(Regex.Escape));
+		foreach (Match call in Regex.Matches(script, $@"(?<![\w.$])({names})\s*\.\s*(\w+)\s*\(\s*((?:{Literal})(?:\s*,\s*(?:{Literal}))*)?\s*\)")) {
+			var target = interfaces[call.Groups[1].Value];
+			var arguments = Regex.Matches(call.Groups[3].Value, Literal).Select(a => a.Value).ToList();
+			var method = target.GetType().GetMethods().FirstOrDefault(m => m.GetCustomAttribute<JavascriptInterfaceAttribute>() != null
+				&& (m.GetCustomAttribute<ExportAttribute>()?.Name ?? m.Name) == call.Groups[2].Value && m.GetParameters().Length == arguments.Count);
+			if (method == null)
+				continue;
+			try {
+				method.Invoke(target, method.GetParameters().Select((p, i) => Argument(arguments[i], p.ParameterType)).ToArray());
+			} catch (TargetInvocationException e) {
+				Console.WriteLine($"  (page script: {call.Groups[1].Value}.{call.Groups[2].Value} threw {e.InnerException?.GetType().Name})");
+			}
+		}
+	}
+
+	static object? Argument(string literal, Type type) =>
+		literal == "null" ? null
+		: literal[0] is '"' or '\'' ? Regex.Unescape(literal[1..^1])
+		: Convert.ChangeType(literal, Nullable.GetUnderlyingType(type) ?? type, System.Globalization.CultureInfo.InvariantCulture);
+
+	// A tap on a link of the page (its address, relative to the page's): the client may take it
+	// (ShouldOverrideUrlLoading), else the web view loads it; with no client the phone's browser opens it.
+	public void FollowLink(string href)
+	{
+		var url = Url == null ? href : new Uri(new Uri(Url), href).ToString();
+		if (Client == null)
+			Context?.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(url)).AddFlags(ActivityFlags.NewTask));
+		else if (!Client.ShouldOverrideUrlLoading(this, new ResourceRequest(url, null, true)))
+			LoadUrl(url);
+	}
+
+	// The links of the page on screen: their addresses and texts.
+	public IEnumerable<(string Href, string Text)> Links => Page == null ? [] : Regex.Matches(Page, @"<a\b[^>]*?\bhref\s*=\s*[""']([^""']+)[""'][^>]*>(.*?)</a>", RegexOptions.Singleline | RegexOptions.IgnoreCase)
+		.Select(m => (m.Groups[1].Value, Regex.Replace(m.Groups[2].Value, "<[^>]*>", "").Trim()));
 
 	public void EvaluateJavascript(string script, IValueCallback? resultCallback)
 	{
@@ -67,8 +183,8 @@ public class WebView : Android.Widget.FrameLayout
 	public void OnPause() => IsPaused = true;
 	public void OnResume() => IsPaused = false;
 
-	public void StopLoading() { }
-	public void Destroy() { }
+	public void StopLoading() => loads++;
+	public void Destroy() => loads++;
 
 	// A download the page asks for, as the browser would hand it over.
 	public void OnDownload(DownloadEventArgs args) => Download?.Invoke(this, args);
@@ -111,6 +227,25 @@ public interface IWebResourceRequest : IJavaObject, IJavaPeerable
 	Android.Net.Uri? Url { get; }
 	string? Method { get; }
 	IDictionary<string, string>? RequestHeaders { get; }
+}
+
+// A request of the page (the page itself or one of its resources), as the client is asked about it.
+sealed class ResourceRequest : Java.Lang.Object, IWebResourceRequest
+{
+	public ResourceRequest(string url, IDictionary<string, string>? headers, bool mainFrame) { Url = Android.Net.Uri.Parse(url); RequestHeaders = headers ?? new Dictionary<string, string>(); IsForMainFrame = mainFrame; }
+
+	public Android.Net.Uri? Url { get; }
+	public string? Method => "GET";
+	public IDictionary<string, string>? RequestHeaders { get; }
+	public bool IsForMainFrame { get; }
+}
+
+sealed class ResourceError : WebResourceError
+{
+	public ResourceError(ClientError code, string description) { ErrorCode = code; DescriptionFormatted = new Java.Lang.String(description); }
+
+	public override Java.Lang.ICharSequence? DescriptionFormatted { get; }
+	public override ClientError ErrorCode { get; }
 }
 
 [Register("android/webkit/WebResourceError", DoNotGenerateAcw = true)]
@@ -157,20 +292,45 @@ public class DownloadEventArgs : EventArgs
 	public long ContentLength { get; }
 }
 
+// Cookies by host: one set for a URL (or a bare host) goes with the requests to that host, and to the
+// hosts of its Domain attribute; one whose Domain does not take in the host is refused, as Android does.
 [Register("android/webkit/CookieManager", DoNotGenerateAcw = true)]
 public class CookieManager : Java.Lang.Object
 {
-	readonly Dictionary<string, List<string>> cookies = new();
+	readonly List<(string Host, string? Domain, string Name, string Value)> cookies = new();
 
 	public static CookieManager Instance { get; } = new();
 
 	public bool AcceptCookie { get; private set; } = true;
 	public void SetAcceptCookie(bool accept) => AcceptCookie = accept;
 	public void SetAcceptThirdPartyCookies(WebView? webview, bool accept) { }
-	public void SetCookie(string? url, string? value) { if (url != null && value != null) { lock (cookies) { if (!cookies.TryGetValue(url, out var l)) cookies[url] = l = new(); l.Add(value); } } }
-	public string? GetCookie(string? url) { lock (cookies) return url != null && cookies.TryGetValue(url, out var l) ? string.Join("; ", l) : null; }
+	public void SetCookie(string? url, string? value)
+	{
+		if (url == null || value == null)
+			return;
+		var parts = value.Split(';', StringSplitOptions.TrimEntries);
+		var domain = parts.Skip(1).FirstOrDefault(p => p.StartsWith("domain=", StringComparison.OrdinalIgnoreCase))?[7..].TrimStart('.');
+		var (host, pair) = (HostOf(url), parts[0].Split('=', 2));
+		if (domain != null && !InDomain(host, domain))
+			return;
+		lock (cookies) {
+			cookies.RemoveAll(c => c.Host == host && c.Name == pair[0]);
+			cookies.Add((host, domain, pair[0], pair.Length > 1 ? pair[1] : ""));
+		}
+	}
+	public string? GetCookie(string? url)
+	{
+		var host = url == null ? "" : HostOf(url);
+		lock (cookies) {
+			var sent = cookies.Where(c => c.Host == host || (c.Domain != null && InDomain(host, c.Domain))).Select(c => $"{c.Name}={c.Value}").ToList();
+			return sent.Count == 0 ? null : string.Join("; ", sent);
+		}
+	}
 	public void RemoveAllCookies(IValueCallback? callback) { lock (cookies) cookies.Clear(); callback?.OnReceiveValue(new Java.Lang.Boolean(true)); }
 	public void Flush() { }
+
+	static string HostOf(string url) => Uri.TryCreate(url, UriKind.Absolute, out var uri) && uri.Host.Length > 0 ? uri.Host : url.Split('/')[0];
+	static bool InDomain(string host, string domain) => host == domain || host.EndsWith("." + domain);
 }
 
 [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]

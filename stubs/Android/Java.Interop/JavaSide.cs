@@ -30,6 +30,10 @@ public static class JavaSide
 	static readonly Dictionary<string, IJavaClass> classes = new();
 	static readonly HashSet<Assembly> searched = new();
 
+	// The app's process ends, and the Java VM with it: each Java side clears the state it kept for the process.
+	public static event Action? ProcessEnded;
+	public static void EndProcess() => ProcessEnded?.Invoke();
+
 	internal static object? Invoke(JniPeerMembers members, string encodedMember, IJavaPeerable? self, JniArgumentValues? parameters)
 	{
 		var java = Find(members);

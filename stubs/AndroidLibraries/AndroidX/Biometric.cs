@@ -1,5 +1,7 @@
-// Stands in for AndroidX Biometric (Xamarin.AndroidX.Biometric). This machine has no biometric
-// sensor: the manager says so, and a prompt asked to authenticate reports that error to its callback.
+// Stands in for AndroidX Biometric (Xamarin.AndroidX.Biometric). The phone has a fingerprint sensor,
+// with no fingerprint enrolled until the phone's owner enrols one (FingerprintEnrolled). A prompt then
+// shows as a dialog over the activity with its negative button; a finger on the sensor (Touch) matches
+// or not, and cancelling (the negative button, back) ends it with its error, as the callback hears it.
 using Android.Content;
 using Android.Runtime;
 using AndroidX.Fragment.App;
@@ -9,7 +11,10 @@ namespace AndroidX.Biometric;
 [Register("androidx/biometric/BiometricPrompt", DoNotGenerateAcw = true)]
 public class BiometricPrompt : Java.Lang.Object
 {
-	public const int ErrorHwNotPresent = 12;
+	public const int ErrorUserCanceled = 10;
+	public const int ErrorNoBiometrics = 11;
+	public const int ErrorNegativeButton = 13;
+	public const int AuthenticationResultTypeBiometric = 2;
 
 	readonly AuthenticationCallback callback;
 
@@ -21,7 +26,36 @@ public class BiometricPrompt : Java.Lang.Object
 	public void Authenticate(PromptInfo info)
 	{
 		Info = info;
-		callback.OnAuthenticationError(ErrorHwNotPresent, new Java.Lang.String("This device does not have a biometric sensor"));
+		if (!BiometricManager.FingerprintEnrolled) {
+			callback.OnAuthenticationError(ErrorNoBiometrics, new Java.Lang.String("No fingerprints enrolled"));
+			return;
+		}
+		var dialog = new Prompt(this);
+		dialog.SetTitle(info.Title);
+		dialog.SetButton(DialogButtonType.Negative, info.NegativeButtonText, (_, _) => callback.OnAuthenticationError(ErrorNegativeButton, new Java.Lang.String(info.NegativeButtonText ?? "")));
+		dialog.CancelEvent += (_, _) => callback.OnAuthenticationError(ErrorUserCanceled, new Java.Lang.String("Fingerprint operation canceled by the user"));
+		dialog.Show();
+	}
+
+	// A finger on the sensor while a prompt shows: an enrolled one ends the prompt with success, another
+	// is not recognised and the prompt stays. False if no prompt shows.
+	public static bool Touch(bool enrolledFinger)
+	{
+		if (Android.App.Dialog.Showing.OfType<Prompt>().LastOrDefault() is not { } prompt)
+			return false;
+		if (!enrolledFinger) {
+			prompt.Owner.callback.OnAuthenticationFailed();
+			return true;
+		}
+		prompt.Dismiss();
+		prompt.Owner.callback.OnAuthenticationSucceeded(new AuthenticationResult(AuthenticationResultTypeBiometric));
+		return true;
+	}
+
+	sealed class Prompt : Android.App.Dialog
+	{
+		public Prompt(BiometricPrompt owner) : base(owner.Activity) => Owner = owner;
+		public BiometricPrompt Owner { get; }
 	}
 
 	[Register("androidx/biometric/BiometricPrompt$PromptInfo", DoNotGenerateAcw = true)]
@@ -66,13 +100,16 @@ public class BiometricPrompt : Java.Lang.Object
 public class BiometricManager : Java.Lang.Object
 {
 	public const int BiometricSuccess = 0;
-	public const int BiometricErrorNoHardware = 12;
+	public const int BiometricErrorNoneEnrolled = 11;
 
 	BiometricManager() { }
 
+	// The phone's setting: a fingerprint is enrolled.
+	public static bool FingerprintEnrolled { get; set; }
+
 	public static BiometricManager From(Context context) => new();
 
-	public int CanAuthenticate(int authenticators) => BiometricErrorNoHardware;
+	public int CanAuthenticate(int authenticators) => FingerprintEnrolled ? BiometricSuccess : BiometricErrorNoneEnrolled;
 
 	public static class Authenticators
 	{
