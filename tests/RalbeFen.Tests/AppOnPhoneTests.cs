@@ -172,7 +172,7 @@ public class AppOnPhoneTests
         var client = Mvx.IoCProvider.Resolve<IOnlineApiClient>();
         Assert.IsType<DemoApiClient>(client);
         var buckets = client.Usage.GetBuckets("510600600", false, DataStrategy.NoCache, CancellationToken.None).Result.Data;
-        Assert.Equal(2, buckets.Count);
+        Assert.Equal(3, buckets.Count);
         var notServed = Assert.ThrowsAsync<NotAvailableInDemoException>(() =>
             client.Payments.GetPaymentHistory(default, "1010101", DataStrategy.NoCache, CancellationToken.None)).Result;
     }

@@ -116,7 +116,7 @@ public class ViewJobsTests
         var shop = ((FragmentActivity)app.Phone.Top).SupportFragmentManager.Fragments.LastOrDefault(f => f.IsVisible);
         Assert.IsType<ShopViewModel>(((IMvxView)shop).ViewModel);
         var web = (WebView)shop.View.FindViewById(Resource.Id.webview);
-        Assert.Equal("https://www.mobileapp.example/shop", web.Url);
+        Assert.Equal("https://www.telco.example/shop", web.Url);
         Assert.Contains("\"customerId\":\"1000123\"", web.Headers[WebViewService.X_OPL_PROCESS_DATA_HEADER]);
         Assert.IsType<PdfDownloadInterface>(web.JavascriptInterfaces[WebViewClientWithPdfDownload.JS_BRIDGE_NAME]);
     }
