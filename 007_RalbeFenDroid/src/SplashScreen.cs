@@ -18,7 +18,7 @@ namespace RalbeFen.Droid
     /// any other is kept by the deeplink service for the screens after the start.
     /// </summary>
     [Activity(MainLauncher = true, NoHistory = true, Theme = "@style/TelvoNex.Splash", ScreenOrientation = ScreenOrientation.Portrait)]
-    [IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "example.mobileapp")]
+    [IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable }, DataScheme = "pl.dravarix")]
     public class SplashScreen : CustomSplashScreenActivity
     {
         protected override async Task RunAppStartAsync(Bundle bundle)

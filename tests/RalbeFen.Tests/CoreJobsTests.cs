@@ -8,15 +8,18 @@ using RalbeFen.Core.ViewModel.Diagnostics;
 using RalbeFen.Core.ViewModel.Ferb;
 using RalbeFen.Core.ViewModel.Login;
 using RalbeFen.Core.ViewModel.Login.SmsLogin;
+using RalbeFen.Core.ViewModel.Main;
 using RalbeFen.Core.ViewModel.Menu;
 using RalbeFen.Core.ViewModel.Registration;
+using RalbeFen.Core.ViewModel.Recharges;
 using RalbeFen.Core.ViewModel.Regulations;
+using RalbeFen.Core.ViewModel.Vases;
 using RalbeFen.Core.Enums;
 using Xunit;
 
 namespace RalbeFen.Tests;
 
-/// <summary>Jobs 13, 22, 5 and 20, each on a freshly installed app.</summary>
+/// <summary>Jobs 13, 22, 5, 20, 4 and 17, each on a freshly installed app.</summary>
 public class CoreJobsTests
 {
     [Fact]
@@ -87,5 +90,41 @@ public class CoreJobsTests
 
         var alert = Assert.IsAssignableFrom<AlertViewModel>(app.ScreenViewModel);
         Assert.Equal(Wording.PAGE_ALERT_WIFI_CONNECTION_TITLE, alert.AlertTitle);
+    }
+
+    [Fact]
+    public void Job4_QuickLogin_TopUpOpensTheQuickRechargeOfItsNumber_AndTheMenuOffersTopUpAndServices()
+    {
+        var app = new PhoneWithApp();
+        app.Finger(() => { ((LoginTypeSelectViewModel)app.ScreenViewModel).LoginTypeSelectCommand.Execute(LoginType.AUTO); return Task.CompletedTask; });
+        app.Tap("GoButtonCommand");
+        ((SmsQuickLoginViewModel)app.ScreenViewModel).RawInputNumber = "510100100";
+        app.Tap("NextCommand");
+        ((SmsQuickLoginVerificationViewModel)app.ScreenViewModel).Code = "123456";
+        app.Tap("VerifyBySmsCommand");
+        var main = (QuickMainViewModel)app.ScreenViewModel;
+
+        app.Tap("PrimaryButtonCommand", ((QuickPrepaidDashboardViewModel)app.InnerViewModel).Items.OfType<PrepaidBalanceItemViewModel>().Single());
+        var recharge = Assert.IsType<QuickRechargeNumberViewModel>(app.ScreenViewModel);   // the screen its payment returns to
+        Assert.Equal("510500500", recharge.NumberItem.Number);
+        app.Back();
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(QuickMenuViewModel)));
+        var menu = (QuickMenuViewModel)app.InnerViewModel;
+        Assert.Equal(Wording.PAGE_MORE_RECHARGE_BUTTON_TEXT, menu.MenuItems[1].Title);
+        app.Tap("Command", menu.MenuItems[2]);                                                // services
+        Assert.NotEmpty(((VasesCategoriesViewModel)((VasesViewModel)app.ScreenViewModel).Pages[0]).Categories);
+    }
+
+    [Fact]
+    public void Job17_ADashboardDetailLinkOpensTheDashboardOfThatProduct()
+    {
+        var app = new PhoneWithApp();
+        app.DemoLoginToMainScreen();
+
+        app.Link("pl.dravarix://dashboard_detail?businessId=FX-5551234");
+
+        var product = Assert.IsType<ProductDashboardViewModel>(app.InnerViewModel);
+        Assert.Equal(string.Empty, product.ErrorMessage);
+        Assert.NotEmpty(product.Items);
     }
 }

@@ -55,7 +55,7 @@ public class PhoneEventsTests
         var app = new PhoneWithApp();
         app.DemoLoginToMainScreen();
 
-        app.Link("example.mobileapp://recharges");
+        app.Link("pl.dravarix://recharges");
 
         Assert.IsType<RechargeViewModel>(app.ScreenViewModel);
     }

@@ -40,14 +40,14 @@ public class RulesTests
     [Fact]
     public void DeeplinkProtocol_FindsHostTargetAndParameters_AndRefusesWhatItCannotRead()
     {
-        var link = DeeplinkProtocol.FromUrl("example.mobileapp://Service_Details?vasId=61931");
+        var link = DeeplinkProtocol.FromUrl("pl.dravarix://Service_Details?vasId=61931");
         Assert.Equal("service_details", link.Host);
         Assert.Equal(typeof(VasDetailsViewModel), link.TargetViewModel);
         Assert.Equal("61931", link.Parameters["vasId"]);
 
         Assert.Null(DeeplinkProtocol.FromUrl("service_details"));
         Assert.Null(DeeplinkProtocol.FromUrl("https://elsewhere.example/x"));
-        Assert.Null(DeeplinkProtocol.FromUrl("example.mobileapp://no_such_screen").TargetViewModel);
+        Assert.Null(DeeplinkProtocol.FromUrl("pl.dravarix://no_such_screen").TargetViewModel);
     }
 
     [Fact]

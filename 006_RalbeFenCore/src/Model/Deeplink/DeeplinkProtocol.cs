@@ -110,7 +110,7 @@ public class DeeplinkProtocol : IDeeplinkProtocol
             return uri.AbsolutePath;
         }
 
-        if (uri.Scheme == "example.mobileapp")
+        if (uri.Scheme == "pl.dravarix")
         {
             return uri.Host;
         }

@@ -270,11 +270,15 @@ namespace RalbeFen.Core.Utils.Helpers
 
         /// <summary>
         /// Only these product types have a service section; every other type returns false.
+        /// A quick login names its line Mobile or PrepaidPiggy (ProductsAndBillingAccountsFactory.
+        /// CreateAutoLoginUser): the lines that a full login names Postpaid and Prepaid.
         /// </summary>
         internal static bool IsProductHasVases(CoreProductType type) => type switch
         {
             CoreProductType.Postpaid
+                or CoreProductType.Mobile
                 or CoreProductType.Prepaid
+                or CoreProductType.PrepaidPiggy
                 or CoreProductType.Zetafon
                 or CoreProductType.FixGSMPostpaid
                 or CoreProductType.VoIP

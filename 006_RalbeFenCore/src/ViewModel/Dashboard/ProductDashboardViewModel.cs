@@ -1,5 +1,6 @@
 using RalbeFen.Core.Services.Discover;
 using RalbeFen.Core.Services.DashboardOfProduct;
+using RalbeFen.Core.Services.Products;
 using RalbeFen.Core.Services.RemoteAction;
 using RalbeFen.Core.ViewModel.Discover.Factories;
 using RalbeFen.Utils.Interfaces;
@@ -12,9 +13,11 @@ namespace RalbeFen.Core.ViewModel.Dashboard
     public class ProductDashboardViewModel : BaseProductDashboardViewModel
     {
         private readonly IProductDashboardService _productDashboardService;
+        private readonly IProductsService _productsService;
 
         public ProductDashboardViewModel(
             IProductDashboardService productDashboardService,
+            IProductsService productsService,
             ITaskAdapter taskAdapter,
             IBreakingNewsService breakingNewsService,
             IGiftOfferService giftOfferService,
@@ -22,6 +25,15 @@ namespace RalbeFen.Core.ViewModel.Dashboard
             : base(productDashboardService, taskAdapter, breakingNewsService, giftOfferService, giftOfferCommandFactory)
         {
             _productDashboardService = productDashboardService;
+            _productsService = productsService;
+        }
+
+        protected override async Task TryInitializeDashboard()
+        {
+            // A link (dashboard_detail) opens this with the product's id: its context is set first,
+            // as a tap on the product does; with no id the context stays as the tap set it.
+            await _productsService.SetContextForProductId(ProductId, this);
+            await base.TryInitializeDashboard();
         }
 
         public void ResetActiveProduct() => _productDashboardService.ResetActiveProduct();

@@ -132,7 +132,9 @@ namespace RalbeFen.Core.ViewModel.Menu
 
             yield return usageItem;
 
-            if (_userService.ActiveUser.ActiveBillingAccount.Type == BillingType.Mobile)
+            // The quick recharge tops up the account's own number, which it finds only on a
+            // prepaid account (RechargeService.GetNumber).
+            if (_userService.ActiveUser.ActiveBillingAccount.IsPrepaid)
             {
                 yield return topUpItem;
             }

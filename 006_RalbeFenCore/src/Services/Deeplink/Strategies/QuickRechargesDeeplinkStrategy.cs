@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using RalbeFen.Api.Online.Enums;
 using RalbeFen.Core.Model;
 using RalbeFen.Core.Model.Deeplink;
 using RalbeFen.Core.Model.Deeplink.Targets;
@@ -24,7 +23,8 @@ namespace RalbeFen.Core.Services.Deeplink.Strategies
         /// <inheritdoc />
         public override Task Handle(IDeeplinkProtocol deeplinkProtocol, bool forceMainPresentationChange)
         {
-            if (_userService.ActiveUser.ActiveBillingAccount.Type != BillingType.IND_PRE) return Task.FromResult(true);
+            // As the quick menu: only a prepaid account has its own number to top up.
+            if (!_userService.ActiveUser.ActiveBillingAccount.IsPrepaid) return Task.FromResult(true);
 
             return HandleRechargeDeeplink(deeplinkProtocol?.Parameters);
         }

@@ -12,6 +12,7 @@ using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Dashboard;
 using RalbeFen.Core.Services.ProductDetails.Factories;
 using RalbeFen.Core.Services.RemoteConfig;
+using RalbeFen.Core.Services.Users;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.Utils.Builders;
 using RalbeFen.Core.Utils.Commands;
@@ -46,6 +47,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
         private readonly IPlatformUtils _platformUtils;
         private readonly IQuickDashboardService _quickDashboardService;
         private readonly IAppRemoteConfigService _appRemoteConfigService;
+        private readonly IUserService _userService;
 
         public PrepaidDashboardHeaderItemsFactory(IMvxIoCProvider mvxIoCProvider,
             IMoNavigationService navigationService,
@@ -53,7 +55,8 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
             IDateTimeHelpers dateTimeHelpers,
             IPlatformUtils platformUtils,
             IQuickDashboardService quickDashboardService,
-            IAppRemoteConfigService appRemoteConfigService)
+            IAppRemoteConfigService appRemoteConfigService,
+            IUserService userService)
         {
             _mvxIoCProvider = mvxIoCProvider;
             _navigationService = navigationService;
@@ -62,6 +65,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
             _platformUtils = platformUtils;
             _quickDashboardService = quickDashboardService;
             _appRemoteConfigService = appRemoteConfigService;
+            _userService = userService;
         }
 
         public Attempt<IDashboardItem> TryCreateActivePrepaidBalanceItem(string msisdn, PrepaidAccountState prepaidAccountState,
@@ -79,8 +83,12 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
             var balanceFormatted = generalCashSummary.BalanceAmount.ToString(Wording.CURRENCY_FORMAT);
             var primaryButtonText = Wording.TOP_UP_CAMELCASE;
 
+            // A quick login tops up on the quick recharge screen, the one its payment returns to
+            // (PaymentPoolingViewModel.PopToRootAfterSuccess).
             var primaryButtonCommand = new AnalyticsAsyncCommand(
-                async () => await _navigationService.Navigate<RechargeViewModel>(),
+                async () => await (_userService.ActiveUser.LoginType == LoginType.LOGIN_PASSWORD
+                    ? _navigationService.Navigate<RechargeViewModel>()
+                    : _navigationService.Navigate<QuickRechargeNumberViewModel>()),
                 "tapRecharges", analyticsViewName);
 
             // Data exchange wins over extension when both are allowed. When neither is allowed the

@@ -106,9 +106,9 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Security.Authorization
         {
             IsProgressVisible = true;
 
-            // The current state is sent and the flag is flipped only after the call succeeds, so a
-            // failure leaves the switch unchanged.
-            await _securityService.ChangeAuthorizationBySmsStatus(this, IsAuthorizationEnabled);
+            // The state being switched to is sent and the flag is flipped only after the call
+            // succeeds, so a failure leaves the switch unchanged.
+            await _securityService.ChangeAuthorizationBySmsStatus(this, !IsAuthorizationEnabled);
             IsAuthorizationEnabled = !IsAuthorizationEnabled;
 
             AlertArgs args = new AlertArgs(
