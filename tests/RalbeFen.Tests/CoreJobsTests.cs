@@ -14,7 +14,6 @@ using RalbeFen.Core.ViewModel.Login.SmsLogin;
 using RalbeFen.Core.ViewModel.Main;
 using RalbeFen.Core.ViewModel.Menu;
 using RalbeFen.Core.ViewModel.Registration;
-using RalbeFen.Core.ViewModel.Recharges;
 using RalbeFen.Core.ViewModel.Regulations;
 using RalbeFen.Core.ViewModel.Vases;
 using RalbeFen.Core.Enums;
@@ -22,7 +21,7 @@ using Xunit;
 
 namespace RalbeFen.Tests;
 
-/// <summary>Jobs 13, 22, 5, 20, 4 and 17, each on a freshly installed app.</summary>
+/// <summary>Jobs 13, 22, 5, 20 and 17 and the quick menu, each on a freshly installed app.</summary>
 public class CoreJobsTests
 {
     [Fact]
@@ -106,7 +105,7 @@ public class CoreJobsTests
     }
 
     [Fact]
-    public void Job4_QuickLogin_TopUpOpensTheQuickRechargeOfItsNumber_AndTheMenuOffersTopUpAndServices()
+    public void QuickMenu_OffersTheQuickLineItsTopUpAndItsServices()
     {
         var app = new PhoneWithApp();
         app.Finger(() => { ((LoginTypeSelectViewModel)app.ScreenViewModel).LoginTypeSelectCommand.Execute(LoginType.AUTO); return Task.CompletedTask; });
@@ -117,10 +116,6 @@ public class CoreJobsTests
         app.Tap("VerifyBySmsCommand");
         var main = (QuickMainViewModel)app.ScreenViewModel;
 
-        app.Tap("PrimaryButtonCommand", ((QuickPrepaidDashboardViewModel)app.InnerViewModel).Items.OfType<PrepaidBalanceItemViewModel>().Single());
-        var recharge = Assert.IsType<QuickRechargeNumberViewModel>(app.ScreenViewModel);   // the screen its payment returns to
-        Assert.Equal("510500500", recharge.NumberItem.Number);
-        app.Back();
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(QuickMenuViewModel)));
         var menu = (QuickMenuViewModel)app.InnerViewModel;
         Assert.Equal(Wording.PAGE_MORE_RECHARGE_BUTTON_TEXT, menu.MenuItems[1].Title);

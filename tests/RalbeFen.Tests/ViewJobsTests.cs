@@ -63,6 +63,7 @@ public class ViewJobsTests
 
         var balance = ((QuickPrepaidDashboardViewModel)app.InnerViewModel).Items.OfType<PrepaidBalanceItemViewModel>().Single();
         app.Tap("PrimaryButtonCommand", balance);   // top up
+        Assert.IsType<QuickRechargeNumberViewModel>(app.ScreenViewModel);   // the screen its payment returns to
         app.Tap("NextCommand", app.InnerViewModel);  // the number on screen
         app.Tap("SelectCommand", ((RechargeAmountOptionsViewModel)app.ScreenViewModel).AvailableOptions.Single(o => o.Id == "25"));
         app.Tap("ConfirmCommand");
