@@ -153,7 +153,8 @@ namespace RalbeFen.Core
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IOfferTextProcessor<AiRecommendation>, AiRecommendationOfferTextProcessor>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IOfferTextProcessor<NbaContent>, NbaRecommendationOfferTextProcessor>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IOfferCollectionContentEnricher<NbaContent>, NbaRecommendationCollectionContentEnricher>();
-            Mvx.IoCProvider.LazyConstructAndRegisterSingleton(() => Microsoft.Maui.ApplicationModel.AppInfo.Current);
+            if (!Mvx.IoCProvider.CanResolve<Microsoft.Maui.ApplicationModel.IAppInfo>())
+                Mvx.IoCProvider.LazyConstructAndRegisterSingleton(() => Microsoft.Maui.ApplicationModel.AppInfo.Current);
 
             if (!Mvx.IoCProvider.CanResolve<IPermissions>())
                 Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IPermissions, PermissionsCustomImplementation>();

@@ -89,6 +89,7 @@ namespace RalbeFen.Droid
             iocProvider.LazyConstructAndRegisterSingleton<IAppRemoteConfig, AppRemoteConfig>();
             iocProvider.LazyConstructAndRegisterSingleton<RalbeFen.Utils.Interfaces.IPlatformUtils, PlatformUtils>();
             iocProvider.LazyConstructAndRegisterSingleton<Microsoft.Maui.Networking.IConnectivity, PlatformConnectivity>();
+            iocProvider.LazyConstructAndRegisterSingleton<Microsoft.Maui.ApplicationModel.IAppInfo, PlatformAppInfo>();
             iocProvider.LazyConstructAndRegisterSingleton<ISQLite, Implementation.SQLite>();
             iocProvider.LazyConstructAndRegisterSingleton<RalbeFen.Core.Services.TelvilinPromotion.IPromotionResponseMapper<Com.Telvilin.Sdk.Promotions.Model.Promotion.Promotion>, PromotionResponseMapper>();
             iocProvider.LazyConstructAndRegisterSingleton<RalbeFen.Utils.Interfaces.IRSAKeysService, RSAKeysService>();

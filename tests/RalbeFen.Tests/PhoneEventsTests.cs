@@ -1,5 +1,6 @@
 using Firebase.RemoteConfig;
 using RalbeFen.Core.Resources;
+using RalbeFen.Core.ViewModel.AppRate;
 using RalbeFen.Core.ViewModel.ChangeAccount;
 using RalbeFen.Core.ViewModel.Dashboard;
 using RalbeFen.Core.ViewModel.Notification;
@@ -73,5 +74,29 @@ public class PhoneEventsTests
 
         var messages = Assert.IsType<MessagesViewModel>(app.InnerViewModel);
         Assert.Equal("Invoice", Assert.IsType<MessageItemViewModel>(Assert.Single(messages.MessageItems)).Title);
+    }
+
+    [Fact]
+    public void AppRate_RateRecordsTheAnswerForThisVersion()
+    {
+        var app = new PhoneWithApp();
+        app.DemoLoginToMainScreen();
+        try
+        {
+            FirebaseRemoteConfig.Publish("ShowAppRateSuggestionAfterErrorFreeDays", "0");
+            for (var i = 0; i < 6 && app.InnerViewModel is not AppRateViewModel; i++)
+                app.Restart();
+            Assert.IsType<AppRateViewModel>(app.InnerViewModel);
+
+            app.Tap("MainButtonCommand", app.InnerViewModel);
+            Assert.IsNotType<AppRateViewModel>(app.InnerViewModel);
+            app.Restart();
+            app.Restart();
+            Assert.IsNotType<AppRateViewModel>(app.InnerViewModel);
+        }
+        finally
+        {
+            FirebaseRemoteConfig.Publish("ShowAppRateSuggestionAfterErrorFreeDays", null);
+        }
     }
 }

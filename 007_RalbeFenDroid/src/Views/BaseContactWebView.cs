@@ -14,7 +14,7 @@ namespace RalbeFen.Droid.Views
     /// <summary>
     /// Activity hosting the contact web widgets (chat, click to call). The view model asks for the
     /// load and for scripts through interactions; the page reports back through the
-    /// AndroidCallback JavaScript interface. A loader covers the screen while progress is shown.
+    /// AndroidCallback JavaScript interface. One loader covers the screen while progress is shown.
     /// </summary>
     public abstract class BaseContactWebView<TViewModel, TParameter> : BaseView<TViewModel>
         where TViewModel : BaseContactWebViewViewModel<TParameter>
@@ -56,10 +56,11 @@ namespace RalbeFen.Droid.Views
             set
             {
                 _isProgressVisible = value;
-                if (value)
-                    _loader.Show(this, CancelableProgress, StopProgress);
-                else
+                // The view model raises the value again on each appearance: one loader at a time.
+                if (!value)
                     _loader.GetDialog()?.Dismiss();
+                else if (_loader.GetDialog()?.IsShowing != true)
+                    _loader.Show(this, CancelableProgress, StopProgress);
             }
         }
 

@@ -9,8 +9,10 @@ using MvvmCross.ViewModels;
 namespace RalbeFen.Droid.Views
 {
     /// <summary>
-    /// Activity hosting one web view with the client of the subclass. The request is loaded once
-    /// the view model has finished initializing (its web identity is then known).
+    /// Activity hosting one web view with the client of the subclass. The request is loaded at once
+    /// (a page that needs the web identity is withheld until the identity is known) and, if that
+    /// loaded nothing, again once the view model has finished initializing: a demo start-up opens
+    /// its alert before this view and waits on it.
     /// </summary>
     public abstract class BaseWebView<TBaseWebViewModel, TWebClient> : BaseView<TBaseWebViewModel>
         where TBaseWebViewModel : BaseWebViewModel
@@ -34,11 +36,9 @@ namespace RalbeFen.Droid.Views
                 if (_initializeTask == null)
                     return;
 
-                if (_initializeTask.IsSuccessfullyCompleted)
-                {
-                    LoadRequest();
+                LoadRequest();
+                if (_initializeTask.IsCompleted)
                     return;
-                }
 
                 _initializeTask.PropertyChanged += InitializeTaskPropertyChanged;
             }
@@ -84,7 +84,7 @@ namespace RalbeFen.Droid.Views
 
         private void InitializeTaskPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(MvxNotifyTask.IsSuccessfullyCompleted) && _initializeTask.IsSuccessfullyCompleted)
+            if (e.PropertyName == nameof(MvxNotifyTask.IsSuccessfullyCompleted) && _initializeTask.IsSuccessfullyCompleted && WebView?.Url == null)
                 LoadRequest();
         }
     }
