@@ -182,13 +182,15 @@ public static class AuthRoutes
         {
             var body = await Body(http);
             var grant = backend.Tokens.Find(body.Text("user_access_token"));
-            return Results.Json(new JsonObject { ["is_connected"] = grant != null && grant.SessionId == http.Grant().SessionId && !string.IsNullOrEmpty(body.Text("id_token")) });
+            return Results.Json(new JsonObject { ["is_connected"] = grant != null && grant.SessionId == http.Grant().SessionId &&
+                                                                    backend.Tokens.FindIdentity(body.Text("id_token"))?.SessionId == grant.SessionId });
         });
 
         secured.MapGet("app/oauth/v2/authInfo", (HttpContext http) =>
         {
             var grant = http.Grant();
-            var info = (JsonObject)backend.AuthInfo.DeepClone();
+            var info = (JsonObject)ReadNode("GetAuthInfo");
+            info["customerId"] = backend.CustomerId;
             info["productId"] = "MSISDN:48" + grant.Msisdn;
             info["customerLogin"] = grant.Login;
             info["sessionId"] = grant.SessionId;
@@ -225,9 +227,9 @@ public static class AuthRoutes
             return Results.Json(new JsonObject());
         });
 
-        // The web shop's session cookie for the session of the token.
+        // The web shop's session cookie for the session of the token (letters, digits and dashes).
         secured.MapGet("app/oauth/v1/session/onlineCookie", (HttpContext http) =>
-            Results.Json(new JsonObject { ["onlineCookie"] = $"SESSION={http.Grant().SessionId}.{TokenStore.NewId(24)}" }));
+            Results.Json(new JsonObject { ["onlineCookie"] = $"{http.Grant().SessionId}-{TokenStore.NewId(24)}" }));
     }
 
     private static JsonObject SmsAnswer(SmsChallenge sms) => new()

@@ -1,15 +1,32 @@
-// Stands in for the operator's back end behind the API: its customer (the demo customer: ids,
-// accounts, numbers, products), the e-portal logins, the SMS gateway, and what the users change
-// during the server's run (kept in memory).
+// Stands in for the operator's back end behind the API: its customers (the demo customer and the
+// server's own: ids, accounts, numbers, products), the e-portal logins, the SMS gateway, and what
+// the users change during the server's run (kept in memory).
 using System.Collections.Concurrent;
 using System.Text.Json.Nodes;
 
 namespace ApiServer;
 
+/// <summary>A customer (its customer record and party) with its billing accounts, those the session sees in Briefs.</summary>
+public sealed record Client(JsonObject Customer, JsonObject Party, JsonArray AllBriefs, JsonArray Briefs)
+{
+    public Client(JsonObject customer, JsonObject party, Backend backend) : this(customer, party, null, null)
+    {
+        AllBriefs = new JsonArray(backend.AllBriefs.Where(brief =>
+            brief.Text("mobileCustomerId") is { } mobile && mobile == Backend.Reference(customer, "MOBILE_CRM_ID") ||
+            brief.Text("fixCustomerId") is { } fix && fix == Backend.Reference(customer, "FIX_CRM_ID")).Select(b => b.DeepClone()).ToArray());
+        Briefs = AllBriefs;
+    }
+
+    public string Id => Customer.Text("id");
+    public string GlobalId => Backend.Reference(Customer, "GLOBAL_ID");
+}
+
 public sealed class User
 {
     public string Login { get; init; }
     public string Password { get; set; }
+    /// <summary>The customer whose login it is; null for a login that a number registered, which sees its number's accounts.</summary>
+    public string CustomerId { get; init; }
     /// <summary>The number whose product the login shows first (authInfo productId).</summary>
     public string Msisdn { get; init; }
     public string SmsAuthorizationStatus { get; set; } = "DISABLED";
@@ -50,19 +67,28 @@ public sealed class Backend
     public ConcurrentDictionary<string, User> Users { get; } = new(StringComparer.OrdinalIgnoreCase);
     public ConcurrentDictionary<string, SmsChallenge> Challenges { get; } = new();
 
-    // The customer, as the demo data shows it.
-    public JsonObject AuthInfo { get; } = (JsonObject)StandInApi.ReadNode("GetAuthInfo");
-    public JsonObject Customer { get; } = (JsonObject)StandInApi.ReadNode("GetCustomer");
-    public JsonArray Briefs { get; } = (JsonArray)StandInApi.ReadNode("GetBillingAccountBriefs");
+    // The customers: the demo customer (the demo data) and the server's own (Data/Customers.json).
+    public List<Client> Clients { get; } = new();
+    /// <summary>Every billing account, each a customer's by its mobile or fix CRM id.</summary>
+    public JsonArray AllBriefs { get; } = (JsonArray)StandInApi.ReadNode("GetBillingAccountBriefs");
     public JsonArray Products { get; }
-    public string CustomerId => AuthInfo.Text("customerId");
+
+    private static readonly AsyncLocal<Client> _current = new();
+    /// <summary>The customer and accounts of the request's session (set by the secured routes); null on open routes.</summary>
+    public Client Current { get => _current.Value; set => _current.Value = value; }
+
+    // The customer of the request's session.
+    public JsonObject Customer => Current.Customer;
+    /// <summary>The accounts that the session sees; on an open route, every account.</summary>
+    public JsonArray Briefs => Current?.Briefs ?? AllBriefs;
+    public string CustomerId => Customer.Text("id");
     public string PartyId => Customer["engagedParty"].Text("id");
     public string PartyType => Customer["engagedParty"].Text("partyType");
-    public string MobileCrmId => Reference("MOBILE_CRM_ID");
-    public string FixCrmId => Reference("FIX_CRM_ID");
-    public string GlobalId => Reference("GLOBAL_ID");
-    /// <summary>The numbers of the customer's products, prepaid included.</summary>
-    public HashSet<string> Numbers { get; }
+    public string MobileCrmId => Reference(Customer, "MOBILE_CRM_ID");
+    public string FixCrmId => Reference(Customer, "FIX_CRM_ID");
+    public string GlobalId => Reference(Customer, "GLOBAL_ID");
+    /// <summary>The numbers of the session's accounts (of every account on an open route), prepaid included.</summary>
+    public HashSet<string> Numbers => Briefs.SelectMany(brief => brief["serviceNumbers"].AsArray().Select(n => n.GetValue<string>())).ToHashSet();
 
     public Backend(TokenStore tokens, string smsCode, string simMsisdn, TimeSpan paymentTime)
     {
@@ -80,16 +106,33 @@ public sealed class Backend
 
         // The server's own accounts (Data/BillingAccountBriefs.json) follow the demo's.
         foreach (var brief in StandInApi.ReadNode("BillingAccountBriefs.json").AsArray())
-            Briefs.Add(brief.DeepClone());
+            AllBriefs.Add(brief.DeepClone());
+        // A number stands in one account: a fix line that a fix account lists is not the convergent account's too.
+        var fixLines = AllBriefs.Where(brief => brief.Text("billingAccountType") == "fix")
+            .SelectMany(brief => brief["serviceNumbers"].AsArray().Select(n => n.GetValue<string>())).ToHashSet();
+        foreach (var numbers in AllBriefs.Where(brief => brief.Text("billingAccountType") == "convergent").Select(brief => brief["serviceNumbers"].AsArray()))
+            foreach (var number in numbers.Where(n => fixLines.Contains(n.GetValue<string>())).ToList())
+                numbers.Remove(number);
 
-        Numbers = Briefs.SelectMany(brief => brief["serviceNumbers"].AsArray().Select(n => n.GetValue<string>())).ToHashSet();
-        var login = AuthInfo.Text("customerLogin");
-        var user = new User { Login = login, Password = "Online123", Msisdn = Msisdn(AuthInfo.Text("productId")) };
-        user.SmsAuthorizationStatus = AuthInfo.Text("additionalAuthorizationStatus") ?? "DISABLED";
+        var authInfo = StandInApi.ReadNode("GetAuthInfo");
+        var customer = (JsonObject)StandInApi.ReadNode("GetCustomer");
+        var demo = new Client(customer, (JsonObject)StandInApi.ReadNode(
+            customer["engagedParty"].Text("partyType") == "ORGANIZATION" ? "GetOrganizationParty" : "GetIndividualParty"), this);
+        Clients.Add(demo);
+        var login = authInfo.Text("customerLogin");
+        var user = new User { Login = login, Password = "Online123", Msisdn = Msisdn(authInfo.Text("productId")), CustomerId = demo.Id };
+        user.SmsAuthorizationStatus = authInfo.Text("additionalAuthorizationStatus") ?? "DISABLED";
         // Sessions of the login on other devices.
         foreach (var session in StandInApi.ReadNode("GetSessions").AsArray())
             user.Sessions.Add((JsonObject)session.DeepClone());
         Users[login] = user;
+        // The server's own customers, each with its login.
+        foreach (var entry in StandInApi.ReadNode("Customers.json").AsArray())
+        {
+            var client = new Client((JsonObject)entry["customer"].DeepClone(), (JsonObject)entry["party"].DeepClone(), this);
+            Clients.Add(client);
+            Users[entry.Text("login")] = new User { Login = entry.Text("login"), Password = entry.Text("password"), Msisdn = entry.Text("msisdn"), CustomerId = client.Id };
+        }
     }
 
     public long NextId() => Interlocked.Increment(ref _nextId);
@@ -106,10 +149,11 @@ public sealed class Backend
         return number is { Length: 11 } && number.StartsWith("48") ? number[2..] : number;
     }
 
-    private string Reference(string type) =>
-        Customer["externalReference"].AsArray().FirstOrDefault(r => r.Text("type") == type)?.Text("id");
+    public static string Reference(JsonNode customer, string type) =>
+        customer["externalReference"].AsArray().FirstOrDefault(r => r.Text("type") == type)?.Text("id");
 
-    public bool IsCustomer(string id) => id != null && (id == CustomerId || id == GlobalId);
+    /// <summary>The session's customer by its id or global id; on an open route, any customer.</summary>
+    public bool IsCustomer(string id) => id != null && (Current == null ? Clients.Any(c => c.Id == id || c.GlobalId == id) : id == CustomerId || id == GlobalId);
 
     /// <summary>A mobile number of the customer (9 digits), prepaid included.</summary>
     public bool IsMobile(string msisdn) => msisdn != null && Numbers.Contains(msisdn) && msisdn.Length == 9 && msisdn.All(char.IsDigit);
@@ -135,6 +179,20 @@ public sealed class Backend
 
     /// <summary>The login whose session a grant is, for a full login; null for a quick login.</summary>
     public User UserOf(Grant grant) => grant.Login != null && Users.TryGetValue(grant.Login, out var user) ? user : null;
+
+    /// <summary>
+    /// The customer of a session and the accounts it sees: a login of the customer sees all of
+    /// them, a registered number's login and a quick login only the accounts of their number.
+    /// </summary>
+    public Client ClientOf(Grant grant)
+    {
+        var user = UserOf(grant);
+        var number = user?.Msisdn ?? grant.Msisdn;
+        var client = Clients.FirstOrDefault(c => c.Id == user?.CustomerId) ??
+                     Clients.FirstOrDefault(c => c.AllBriefs.Any(brief => brief["serviceNumbers"].AsArray().Any(n => n.GetValue<string>() == number)));
+        return client == null || user?.CustomerId != null ? client
+            : client with { Briefs = new JsonArray(client.AllBriefs.Where(brief => brief["serviceNumbers"].AsArray().Any(n => n.GetValue<string>() == number)).Select(b => b.DeepClone()).ToArray()) };
+    }
 
     /// <summary>Starts a session of a login or a quick login and issues its tokens.</summary>
     public Dictionary<string, string> StartSession(User user, string msisdn, string phoneModel, string scope)

@@ -87,7 +87,9 @@ public static class BillingRoutes
                 : NotFound(http, "Billing account"));
 
         secured.MapGet("usageManagement/v1/accounts/{type}/{accountId}/currentCosts", (HttpContext http, string type, string accountId) =>
-            backend.Account(type, accountId) is { } brief && type != "prepaid" ? Json(ReadNode("GetAccountCurrentCosts")) : NotFound(http, "Billing account"));
+            backend.Account(type, accountId) is { } brief && type != "prepaid" && ReadNode("CurrentCosts.json")[brief.Text("billingAccountId")] is { } costs
+                ? Json(costs)
+                : NotFound(http, "Billing account"));
 
         // Usage of a number ("msisdn-510500500") or a fix line ("ins-FX-5551234").
         secured.MapGet("usageManagement/v1/buckets", (HttpContext http) =>

@@ -45,9 +45,9 @@ public static class CustomerRoutes
         secured.MapGet("customerManagement/v1/customer/{customerId}", () => Json(backend.Customer));
 
         secured.MapGet("partyManagement/v1/individual/{partyId}", (HttpContext http, string partyId) =>
-            partyId == backend.PartyId && backend.PartyType == "INDIVIDUAL" ? Json(ReadNode("GetIndividualParty")) : NotFound(http, "Individual"));
+            partyId == backend.PartyId && backend.PartyType == "INDIVIDUAL" ? Json(backend.Current.Party) : NotFound(http, "Individual"));
         secured.MapGet("partyManagement/v1/organization/{partyId}", (HttpContext http, string partyId) =>
-            partyId == backend.PartyId && backend.PartyType == "ORGANIZATION" ? Json(ReadNode("GetOrganizationParty")) : NotFound(http, "Organization"));
+            partyId == backend.PartyId && backend.PartyType == "ORGANIZATION" ? Json(backend.Current.Party) : NotFound(http, "Organization"));
         // The customer acts for itself: it has no representatives.
         secured.MapGet("representativeManagement/v1/representative/{representativeId}", (HttpContext http, string representativeId) =>
             NotFound(http, "Representative"));
@@ -88,8 +88,16 @@ public static class CustomerRoutes
             return Results.Json(new JsonObject());
         });
 
+        // The segments and type of the number's customer.
         secured.MapGet("customerManagement/v2/customer/segment/byMSISDN/{msisdn}", (HttpContext http, string msisdn) =>
-            backend.IsMobile(msisdn) ? Json(ReadNode("GetQuickCustomer")) : NotFound(http, "Number"));
+            backend.IsMobile(msisdn)
+                ? Json(new JsonObject
+                {
+                    ["customerSegments"] = backend.Customer["segment"]?.DeepClone(),
+                    ["customerType"] = backend.PartyType,
+                    ["cimId"] = backend.GlobalId,
+                })
+                : NotFound(http, "Number"));
         secured.MapGet("consultantManagement/v2/consultants/byCustomer/{customerId}", () => Json(ReadNode("GetConsultant")));
 
         // Contact data and addresses.
@@ -219,10 +227,11 @@ public static class CustomerRoutes
         secured.MapGet("moaaManagement/v1/ordersToAccept", (HttpContext http) =>
             backend.IsCustomer(http.Request.Query["cimId"]) ? Json(new JsonArray()) : NotFound(http, "Customer"));
 
+        // The customer's welcome discount (Data/Discounts.json), else none.
         secured.MapGet("customerManagement/v1/welcomeDiscountDetails", (HttpContext http) =>
-            ReadNode("Discounts.json")[http.Request.Query["customerId"].ToString()] is { } discount
-                ? Json(discount)
-                : NotFound(http, "Customer"));
+            !backend.IsCustomer(http.Request.Query["customerId"]) ? NotFound(http, "Customer")
+            : Json(ReadNode("Discounts.json")[http.Request.Query["customerId"].ToString()] ??
+                   new JsonObject { ["outputs"] = new JsonObject { ["cimid"] = backend.CustomerId, ["entitled"] = 0, ["status"] = "NoDiscount" } }));
 
         // Push devices of the session's login.
         secured.MapPost("pushManagement/v1/devices", async (HttpContext http) =>
@@ -278,10 +287,19 @@ public static class CustomerRoutes
         secured.MapGet("diagnosticService/v1/roamingManagement/roamingParameters", (HttpContext http) =>
             ReadNode("Roaming.json")[http.Grant().Msisdn ?? ""] is { } roaming ? Json(roaming) : NotFound(http, "Number"));
 
+        // The contract of a number: its own number, its type (prepaid, else the main billing subscription,
+        // which the app reads as a postpaid contract) and the contract id of its product.
         secured.MapGet("contractManagement/v1/contracts/baseAttributes", (HttpContext http) =>
-            backend.IsMobile(http.Request.Query["msisdn"]) && !backend.IsPrepaid(http.Request.Query["msisdn"])
-                ? Json(ForNumber("GetBasicUserContractInfo", http.Request.Query["msisdn"]))
-                : NotFound(http, "Contract"));
+        {
+            string msisdn = http.Request.Query["msisdn"];
+            if (!backend.IsMobile(msisdn))
+                return NotFound(http, "Contract");
+            var contract = ReadNode("GetBasicUserContractInfo");
+            contract["msisdn"] = msisdn;
+            contract["contractType"] = backend.IsPrepaid(msisdn) ? "prepaid" : "mainBillingSubscription";
+            contract["contractId"] = backend.ProductOf(msisdn)?["characteristics"]?.AsArray().FirstOrDefault(c => c.Text("name") == "auxContractId")?.Text("value");
+            return Json(contract);
+        });
         secured.MapGet("customerManagement/v2/mobile/{msisdn}/contract/devices", (HttpContext http, string msisdn) =>
             backend.Numbers.Contains(msisdn) ? Json(ForNumber("GetContractDevices", msisdn)) : NotFound(http, "Number"));
 

@@ -30,7 +30,8 @@ public static class RegistrationRoutes
         open.MapPost("app/portal/registration/v2/calculateScenario", async (HttpContext http) =>
         {
             var id = (await Body(http)).Text("identificationNumber");
-            // A number, or the product id of a quick login's product.
+            // A number as typed (9 digits, or with 48 or +48 before them), or the product id of a quick login's product.
+            id = id is { Length: 12 } && id.StartsWith("+48") ? id[3..] : id is { Length: 11 } && id.StartsWith("48") ? id[2..] : id;
             var number = backend.Products.FirstOrDefault(p => p.Text("id") == id)?.Text("businessId") ?? id;
             if (!backend.IsMobile(number))
                 return Error(http, StatusCodes.Status404NotFound, "60", "Number not found", "Not found");
@@ -42,7 +43,8 @@ public static class RegistrationRoutes
             {
                 ["scenarioType"] = "REGISTRATION",
                 ["accountStatus"] = "INACTIVE_OR_NOT_EXISTS",
-                ["invoiceEmail"] = ((JsonObject)ReadNode("GetBillingAccount"))["billContactMedium"].Text("email"),
+                ["invoiceEmail"] = backend.AllBriefs.Where(brief => brief["serviceNumbers"].AsArray().Any(n => n.GetValue<string>() == number))
+                    .Select(brief => BillingRoutes.ForAccount("GetBillingAccount", brief)?["billContactMedium"].Text("email")).FirstOrDefault(email => email != null),
                 ["registrationProcessId"] = process.Id,
                 ["totalSteps"] = 1,
             });

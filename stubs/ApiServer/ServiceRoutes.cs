@@ -19,7 +19,14 @@ public static class ServiceRoutes
         public ConcurrentDictionary<string, string> UsedGifts { get; } = new();
         /// <summary>OTT offerings ordered (true) or cancelled (false), by number and offering.</summary>
         public ConcurrentDictionary<string, bool> OttOrders { get; } = new();
+        /// <summary>The offering (variant) ordered for an OTT product, by product id.</summary>
+        public ConcurrentDictionary<string, string> OttProducts { get; } = new();
+        /// <summary>The last order of a fix line's service (CREATE, CANCEL, MODIFY) with its attribute values, by service id.</summary>
+        public ConcurrentDictionary<string, (string Action, Dictionary<string, string> Attributes)> FixOrders { get; } = new();
     }
+
+    // The service of the GB donation (the app's VasHelper).
+    private const string GbDonationServiceId = "7233";
 
     /// <summary>The services of a number: the data file of its kind of number, with the number's own values (Data/NumberServices.json).</summary>
     private static JsonArray Services(Backend backend, string msisdn)
@@ -81,7 +88,7 @@ public static class ServiceRoutes
             }
             if (refusal != null)
                 return Results.Json(Result("ERROR", refusal, null));
-            if (request.Text("mode") != "VERIFY_AND_COMPLETE")
+            if (request.Text("mode") == "VERIFY")
                 return Results.Json(Result("OK", "Zlecenie można zrealizować.", null));
 
             var key = $"{msisdn}/{serviceId}";
@@ -114,8 +121,23 @@ public static class ServiceRoutes
             return Json(details);
         });
 
+        // The GB donated: the number's past donations, and while its donation service is active, the
+        // GB it leaves unused this billing cycle (its data buckets' remaining MB).
         secured.MapGet("customerManagement/v1/mobile/contract/{msisdn}/donationGbInfo", (HttpContext http, string msisdn) =>
-            backend.IsMobile(msisdn) && !backend.IsPrepaid(msisdn) ? Json(ReadNode("GetGbDonationInfo")) : NotFound(http, "Contract"));
+        {
+            if (!backend.IsMobile(msisdn) || backend.IsPrepaid(msisdn))
+                return NotFound(http, "Contract");
+            var info = CustomerRoutes.ForNumber("GetGbDonationInfo", msisdn);
+            if (IsActive(backend, msisdn, GbDonationServiceId))
+            {
+                var unused = Math.Round(CustomerRoutes.ForNumber("GetBuckets", msisdn).AsArray().Where(b => b.Text("usageType") == "gprs")
+                    .Sum(b => b["totalBalance"].Text("unit") == "MB" ? (decimal)b["totalBalance"]["remainingValue"] / 1024 : 0), 1);
+                info["contractPreviousBillingCycleGB"] = unused;
+                info["contractTotalGB"] = (decimal)info["contractTotalGB"] + unused;
+                info["overallGB"] = (decimal)info["overallGB"] + unused;
+            }
+            return Json(info);
+        });
 
         secured.MapGet("customerManagement/v2/getAvailVasPackages/{msisdn}", (HttpContext http, string msisdn) =>
             backend.IsMobile(msisdn) && !backend.IsPrepaid(msisdn) ? Json(ReadNode("GetAvailableVasPackages")) : NotFound(http, "Contract"));
@@ -126,9 +148,10 @@ public static class ServiceRoutes
                 return NotFound(http, "Number");
             if (!(request["serviceList"] is JsonArray { Count: > 0 } || request["bonusList"] is JsonArray { Count: > 0 }))
                 return Results.Json(Result("ERROR", "Brak zmian w pakiecie.", null));
-            var disposition = request.Text("mode") == "VERIFY_AND_COMPLETE" || request.Text("mode") == null
-                ? CustomerRoutes.AddDisposition(backend, "MODIFICATION", "Zmiana pakietu", "Pakiet usług") : (long?)null;
-            return Results.Json(Result("OK", "Zlecenie przyjęte do realizacji.", disposition));
+            if (request.Text("mode") != "order")
+                return Results.Json(Result("OK", "Zlecenie można zrealizować.", null));
+            return Results.Json(Result("OK", "Zlecenie przyjęte do realizacji.",
+                CustomerRoutes.AddDisposition(backend, "MODIFICATION", "Zmiana pakietu", "Pakiet usług")));
         });
 
         // A gift of an offer, by its activation id (Data/Gifts.json); each is activated once.
@@ -210,15 +233,31 @@ public static class ServiceRoutes
             return Results.Json(new JsonObject { ["id"] = $"OO-{backend.NextId()}", ["category"] = order.Text("category"), ["state"] = "acknowledged" });
         });
 
+        // An OTT product shows the variant (offering) that the customer ordered last.
         secured.MapGet("productManagement/v1/ottProducts", (HttpContext http) =>
-            backend.IsCustomer(http.Request.Query["customerId"]) && ReadNode("GetOttProductInfo") is { } info &&
-            info["products"].AsArray().Any(p => p.Text("id") == http.Request.Query["productId"])
-                ? Json(info)
-                : NotFound(http, "OTT product"));
+        {
+            if (!backend.IsCustomer(http.Request.Query["customerId"]) || ReadNode("GetOttProductInfo") is not { } info ||
+                !info["products"].AsArray().Any(p => p.Text("id") == http.Request.Query["productId"]))
+                return NotFound(http, "OTT product");
+            foreach (var product in info["products"].AsArray())
+                if (state.OttProducts.TryGetValue(product.Text("id"), out var offeringId) &&
+                    info["productOfferings"].AsArray().FirstOrDefault(o => o.Text("id") == offeringId) is { } offering)
+                {
+                    product["name"] = offering.Text("name");
+                    product["productOffering"] = new JsonObject { ["id"] = offeringId, ["name"] = offering.Text("name"), ["description"] = offering.Text("description"), ["category"] = offering["productSpecification"]?["category"]?.DeepClone() };
+                    product["productPrices"] = offering["productOfferingPrices"]?.DeepClone();
+                }
+            return Json(info);
+        });
         secured.MapPost("productManagement/v1/ottProductOrder", async (HttpContext http) =>
         {
-            var order = await Body(http);
-            return order?["productOrderItem"] is JsonArray { Count: > 0 } ? Results.Json(new JsonObject()) : BadRequest(http, "productOrderItem expected");
+            var items = (await Body(http))?["productOrderItem"] as JsonArray;
+            var offerings = ReadNode("GetOttProductInfo")["productOfferings"].AsArray();
+            if (items is not { Count: > 0 } || items.Any(i => i["product"].Text("id") == null || !offerings.Any(o => o.Text("id") == i["productOffering"].Text("id"))))
+                return BadRequest(http, "productOrderItem with a product and a known offering expected");
+            foreach (var item in items)
+                state.OttProducts[item["product"].Text("id")] = item["productOffering"].Text("id");
+            return Results.Json(new JsonObject());
         });
         secured.MapGet("subscriptionManagement/v1/subscriptions/{subscriptionId}", (HttpContext http, string subscriptionId) =>
             ReadNode("GetSubscriptionStatus") is { } subscription && subscription.Text("subscriptionId") == subscriptionId
@@ -230,9 +269,24 @@ public static class ServiceRoutes
                 : NotFound(http, "OTT product"));
 
         // The fix line's services.
+        // The fix line's services with what the customer ordered: a created one installed, a cancelled
+        // one disconnected, a modified one with its new attribute values.
         secured.MapGet("customerManagement/v2/fix/vasServices/customerId/{crmId}/serviceId/{serviceId}/serviceInstanceId/{serviceInstanceId}",
             (HttpContext http, string crmId, string serviceId) =>
-                crmId == backend.FixCrmId ? Json(ReadNode("GetFixServices" + serviceId) ?? ReadNode("GetFixServices")) : NotFound(http, "Fix customer"));
+            {
+                if (crmId != backend.FixCrmId)
+                    return NotFound(http, "Fix customer");
+                var services = ReadNode("GetFixServices" + serviceId) ?? ReadNode("GetFixServices");
+                foreach (var service in services.AsArray())
+                    if (state.FixOrders.TryGetValue(service.Text("serviceId"), out var order))
+                    {
+                        service["status"] = order.Action == "CANCEL" ? "DISCONNECTED" : "INSTALLED";
+                        foreach (var attribute in service["attributes"]?.AsArray() ?? new JsonArray())
+                            if (order.Attributes.TryGetValue(attribute.Text("id"), out var value))
+                                attribute["value"] = value;
+                    }
+                return Json(services);
+            });
         secured.MapGet("customerManagement/v1/fix/customer/{crmId}/accountIdFilter/{accountId}/isForMagnumServicesSummary/{isForMagnum}/findCustomerServicesWithAllAddons",
             (HttpContext http, string crmId, string accountId) =>
                 crmId == backend.FixCrmId && backend.AccountById(accountId) != null
@@ -245,6 +299,8 @@ public static class ServiceRoutes
                 return NotFound(http, "Fix customer");
             if (string.IsNullOrEmpty(request.Text("serviceId")) || request.Text("serviceAction") is not ("CREATE" or "CANCEL" or "MODIFY"))
                 return BadRequest(http, "serviceId and serviceAction expected");
+            state.FixOrders[request.Text("serviceId")] = (request.Text("serviceAction"),
+                (request["attributeRequest"]?.AsArray() ?? new JsonArray()).Where(a => a.Text("attributeId") != null).ToDictionary(a => a.Text("attributeId"), a => a.Text("attributeValue")));
             var id = backend.NextId();
             return Results.Json(new JsonObject { ["orderNumber"] = $"FO-{id}", ["requestId"] = $"RQ-{id}", ["success"] = true });
         });

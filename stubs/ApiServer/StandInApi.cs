@@ -1,6 +1,6 @@
 // Stands in for the operator's API servers: the routes that the online client (005) calls, with the
-// paths, verbs and bodies its request classes use. The customer's data is the demo data (the same
-// customer as demo mode) plus the server's own files in Data/; what the user changes is kept in
+// paths, verbs and bodies its request classes use. The customers' data is the demo data (the same
+// customer as demo mode) plus the server's own files in Data/ (another customer, an organisation); what the user changes is kept in
 // memory for the server's run. Reads and writes need a valid bearer token unless the client calls
 // them without one (login, refresh, SMS authorization, registration, password reminder).
 using System.Reflection;
@@ -51,6 +51,16 @@ public static class StandInApi
                 return Error(http, StatusCodes.Status401Unauthorized, "401", "Missing, unknown or expired access token");
             }
             http.Items[nameof(Grant)] = grant;
+            // A limited session (SMS authorization on and not yet given) reads, but its changes, the
+            // payment methods and the web session need the full scope: 403, on which the app asks
+            // for the SMS authorization.
+            var path = http.Request.Path.Value;
+            if (grant.Scope == "customer-limited" && (!HttpMethods.IsGet(http.Request.Method) && !path.StartsWith("/pushManagement/") && path != "/app/closer/v1/verify" ||
+                                                      path.StartsWith("/paymentsManagement/v1/paymentMethods") || path == "/app/oauth/v1/session/onlineCookie"))
+                return Error(http, StatusCodes.Status403Forbidden, "403", "The session's scope is limited: authorize it by SMS");
+            // The session sees its customer and the accounts of its login or number.
+            if ((backend.Current = backend.ClientOf(grant)) == null)
+                return NotFound(http, "Customer");
             // The customer services answer 404 to a customer id in the path that is not the customer's.
             if (http.Request.RouteValues["customerId"] is string customerId && !backend.IsCustomer(customerId))
                 return NotFound(http, "Customer");
