@@ -125,16 +125,16 @@ public static class PrepaidRoutes
             return Json(details);
         });
 
-        // An operation of a vas (ACTIVATE, DEACTIVATE, ...), as its details offer it.
+        // An operation of a vas (ACTIVATE, DEACTIVATION, ...), as its details offer it.
         secured.MapPost("prepaid/v2/vas/operation/{serviceId}/{msisdn}/{operation}/{customerId}", (HttpContext http, string serviceId, string msisdn, string operation) =>
         {
             if (Account(backend, msisdn) == null)
                 return NotFound(http, "Prepaid number");
             var details = ReadNode("GetServiceParameters" + serviceId.Replace(" ", "")) ?? ReadNode("GetPrepaidServiceParameters");
             var offered = details["operations"]?.AsArray().Any(o => o.Text("name") == operation) == true;
-            if (!offered && operation is not ("ACTIVATE" or "DEACTIVATE"))
+            if (!offered && operation is not ("ACTIVATE" or "DEACTIVATION"))
                 return Results.Json(new JsonObject { ["status"] = "ERROR", ["message"] = $"Operacja {operation} jest niedostępna." });
-            var status = operation == "DEACTIVATE" ? "INACTIVE" : "ACTIVE";
+            var status = operation == "DEACTIVATION" ? "INACTIVE" : "ACTIVE";
             state.VasStatuses[$"{msisdn}/{serviceId}"] = status;
             return Results.Json(new JsonObject
             {
