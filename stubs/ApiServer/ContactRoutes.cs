@@ -1,7 +1,8 @@
 // Stands in for the operator's click-to-call page (GlobalSettings.ContactClickToCallUrl), which the
 // app's call and call-me-back screens load in a web view: its script API (OPLWCGWE) gives the call
 // configuration for the app's arguments and registers a call back to a number with the contact
-// centre (POST contact/click2call/callMeBack).
+// centre (POST contact/click2call/callMeBack). It hands its config to the app's JavaScript interface
+// (AndroidCallback) as it loads.
 using System.Globalization;
 using System.Text.Json.Nodes;
 using static ApiServer.StandInApi;
@@ -44,6 +45,7 @@ public static class ContactRoutes
                     fetch("callMeBack", { method: "POST", headers: { "Content-Type": "application/json" }, body: JSON.stringify(data) });
                   }
                 };
+                if (window.AndroidCallback) AndroidCallback.OnMobileConfigReceived('{{config.Replace(@"\", @"\\").Replace("'", @"\'")}}');
                 </script></head>
                 <body><h1>Zadzwoń do nas lub zamów rozmowę</h1></body></html>
                 """;

@@ -66,6 +66,7 @@ public static class StandInApi
         PrepaidRoutes.Map(secured, backend);
         DocumentRoutes.Map(secured, backend);
         ContactRoutes.Map(open, backend);
+        WebRoutes.Map(open, backend);
 
         app.MapFallback((HttpContext http) => Error(http, StatusCodes.Status404NotFound, "404", "Unknown route"));
         return app;

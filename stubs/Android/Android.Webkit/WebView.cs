@@ -3,7 +3,8 @@
 // from its server as Android loads it, telling the client (ShouldInterceptRequest for the page and its
 // resources, OnReceivedError, OnPageFinished); its scripts' plain calls of the registered interfaces
 // (Name.Method(...) with literal arguments) are performed, and no other script runs. A link of the page
-// followed (FollowLink) goes to the client's ShouldOverrideUrlLoading first, as a tap does.
+// followed (FollowLink) goes to the client's ShouldOverrideUrlLoading first, as a tap does. The phone's
+// hosts entries (Hosts) send a mapped host's requests to another server.
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Android.Content;
@@ -59,6 +60,12 @@ public class WebView : Android.Widget.FrameLayout
 			Client?.OnPageFinished(this, url);
 	}
 
+	// The phone's hosts entries, as on a test phone: a request to a host of one of these domains (or their
+	// subdomains) goes to the server mapped to it, over plain http, with the host's own Host header.
+	public static Dictionary<string, string> Hosts { get; } = new();
+
+	static Uri ServerOf(Uri uri) => Hosts.FirstOrDefault(h => uri.Host == h.Key || uri.Host.EndsWith("." + h.Key)).Value is { } server ? new Uri(new Uri(server), uri.PathAndQuery) : uri;
+
 	static readonly HttpClient http = new(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = false });
 	const string Literal = @"""(?:[^""\\\n]|\\.)*""|'(?:[^'\\\n]|\\.)*'|-?\d+(?:\.\d+)?|true|false|null";
 	int loads;
@@ -95,7 +102,7 @@ public class WebView : Android.Widget.FrameLayout
 		if (Client?.ShouldInterceptRequest(this, request) is { } answer)
 			return (answer.Data == null ? "" : await new StreamReader(answer.Data).ReadToEndAsync(), url);
 		try {
-			using var message = new HttpRequestMessage(HttpMethod.Get, url);
+			using var message = new HttpRequestMessage(HttpMethod.Get, ServerOf(new Uri(url))) { Headers = { Host = new Uri(url).Authority } };
 			foreach (var header in headers ?? new Dictionary<string, string>())
 				message.Headers.TryAddWithoutValidation(header.Key, header.Value);
 			if (CookieManager.Instance.GetCookie(url) is { Length: > 0 } cookie)
