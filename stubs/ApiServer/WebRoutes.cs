@@ -24,7 +24,7 @@ public static class WebRoutes
             var user = sessionId == null ? null : backend.Users.Values.FirstOrDefault(u => u.Sessions.Any(s => s.Text("sessionId") == sessionId));
             if (user == null)
                 return Page("Czat", "<h1>Czat z konsultantem</h1><p>Dzień dobry! Zaloguj się w aplikacji, aby konsultant widział Twoje konto.</p>");
-            var party = backend.Customer["engagedParty"];
+            var party = backend.Clients.First(c => c.Id == user.CustomerId).Party;
             var (idToken, _) = backend.Tokens.IssueIdentity(new Grant(user.Login, user.Msisdn, sessionId, "chat", default));
             backend.Log.LogInformation("Chat of session {Session} ({Login})", sessionId, user.Login);
             return Page("Czat", $"<h1>Czat z konsultantem</h1><p>Dzień dobry, {party.Text("firstName")} {party.Text("lastName")} ({user.Msisdn})!</p>",

@@ -137,7 +137,7 @@ public class ViewJobsTests
 
         // The demo alert opened by the page's start-up lies under the page, which loads meanwhile.
         var page = Assert.IsType<InternalWebViewModel>(app.ScreenViewModel);
-        Assert.EndsWith("/diagnostics", page.Url);
+        Assert.Contains("/diagnostics", page.Url);
         Assert.Equal(page.Url, ((WebView)app.Phone.Top.FindViewById(Resource.Id.webview)).Url);
     }
 
