@@ -1,4 +1,5 @@
 using System.Net;
+using Android.Webkit;
 using Microsoft.AspNetCore.Builder;
 using MvvmCross;
 using RalbeFen.Api.Online.ApiClient;
@@ -7,15 +8,22 @@ using RalbeFen.Api.Online.Errors;
 using RalbeFen.Core.Services.Invoices;
 using RalbeFen.Core.Services.SignedDocuments;
 using RalbeFen.Core.Utils;
+using RalbeFen.Core.ViewModel.Contact;
+using RalbeFen.Core.ViewModel.Contact.Support.Chat;
+using RalbeFen.Core.ViewModel.Diagnostics;
 using RalbeFen.Core.ViewModel.Discover;
 using RalbeFen.Core.ViewModel.Discover.Items;
 using RalbeFen.Core.ViewModel.Discover.Offers;
 using RalbeFen.Core.ViewModel.Documents.Items;
+using RalbeFen.Core.ViewModel.InternalWeb;
+using RalbeFen.Core.ViewModel.Menu;
+using RalbeFen.Droid;
 using Xunit;
 
 namespace RalbeFen.Tests;
 
-/// <summary>Online mode: a freshly installed app against the API server stand-in, started on the app's URL setting (GlobalSettings.ApiHost).</summary>
+/// <summary>Online mode: a freshly installed app against the API server stand-in, started on the app's URL setting (GlobalSettings.ApiHost),
+/// which also serves the operator's web pages (the phone's hosts entries), for demo mode too.</summary>
 public class OnlineTests : IAsyncLifetime
 {
     private WebApplication _server;
@@ -104,5 +112,32 @@ public class OnlineTests : IAsyncLifetime
         // The offer's voucher code comes from its SDK document.
         var details = (OfferDetailsViewModel)app.ScreenViewModel;
         Assert.Equal("ROAM-7K2Q", details.OfferItemViewModels.OfType<OfferVoucherViewModel>().Single().Voucher);
+    }
+
+    [Fact]
+    public void Job20_Online_TheFixDiagnosticsWebPageLoadsWithTheWebIdentity()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen(password: "Online123");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
+        app.Tap("DiagnosticsCommand", app.InnerViewModel);
+        app.Tap("Command", ((DiagnosticsViewModel)app.ScreenViewModel).DiagnosticsItems[2]);
+
+        var page = Assert.IsType<InternalWebViewModel>(app.ScreenViewModel);
+        Assert.Contains("/diagnostics", page.Url);
+        Assert.Equal(page.Url, ((WebView)app.Phone.Top.FindViewById(Resource.Id.webview)).Url);
+    }
+
+    [Fact]
+    public void Job13_Chat_TheLoaderShownAgainOnAppearingIsTheOneThatCloses()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen();
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(ContactViewModel)));
+        app.Tap("Command", ((ContactViewModel)app.InnerViewModel).SupportProducts[1]);
+        app.Tap("ChatCommand");
+
+        Assert.IsType<ChatViewModel>(app.ScreenViewModel);
+        Assert.DoesNotContain(Android.App.Dialog.Showing, dialog => dialog.Context == app.Phone.Top);
     }
 }

@@ -5,12 +5,8 @@ using RalbeFen.Core.Enums;
 using RalbeFen.Core.Model.Lock;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.WebView;
-using RalbeFen.Core.ViewModel.Contact;
-using RalbeFen.Core.ViewModel.Contact.Support.Chat;
 using RalbeFen.Core.ViewModel.Dashboard;
 using RalbeFen.Core.ViewModel.Dashboard.Items.PrepaidDashboard.Items;
-using RalbeFen.Core.ViewModel.Diagnostics;
-using RalbeFen.Core.ViewModel.InternalWeb;
 using RalbeFen.Core.ViewModel.Lock;
 using RalbeFen.Core.ViewModel.Login;
 using RalbeFen.Core.ViewModel.Login.SmsLogin;
@@ -124,33 +120,5 @@ public class ViewJobsTests
         Assert.Equal("https://www.telco.example/shop", web.Url);
         Assert.Contains("\"customerId\":\"1000123\"", web.Headers[WebViewService.X_OPL_PROCESS_DATA_HEADER]);
         Assert.IsType<PdfDownloadInterface>(web.JavascriptInterfaces[WebViewClientWithPdfDownload.JS_BRIDGE_NAME]);
-    }
-
-    [Fact]
-    public void Job20_FixDiagnostics_TheInternalWebPageLoadsInDemoMode()
-    {
-        var app = new PhoneWithApp();
-        var main = app.DemoLoginToMainScreen();
-        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
-        app.Tap("DiagnosticsCommand", app.InnerViewModel);
-        app.Tap("Command", ((DiagnosticsViewModel)app.ScreenViewModel).DiagnosticsItems[2]);
-
-        // The demo alert opened by the page's start-up lies under the page, which loads meanwhile.
-        var page = Assert.IsType<InternalWebViewModel>(app.ScreenViewModel);
-        Assert.Contains("/diagnostics", page.Url);
-        Assert.Equal(page.Url, ((WebView)app.Phone.Top.FindViewById(Resource.Id.webview)).Url);
-    }
-
-    [Fact]
-    public void Job13_Chat_TheLoaderShownAgainOnAppearingIsTheOneThatCloses()
-    {
-        var app = new PhoneWithApp();
-        var main = app.DemoLoginToMainScreen();
-        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(ContactViewModel)));
-        app.Tap("Command", ((ContactViewModel)app.InnerViewModel).SupportProducts[1]);
-        app.Tap("ChatCommand");
-
-        Assert.IsType<ChatViewModel>(app.ScreenViewModel);
-        Assert.DoesNotContain(Android.App.Dialog.Showing, dialog => dialog.Context == app.Phone.Top);
     }
 }
