@@ -7,6 +7,7 @@ using RalbeFen.Core;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel.Login;
+using RalbeFen.Core.ViewModel.Login.SmsLogin;
 using RalbeFen.Core.ViewModel.Lock;
 using RalbeFen.Core.ViewModel.ChangeAccount;
 using RalbeFen.Core.ViewModel.Main;
@@ -113,6 +114,18 @@ public sealed class PhoneWithApp
         var accounts = (ChangeAccountViewModel)ScreenViewModel;
         Tap("SelectAccountCommand", accounts.ChangeAccountItems[account]);
         return (MainViewModel)ScreenViewModel;
+    }
+
+    /// <summary>The quick login of the demo number 510100100 with its SMS code, to the quick main screen.</summary>
+    public QuickMainViewModel QuickLoginToQuickMainScreen()
+    {
+        Finger(() => { ((LoginTypeSelectViewModel)ScreenViewModel).LoginTypeSelectCommand.Execute(LoginType.AUTO); return Task.CompletedTask; });
+        Tap("GoButtonCommand");
+        ((SmsQuickLoginViewModel)ScreenViewModel).RawInputNumber = "510100100";
+        Tap("NextCommand");
+        ((SmsQuickLoginVerificationViewModel)ScreenViewModel).Code = "123456";
+        Tap("VerifyBySmsCommand");
+        return (QuickMainViewModel)ScreenViewModel;
     }
 
     public void Finger(Func<Task> action)

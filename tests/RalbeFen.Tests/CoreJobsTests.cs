@@ -108,13 +108,7 @@ public class CoreJobsTests
     public void QuickMenu_OffersTheQuickLineItsTopUpAndItsServices()
     {
         var app = new PhoneWithApp();
-        app.Finger(() => { ((LoginTypeSelectViewModel)app.ScreenViewModel).LoginTypeSelectCommand.Execute(LoginType.AUTO); return Task.CompletedTask; });
-        app.Tap("GoButtonCommand");
-        ((SmsQuickLoginViewModel)app.ScreenViewModel).RawInputNumber = "510100100";
-        app.Tap("NextCommand");
-        ((SmsQuickLoginVerificationViewModel)app.ScreenViewModel).Code = "123456";
-        app.Tap("VerifyBySmsCommand");
-        var main = (QuickMainViewModel)app.ScreenViewModel;
+        var main = app.QuickLoginToQuickMainScreen();
 
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(QuickMenuViewModel)));
         var menu = (QuickMenuViewModel)app.InnerViewModel;

@@ -54,12 +54,7 @@ public class ViewJobsTests
     public void Job4_QuickMainScreen_TopsUpTheLoggedInNumber()
     {
         var app = new PhoneWithApp();
-        app.Finger(() => { ((LoginTypeSelectViewModel)app.ScreenViewModel).LoginTypeSelectCommand.Execute(LoginType.AUTO); return Task.CompletedTask; });
-        app.Tap("GoButtonCommand");
-        ((SmsQuickLoginViewModel)app.ScreenViewModel).RawInputNumber = "510100100";
-        app.Tap("NextCommand");
-        ((SmsQuickLoginVerificationViewModel)app.ScreenViewModel).Code = "123456";
-        app.Tap("VerifyBySmsCommand");
+        app.QuickLoginToQuickMainScreen();
 
         var balance = ((QuickPrepaidDashboardViewModel)app.InnerViewModel).Items.OfType<PrepaidBalanceItemViewModel>().Single();
         app.Tap("PrimaryButtonCommand", balance);   // top up
