@@ -1,8 +1,7 @@
 // Stands in for the operator's click-to-call page (GlobalSettings.ContactClickToCallUrl), which the
 // app's call and call-me-back screens load in a web view: its script API (OPLWCGWE) gives the call
-// configuration for the app's arguments and registers a call back to a number with the contact
-// centre (POST contact/click2call/callMeBack). It hands its config to the app's JavaScript interface
-// (AndroidCallback) as it loads.
+// configuration for the app's arguments and registers a call (POST contact/click2call/call) or a call
+// back to a number (POST contact/click2call/callMeBack) with the contact centre.
 using System.Globalization;
 using System.Text.Json.Nodes;
 using static ApiServer.StandInApi;
@@ -41,15 +40,27 @@ public static class ContactRoutes
                     config.data.cmbUserData.userIdentificationNumber = (args && (args.msisdn || args.userIdentificationNumber)) || "";
                     callback(config);
                   },
+                  registerMobileClick2Call: function (data) {
+                    fetch("click2call/call", { method: "POST", headers: { "Content-Type": "application/json" }, body: JSON.stringify(data) });
+                  },
                   registerMobileCallMeBack: function (data) {
-                    fetch("callMeBack", { method: "POST", headers: { "Content-Type": "application/json" }, body: JSON.stringify(data) });
+                    fetch("click2call/callMeBack", { method: "POST", headers: { "Content-Type": "application/json" }, body: JSON.stringify(data) });
                   }
                 };
-                if (window.AndroidCallback) AndroidCallback.OnMobileConfigReceived('{{config.Replace(@"\", @"\\").Replace("'", @"\'")}}');
                 </script></head>
                 <body><h1>Zadzwoń do nas lub zamów rozmowę</h1></body></html>
                 """;
             return Results.Content(page, "text/html");
+        });
+
+        // A call that the page registers before the app dials: its engagement and topic.
+        open.MapPost("contact/click2call/call", async (HttpContext http) =>
+        {
+            var request = await Body(http);
+            if (string.IsNullOrEmpty(request.Text("engagementId")) || string.IsNullOrEmpty(request.Text("category")))
+                return BadRequest(http, "engagementId and category expected");
+            backend.Log.LogInformation("Call on {Category} registered", request.Text("category"));
+            return Results.Json(new JsonObject { ["status"] = "REGISTERED" });
         });
 
         // A call back that the page registers for the customer's number.

@@ -1,7 +1,9 @@
 // Stands in for the operator's web servers, which the phone's hosts entries send here: the chat's site
 // (www.telecom.example), whose chat page greets the customer of the session in the app's onlineCookie
-// and hands the closer chat an id token of that session, and the app's own site (www.telco.example),
-// whose pages each name their path, the shop's listing its documents, served as PDF.
+// and runs the two chat widgets the app starts: the closer chat (WC.Closer), which hands an id token of
+// that session to its onAuthorized callback, and the other one (OPLWidgetStart, OPLWidget), in its chat
+// until the app moves it on; and the app's own site (www.telco.example), whose pages each name their
+// path, the shop's listing its documents, served as PDF.
 using System.Net;
 using static ApiServer.StandInApi;
 
@@ -23,12 +25,12 @@ public static class WebRoutes
             var sessionId = http.Request.Cookies["onlineCookie"]?.Split('-')[0];
             var user = sessionId == null ? null : backend.Users.Values.FirstOrDefault(u => u.Sessions.Any(s => s.Text("sessionId") == sessionId));
             if (user == null)
-                return Page("Czat", "<h1>Czat z konsultantem</h1><p>Dzień dobry! Zaloguj się w aplikacji, aby konsultant widział Twoje konto.</p>");
+                return Page("Czat", "<h1>Czat z konsultantem</h1><p>Dzień dobry! Zaloguj się w aplikacji, aby konsultant widział Twoje konto.</p>", ChatWidgets(null));
             var party = backend.Clients.First(c => c.Id == user.CustomerId).Party;
             var (idToken, _) = backend.Tokens.IssueIdentity(new Grant(user.Login, user.Msisdn, sessionId, "chat", default));
             backend.Log.LogInformation("Chat of session {Session} ({Login})", sessionId, user.Login);
             return Page("Czat", $"<h1>Czat z konsultantem</h1><p>Dzień dobry, {party.Text("firstName")} {party.Text("lastName")} ({user.Msisdn})!</p>",
-                $"if (window.AndroidCallback) AndroidCallback.OnAuthorized('{idToken}');");
+                ChatWidgets(idToken));
         }).RequireHost(ChatSite);
 
         open.MapGet("shop/documents/{name}.pdf", (HttpContext http, string name) =>
@@ -43,6 +45,23 @@ public static class WebRoutes
             return Page(name, $"<h1>{name}</h1>{links}");
         }).RequireHost(Site);
     }
+
+    // The widgets' script: the closer chat authorizes the session's customer (none without a session)
+    // and closes on the app's close; the other widget reports its stage, and its next step ends the chat.
+    static string ChatWidgets(string idToken) => $$"""
+        var idToken = {{(idToken == null ? "null" : $"'{idToken}'")}};
+        window.WC = { Closer: {
+          open: function (config, callbacks) { window.WC.Closer.callbacks = callbacks; if (idToken) callbacks.onAuthorized(idToken); },
+          close: function () { window.WC.Closer.callbacks.onClose('closed'); } } };
+        window.OPLWidgetStart = function (config) {
+          var stage = 'chat', onClose = function () {};
+          window.OPLWidget = {
+            GetCurrentStage: function (callback) { callback({ current: stage }); },
+            OnClose: function (callback) { onClose = callback; },
+            OnDownload: function (callback) {},
+            NextStepChatView: function () { stage = ''; onClose(); } };
+        };
+        """;
 
     static IResult Page(string title, string body, string script = null) => Results.Content(
         $"<!DOCTYPE html>\n<html><head><meta charset=\"utf-8\"><title>{title}</title>{(script == null ? "" : $"<script>{script}</script>")}</head>\n<body>{body}</body></html>\n",

@@ -1,15 +1,21 @@
 // Stands in for the Android host (Mono.Android): android.webkit. Nothing is drawn. A web view keeps
 // its settings, clients, script interfaces and the URL it was asked to load. An http(s) page is fetched
 // from its server as Android loads it, telling the client (ShouldInterceptRequest for the page and its
-// resources, OnReceivedError, OnPageFinished); its scripts' plain calls of the registered interfaces
-// (Name.Method(...) with literal arguments) are performed, and no other script runs. A link of the page
-// followed (FollowLink) goes to the client's ShouldOverrideUrlLoading first, as a tap does. The phone's
-// hosts entries (Hosts) send a mapped host's requests to another server.
+// resources, OnReceivedError, OnPageFinished); its scripts, and those the app evaluates in it, run in
+// a JavaScript engine (Jint) with the page's window, the registered interfaces, setTimeout and fetch. A
+// link of the page followed (FollowLink) goes to the client's ShouldOverrideUrlLoading first, as a tap
+// does. The phone's hosts entries (Hosts) send a mapped host's requests to another server.
 using System.Reflection;
+using System.Text;
 using System.Text.RegularExpressions;
 using Android.Content;
 using Android.Runtime;
 using Java.Interop;
+using Jint;
+using Jint.Native;
+using Jint.Native.Object;
+using Jint.Runtime;
+using Jint.Runtime.Interop;
 
 namespace Android.Webkit;
 
@@ -52,6 +58,7 @@ public class WebView : Android.Widget.FrameLayout
 		Url = url;
 		Headers = additionalHttpHeaders;
 		Page = null;
+		scripts = null;
 		var load = ++loads;
 		Client?.OnPageStarted(this, url, null);
 		if (url != null && (url.StartsWith("http://") || url.StartsWith("https://")))
@@ -67,27 +74,27 @@ public class WebView : Android.Widget.FrameLayout
 	static Uri ServerOf(Uri uri) => Hosts.FirstOrDefault(h => uri.Host == h.Key || uri.Host.EndsWith("." + h.Key)).Value is { } server ? new Uri(new Uri(server), uri.PathAndQuery) : uri;
 
 	static readonly HttpClient http = new(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = false });
-	const string Literal = @"""(?:[^""\\\n]|\\.)*""|'(?:[^'\\\n]|\\.)*'|-?\d+(?:\.\d+)?|true|false|null";
 	int loads;
 
 	// The page loads while the main thread goes on, as on Android, and the client hears of it on the main
-	// thread: the page, its resources (its scripts in the page's order, each script's plain calls performed),
-	// then OnPageFinished, also after an error. A newer load, StopLoading or Destroy ends this one.
+	// thread: the page, its resources (its scripts run in the page's order), then OnPageFinished, also
+	// after an error. A newer load, StopLoading or Destroy ends this one.
 	async void Load(int load, string url, IDictionary<string, string>? headers)
 	{
-		var (page, finalUrl) = await Fetch(url, headers, mainFrame: true);
+		var (page, finalUrl, _) = await Fetch(url, headers, mainFrame: true);
 		if (load != loads)
 			return;
 		if (page != null) {
 			Url = finalUrl;
 			Page = page;
+			var engine = scripts = Scripts(finalUrl);
 			foreach (Match element in Regex.Matches(page, @"<(script|img|link|iframe)\b([^>]*)>(?:(?<=<script\b[^>]*>)(.*?)</script>)?", RegexOptions.Singleline | RegexOptions.IgnoreCase)) {
 				var source = Regex.Match(element.Groups[2].Value, @"\b(?:src|href)\s*=\s*[""']([^""']+)[""']", RegexOptions.IgnoreCase);
 				var script = source.Success ? (await Fetch(new Uri(new Uri(finalUrl), source.Groups[1].Value).ToString(), null, mainFrame: false)).Body : element.Groups[3].Value;
 				if (load != loads)
 					return;
 				if (script != null && element.Groups[1].Value.Equals("script", StringComparison.OrdinalIgnoreCase))
-					PerformPlainCalls(script);
+					Run(engine, () => engine.Evaluate(script));
 			}
 		}
 		Client?.OnPageFinished(this, finalUrl);
@@ -95,16 +102,19 @@ public class WebView : Android.Widget.FrameLayout
 
 	// One request of the page: the client may answer it (ShouldInterceptRequest), else its server does,
 	// with the cookies kept for it. A redirect of the page goes to ShouldOverrideUrlLoading; a page that is
-	// a file (not text) is handed over as a download.
-	async Task<(string? Body, string Url)> Fetch(string url, IDictionary<string, string>? headers, bool mainFrame)
+	// a file (not text) is handed over as a download. Status 0: no answer.
+	async Task<(string? Body, string Url, int Status)> Fetch(string url, IDictionary<string, string>? headers, bool mainFrame, string method = "GET", string? body = null)
 	{
-		var request = new ResourceRequest(url, headers, mainFrame);
+		var request = new ResourceRequest(url, headers, mainFrame, method);
 		if (Client?.ShouldInterceptRequest(this, request) is { } answer)
-			return (answer.Data == null ? "" : await new StreamReader(answer.Data).ReadToEndAsync(), url);
+			return (answer.Data == null ? "" : await new StreamReader(answer.Data).ReadToEndAsync(), url, 200);
 		try {
-			using var message = new HttpRequestMessage(HttpMethod.Get, ServerOf(new Uri(url))) { Headers = { Host = new Uri(url).Authority } };
+			using var message = new HttpRequestMessage(new HttpMethod(method), ServerOf(new Uri(url))) { Headers = { Host = new Uri(url).Authority } };
+			if (body != null)
+				message.Content = new ByteArrayContent(Encoding.UTF8.GetBytes(body));
 			foreach (var header in headers ?? new Dictionary<string, string>())
-				message.Headers.TryAddWithoutValidation(header.Key, header.Value);
+				if (!message.Headers.TryAddWithoutValidation(header.Key, header.Value))
+					message.Content?.Headers.TryAddWithoutValidation(header.Key, header.Value);
 			if (CookieManager.Instance.GetCookie(url) is { Length: > 0 } cookie)
 				message.Headers.Add("Cookie", cookie);
 			using var response = await http.SendAsync(message);
@@ -112,47 +122,107 @@ public class WebView : Android.Widget.FrameLayout
 				CookieManager.Instance.SetCookie(url, setCookie);
 			if (mainFrame && response.Headers.Location is { } location) {
 				var target = new Uri(new Uri(url), location).ToString();
-				return Client?.ShouldOverrideUrlLoading(this, new ResourceRequest(target, null, true)) == true ? (null, url) : await Fetch(target, headers, mainFrame);
+				return Client?.ShouldOverrideUrlLoading(this, new ResourceRequest(target, null, true)) == true ? (null, url, 0) : await Fetch(target, headers, mainFrame);
 			}
 			var type = response.Content.Headers.ContentType?.MediaType ?? "text/html";
 			if (mainFrame && !type.StartsWith("text/")) {
 				OnDownload(new DownloadEventArgs(url, "", response.Content.Headers.ContentDisposition?.ToString() ?? "", type, response.Content.Headers.ContentLength ?? -1));
-				return (null, url);
+				return (null, url, 0);
 			}
-			return (await response.Content.ReadAsStringAsync(), url);
+			return (await response.Content.ReadAsStringAsync(), url, (int)response.StatusCode);
 		} catch (HttpRequestException e) {
 			if (mainFrame)
 				Client?.OnReceivedError(this, request, new ResourceError(e.HttpRequestError == HttpRequestError.NameResolutionError ? ClientError.HostLookup : ClientError.Connect, e.Message));
-			return (null, url);
+			return (null, url, 0);
 		}
 	}
 
-	// Name.Method('text', 1, true, null) of a registered interface, its [JavascriptInterface] method called
-	// with the literal arguments; an exception of the method goes to the page's script (here: the console).
-	void PerformPlainCalls(string script)
+	// The scripts of the page on screen (null while none is): one engine a page, whose global object is
+	// the page's window, with the interfaces registered when it loaded.
+	Engine? scripts;
+
+	Engine Scripts(string pageUrl)
 	{
-		if (interfaces.Count == 0)
-			return;
-		var names = string.Join("|", interfaces.Keys.Select(Regex.Escape));
-		foreach (Match call in Regex.Matches(script, $@"(?<![\w.$])({names})\s*\.\s*(\w+)\s*\(\s*((?:{Literal})(?:\s*,\s*(?:{Literal}))*)?\s*\)")) {
-			var target = interfaces[call.Groups[1].Value];
-			var arguments = Regex.Matches(call.Groups[3].Value, Literal).Select(a => a.Value).ToList();
-			var method = target.GetType().GetMethods().FirstOrDefault(m => m.GetCustomAttribute<JavascriptInterfaceAttribute>() != null
-				&& (m.GetCustomAttribute<ExportAttribute>()?.Name ?? m.Name) == call.Groups[2].Value && m.GetParameters().Length == arguments.Count);
-			if (method == null)
-				continue;
-			try {
-				method.Invoke(target, method.GetParameters().Select((p, i) => Argument(arguments[i], p.ParameterType)).ToArray());
-			} catch (TargetInvocationException e) {
-				Console.WriteLine($"  (page script: {call.Groups[1].Value}.{call.Groups[2].Value} threw {e.InnerException?.GetType().Name})");
-			}
+		var engine = new Engine();
+		engine.SetValue("window", engine.Global);
+		foreach (var (name, target) in interfaces)
+			engine.SetValue(name, Bridge(engine, target));
+		// A timer posts its callback to the main thread when it is due; the page's end drops it.
+		engine.SetValue("setTimeout", new ClrFunction(engine, "setTimeout", (_, arguments) => {
+			var (main, callback) = (SynchronizationContext.Current, arguments.At(0));
+			Task.Delay((int)TypeConverter.ToNumber(arguments.At(1))).ContinueWith(_ => main?.Post(_ => {
+				if (scripts == engine)
+					Run(engine, () => engine.Invoke(callback));
+			}, null));
+			return JsValue.Undefined;
+		}));
+		engine.SetValue("fetch", new ClrFunction(engine, "fetch", (_, arguments) => Request(engine, new Uri(new Uri(pageUrl), TypeConverter.ToString(arguments.At(0))).ToString(), arguments.At(1))));
+		return engine;
+	}
+
+	// fetch(url, { method, headers, body }): the request goes as the page's resources do, and its promise
+	// gives the response's ok and status, or fails when no answer came.
+	JsValue Request(Engine engine, string url, JsValue init)
+	{
+		var (promise, resolve, reject) = engine.Advanced.RegisterPromise();
+		var options = init.IsObject() ? init.AsObject() : null;
+		var headers = options?.Get("headers") is ObjectInstance given ? given.GetOwnPropertyKeys().ToDictionary(k => k.ToString(), k => TypeConverter.ToString(given.Get(k))) : null;
+		var method = options?.Get("method") is JsString name ? name.ToString() : "GET";
+		var body = options?.Get("body") is JsString text ? text.ToString() : null;
+		Answer();
+		return promise;
+
+		async void Answer()
+		{
+			var (_, _, status) = await Fetch(url, headers, mainFrame: false, method, body);
+			if (scripts != engine)
+				return;
+			var response = new JsObject(engine);
+			response.Set("status", status);
+			response.Set("ok", status is >= 200 and < 300);
+			Run(engine, () => {
+				if (status == 0)
+					reject(new JsString("TypeError: Failed to fetch"));
+				else
+					resolve(response);
+				return JsValue.Undefined;
+			});
 		}
 	}
 
-	static object? Argument(string literal, Type type) =>
-		literal == "null" ? null
-		: literal[0] is '"' or '\'' ? Regex.Unescape(literal[1..^1])
-		: Convert.ChangeType(literal, Nullable.GetUnderlyingType(type) ?? type, System.Globalization.CultureInfo.InvariantCulture);
+	// A registered interface as the page sees it: its [JavascriptInterface] methods under their exported
+	// names, called with the page's arguments; an exception of the method goes to the page's script.
+	static JsObject Bridge(Engine engine, Java.Lang.Object target)
+	{
+		var bridge = new JsObject(engine);
+		foreach (var method in target.GetType().GetMethods().Where(m => m.GetCustomAttribute<JavascriptInterfaceAttribute>() != null))
+			bridge.Set(method.GetCustomAttribute<ExportAttribute>()?.Name ?? method.Name, new ClrFunction(engine, method.Name, (_, arguments) => {
+				try {
+					return JsValue.FromObject(engine, method.Invoke(target, method.GetParameters().Select((p, i) => Argument(arguments.At(i), p.ParameterType)).ToArray()));
+				} catch (TargetInvocationException e) {
+					throw new JavaScriptException($"Java exception was raised during method invocation: {e.InnerException?.GetType().Name}");
+				}
+			}));
+		return bridge;
+	}
+
+	static object? Argument(JsValue value, Type type) =>
+		value.IsNull() || value.IsUndefined() ? null
+		: type == typeof(string) ? TypeConverter.ToString(value)
+		: Convert.ChangeType(value.ToObject(), Nullable.GetUnderlyingType(type) ?? type, System.Globalization.CultureInfo.InvariantCulture);
+
+	// A script of the page, then the work it queued (promise reactions); its error goes to the console.
+	static JsValue? Run(Engine engine, Func<JsValue> script)
+	{
+		try {
+			var result = script();
+			engine.Advanced.ProcessTasks();
+			return result;
+		} catch (Exception e) when (e is JintException or Acornima.ParseErrorException) {
+			Console.WriteLine($"  (page script: {e.Message})");
+			return null;
+		}
+	}
 
 	// A tap on a link of the page (its address, relative to the page's): the client may take it
 	// (ShouldOverrideUrlLoading), else the web view loads it; with no client the phone's browser opens it.
@@ -169,9 +239,12 @@ public class WebView : Android.Widget.FrameLayout
 	public IEnumerable<(string Href, string Text)> Links => Page == null ? [] : Regex.Matches(Page, @"<a\b[^>]*?\bhref\s*=\s*[""']([^""']+)[""'][^>]*>(.*?)</a>", RegexOptions.Singleline | RegexOptions.IgnoreCase)
 		.Select(m => (m.Groups[1].Value, Regex.Replace(m.Groups[2].Value, "<[^>]*>", "").Trim()));
 
+	// A script the app runs in the page on screen; while none is (a page loading), it finds no page.
 	public void EvaluateJavascript(string script, IValueCallback? resultCallback)
 	{
 		EvaluatedScripts.Add(script);
+		if (scripts is { } engine)
+			Run(engine, () => engine.Evaluate(script));
 		resultCallback?.OnReceiveValue(null);
 	}
 
@@ -191,7 +264,7 @@ public class WebView : Android.Widget.FrameLayout
 	public void OnResume() => IsPaused = false;
 
 	public void StopLoading() => loads++;
-	public void Destroy() => loads++;
+	public void Destroy() { loads++; scripts = null; }
 
 	// A download the page asks for, as the browser would hand it over.
 	public void OnDownload(DownloadEventArgs args) => Download?.Invoke(this, args);
@@ -239,10 +312,10 @@ public interface IWebResourceRequest : IJavaObject, IJavaPeerable
 // A request of the page (the page itself or one of its resources), as the client is asked about it.
 sealed class ResourceRequest : Java.Lang.Object, IWebResourceRequest
 {
-	public ResourceRequest(string url, IDictionary<string, string>? headers, bool mainFrame) { Url = Android.Net.Uri.Parse(url); RequestHeaders = headers ?? new Dictionary<string, string>(); IsForMainFrame = mainFrame; }
+	public ResourceRequest(string url, IDictionary<string, string>? headers, bool mainFrame, string method = "GET") { Url = Android.Net.Uri.Parse(url); RequestHeaders = headers ?? new Dictionary<string, string>(); IsForMainFrame = mainFrame; Method = method; }
 
 	public Android.Net.Uri? Url { get; }
-	public string? Method => "GET";
+	public string? Method { get; }
 	public IDictionary<string, string>? RequestHeaders { get; }
 	public bool IsForMainFrame { get; }
 }
