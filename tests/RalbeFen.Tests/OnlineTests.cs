@@ -1,6 +1,8 @@
 using System.Net;
 using Android.Webkit;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
 using MvvmCross;
 using RalbeFen.Api.Online.ApiClient;
 using RalbeFen.Api.Online.Cache;
@@ -9,6 +11,7 @@ using RalbeFen.Core.Services.Invoices;
 using RalbeFen.Core.Services.SignedDocuments;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel.Contact;
+using RalbeFen.Core.ViewModel.Contact.Support;
 using RalbeFen.Core.ViewModel.Contact.Support.Chat;
 using RalbeFen.Core.ViewModel.Diagnostics;
 using RalbeFen.Core.ViewModel.Discover;
@@ -42,6 +45,16 @@ public class OnlineTests : IAsyncLifetime
         Task<T> task = null;
         app.Finger(() => task = work());
         return task.GetAwaiter().GetResult();
+    }
+
+    /// <summary>What the server logs, as its console shows it.</summary>
+    private sealed class ServerLog : List<string>, ILoggerProvider, ILogger
+    {
+        public ILogger CreateLogger(string category) => this;
+        public IDisposable BeginScope<TState>(TState state) => null;
+        public bool IsEnabled(LogLevel level) => true;
+        public void Log<TState>(LogLevel level, EventId id, TState state, Exception error, Func<TState, Exception, string> format) { lock (this) Add(format(state, error)); }
+        public void Dispose() { }
     }
 
     [Fact]
@@ -139,5 +152,31 @@ public class OnlineTests : IAsyncLifetime
 
         Assert.IsType<ChatViewModel>(app.ScreenViewModel);
         Assert.DoesNotContain(Android.App.Dialog.Showing, dialog => dialog.Context == app.Phone.Top);
+        // Back, once the app's script has hooked the widget's close (2 s on), asks the widget its stage: in
+        // its chat, the user confirms the end, and the widget's close takes the app back to the contact screen.
+        app.Finger(() => Task.Delay(2500));
+        app.Back();
+        app.Tap("FirstButtonCommand");
+        Assert.IsType<ContactViewModel>(app.InnerViewModel);
+    }
+
+    [Fact]
+    public void Job13_CallMeBack_TheCallPagesConfigLetsTheServerRegisterTheCallBack()
+    {
+        var log = new ServerLog();
+        _server.Services.GetRequiredService<ILoggerFactory>().AddProvider(log);
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen(password: "Online123");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(ContactViewModel)));
+        app.Tap("Command", ((ContactViewModel)app.InnerViewModel).SupportProducts[1]);
+        app.Tap("CallCommand");
+        app.Tap("SelectCommand", ((SupportTopicsViewModel)app.ScreenViewModel).SupportTopicItems[0]);
+        ((CallViewModel)app.ScreenViewModel).NumberToCallBack = "510500500";
+        app.Tap("SelectAssentCommand");
+        app.Tap("CallBackCommand");
+
+        Assert.IsType<CallMeBackViewModel>(app.ScreenViewModel);
+        lock (log)
+            Assert.Contains("Call back to 510500500 registered", log);
     }
 }
