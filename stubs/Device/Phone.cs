@@ -61,6 +61,7 @@ public sealed class Phone
 		Dialog.ForgetShowing();
 		ForgetScreens();
 		Java.Interop.JavaSide.EndProcess();
+		Android.Webkit.WebView.EndProcess();
 		RalbeFen.Core.Utils.Helpers.DeeplinkHelper.Deeplink = null;
 		RalbeFen.Core.Utils.Helpers.DeeplinkHelper.CanHandleDeeplink = true;
 		RalbeFen.Core.Utils.Helpers.DeeplinkHelper.ShouldRestartApp = false;

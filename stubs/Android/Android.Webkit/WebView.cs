@@ -2,9 +2,10 @@
 // its settings, clients, script interfaces and the URL it was asked to load. An http(s) page is fetched
 // from its server as Android loads it, telling the client (ShouldInterceptRequest for the page and its
 // resources, OnReceivedError, OnPageFinished); its scripts, and those the app evaluates in it, run in
-// a JavaScript engine (Jint) with the page's window, the registered interfaces, setTimeout and fetch. A
-// link of the page followed (FollowLink) goes to the client's ShouldOverrideUrlLoading first, as a tap
-// does. The phone's hosts entries (Hosts) send a mapped host's requests to another server.
+// a JavaScript engine (Jint) with the page's window, the registered interfaces, setTimeout, fetch (with
+// its response's blob) and FileReader's readAsDataURL. A link of the page followed (FollowLink) goes to
+// the client's ShouldOverrideUrlLoading first, as a tap does. The phone's hosts entries (Hosts) send a
+// mapped host's requests to another server.
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -58,13 +59,14 @@ public class WebView : Android.Widget.FrameLayout
 		Url = url;
 		Headers = additionalHttpHeaders;
 		Page = null;
-		scripts = null;
 		var load = ++loads;
 		Client?.OnPageStarted(this, url, null);
 		if (url != null && (url.StartsWith("http://") || url.StartsWith("https://")))
 			Load(load, url, additionalHttpHeaders);
-		else
+		else {
+			scripts = null;
 			Client?.OnPageFinished(this, url);
+		}
 	}
 
 	// The phone's hosts entries, as on a test phone: a request to a host of one of these domains (or their
@@ -81,13 +83,14 @@ public class WebView : Android.Widget.FrameLayout
 	// after an error. A newer load, StopLoading or Destroy ends this one.
 	async void Load(int load, string url, IDictionary<string, string>? headers)
 	{
-		var (page, finalUrl, _) = await Fetch(url, headers, mainFrame: true);
+		var (page, finalUrl, _, _, _) = await Fetch(url, headers, mainFrame: true);
 		if (load != loads)
 			return;
 		if (page != null) {
 			Url = finalUrl;
 			Page = page;
 			var engine = scripts = Scripts(finalUrl);
+			scriptsProcess = process;
 			foreach (Match element in Regex.Matches(page, @"<(script|img|link|iframe)\b([^>]*)>(?:(?<=<script\b[^>]*>)(.*?)</script>)?", RegexOptions.Singleline | RegexOptions.IgnoreCase)) {
 				var source = Regex.Match(element.Groups[2].Value, @"\b(?:src|href)\s*=\s*[""']([^""']+)[""']", RegexOptions.IgnoreCase);
 				var script = source.Success ? (await Fetch(new Uri(new Uri(finalUrl), source.Groups[1].Value).ToString(), null, mainFrame: false)).Body : element.Groups[3].Value;
@@ -103,11 +106,11 @@ public class WebView : Android.Widget.FrameLayout
 	// One request of the page: the client may answer it (ShouldInterceptRequest), else its server does,
 	// with the cookies kept for it. A redirect of the page goes to ShouldOverrideUrlLoading; a page that is
 	// a file (not text) is handed over as a download. Status 0: no answer.
-	async Task<(string? Body, string Url, int Status)> Fetch(string url, IDictionary<string, string>? headers, bool mainFrame, string method = "GET", string? body = null)
+	async Task<(string? Body, string Url, int Status, byte[]? Data, string? Type)> Fetch(string url, IDictionary<string, string>? headers, bool mainFrame, string method = "GET", string? body = null)
 	{
 		var request = new ResourceRequest(url, headers, mainFrame, method);
 		if (Client?.ShouldInterceptRequest(this, request) is { } answer)
-			return (answer.Data == null ? "" : await new StreamReader(answer.Data).ReadToEndAsync(), url, 200);
+			return (answer.Data == null ? "" : await new StreamReader(answer.Data).ReadToEndAsync(), url, 200, null, answer.MimeType);
 		try {
 			using var message = new HttpRequestMessage(new HttpMethod(method), ServerOf(new Uri(url))) { Headers = { Host = new Uri(url).Authority } };
 			if (body != null)
@@ -122,24 +125,30 @@ public class WebView : Android.Widget.FrameLayout
 				CookieManager.Instance.SetCookie(url, setCookie);
 			if (mainFrame && response.Headers.Location is { } location) {
 				var target = new Uri(new Uri(url), location).ToString();
-				return Client?.ShouldOverrideUrlLoading(this, new ResourceRequest(target, null, true)) == true ? (null, url, 0) : await Fetch(target, headers, mainFrame);
+				return Client?.ShouldOverrideUrlLoading(this, new ResourceRequest(target, null, true)) == true ? (null, url, 0, null, null) : await Fetch(target, headers, mainFrame);
 			}
 			var type = response.Content.Headers.ContentType?.MediaType ?? "text/html";
 			if (mainFrame && !type.StartsWith("text/")) {
 				OnDownload(new DownloadEventArgs(url, "", response.Content.Headers.ContentDisposition?.ToString() ?? "", type, response.Content.Headers.ContentLength ?? -1));
-				return (null, url, 0);
+				return (null, url, 0, null, null);
 			}
-			return (await response.Content.ReadAsStringAsync(), url, (int)response.StatusCode);
+			return (await response.Content.ReadAsStringAsync(), url, (int)response.StatusCode, await response.Content.ReadAsByteArrayAsync(), type);
 		} catch (HttpRequestException e) {
 			if (mainFrame)
 				Client?.OnReceivedError(this, request, new ResourceError(e.HttpRequestError == HttpRequestError.NameResolutionError ? ClientError.HostLookup : ClientError.Connect, e.Message));
-			return (null, url, 0);
+			return (null, url, 0, null, null);
 		}
 	}
 
 	// The scripts of the page on screen (null while none is): one engine a page, whose global object is
-	// the page's window, with the interfaces registered when it loaded.
+	// the page's window, with the interfaces registered when it loaded; it stays until the next page comes.
 	Engine? scripts;
+	int scriptsProcess;
+
+	// The app's process: the timers and requests of its pages end with it.
+	static int process;
+	public static void EndProcess() => process++;
+	bool Live(Engine engine) => scripts == engine && scriptsProcess == process;
 
 	Engine Scripts(string pageUrl)
 	{
@@ -150,12 +159,13 @@ public class WebView : Android.Widget.FrameLayout
 		// A timer posts its callback to the main thread when it is due; the page's end drops it.
 		engine.SetValue("setTimeout", new ClrFunction(engine, "setTimeout", (_, arguments) => {
 			var (main, callback) = (SynchronizationContext.Current, arguments.At(0));
-			Task.Delay((int)TypeConverter.ToNumber(arguments.At(1))).ContinueWith(_ => main?.Post(_ => {
-				if (scripts == engine)
+			Task.Delay(Math.Max(0, TypeConverter.ToInt32(arguments.At(1)))).ContinueWith(_ => main?.Post(_ => {
+				if (Live(engine))
 					Run(engine, () => engine.Invoke(callback));
 			}, null));
 			return JsValue.Undefined;
 		}));
+		engine.Execute("function FileReader() {} FileReader.prototype.readAsDataURL = function (blob) { var reader = this; setTimeout(function () { reader.result = 'data:' + blob.type + ';base64,' + blob.base64; reader.onloadend(); }, 0); };");
 		engine.SetValue("fetch", new ClrFunction(engine, "fetch", (_, arguments) => Request(engine, new Uri(new Uri(pageUrl), TypeConverter.ToString(arguments.At(0))).ToString(), arguments.At(1))));
 		return engine;
 	}
@@ -174,12 +184,20 @@ public class WebView : Android.Widget.FrameLayout
 
 		async void Answer()
 		{
-			var (_, _, status) = await Fetch(url, headers, mainFrame: false, method, body);
-			if (scripts != engine)
+			var (_, _, status, data, type) = await Fetch(url, headers, mainFrame: false, method, body);
+			if (!Live(engine))
 				return;
 			var response = new JsObject(engine);
 			response.Set("status", status);
 			response.Set("ok", status is >= 200 and < 300);
+			var blob = new JsObject(engine);
+			blob.Set("type", type ?? "");
+			blob.Set("base64", Convert.ToBase64String(data ?? []));
+			response.Set("blob", new ClrFunction(engine, "blob", (_, _) => {
+				var (read, resolveRead, _) = engine.Advanced.RegisterPromise();
+				resolveRead(blob);
+				return read;
+			}));
 			Run(engine, () => {
 				if (status == 0)
 					reject(new JsString("TypeError: Failed to fetch"));
@@ -239,7 +257,7 @@ public class WebView : Android.Widget.FrameLayout
 	public IEnumerable<(string Href, string Text)> Links => Page == null ? [] : Regex.Matches(Page, @"<a\b[^>]*?\bhref\s*=\s*[""']([^""']+)[""'][^>]*>(.*?)</a>", RegexOptions.Singleline | RegexOptions.IgnoreCase)
 		.Select(m => (m.Groups[1].Value, Regex.Replace(m.Groups[2].Value, "<[^>]*>", "").Trim()));
 
-	// A script the app runs in the page on screen; while none is (a page loading), it finds no page.
+	// A script the app runs in the page on screen (while the next one loads, still the old one, as on Android).
 	public void EvaluateJavascript(string script, IValueCallback? resultCallback)
 	{
 		EvaluatedScripts.Add(script);
