@@ -113,6 +113,8 @@ public sealed class PhoneWithApp
         Tap("SecondButtonCommand");      // skip the contacts permission
         var accounts = (ChangeAccountViewModel)ScreenViewModel;
         Tap("SelectAccountCommand", accounts.ChangeAccountItems[account]);
+        if (ScreenViewModel is RalbeFen.Core.ViewModel.Alerts.DiscountAlertViewModel)
+            Back();                      // the online customer's discount alert, which its data's timing may show first
         return (MainViewModel)ScreenViewModel;
     }
 
