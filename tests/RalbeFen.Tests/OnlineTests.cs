@@ -20,6 +20,7 @@ using RalbeFen.Core.ViewModel.Discover.Offers;
 using RalbeFen.Core.ViewModel.Documents.Items;
 using RalbeFen.Core.ViewModel.InternalWeb;
 using RalbeFen.Core.ViewModel.Menu;
+using RalbeFen.Core.ViewModel.Shop;
 using RalbeFen.Droid;
 using Xunit;
 
@@ -139,6 +140,23 @@ public class OnlineTests : IAsyncLifetime
         var page = Assert.IsType<InternalWebViewModel>(app.ScreenViewModel);
         Assert.Contains("/diagnostics", page.Url);
         Assert.Equal(page.Url, ((WebView)app.Phone.Top.FindViewById(Resource.Id.webview)).Url);
+    }
+
+    [Fact]
+    public void Job21_Online_TheShopsPdfLinkOpensTheDocumentThroughTheAppsBridge()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen(password: "Online123");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(ShopViewModel)));
+        var web = (WebView)app.Phone.Top.FindViewById(Resource.Id.webview);
+
+        // What the user sees: the phone hands the saved file to a viewer app, as the host prints it ("opens ...").
+        var screen = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(screen);
+        try { app.Finger(() => { web.FollowLink(web.Links.Single(link => link.Text == "Cennik uslug (PDF)").Href); return Task.CompletedTask; }); }
+        finally { Console.SetOut(console); }
+        Assert.Contains("opens content://media/external/file/1 (application/pdf)", screen.ToString());
     }
 
     [Fact]
