@@ -171,7 +171,7 @@ public class WebView : Android.Widget.FrameLayout
 	}
 
 	// fetch(url, { method, headers, body }): the request goes as the page's resources do, and its promise
-	// gives the response's ok and status, or fails when no answer came.
+	// gives the response (its ok, status and blob()), or fails when no answer came.
 	JsValue Request(Engine engine, string url, JsValue init)
 	{
 		var (promise, resolve, reject) = engine.Advanced.RegisterPromise();
@@ -203,7 +203,6 @@ public class WebView : Android.Widget.FrameLayout
 					reject(new JsString("TypeError: Failed to fetch"));
 				else
 					resolve(response);
-				return JsValue.Undefined;
 			});
 		}
 	}
@@ -230,15 +229,13 @@ public class WebView : Android.Widget.FrameLayout
 		: Convert.ChangeType(value.ToObject(), Nullable.GetUnderlyingType(type) ?? type, System.Globalization.CultureInfo.InvariantCulture);
 
 	// A script of the page, then the work it queued (promise reactions); its error goes to the console.
-	static JsValue? Run(Engine engine, Func<JsValue> script)
+	static void Run(Engine engine, Action script)
 	{
 		try {
-			var result = script();
+			script();
 			engine.Advanced.ProcessTasks();
-			return result;
 		} catch (Exception e) when (e is JintException or Acornima.ParseErrorException) {
 			Console.WriteLine($"  (page script: {e.Message})");
-			return null;
 		}
 	}
 
