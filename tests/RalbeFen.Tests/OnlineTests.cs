@@ -196,5 +196,8 @@ public class OnlineTests : IAsyncLifetime
         Assert.IsType<CallMeBackViewModel>(app.ScreenViewModel);
         lock (log)
             Assert.Contains("Call back to 510500500 registered", log);
+        // Closed before its countdown ends: the countdown's timer is not the phone's, so it would outlive the test's app.
+        app.Tap("CloseCommand");
+        Assert.IsType<ContactViewModel>(app.InnerViewModel);
     }
 }
