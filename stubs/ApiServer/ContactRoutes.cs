@@ -40,13 +40,12 @@ public static class ContactRoutes
                     config.data.cmbUserData.userIdentificationNumber = (args && (args.msisdn || args.userIdentificationNumber)) || "";
                     callback(config);
                   },
-                  registerMobileClick2Call: function (data) {
-                    fetch("click2call/call", { method: "POST", headers: { "Content-Type": "application/json" }, body: JSON.stringify(data) });
-                  },
-                  registerMobileCallMeBack: function (data) {
-                    fetch("click2call/callMeBack", { method: "POST", headers: { "Content-Type": "application/json" }, body: JSON.stringify(data) });
-                  }
+                  registerMobileClick2Call: function (data) { register("click2call/call", data); },
+                  registerMobileCallMeBack: function (data) { register("click2call/callMeBack", data); }
                 };
+                function register(path, data) {
+                  fetch(path, { method: "POST", headers: { "Content-Type": "application/json" }, body: JSON.stringify(data) });
+                }
                 </script></head>
                 <body><h1>Zadzwoń do nas lub zamów rozmowę</h1></body></html>
                 """;
