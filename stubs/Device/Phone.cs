@@ -30,6 +30,8 @@ public sealed class Phone
 		// The phone's hosts entries, as on a test phone: the operator's web domains are served by the server the app's setting names.
 		foreach (var domain in new[] { "telco.example", "telecom.example" })
 			Android.Webkit.WebView.Hosts[domain] = RalbeFen.Core.Utils.GlobalSettings.ApiHost;
+		// The phone's clipboard, which outlives the app's process.
+		Context.RegisterSystemService(Context.ClipboardService, new ClipboardManager());
 		applicationType = appClasses.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t))
 			?? throw new InvalidOperationException("The app declares no [Application] class.");
 		launcher = appClasses.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
