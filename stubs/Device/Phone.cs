@@ -125,12 +125,15 @@ public sealed class Phone
 		[kind switch { "wifi" => Android.Net.TransportType.Wifi, "cellular" => Android.Net.TransportType.Cellular, _ => throw new ArgumentException("off, wifi or cellular") }],
 		[Android.Net.NetCapability.Internet, Android.Net.NetCapability.Validated]));
 
-	// Takes every activity the app asked for and every finish it made, until none is left.
+	// Takes every activity the app asked for and every finish it made, until none is left. A finished
+	// activity that another covers goes first, as Android destroys it once the one on top has resumed.
 	public void Settle(MainLooper looper)
 	{
 		for (var guard = 0; guard < 100; guard++) {
 			looper.RunUntilIdle();
-			if (Context.StartedActivities.TryDequeue(out var intent))
+			if (stack.LastOrDefault(a => a.IsFinishing && a != Top) is { } covered)
+				Close(covered);
+			else if (Context.StartedActivities.TryDequeue(out var intent))
 				Start(intent);
 			else if (stack.LastOrDefault(a => a.IsFinishing) is { } finishing)
 				Close(finishing);

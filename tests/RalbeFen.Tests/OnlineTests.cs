@@ -154,9 +154,15 @@ public class OnlineTests : IAsyncLifetime
         var screen = new StringWriter();
         var console = Console.Out;
         Console.SetOut(screen);
-        try { app.Finger(() => { web.FollowLink(web.Links.Single(link => link.Text == "Cennik uslug (PDF)").Href); return Task.CompletedTask; }); }
+        try
+        {
+            app.Finger(() => { web.FollowLink(web.Links.Single(link => link.Text == "Cennik uslug (PDF)").Href); return Task.CompletedTask; });
+            // A link to an outside page through the internal web view: the page opens outside the app, once.
+            app.Link("pl.dravarix://webview?url=https://www.example.org/strona&title=Zewn");
+        }
         finally { Console.SetOut(console); }
         Assert.Contains("opens content://media/external/file/1 (application/pdf)", screen.ToString());
+        Assert.Single(screen.ToString().Split('\n'), line => line.Contains("opens https://www.example.org/strona"));
     }
 
     [Fact]
