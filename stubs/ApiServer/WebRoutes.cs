@@ -3,7 +3,8 @@
 // and runs the two chat widgets the app starts: the closer chat (WC.Closer), which hands an id token of
 // that session to its onAuthorized callback, and the other one (OPLWidgetStart, OPLWidget), in its chat
 // until the app moves it on; and the app's own site (www.telco.example), whose pages each name their
-// path, the shop's listing its documents, served as PDF.
+// path, the shop's listing its documents, served as PDF; and the speed test's site (kminek.fireprobe.net), whose
+// page the diagnostics open on a mobile network.
 using System.Net;
 using static ApiServer.StandInApi;
 
@@ -13,6 +14,7 @@ public static class WebRoutes
 {
     public const string Site = "www.telco.example";
     public const string ChatSite = "www.telecom.example";
+    public const string SpeedTestSite = "kminek.fireprobe.net";
 
     // The shop's documents: file name and title.
     static readonly (string Name, string Title)[] ShopDocuments = [("cennik", "Cennik uslug"), ("regulamin", "Regulamin sklepu")];
@@ -44,6 +46,8 @@ public static class WebRoutes
             var links = path == "shop" ? "<ul>" + string.Concat(ShopDocuments.Select(d => $"<li><a href=\"/shop/documents/{d.Name}.pdf\">{d.Title} (PDF)</a></li>")) + "</ul>" : "";
             return Page(name, $"<h1>{name}</h1>{links}");
         }).RequireHost(Site);
+
+        open.MapGet("", () => Page("Test prędkości", "<h1>Test prędkości</h1>")).RequireHost(SpeedTestSite);
     }
 
     // The widgets' script: the closer chat authorizes the session's customer (none without a session)

@@ -27,8 +27,8 @@ public sealed class Phone
 	{
 		appClasses = appTypes.ToList();
 		AndroidX.Biometric.BiometricManager.FingerprintEnrolled = false;
-		// The phone's hosts entries, as on a test phone: the operator's web domains are served by the server the app's setting names.
-		foreach (var domain in new[] { "telco.example", "telecom.example" })
+		// The phone's hosts entries, as on a test phone: the operator's web domains and the speed test's are served by the server the app's setting names.
+		foreach (var domain in new[] { "telco.example", "telecom.example", "fireprobe.net" })
 			Android.Webkit.WebView.Hosts[domain] = RalbeFen.Core.Utils.GlobalSettings.ApiHost;
 		applicationType = appClasses.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t))
 			?? throw new InvalidOperationException("The app declares no [Application] class.");

@@ -140,6 +140,13 @@ public class OnlineTests : IAsyncLifetime
         var page = Assert.IsType<InternalWebViewModel>(app.ScreenViewModel);
         Assert.Contains("/diagnostics", page.Url);
         Assert.Equal(page.Url, ((WebView)app.Phone.Top.FindViewById(Resource.Id.webview)).Url);
+
+        // On cellular the speed test's page loads.
+        app.Back();
+        app.Network("cellular");
+        app.Tap("Command", ((DiagnosticsViewModel)app.ScreenViewModel).DiagnosticsItems[1]);
+        Assert.IsType<SpeedTestWebViewModel>(app.ScreenViewModel);
+        Assert.NotNull(((WebView)app.Phone.Top.FindViewById(Resource.Id.webview)).Page);
     }
 
     [Fact]
