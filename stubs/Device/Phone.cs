@@ -27,8 +27,8 @@ public sealed class Phone
 	{
 		appClasses = appTypes.ToList();
 		AndroidX.Biometric.BiometricManager.FingerprintEnrolled = false;
-		// The phone's hosts entries, as on a test phone: the operator's web domains are served by the server the app's setting names.
-		foreach (var domain in new[] { "telco.example", "telecom.example" })
+		// The phone's hosts entries, as on a test phone: the operator's web domains and the speed test's are served by the server the app's setting names.
+		foreach (var domain in new[] { "telco.example", "telecom.example", "fireprobe.net" })
 			Android.Webkit.WebView.Hosts[domain] = RalbeFen.Core.Utils.GlobalSettings.ApiHost;
 		// The phone's clipboard, which outlives the app's process.
 		Context.RegisterSystemService(Context.ClipboardService, new ClipboardManager());
@@ -127,12 +127,15 @@ public sealed class Phone
 		[kind switch { "wifi" => Android.Net.TransportType.Wifi, "cellular" => Android.Net.TransportType.Cellular, _ => throw new ArgumentException("off, wifi or cellular") }],
 		[Android.Net.NetCapability.Internet, Android.Net.NetCapability.Validated]));
 
-	// Takes every activity the app asked for and every finish it made, until none is left.
+	// Takes every activity the app asked for and every finish it made, until none is left. A finished
+	// activity that another covers goes first, as Android destroys it once the one on top has resumed.
 	public void Settle(MainLooper looper)
 	{
 		for (var guard = 0; guard < 100; guard++) {
 			looper.RunUntilIdle();
-			if (Context.StartedActivities.TryDequeue(out var intent))
+			if (stack.LastOrDefault(a => a.IsFinishing && a != Top) is { } covered)
+				Close(covered);
+			else if (Context.StartedActivities.TryDequeue(out var intent))
 				Start(intent);
 			else if (stack.LastOrDefault(a => a.IsFinishing) is { } finishing)
 				Close(finishing);
