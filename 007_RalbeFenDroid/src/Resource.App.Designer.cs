@@ -767,6 +767,7 @@ namespace RalbeFen.Droid
 			public const int SelectedOffersView = 2131559236; // 0x7f0d0344
 			public const int VasesView = 2131559237; // 0x7f0d0345
 			public const int RechargeAmountOptionsView = 2131559238; // 0x7f0d0346
+			public const int fragment_discover_tab = 2131559239; // 0x7f0d0347
 		}
 
 		public partial class Style

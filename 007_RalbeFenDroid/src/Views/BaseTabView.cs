@@ -1,61 +1,40 @@
-using System.Collections.Generic;
-using System.Linq;
 using Android.OS;
 using AndroidX.ViewPager2.Widget;
-using Google.Android.Material.Tabs;
 using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.ViewModel.Interfaces;
-using RalbeFen.Droid.Adapters;
 using RalbeFen.Droid.Controls.Tab;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Views.Fragments;
-using MvvmCross.ViewModels;
 
 namespace RalbeFen.Droid.Views
 {
     /// <summary>
-    /// Activity showing the view model's pages as tabs: one fragment per page, in the order of
-    /// Pages, each bound to the page view model the activity holds. Pages that the view model
-    /// builds once it has loaded get their tabs then. The selected tab goes to OnPageSelected.
+    /// Activity showing the view model's pages as tabs (TabPages): one fragment per page, in the
+    /// order of Pages, each bound to the page view model the activity holds. Pages that the view
+    /// model builds once it has loaded get their tabs then. The selected tab goes to OnPageSelected.
     /// </summary>
     public abstract class BaseTabView<TViewModel> : BaseView<TViewModel>
         where TViewModel : BaseViewModel, IPagedViewModel
     {
-        private MoTabLayout _tabsLayout;
-        private ViewPager2 _viewPager;
-        private List<MvxFragment> _fragments = new();
-        private MvxObservableCollection<BasePageViewModel> _pages;
+        private TabPages _tabPages;
 
         protected abstract int ResourceId { get; }
 
         protected abstract MvxFragment CreateFragmentForViewModel(BaseViewModel baseViewModel);
-
-        public MvxObservableCollection<BasePageViewModel> Pages
-        {
-            get => _pages;
-            set
-            {
-                if (ReferenceEquals(_pages, value))
-                    return;
-
-                _pages = value;
-                ShowPages();
-            }
-        }
 
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
             SetContentView(ResourceId);
 
-            _tabsLayout = (MoTabLayout)FindViewById(Resource.Id.tabs_layout);
-            _viewPager = (ViewPager2)FindViewById(Resource.Id.view_pager);
+            _tabPages = new TabPages(SupportFragmentManager, Lifecycle, (MoTabLayout)FindViewById(Resource.Id.tabs_layout),
+                (ViewPager2)FindViewById(Resource.Id.view_pager), CreateFragmentForViewModel, OnPageSelected);
             BindControls();
         }
 
         protected override void BindAdditionalControls(MvxFluentBindingDescriptionSet<BaseView, TViewModel> set)
         {
-            set.Bind<BaseTabView<TViewModel>>(this).For(view => view.Pages).To(viewModel => viewModel.Pages).OneWay();
+            set.Bind(_tabPages).For(tabPages => tabPages.Pages).To(viewModel => viewModel.Pages).OneWay();
         }
 
         /// <summary>
@@ -67,38 +46,9 @@ namespace RalbeFen.Droid.Views
 
         protected override void OnDestroy()
         {
-            if (_tabsLayout != null)
-                _tabsLayout.TabSelected -= OnTabSelected;
+            _tabPages?.Detach();
 
             base.OnDestroy();
-        }
-
-        private void ShowPages()
-        {
-            if (_viewPager == null || _pages == null)
-                return;
-
-            _tabsLayout.TabSelected -= OnTabSelected;
-            foreach (var fragment in _fragments)
-                SupportFragmentManager.BeginTransaction().Remove(fragment).CommitNowAllowingStateLoss();
-
-            _fragments = _pages.Select(page =>
-            {
-                var fragment = CreateFragmentForViewModel(page);
-                fragment.ViewModel = page;
-                return fragment;
-            }).ToList();
-
-            _viewPager.Adapter = new TabsFragmentPagerAdapter(SupportFragmentManager, Lifecycle, _fragments);
-            _tabsLayout.SetupWithViewPager(_viewPager, _fragments);
-            // Attached after setup, so the selection made while the tabs are built is not taken
-            // for the user's.
-            _tabsLayout.TabSelected += OnTabSelected;
-        }
-
-        private void OnTabSelected(object sender, TabLayout.TabSelectedEventArgs eventArgs)
-        {
-            OnPageSelected(eventArgs.Tab.Position);
         }
     }
 }
