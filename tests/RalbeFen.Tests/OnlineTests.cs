@@ -22,6 +22,7 @@ using RalbeFen.Core.ViewModel.InternalWeb;
 using RalbeFen.Core.ViewModel.Menu;
 using RalbeFen.Core.ViewModel.Shop;
 using RalbeFen.Droid;
+using RalbeFen.Droid.Controls.Tab;
 using Xunit;
 
 namespace RalbeFen.Tests;
@@ -111,21 +112,37 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job11_Online_DiscoverListsTheSdkOffersAndAnOffersDetailsOpen()
+    public void Job11_Online_DiscoverListsTheSdkOffersInItsTabsAndAnOffersCallMeBackRegisters()
     {
+        var log = new ServerLog();
+        _server.Services.GetRequiredService<ILoggerFactory>().AddProvider(log);
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen(password: "Online123");
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(DiscoverViewModel)));
 
-        var allTab = (DiscoverTabViewModel)((DiscoverViewModel)app.InnerViewModel).Pages[0];
+        var allTab = Assert.IsType<DiscoverTabViewModel>(app.InnerViewModel);
         var offers = allTab.OfferItemsCollection.OfferSections.OfType<OfferTileCollectionViewModel>()
             .SelectMany(section => section.OfferTileCollection).OfType<BaseOfferViewModel>().ToList();
         Assert.Contains(offers, offer => offer.Title == "Pakiet 20 GB");
+
+        // A tap on the second tab selects it and shows its page.
+        var tabs = (MoTabLayout)app.Phone.Top.FindViewById(Resource.Id.tabs_layout);
+        app.Finger(() => { tabs.SelectTab(tabs.GetTabAt(1)); return Task.CompletedTask; });
+        var internetTab = Assert.IsType<DiscoverTabViewModel>(app.InnerViewModel);
+        Assert.Equal("Internet", internetTab.Title);
+        Assert.True(internetTab.IsTabSelected);
         app.Tap("NavigateToDetailsCommand", offers.Single(offer => offer.Title == "Roaming w UE"));
 
         // The offer's voucher code comes from its SDK document.
         var details = (OfferDetailsViewModel)app.ScreenViewModel;
         Assert.Equal("ROAM-7K2Q", details.OfferItemViewModels.OfType<OfferVoucherViewModel>().Single().Voucher);
+
+        // Its call-me-back for the customer's number registers once the click-to-call page gives its config.
+        app.Tap("ActionCommand", details.OfferItemViewModels.OfType<OfferButtonViewModel>().Single(button => button.OfferButton.Text == "Zamów rozmowę"));
+        app.Tap("Command", ((OfferCallMeBackChooseNumberViewModel)app.ScreenViewModel).Products[0]);
+        Assert.IsType<OfferCallMeBackViewModel>(app.ScreenViewModel);
+        lock (log)
+            Assert.Contains("Call back to 510500500 registered", log);
     }
 
     [Fact]
