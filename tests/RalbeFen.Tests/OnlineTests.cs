@@ -7,17 +7,22 @@ using MvvmCross;
 using RalbeFen.Api.Online.ApiClient;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Errors;
+using RalbeFen.Core.Model.Consents.Items;
 using RalbeFen.Core.Services.Invoices;
 using RalbeFen.Core.Services.SignedDocuments;
 using RalbeFen.Core.Utils;
+using RalbeFen.Core.ViewModel.Consents;
 using RalbeFen.Core.ViewModel.Contact;
 using RalbeFen.Core.ViewModel.Contact.Support;
 using RalbeFen.Core.ViewModel.Contact.Support.Chat;
+using RalbeFen.Core.ViewModel.Dashboard;
+using RalbeFen.Core.ViewModel.Dashboard.Items.PrepaidDashboard.Items;
 using RalbeFen.Core.ViewModel.Diagnostics;
 using RalbeFen.Core.ViewModel.Discover;
 using RalbeFen.Core.ViewModel.Discover.Items;
 using RalbeFen.Core.ViewModel.Discover.Offers;
 using RalbeFen.Core.ViewModel.Documents.Items;
+using RalbeFen.Core.ViewModel.Extension;
 using RalbeFen.Core.ViewModel.InternalWeb;
 using RalbeFen.Core.ViewModel.Menu;
 using RalbeFen.Core.ViewModel.Shop;
@@ -115,17 +120,47 @@ public class OnlineTests : IAsyncLifetime
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen(password: "Online123");
+        // The partner consent withdrawn in the settings: Discover asks for it in place of the partner offer.
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
+        app.Tap("SettingsCommand", app.InnerViewModel);
+        app.Tap("AssentsCommand", app.InnerViewModel);
+        ((ConsentItem)((ConsentsViewModel)app.ScreenViewModel).Consents[3]).ChangeAssentCommand.Execute(false);
+        app.Tap("SaveCommand");
+        app.Tap("FirstButtonCommand");
+        app.Back();
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(DiscoverViewModel)));
+        var prompt = ((DiscoverTabViewModel)((DiscoverViewModel)app.InnerViewModel).Pages[0]).OfferItemsCollection.OfferSections.OfType<PartnerConsentViewModel>().Single();
+        // Given from there, the reloaded tab shows the partner offer and no prompt.
+        app.Tap("Command", prompt);
+        ((ConsentItem)((ConsentsViewModel)app.ScreenViewModel).Consents[1]).ChangeAssentCommand.Execute(true);
+        app.Tap("SaveCommand");
+        app.Finger(() => Task.Delay(2000));
 
         var allTab = (DiscoverTabViewModel)((DiscoverViewModel)app.InnerViewModel).Pages[0];
+        Assert.Empty(allTab.OfferItemsCollection.OfferSections.OfType<PartnerConsentViewModel>());
         var offers = allTab.OfferItemsCollection.OfferSections.OfType<OfferTileCollectionViewModel>()
             .SelectMany(section => section.OfferTileCollection).OfType<BaseOfferViewModel>().ToList();
         Assert.Contains(offers, offer => offer.Title == "Pakiet 20 GB");
+        Assert.Contains(offers, offer => offer.Title.StartsWith("Muzyka"));
         app.Tap("NavigateToDetailsCommand", offers.Single(offer => offer.Title == "Roaming w UE"));
 
         // The offer's voucher code comes from its SDK document.
         var details = (OfferDetailsViewModel)app.ScreenViewModel;
         Assert.Equal("ROAM-7K2Q", details.OfferItemViewModels.OfType<OfferVoucherViewModel>().Single().Voucher);
+    }
+
+    [Fact]
+    public void Job22_Online_TheDashboardRefreshedAfterAnExtensionShowsItsCharge()
+    {
+        var app = new PhoneWithApp();
+        app.DemoLoginToMainScreen(account: 6, password: "Online123");   // 510 800 801, 18.00
+        app.Tap("SecondaryButtonCommand", ((PrepaidDashboardViewModel)app.InnerViewModel).Items.OfType<PrepaidBalanceItemViewModel>().Single());
+        app.Tap("SelectCommand", ((ExtendPrepaidViewModel)app.ScreenViewModel).Items[0]);   // 30 days, 5.00
+        app.Tap("ExtendCommand");
+        app.Tap("FirstButtonCommand");
+        app.Finger(() => Task.Delay(2000));
+
+        Assert.Equal("13.00", ((PrepaidDashboardViewModel)app.InnerViewModel).Items.OfType<PrepaidBalanceItemViewModel>().Single().BalanceFormatted);
     }
 
     [Fact]

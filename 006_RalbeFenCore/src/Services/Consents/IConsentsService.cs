@@ -13,7 +13,7 @@ namespace RalbeFen.Core.Services.Consents
         /// <summary>
         /// onlyMarketingConsents limits the result; DataStrategy chooses the cache behaviour.
         /// </summary>
-        Task<IList<ISettingsItem>> GetConsentsData(BaseViewModel viewModel, bool onlyMarketingConsents = false, DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
+        Task<IList<ISettingsItem>> GetConsentsData(BaseViewModel viewModel, bool onlyMarketingConsents = false, DataStrategy dataStrategy = DataStrategy.NoCache);
         Task SendConsents(ConsentItem item, BaseViewModel viewModel);
         /// <summary>
         /// An overload for phone consents.

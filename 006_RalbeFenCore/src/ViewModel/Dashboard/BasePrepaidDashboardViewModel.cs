@@ -1,11 +1,14 @@
 using System.Linq;
 using System.Threading.Tasks;
+using RalbeFen.Api.Online.Cache;
 using RalbeFen.Core.Services.Discover;
+using RalbeFen.Core.Services.ProductDetails;
 using RalbeFen.Core.Services.RemoteAction;
 using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel.Discover.Factories;
 using RalbeFen.Core.ViewModel.Interfaces;
+using MvvmCross;
 using MvvmCross.Plugin.Messenger;
 using RalbeFen.Utils.Interfaces;
 
@@ -66,6 +69,10 @@ namespace RalbeFen.Core.ViewModel.Dashboard
                     // runs on a thread pool thread.
                     if (refreshMessage.ViewModelToRefreshType.IsAssignableFrom(GetType()))
                     {
+                        // A refresh asked for after a change reads the status from the server; the
+                        // cache keeps it for the sections, which read it cache first.
+                        var prepaidDetailsService = Mvx.IoCProvider.Resolve<IPrepaidDetailsService>();
+                        await HandleFuncAndErrors(() => prepaidDetailsService.GetPrepaidStatus(prepaidDetailsService.GetActivePrepaidMsisdn(), DataStrategy.NoCache, this));
                         await Initialize();
                     }
                 });
