@@ -10,9 +10,11 @@ using RalbeFen.Api.Online.Errors;
 using RalbeFen.Core.Services.Invoices;
 using RalbeFen.Core.Services.SignedDocuments;
 using RalbeFen.Core.Utils;
+using RalbeFen.Core.ViewModel.AuthorizationBySms;
 using RalbeFen.Core.ViewModel.Contact;
 using RalbeFen.Core.ViewModel.Contact.Support;
 using RalbeFen.Core.ViewModel.Contact.Support.Chat;
+using RalbeFen.Core.ViewModel.Dashboard;
 using RalbeFen.Core.ViewModel.Diagnostics;
 using RalbeFen.Core.ViewModel.Discover;
 using RalbeFen.Core.ViewModel.Discover.Items;
@@ -20,6 +22,9 @@ using RalbeFen.Core.ViewModel.Discover.Offers;
 using RalbeFen.Core.ViewModel.Documents.Items;
 using RalbeFen.Core.ViewModel.InternalWeb;
 using RalbeFen.Core.ViewModel.Menu;
+using RalbeFen.Core.ViewModel.Menu.Settings;
+using RalbeFen.Core.ViewModel.Payments.Invoices;
+using RalbeFen.Core.ViewModel.Payments.Summary;
 using RalbeFen.Core.ViewModel.Shop;
 using RalbeFen.Droid;
 using Xunit;
@@ -83,6 +88,37 @@ public class OnlineTests : IAsyncLifetime
         var renewed = (await client.Auth.RefreshToken(tokens.RefreshToken, CancellationToken.None)).Data;
         client.SetToken(renewed.AccessToken);
         Assert.NotEmpty((await client.Usage.GetBuckets("510500500", false, DataStrategy.NoCache, CancellationToken.None)).Data);
+    }
+
+    [Fact]
+    public void Job3_Online_ALimitedSessionPaysAnInvoiceAfterTheSmsCode()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen(password: "Online123");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
+        app.Tap("SettingsCommand", app.InnerViewModel);
+        app.Tap("SecurityCommand", app.InnerViewModel);
+        app.Tap("Command", ((SecurityViewModel)app.ScreenViewModel).SecurityList[1]);
+        app.Tap("ChangeAuthorizationStatusCommand");
+
+        // A new login's session is limited: the payment methods' read is refused until the SMS code is given.
+        app = new PhoneWithApp();
+        main = app.DemoLoginToMainScreen(password: "Online123");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
+        app.Tap("PaymentsCommand", app.InnerViewModel);
+        app.Tap("PayOnlineCommand", Assert.IsType<PaymentsUnpaidViewModel>(app.InnerViewModel));
+        Assert.IsType<AuthorizationBySmsViewModel>(app.ScreenViewModel).AuthorizationCode = "123456";
+        app.Tap("SendCommand");
+        Assert.IsType<PaymentSummaryViewModel>(app.ScreenViewModel);
+    }
+
+    [Fact]
+    public void Job4_Online_APostpaidQuickLoginOpensTheQuickProductDashboard()
+    {
+        var app = new PhoneWithApp();
+        app.QuickLoginToQuickMainScreen("510600600");
+
+        Assert.IsType<QuickProductDashboardViewModel>(app.InnerViewModel);
     }
 
     [Fact]

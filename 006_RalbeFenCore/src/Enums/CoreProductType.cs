@@ -4,6 +4,8 @@ namespace RalbeFen.Core.Enums
     {
         Unknown,
         Postpaid,
+        // The quick login's name (ProductsAndBillingAccountsFactory) of the line a full login names Postpaid.
+        Mobile = Postpaid,
         Mix,
         FixGSMPostpaid,
         Prepaid,
@@ -24,8 +26,7 @@ namespace RalbeFen.Core.Enums
         NetflixPremium4U,
         NetflixBasic4U,
         NetflixStandard4U,
-        Mobile,
-        PrepaidPiggy,
+        PrepaidPiggy = 23,
         PostpaidAdditional,
         PostpaidBusiness,
         PostpaidData,

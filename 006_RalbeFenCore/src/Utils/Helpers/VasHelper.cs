@@ -270,13 +270,12 @@ namespace RalbeFen.Core.Utils.Helpers
 
         /// <summary>
         /// Only these product types have a service section; every other type returns false.
-        /// A quick login names its line Mobile or PrepaidPiggy (ProductsAndBillingAccountsFactory.
-        /// CreateAutoLoginUser): the lines that a full login names Postpaid and Prepaid.
+        /// A quick login names its prepaid line PrepaidPiggy (ProductsAndBillingAccountsFactory.
+        /// CreateAutoLoginUser): the line that a full login names Prepaid.
         /// </summary>
         internal static bool IsProductHasVases(CoreProductType type) => type switch
         {
             CoreProductType.Postpaid
-                or CoreProductType.Mobile
                 or CoreProductType.Prepaid
                 or CoreProductType.PrepaidPiggy
                 or CoreProductType.Zetafon

@@ -329,8 +329,16 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
                 else
                 {
                     // The summary reads an invoice's payment methods from the cache only; this
-                    // read fills it.
-                    await _paymentService.GetPaymentMethodsInfo(this);
+                    // read fills it, through the error handling, so that a refused read (403) asks
+                    // for the SMS authorization and reads again after it.
+                    var areMethodsRead = false;
+                    await HandleFuncAndErrors(async () =>
+                    {
+                        await _paymentService.GetPaymentMethodsInfo(this);
+                        areMethodsRead = true;
+                    });
+                    if (!areMethodsRead)
+                        return;
                     await NavigationService.Navigate<PaymentSummaryViewModel, PaymentSummaryDetails>(new PaymentSummaryDetails(SelectedInvoices.Select(s => s.Document)));
                 }
             });
