@@ -17,7 +17,7 @@ namespace RalbeFen.Tests;
 public class PhoneEventsTests
 {
     [Fact]
-    public void Job18_Alerts_RequiredUpdateAndMaintenanceFromRemoteConfig_NoNetworkRefusesTheAccount()
+    public void Job18_Alerts_RequiredUpdateAndMaintenanceFromRemoteConfig_NoNetworkRefusesTheAccountAndTheOnlineLogin()
     {
         var app = new PhoneWithApp();
         try
@@ -48,6 +48,28 @@ public class PhoneEventsTests
         app.Tap("SelectAccountCommand", accounts.ChangeAccountItems[1]);
         Assert.Same(accounts, app.ScreenViewModel);
         Assert.Equal(Wording.ERROR_NO_NETWORK, accounts.ErrorMessage);
+
+        // Online, with no network the login's request fails as on Android: the no-network message; back online it goes through.
+        var server = ApiServer.StandInApi.Create(new[] { "--urls", RalbeFen.Core.Utils.GlobalSettings.ApiHost });
+        Task.Run(() => server.StartAsync()).Wait();   // off the app's main looper, which no one turns here
+        try
+        {
+            app = new PhoneWithApp();
+            app.Tap("GoButtonCommand");
+            login = (LoginViewModel)app.ScreenViewModel;
+            login.Login = "demo@example.com";
+            login.Password = "Online123";
+            app.Network("off");
+            app.Tap("LoginCommand");
+            Assert.Equal(Wording.ERROR_NO_NETWORK, login.ApiErrorMessage);
+            app.Network("wifi");
+            app.Tap("LoginCommand");
+            Assert.NotSame(login, app.ScreenViewModel);
+        }
+        finally
+        {
+            Task.Run(() => server.StopAsync()).Wait();
+        }
     }
 
     [Fact]

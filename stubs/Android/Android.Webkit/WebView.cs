@@ -1,7 +1,8 @@
 // Stands in for the Android host (Mono.Android): android.webkit. Nothing is drawn. A web view keeps
 // its settings, clients, script interfaces and the URL it was asked to load. An http(s) page is fetched
-// from its server as Android loads it, telling the client (ShouldInterceptRequest for the page and its
-// resources, OnReceivedError, OnPageFinished); its scripts, and those the app evaluates in it, run in
+// from its server as Android loads it (not while the phone has no active network), telling the client
+// (ShouldInterceptRequest for the page and its resources, OnReceivedError, OnPageFinished); its scripts,
+// and those the app evaluates in it, run in
 // a JavaScript engine (Jint) with the page's window, the registered interfaces, setTimeout, fetch (with
 // its response's blob) and FileReader's readAsDataURL. A link of the page followed (FollowLink) goes to
 // the client's ShouldOverrideUrlLoading first, as a tap does. The phone's hosts entries (Hosts) send a
@@ -112,6 +113,9 @@ public class WebView : Android.Widget.FrameLayout
 		if (Client?.ShouldInterceptRequest(this, request) is { } answer)
 			return (answer.Data == null ? "" : await new StreamReader(answer.Data).ReadToEndAsync(), url, 200, null, answer.MimeType);
 		try {
+			// With no active network nothing goes out: Android's web view reports it as a failed host lookup.
+			if (Android.App.Application.Context.GetSystemService(Context.ConnectivityService) is Android.Net.ConnectivityManager { ActiveNetwork: null })
+				throw new HttpRequestException(HttpRequestError.NameResolutionError, "net::ERR_INTERNET_DISCONNECTED");
 			using var message = new HttpRequestMessage(new HttpMethod(method), ServerOf(new Uri(url))) { Headers = { Host = new Uri(url).Authority } };
 			if (body != null)
 				message.Content = new ByteArrayContent(Encoding.UTF8.GetBytes(body));
