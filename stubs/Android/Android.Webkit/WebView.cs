@@ -1,12 +1,11 @@
 // Stands in for the Android host (Mono.Android): android.webkit. Nothing is drawn. A web view keeps
 // its settings, clients, script interfaces and the URL it was asked to load. An http(s) page is fetched
 // from its server as Android loads it (not while the phone has no active network), telling the client
-// (ShouldInterceptRequest for the page and its resources, OnReceivedError, OnPageFinished); its scripts,
-// and those the app evaluates in it, run in
-// a JavaScript engine (Jint) with the page's window, the registered interfaces, setTimeout, fetch (with
-// its response's blob) and FileReader's readAsDataURL. A link of the page followed (FollowLink) goes to
-// the client's ShouldOverrideUrlLoading first, as a tap does. The phone's hosts entries (Hosts) send a
-// mapped host's requests to another server.
+// (ShouldInterceptRequest for the page and its requests, OnReceivedError, OnPageFinished); its inline
+// scripts, and those the app evaluates in it, run in a JavaScript engine (Jint) with the page's window,
+// the registered interfaces, setTimeout, fetch (with its response's blob) and FileReader's readAsDataURL.
+// A link of the page followed (FollowLink) goes to the client's ShouldOverrideUrlLoading first, as a tap
+// does. The phone's hosts entries (Hosts) send a mapped host's requests to another server.
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -80,38 +79,31 @@ public class WebView : Android.Widget.FrameLayout
 	int loads;
 
 	// The page loads while the main thread goes on, as on Android, and the client hears of it on the main
-	// thread: the page, its resources (its scripts run in the page's order), then OnPageFinished, also
-	// after an error. A newer load, StopLoading or Destroy ends this one.
+	// thread: the page, its scripts in the page's order, then OnPageFinished, also after an error. A newer
+	// load, StopLoading or Destroy ends this one.
 	async void Load(int load, string url, IDictionary<string, string>? headers)
 	{
-		var (page, finalUrl, _, _, _) = await Fetch(url, headers, mainFrame: true);
+		var (page, _, _, _) = await Fetch(url, headers, mainFrame: true);
 		if (load != loads)
 			return;
 		if (page != null) {
-			Url = finalUrl;
 			Page = page;
-			var engine = scripts = Scripts(finalUrl);
+			var engine = scripts = Scripts(url);
 			scriptsProcess = process;
-			foreach (Match element in Regex.Matches(page, @"<(script|img|link|iframe)\b([^>]*)>(?:(?<=<script\b[^>]*>)(.*?)</script>)?", RegexOptions.Singleline | RegexOptions.IgnoreCase)) {
-				var source = Regex.Match(element.Groups[2].Value, @"\b(?:src|href)\s*=\s*[""']([^""']+)[""']", RegexOptions.IgnoreCase);
-				var script = source.Success ? (await Fetch(new Uri(new Uri(finalUrl), source.Groups[1].Value).ToString(), null, mainFrame: false)).Body : element.Groups[3].Value;
-				if (load != loads)
-					return;
-				if (script != null && element.Groups[1].Value.Equals("script", StringComparison.OrdinalIgnoreCase))
-					Run(engine, () => engine.Evaluate(script));
-			}
+			foreach (Match script in Regex.Matches(page, @"<script\b[^>]*>(.*?)</script>", RegexOptions.Singleline | RegexOptions.IgnoreCase))
+				Run(engine, () => engine.Evaluate(script.Groups[1].Value));
 		}
-		Client?.OnPageFinished(this, finalUrl);
+		Client?.OnPageFinished(this, url);
 	}
 
 	// One request of the page: the client may answer it (ShouldInterceptRequest), else its server does,
-	// with the cookies kept for it. A redirect of the page goes to ShouldOverrideUrlLoading; a page that is
-	// a file (not text) is handed over as a download. Status 0: no answer.
-	async Task<(string? Body, string Url, int Status, byte[]? Data, string? Type)> Fetch(string url, IDictionary<string, string>? headers, bool mainFrame, string method = "GET", string? body = null)
+	// with the cookies kept for it. A page that is a file (not text) is handed over as a download. Status 0:
+	// no answer.
+	async Task<(string? Body, int Status, byte[]? Data, string? Type)> Fetch(string url, IDictionary<string, string>? headers, bool mainFrame, string method = "GET", string? body = null)
 	{
-		var request = new ResourceRequest(url, headers, mainFrame, method);
+		var request = new ResourceRequest(url, headers, method);
 		if (Client?.ShouldInterceptRequest(this, request) is { } answer)
-			return (answer.Data == null ? "" : await new StreamReader(answer.Data).ReadToEndAsync(), url, 200, null, answer.MimeType);
+			return (answer.Data == null ? "" : await new StreamReader(answer.Data).ReadToEndAsync(), 200, null, answer.MimeType);
 		try {
 			// With no active network nothing goes out: Android's web view reports it as a failed host lookup.
 			if (Android.App.Application.Context.GetSystemService(Context.ConnectivityService) is Android.Net.ConnectivityManager { ActiveNetwork: null })
@@ -127,20 +119,16 @@ public class WebView : Android.Widget.FrameLayout
 			using var response = await http.SendAsync(message);
 			foreach (var setCookie in response.Headers.TryGetValues("Set-Cookie", out var set) ? set : [])
 				CookieManager.Instance.SetCookie(url, setCookie);
-			if (mainFrame && response.Headers.Location is { } location) {
-				var target = new Uri(new Uri(url), location).ToString();
-				return Client?.ShouldOverrideUrlLoading(this, new ResourceRequest(target, null, true)) == true ? (null, url, 0, null, null) : await Fetch(target, headers, mainFrame);
-			}
 			var type = response.Content.Headers.ContentType?.MediaType ?? "text/html";
 			if (mainFrame && !type.StartsWith("text/")) {
 				OnDownload(new DownloadEventArgs(url, "", response.Content.Headers.ContentDisposition?.ToString() ?? "", type, response.Content.Headers.ContentLength ?? -1));
-				return (null, url, 0, null, null);
+				return (null, 0, null, null);
 			}
-			return (await response.Content.ReadAsStringAsync(), url, (int)response.StatusCode, await response.Content.ReadAsByteArrayAsync(), type);
+			return (await response.Content.ReadAsStringAsync(), (int)response.StatusCode, await response.Content.ReadAsByteArrayAsync(), type);
 		} catch (HttpRequestException e) {
 			if (mainFrame)
 				Client?.OnReceivedError(this, request, new ResourceError(e.HttpRequestError == HttpRequestError.NameResolutionError ? ClientError.HostLookup : ClientError.Connect, e.Message));
-			return (null, url, 0, null, null);
+			return (null, 0, null, null);
 		}
 	}
 
@@ -188,7 +176,7 @@ public class WebView : Android.Widget.FrameLayout
 
 		async void Answer()
 		{
-			var (_, _, status, data, type) = await Fetch(url, headers, mainFrame: false, method, body);
+			var (_, status, data, type) = await Fetch(url, headers, mainFrame: false, method, body);
 			if (!Live(engine))
 				return;
 			var response = new JsObject(engine);
@@ -250,7 +238,7 @@ public class WebView : Android.Widget.FrameLayout
 		var url = Url == null ? href : new Uri(new Uri(Url), href).ToString();
 		if (Client == null)
 			Context?.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(url)).AddFlags(ActivityFlags.NewTask));
-		else if (!Client.ShouldOverrideUrlLoading(this, new ResourceRequest(url, null, true)))
+		else if (!Client.ShouldOverrideUrlLoading(this, new ResourceRequest(url, null)))
 			LoadUrl(url);
 	}
 
@@ -328,15 +316,14 @@ public interface IWebResourceRequest : IJavaObject, IJavaPeerable
 	IDictionary<string, string>? RequestHeaders { get; }
 }
 
-// A request of the page (the page itself or one of its resources), as the client is asked about it.
+// A request of the page (the page itself or one of its scripts' fetches), as the client is asked about it.
 sealed class ResourceRequest : Java.Lang.Object, IWebResourceRequest
 {
-	public ResourceRequest(string url, IDictionary<string, string>? headers, bool mainFrame, string method = "GET") { Url = Android.Net.Uri.Parse(url); RequestHeaders = headers ?? new Dictionary<string, string>(); IsForMainFrame = mainFrame; Method = method; }
+	public ResourceRequest(string url, IDictionary<string, string>? headers, string method = "GET") { Url = Android.Net.Uri.Parse(url); RequestHeaders = headers ?? new Dictionary<string, string>(); Method = method; }
 
 	public Android.Net.Uri? Url { get; }
 	public string? Method { get; }
 	public IDictionary<string, string>? RequestHeaders { get; }
-	public bool IsForMainFrame { get; }
 }
 
 sealed class ResourceError : WebResourceError
@@ -355,7 +342,7 @@ public abstract class WebResourceError : Java.Lang.Object
 	public abstract ClientError ErrorCode { get; }
 }
 
-public enum ClientError { Unknown = -1, HostLookup = -2, Connect = -6, Timeout = -8 }
+public enum ClientError { HostLookup = -2, Connect = -6 }
 
 [Register("android/webkit/WebResourceResponse", DoNotGenerateAcw = true)]
 public class WebResourceResponse : Java.Lang.Object
