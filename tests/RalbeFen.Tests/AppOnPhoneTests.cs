@@ -118,12 +118,12 @@ public sealed class PhoneWithApp
         return (MainViewModel)ScreenViewModel;
     }
 
-    /// <summary>The quick login of the demo number 510100100 with its SMS code, to the quick main screen.</summary>
-    public QuickMainViewModel QuickLoginToQuickMainScreen()
+    /// <summary>The quick login of a number (the demo number 510100100) with its SMS code, to the quick main screen.</summary>
+    public QuickMainViewModel QuickLoginToQuickMainScreen(string number = "510100100")
     {
         Finger(() => { ((LoginTypeSelectViewModel)ScreenViewModel).LoginTypeSelectCommand.Execute(LoginType.AUTO); return Task.CompletedTask; });
         Tap("GoButtonCommand");
-        ((SmsQuickLoginViewModel)ScreenViewModel).RawInputNumber = "510100100";
+        ((SmsQuickLoginViewModel)ScreenViewModel).RawInputNumber = number;
         Tap("NextCommand");
         ((SmsQuickLoginVerificationViewModel)ScreenViewModel).Code = "123456";
         Tap("VerifyBySmsCommand");

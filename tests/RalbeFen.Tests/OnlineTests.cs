@@ -129,6 +129,17 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
+    public void Job4_Online_AQuickPrepaidLoginsDiscoverListsAnOffer()
+    {
+        var app = new PhoneWithApp();
+        var main = app.QuickLoginToQuickMainScreen("510800800");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(QuickDiscoverViewModel)));
+
+        var allTab = (DiscoverTabViewModel)((QuickDiscoverViewModel)app.InnerViewModel).Pages[0];
+        Assert.NotEmpty(allTab.OfferItemsCollection.OfferSections.OfType<OfferTileCollectionViewModel>().SelectMany(section => section.OfferTileCollection));
+    }
+
+    [Fact]
     public void Job20_Online_TheFixDiagnosticsWebPageLoadsWithTheWebIdentity()
     {
         var app = new PhoneWithApp();
