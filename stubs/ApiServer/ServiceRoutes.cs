@@ -150,6 +150,9 @@ public static class ServiceRoutes
                 return Results.Json(Result("ERROR", "Brak zmian w pakiecie.", null));
             if (request.Text("mode") != "order")
                 return Results.Json(Result("OK", "Zlecenie można zrealizować.", null));
+            // The order is kept: an added package's service then shows as active, a removed one's as deactivated.
+            foreach (var service in request["serviceList"]?.AsArray() ?? new JsonArray())
+                state.Statuses[$"{request.Text("msisdn")}/{service.Text("serviceId")}"] = service.Text("action") == "a" ? "ACTIVE" : "DEACTIVE";
             return Results.Json(Result("OK", "Zlecenie przyjęte do realizacji.",
                 CustomerRoutes.AddDisposition(backend, "MODIFICATION", "Zmiana pakietu", "Pakiet usług")));
         });

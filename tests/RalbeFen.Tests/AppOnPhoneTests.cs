@@ -100,19 +100,19 @@ public sealed class PhoneWithApp
     }
 
     /// <summary>The README's demo session (online with the server's password): e-mail login, no PIN, welcome, then the chosen account's main screen.</summary>
-    public MainViewModel DemoLoginToMainScreen(int account = 1, string password = "Demo123")
+    public MainViewModel DemoLoginToMainScreen(int account = 1, string password = "Demo123", string email = "demo@example.com")
     {
         Tap("GoButtonCommand");
         var login = (LoginViewModel)ScreenViewModel;
-        login.Login = "demo@example.com";
+        login.Login = email;
         login.Password = password;
         Tap("LoginCommand");
         Tap("SkipCommand");              // no PIN
         Tap("SecondButtonCommand");      // confirm
         Tap("StartCommand");             // welcome screen
         Tap("SecondButtonCommand");      // skip the contacts permission
-        var accounts = (ChangeAccountViewModel)ScreenViewModel;
-        Tap("SelectAccountCommand", accounts.ChangeAccountItems[account]);
+        if (ScreenViewModel is ChangeAccountViewModel accounts)   // a customer of one account has no choice
+            Tap("SelectAccountCommand", accounts.ChangeAccountItems[account]);
         if (ScreenViewModel is RalbeFen.Core.ViewModel.Alerts.DiscountAlertViewModel)
             Back();                      // the online customer's discount alert, which its data's timing may show first
         return (MainViewModel)ScreenViewModel;

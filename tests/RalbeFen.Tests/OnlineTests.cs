@@ -9,7 +9,9 @@ using RalbeFen.Api.Online.Cache;
 using RalbeFen.Api.Online.Errors;
 using RalbeFen.Core.Services.Invoices;
 using RalbeFen.Core.Services.SignedDocuments;
+using RalbeFen.Core.Resources;
 using RalbeFen.Core.Utils;
+using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.Contact;
 using RalbeFen.Core.ViewModel.Contact.Support;
 using RalbeFen.Core.ViewModel.Contact.Support.Chat;
@@ -21,6 +23,9 @@ using RalbeFen.Core.ViewModel.Documents.Items;
 using RalbeFen.Core.ViewModel.InternalWeb;
 using RalbeFen.Core.ViewModel.Menu;
 using RalbeFen.Core.ViewModel.Shop;
+using RalbeFen.Core.ViewModel.Vases;
+using RalbeFen.Core.ViewModel.Vases.Items.Details;
+using RalbeFen.Core.ViewModel.Vases.Items.VasPackages;
 using RalbeFen.Droid;
 using Xunit;
 
@@ -137,6 +142,20 @@ public class OnlineTests : IAsyncLifetime
 
         var allTab = (DiscoverTabViewModel)((QuickDiscoverViewModel)app.InnerViewModel).Pages[0];
         Assert.NotEmpty(allTab.OfferItemsCollection.OfferSections.OfType<OfferTileCollectionViewModel>().SelectMany(section => section.OfferTileCollection));
+    }
+
+    [Fact]
+    public void Job10_Online_ACompanyLinesPackageIsOrderedFromItsDetails()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen(password: "Online123", email: "firma@example.com");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
+        app.Tap("ServicesCommand", app.InnerViewModel);
+        var packages = (VasesPackagesViewModel)((VasesViewModel)app.ScreenViewModel).Pages[0];
+        app.Tap("Command", packages.PackageItems.OfType<VasPackageItem>().Single(package => package.ServiceId == "6534"));
+
+        app.Tap("Command", ((VasPackageDetailsViewModel)app.ScreenViewModel).Items.OfType<VasDetailsSpecialButtonItem>().Single());   // enable
+        Assert.Equal(Wording.PAGE_VAS_PACKAGE_MODIFICATION_SUCCESS_TITLE, Assert.IsType<AlertViewModel>(app.ScreenViewModel).AlertTitle);
     }
 
     [Fact]
