@@ -10,7 +10,9 @@ using RalbeFen.Api.Online.Errors;
 using RalbeFen.Core.Model.Consents.Items;
 using RalbeFen.Core.Services.Invoices;
 using RalbeFen.Core.Services.SignedDocuments;
+using RalbeFen.Core.Resources;
 using RalbeFen.Core.Utils;
+using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.AuthorizationBySms;
 using RalbeFen.Core.ViewModel.Consents;
 using RalbeFen.Core.ViewModel.Contact;
@@ -30,6 +32,9 @@ using RalbeFen.Core.ViewModel.Menu.Settings;
 using RalbeFen.Core.ViewModel.Payments.Invoices;
 using RalbeFen.Core.ViewModel.Payments.Summary;
 using RalbeFen.Core.ViewModel.Shop;
+using RalbeFen.Core.ViewModel.Vases;
+using RalbeFen.Core.ViewModel.Vases.Items.Details;
+using RalbeFen.Core.ViewModel.Vases.Items.VasPackages;
 using RalbeFen.Droid;
 using RalbeFen.Droid.Controls.Tab;
 using Xunit;
@@ -213,6 +218,31 @@ public class OnlineTests : IAsyncLifetime
         app.Finger(() => Task.Delay(2000));
 
         Assert.Equal("13.00", ((PrepaidDashboardViewModel)app.InnerViewModel).Items.OfType<PrepaidBalanceItemViewModel>().Single().BalanceFormatted);
+    }
+
+    [Fact]
+    public void Job4_Online_AQuickPrepaidLoginsDiscoverListsAnOffer()
+    {
+        var app = new PhoneWithApp();
+        var main = app.QuickLoginToQuickMainScreen("510800800");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(QuickDiscoverViewModel)));
+
+        var allTab = (DiscoverTabViewModel)((QuickDiscoverViewModel)app.InnerViewModel).Pages[0];
+        Assert.NotEmpty(allTab.OfferItemsCollection.OfferSections.OfType<OfferTileCollectionViewModel>().SelectMany(section => section.OfferTileCollection));
+    }
+
+    [Fact]
+    public void Job10_Online_ACompanyLinesPackageIsOrderedFromItsDetails()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen(password: "Online123", email: "firma@example.com");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
+        app.Tap("ServicesCommand", app.InnerViewModel);
+        var packages = (VasesPackagesViewModel)((VasesViewModel)app.ScreenViewModel).Pages[0];
+        app.Tap("Command", packages.PackageItems.OfType<VasPackageItem>().Single(package => package.ServiceId == "6534"));
+
+        app.Tap("Command", ((VasPackageDetailsViewModel)app.ScreenViewModel).Items.OfType<VasDetailsSpecialButtonItem>().Single());   // enable
+        Assert.Equal(Wording.PAGE_VAS_PACKAGE_MODIFICATION_SUCCESS_TITLE, Assert.IsType<AlertViewModel>(app.ScreenViewModel).AlertTitle);
     }
 
     [Fact]
