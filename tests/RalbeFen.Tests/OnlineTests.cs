@@ -227,7 +227,7 @@ public class OnlineTests : IAsyncLifetime
         var main = app.QuickLoginToQuickMainScreen("510800800");
         app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(QuickDiscoverViewModel)));
 
-        var allTab = (DiscoverTabViewModel)((QuickDiscoverViewModel)app.InnerViewModel).Pages[0];
+        var allTab = Assert.IsType<QuickDiscoverTabViewModel>(app.InnerViewModel);
         Assert.NotEmpty(allTab.OfferItemsCollection.OfferSections.OfType<OfferTileCollectionViewModel>().SelectMany(section => section.OfferTileCollection));
     }
 
