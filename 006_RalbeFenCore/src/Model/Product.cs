@@ -45,7 +45,7 @@ namespace RalbeFen.Core.Model
             : Name;
 
         [Ignore]
-        public bool IsPostpaid => Type is CoreProductType.Postpaid or CoreProductType.Mobile or CoreProductType.Mix
+        public bool IsPostpaid => Type is CoreProductType.Postpaid or CoreProductType.Mix
             or CoreProductType.PostpaidAdditional or CoreProductType.PostpaidBusiness or CoreProductType.PostpaidData;
 
         [Ignore]
