@@ -8,7 +8,7 @@ using MvvmCross.Platforms.Android.Views.Fragments;
 namespace RalbeFen.Droid.Views.Discover
 {
     /// <summary>
-    /// A page of DiscoverView; the host sets its ViewModel to the page it holds.
+    /// A page of DiscoverView or QuickDiscoverView; the host sets its ViewModel to the page it holds.
     /// </summary>
     [Register("DiscoverTabFragment")]
     public class DiscoverTabFragment : MvxFragment<DiscoverTabViewModel>
