@@ -27,25 +27,31 @@ namespace RalbeFen.Api.Online.Converters {
                 case JsonToken.Date:
                     return (DateTime) reader.Value!;
 
-                // Any other token, such as an array start, is read as a run of integers. The run
-                // stops at the first non-integer token.
+                // An array start is read as a run of integers. The run stops at the first
+                // non-integer token. Any other token yields DateTime.MinValue.
                 default:
+                    if (reader.TokenType != JsonToken.StartArray)
+                        return default(DateTime);
+
                     var ints = new List<long>();
 
                     while (reader.Read() && reader.TokenType == JsonToken.Integer)
                         ints.Add((long) reader.Value!);
 
 
-                    // Six values are year, month, day, hour, minute and second. Three or five give
-                    // midnight of [y, m, d]. Any other count yields DateTime.MinValue.
+                    // Six values are year, month, day, hour, minute and second. Five are year, month,
+                    // day, hour and minute. Three give midnight of [y, m, d]. Any other count yields DateTime.MinValue.
                     // Out-of-range parts make the DateTime constructor throw.
                     switch (ints.Count) {
                         case 6:
                             return new DateTime(GiveMeInt(ints[0]), GiveMeInt(ints[1]), GiveMeInt(ints[2]),
                                 GiveMeInt(ints[3]), GiveMeInt(ints[4]), GiveMeInt(ints[5]));
 
-                        case 3:
                         case 5:
+                            return new DateTime(GiveMeInt(ints[0]), GiveMeInt(ints[1]), GiveMeInt(ints[2]),
+                                GiveMeInt(ints[3]), GiveMeInt(ints[4]), 0);
+
+                        case 3:
                             return new DateTime(GiveMeInt(ints[0]), GiveMeInt(ints[1]), GiveMeInt(ints[2]));
 
                         default:
