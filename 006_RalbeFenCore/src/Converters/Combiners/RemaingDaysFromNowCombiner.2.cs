@@ -24,10 +24,10 @@ namespace RalbeFen.Core.Converters.Combiners
             {
                 var stepsArray = steps.ToArray();
 
-                // This cast throws if the value is not a DateTime. Only the first step is read.
-                if (((DateTime?)stepsArray?[0]?.GetValue()).HasValue)
+                // A value that is not a DateTime yields 0 and failure. Only the first step is read.
+                if (stepsArray?[0]?.GetValue() is DateTime date)
                 {
-                    value = TimeProvider.RemainingsDaysFromNow((DateTime)stepsArray[0]?.GetValue());
+                    value = TimeProvider.RemainingsDaysFromNow(date);
                     return true;
                 }
 
