@@ -87,8 +87,10 @@ public class DeeplinkProtocol : IDeeplinkProtocol
         // method.
         var queryHost = HttpUtility.ParseQueryString(uri.Query)[LINK];
 
-        // The nested value must be an absolute URL, because new Uri throws on a relative one.
-        return string.IsNullOrEmpty(queryHost) ? host : GetHost(new Uri(queryHost));
+        // The nested value must be an absolute URL; a relative or malformed one yields no host.
+        return string.IsNullOrEmpty(queryHost) || !Uri.TryCreate(queryHost, UriKind.Absolute, out var nestedUri)
+            ? host
+            : GetHost(nestedUri);
     }
 
 
