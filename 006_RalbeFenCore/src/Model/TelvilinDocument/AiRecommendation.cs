@@ -44,11 +44,12 @@ namespace RalbeFen.Core.Model.TelvilinDocument
         private Dictionary<string, JToken> _additionalData = new();
 
         /// <summary>
-        /// Throws KeyNotFoundException when the payload lacks "attributes", which fails
-        /// deserialization of the item.
+        /// Leaves Attributes null when the payload lacks an "attributes" object.
         /// </summary>
         [OnDeserialized]
         private void OnDeserialized(StreamingContext context) =>
-            Attributes = JObject.Parse(_additionalData["attributes"].ToString());
+            Attributes = _additionalData.TryGetValue("attributes", out var attributes) && attributes is JObject obj
+                ? (JObject)obj.DeepClone()
+                : null;
     }
 }
