@@ -43,8 +43,8 @@ public class DroidRulesTests
         Assert.Equal(ViewStates.Gone, Convert(visibility, null));
 
         var state = new RegexStateToStateEnumConverter();
-        Assert.Equal(StateEnum.Success, Convert(state, RegexState.Good));
-        Assert.Equal(StateEnum.Failed, Convert(state, RegexState.Bad));
+        Assert.Equal(StateEnum.Success, Convert(state, RegexState.Success));
+        Assert.Equal(StateEnum.Failed, Convert(state, RegexState.Failed));
     }
 
     [Fact]

@@ -33,7 +33,7 @@ namespace RalbeFen.Core.Model.Validation
         public void Validate(string password)
         {
             State = _regexAction(password) ? RegexState.Success
-                : State == RegexState.None ? RegexState.None : RegexState.Fail;
+                : State == RegexState.None ? RegexState.None : RegexState.Failed;
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ namespace RalbeFen.Core.Model.Validation
     /// </summary>
     public enum RegexState
     {
-        None, Success, Failed,
-        Fail = Failed, Good = Success, Bad = Failed
+        None, Success, Failed
     }
 }

@@ -12,13 +12,13 @@ namespace RalbeFen.Droid.Utils.Converters.StateEnumConverters
     public class RegexStateToStateEnumConverter : MvxValueConverter<RegexState, StateEnum>
     {
         /// <summary>
-        /// Good and Bad map directly; any other state, such as not yet checked, gives None.
+        /// Success and Failed map directly; any other state, such as not yet checked, gives None.
         /// </summary>
         protected override StateEnum Convert(RegexState value, Type targetType, object parameter, CultureInfo culture)
             => value switch
             {
-                RegexState.Good => StateEnum.Success,
-                RegexState.Bad => StateEnum.Failed,
+                RegexState.Success => StateEnum.Success,
+                RegexState.Failed => StateEnum.Failed,
                 _ => StateEnum.None,
             };
     }
