@@ -60,7 +60,9 @@ namespace RalbeFen.Core.Services.Analytics
             var parameters = new Dictionary<string, string> { { "msName", requestName } };
             foreach (var parameterKey in parameterKeys)
             {
-                parameters.Add("emptyParameter", parameterKey);
+                parameters["emptyParameter"] = parameters.TryGetValue("emptyParameter", out var existing)
+                    ? existing + "," + parameterKey
+                    : parameterKey;
             }
 
             _firebaseAnalyticsHandler.TrackEvent("api.request", "apiRequestInfo", parameters);
