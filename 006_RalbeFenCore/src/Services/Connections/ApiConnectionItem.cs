@@ -1,4 +1,5 @@
 using System.Linq.Expressions;
+using System.Text.Json;
 using RalbeFen.Api.Online.ApiClient;
 using RalbeFen.Core.Utils;
 using RalbeFen.Core.ViewModel._base;
@@ -46,8 +47,11 @@ namespace RalbeFen.Core.Services.Connections
             }
 
             var args      = listParams.ToArray();
-            // Values are joined with their ToString, so a null argument becomes an empty segment.
-            var arguments = string.Join(";", args);
+            // Values are joined with their ToString, or as JSON when ToString gives only the type
+            // name, so a null argument becomes an empty segment.
+            var arguments = string.Join(";", args.Select(a => a != null && a.ToString() == a.GetType().ToString()
+                                                                  ? JsonSerializer.Serialize(a, a.GetType())
+                                                                  : a));
             Id         = $"{className}.{method}.{arguments}";
             ViewModels = new List<BaseViewModel> { actualViewModel };
         }
