@@ -162,13 +162,13 @@ namespace RalbeFen.Core.Services.Contacts
         /// <summary>
         /// Takes the text after the first '=' in the first Content-Disposition value. Backslashes
         /// count as separators, so path parts are dropped, and ".", ".." or blank names throw
-        /// InvalidDataException. For example, filename="a\b.pdf" gives b.pdf with the trailing
-        /// quote kept.
+        /// InvalidDataException. Surrounding quotes and spaces are removed. For example,
+        /// filename="a\b.pdf" gives b.pdf.
         /// </summary>
         private static string GetFileName(HttpResponseMessage response)
         {
-            var headerFileName = response.Content.Headers.GetValues("Content-Disposition").First().Split('=')[1];
-            var fileName = Path.GetFileName(headerFileName.Replace('\\', '/'));
+            var headerFileName = response.Content.Headers.GetValues("Content-Disposition").First().Split(new[] { '=' }, 2)[1];
+            var fileName = Path.GetFileName(headerFileName.Replace('\\', '/')).Trim('"', ' ');
             if (string.IsNullOrWhiteSpace(fileName) || fileName.Trim('"', ' ') == "." || fileName.Trim('"', ' ') == "..")
                 throw new InvalidDataException("Invalid file name in Content-Disposition header.");
 
