@@ -164,8 +164,9 @@ namespace RalbeFen.Core.Services.Dashboard.Factories
             foreach (var account in otherBillingAccounts)
             {
                 var nonTelcoProducts = ExtractNonTelcoProducts(account.Products);
+                index = 0;
 
-                if (nonTelcoProducts.Any())
+                while (index < nonTelcoProducts.Count)
                 {
                     foreach (var deviceItem in nonTelcoProducts[index].InnerProducts)
                     {
@@ -179,7 +180,7 @@ namespace RalbeFen.Core.Services.Dashboard.Factories
                         }
                     }
 
-                    index += index;
+                    index++;
                 }
             }
 
