@@ -118,6 +118,9 @@ namespace RalbeFen.Core.Services.Deeplink.Strategies
         
         private async Task HandleDeeplinkToVasFixDetails(IDeeplinkProtocol deeplinkProtocol, string businessId, CoreProductType productType)
         {
+            if (_userService.ActiveUser == null)
+                return;
+
             var product = GetProductForBusinessIdAndProductType(deeplinkProtocol.Parameters, businessId, productType);
 
             // Fix and OTT details are skipped for AUTO login or when no matching product is found.
