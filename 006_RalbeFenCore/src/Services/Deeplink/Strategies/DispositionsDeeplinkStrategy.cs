@@ -39,8 +39,8 @@ public class DispositionsDeeplinkStrategy : IDeeplinkStrategy<DispositionsDeepli
 			return;
 		}
 		
-		// The parameters are copied into a new dictionary. The copy constructor throws if
+		// The parameters are copied into a new dictionary. An empty dictionary is used if
 		// Parameters is null.
-		await _navigationService.Navigate<DispositionsInternalWebViewModel, Dictionary<string, string>>(new Dictionary<string, string>(deeplinkProtocol.Parameters));
+		await _navigationService.Navigate<DispositionsInternalWebViewModel, Dictionary<string, string>>(deeplinkProtocol.Parameters != null ? new Dictionary<string, string>(deeplinkProtocol.Parameters) : new Dictionary<string, string>());
 	}
 }
