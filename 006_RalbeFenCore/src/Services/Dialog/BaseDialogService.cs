@@ -42,7 +42,7 @@ namespace RalbeFen.Core.Services.Dialog
 
             // The registration lives only until the await returns. A null token gives a null
             // using, which C# allows.
-            using var _ = cancelToken?.Register(actionSheetDialog.Dispose);
+            using var _ = cancelToken?.Register(() => BaseDialogService.Cancel(actionSheetDialog, tcs));
 
             return await tcs.Task;
         }
