@@ -9,6 +9,8 @@ using MvvmCross.IoC;
 
 namespace RalbeFen.Core.Services.Discover.Factories.GoToTiles
 {
+    using GoToTile = RalbeFen.Core.Model.Discover.GoToTile.GoToTile;
+
     /// <summary>
     /// Builds the discovery "go to" tile view model from a remote GoToTile, serving both the
     /// specific and the generic offer tile factory contracts.
