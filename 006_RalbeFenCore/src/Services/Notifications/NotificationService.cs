@@ -92,34 +92,42 @@ namespace RalbeFen.Core.Services.Notifications
             // carrying the same HashId cannot both pass the check and store the item twice. Every
             // return after this point must release it.
             await _saveNotificationSemaphoreSlim.WaitAsync();
-            // Items with a null or empty HashId skip the duplicate check, so they are always
-            // inserted.
-            if (!string.IsNullOrEmpty(notificationItem.HashId))
+            try
             {
-                List<NotificationItem> notificationItems = await _dataBase.ReadTable<NotificationItem>();
-                NotificationItem databaseNotificationItem =
-                    notificationItems.FirstOrDefault(n => n.HashId == notificationItem.HashId);
-                if (databaseNotificationItem != null)
+                // Items with a null or empty HashId skip the duplicate check, so they are always
+                // inserted.
+                if (!string.IsNullOrEmpty(notificationItem.HashId))
                 {
-                    // This early exit must release the semaphore itself; otherwise every later
-                    // StoreNotification call would wait forever.
-                    _saveNotificationSemaphoreSlim.Release();
-                    return;
+                    List<NotificationItem> notificationItems = await _dataBase.ReadTable<NotificationItem>();
+                    NotificationItem databaseNotificationItem =
+                        notificationItems.FirstOrDefault(n => n.HashId == notificationItem.HashId);
+                    if (databaseNotificationItem != null)
+                    {
+                        // This early exit must release the semaphore itself; otherwise every later
+                        // StoreNotification call would wait forever.
+                        _saveNotificationSemaphoreSlim.Release();
+                        return;
+                    }
+                }
+
+                // The item is saved before its buttons because the buttons take notificationItem.Id as
+                // their foreign key, and that Id is read after this save.
+                await _dataBase.SaveNewInTable(notificationItem);
+
+                if (notificationItem.Buttons != null)
+                {
+                    foreach (NotificationButton notificationButton in notificationItem.Buttons)
+                    {
+                        notificationButton.NotificationId = notificationItem.Id;
+                    }
+
+                    await _dataBase.SaveNewInTable(notificationItem.Buttons);
                 }
             }
-
-            // The item is saved before its buttons because the buttons take notificationItem.Id as
-            // their foreign key, and that Id is read after this save.
-            await _dataBase.SaveNewInTable(notificationItem);
-
-            if (notificationItem.Buttons != null)
+            catch
             {
-                foreach (NotificationButton notificationButton in notificationItem.Buttons)
-                {
-                    notificationButton.NotificationId = notificationItem.Id;
-                }
-
-                await _dataBase.SaveNewInTable(notificationItem.Buttons);
+                _saveNotificationSemaphoreSlim.Release();
+                throw;
             }
 
             _saveNotificationSemaphoreSlim.Release();
