@@ -56,9 +56,11 @@ namespace RalbeFen.Core.Services.Notifications
 			{
 				// LastOrDefault picks the latest matching row when several notifications share the
 				// same deeplink.
+				var storedButtons = await _dataBase.ReadTable<NotificationButton>();
 				notificationItem = notificationsItems.LastOrDefault(n =>
 			 	n.ActionValue == deeplink ||
-			 	(n.Buttons != null && n.Buttons.Any(b => b.ActionValue == deeplink)));
+			 	(n.Buttons != null && n.Buttons.Any(b => b.ActionValue == deeplink)) ||
+			 	storedButtons.Any(b => b.NotificationId == n.Id && b.ActionValue == deeplink));
 			}
 
 			if (notificationItem == null)
