@@ -101,9 +101,11 @@ namespace RalbeFen.Core.Services.Payment
         {
             if (status.Status == PaymentStatusType.Completed)
             {
-                // A success only marks the documents as pending; the row stays until it expires,
-                // so later checks still report a started transaction.
+                // A success marks the documents as pending and removes the row, so later checks
+                // no longer report a started transaction.
                 await _pendingDocumentsManager.Add(details.DocumentsToPay);
+                await _dataBase.Remove(details);
+                return;
             }
 
             // Declined or older than 15 minutes removes the row, whatever the status; pending ones
