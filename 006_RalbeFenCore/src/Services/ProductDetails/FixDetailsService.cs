@@ -35,7 +35,7 @@ public class FixDetailsService : IFixDetailsService
 
     public async Task<ProductDetail> GetFixProductDetails(Product product, BaseViewModel actualViewModel)
     {
-        var fixProductsCostAndDependentServices = await _vasesFixSource.GetFixCustomerServicesWithAllAddons(false, actualViewModel);
+        var fixProductsCostAndDependentServices = await _vasesFixSource.GetFixCustomerServicesWithAllAddons(product.Type == CoreProductType.Magnum, actualViewModel);
         
         var fixProductService = _vasesFixSource.GetServiceWithAddonsForProduct(product, fixProductsCostAndDependentServices);
         // The loyalty end date is overwritten only when a matching service exists, so a date
