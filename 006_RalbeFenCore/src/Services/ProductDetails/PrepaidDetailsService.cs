@@ -233,7 +233,7 @@ namespace RalbeFen.Core.Services.ProductDetails
             var generalCashBisDetail = CreatePrepaidProductDetail(prepaidStatus.GeneralCashBis,
                 PrepaidBalanceType.PromotionalCash);
             var promotionalCashDetail = CreatePrepaidProductDetail(prepaidStatus.PromotionalCash,
-                PrepaidBalanceType.Ferb);
+                PrepaidBalanceType.PromotionalCash);
             var savingsCashDetail = CreatePrepaidProductDetail(prepaidStatus.Piggy, PrepaidBalanceType.Piggy);
             var ferbCashDetail = CreatePrepaidFerbProductDetail(ferbItem);
             var inactiveFeeDetail = CreatePrepaidInactiveFeeProductDetail(prepaidStatus.InactivityFeeData);
