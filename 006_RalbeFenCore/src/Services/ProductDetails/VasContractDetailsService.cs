@@ -61,8 +61,12 @@ namespace RalbeFen.Core.Services.ProductDetails
         public async Task<IList<VasParameter>> GetVasContractParameters(Product product, BaseViewModel actualViewModel)
         {
             var vases = await _vasesService.GetAllVases(product.BusinessId, actualViewModel);
-            // Unlike the method above, there is no null or empty check here: First() throws on an
-            // empty list.
+            // As in the method above, a null or empty add-on list yields no parameters.
+            if (vases == null || !vases.Any())
+            {
+                return new List<VasParameter>();
+            }
+
             var activatedVas = vases.First();
 
             return GetOnlyParametersWithValue(activatedVas.Parameters);
