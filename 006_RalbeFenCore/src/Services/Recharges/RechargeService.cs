@@ -172,9 +172,9 @@ namespace RalbeFen.Core.Services.Recharges
                 var rechargeNumbers = await _dataBase.ReadTable<RechargeNumber>();
 
                 // This filter reads rechargeNumbers before the null fallback below, so a null
-                // table result throws here.
+                // table result keeps every prepaid number.
                 var prepaidNumbers = GetPrepaidNumbers()
-                    .Where(prepaidItem => rechargeNumbers.FirstOrDefault(x => x.Number == prepaidItem.Number) == null).ToList();
+                    .Where(prepaidItem => rechargeNumbers?.FirstOrDefault(x => x.Number == prepaidItem.Number) == null).ToList();
 
                 var rechargeTable = rechargeNumbers ?? Enumerable.Empty<RechargeNumber>();
 
