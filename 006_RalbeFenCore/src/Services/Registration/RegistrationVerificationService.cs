@@ -77,16 +77,14 @@ namespace RalbeFen.Core.Services.Registration
         {
             switch (exception.Error)
             {
-                // This reads FullError without a null check, so the error body is expected to be
-                // present.
                 case HttpStatusCode.Unauthorized when
-                    exception.FullError.Code == ERROR_CODE && exception.FullError.Parameters?.BlockedUntilDate != null:
+                    exception.FullError?.Code == ERROR_CODE && exception.FullError.Parameters?.BlockedUntilDate != null:
                     throw new RegistrationVerificationBlockedException(exception);
             }
             
             // This is only raised when the server sends a block duration and exactly one attempt
             // remains, so the user can be warned before the next failure.
-            if (exception.FullError.Code == ERROR_CODE
+            if (exception.FullError?.Code == ERROR_CODE
                 && exception.FullError.Parameters?.BlockTimeInSeconds != null
                 && exception.FullError.Parameters?.AvailableAttempts == PENULTIMATE_ATTEMPT
                 )
@@ -96,7 +94,7 @@ namespace RalbeFen.Core.Services.Registration
 
             // This is a substring match on the server's description text, so a change in the
             // server wording stops this exception from being raised.
-            if (exception.FullError.Description.Contains(REGISTRATION_VERIFICATION_INVALID_CODE_DESCRIPTION))
+            if (exception.FullError?.Description.Contains(REGISTRATION_VERIFICATION_INVALID_CODE_DESCRIPTION) == true)
             {
                 throw new RegistrationInvalidCodeException(exception);
             }
