@@ -104,7 +104,9 @@ namespace RalbeFen.Core.Services.Dashboard.Factories
                 GhostUuid = ghost.Uuid,
                 Code = ghost.Code
             };
-            (string title, string description) = GetDefaultTitleAndOptionallyDescriptionForGhostType(ghost.Config.GhostConfig.GhostType);
+            (string title, string description) = ghost.Config.GhostConfig == null
+                ? (null, null)
+                : GetDefaultTitleAndOptionallyDescriptionForGhostType(ghost.Config.GhostConfig.GhostType);
             
             return new DashboardGhostArgs<TGhostConfig>(parentAnalyticsName)
             {

@@ -119,10 +119,12 @@ namespace RalbeFen.Core.Services.RemoteAction.Factories
                 Code = ghost.Code
             };
 
-            // Reads GhostType from the config, so a ghost with a null config throws
-            // NullReferenceException here. A type with no default wording throws ArgumentException
+            // Reads GhostType from the config, so a ghost with a null config gets no default
+            // wording. A type with no default wording throws ArgumentException
             // even if the remote config has its own texts.
-            var (title, description) = GetUserTypeBasedDefaultTitleAndDescription(ghost.Config.GhostConfig.GhostType);
+            var (title, description) = ghost.Config.GhostConfig == null
+                ? ((string)null, (string)null)
+                : GetUserTypeBasedDefaultTitleAndDescription(ghost.Config.GhostConfig.GhostType);
             return new DashboardGhostArgs<TGhostConfig>(parentAnalyticsName)
             {
                 GhostConfig = (TGhostConfig)ghost.Config.GhostConfig,
@@ -160,8 +162,7 @@ namespace RalbeFen.Core.Services.RemoteAction.Factories
         }
 
         /// <summary>
-        /// Wording for individual customers. Unlike the business table, AddInternetPrepaid has no
-        /// case here and throws for individual users, while TvProduct has a case only here.
+        /// Wording for individual customers. TvProduct has a case only here.
         /// </summary>
         private static (string title, string description) GetTitleAndDescriptionForIndividualUser(GhostType ghostType)
         {
@@ -195,6 +196,8 @@ namespace RalbeFen.Core.Services.RemoteAction.Factories
                     return (Wording.PAGE_GHOST_VAS_CONTRACT_AND_APPLICATION_TAB_VALUE, null);
                 case GhostType.QuickInternetMobilePrepaid:
                     return (Wording.PAGE_GHOST_BIG_INTERNET_MOBILE_TITLE, Wording.PAGE_GHOST_BIG_INTERNET_MOBILE_DESCRIPTION);
+                case GhostType.AddInternetPrepaid:
+                    return (null, Wording.GHOST_DEFAULT_DESCRIPTION_PREPAID_QUICK_AND_ADD_INTERNET);
                 case GhostType.Stationary:
                     return (Wording.GHOST_DEFAULT_TITLE_STATIONARY_B2C, Wording.GHOST_DEFAULT_DESCRIPTION_STATIONARY_B2C);
                 case GhostType.FixInternet:
