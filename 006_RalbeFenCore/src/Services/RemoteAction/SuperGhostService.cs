@@ -135,9 +135,8 @@ namespace RalbeFen.Core.Services.RemoteAction
             }
 
             var type = !string.IsNullOrEmpty(superGhostId) ? GhostType.SuperGhost : GhostType.QuickSuperGhost;
-            // Only superGhostId is passed, so for a quick super ghost the lookup gets a null or
-            // empty id even though the type is QuickSuperGhost.
-            var ghost = await _ghostService.TryGetGhostByUuid(null, superGhostId, type);
+            // The id from the scheme that matches the chosen type is passed to the lookup.
+            var ghost = await _ghostService.TryGetGhostByUuid(null, type == GhostType.SuperGhost ? superGhostId : quickSuperGhostId, type);
 
             if (ghost == null)
             {
