@@ -41,7 +41,8 @@ namespace RalbeFen.Core.Services.Usages.Postpaid
 			return _usageItemFactory.CreateUsageItem(usage, summaryType);
 		}
 
-		public AccountUsageSummaryItem CreateAccountUsageSummaryItem(AccountCurrentCost accountCurrentCost,
+		public AccountUsageSummaryItem CreateAccountUsageSummaryItem(
+			RalbeFen.Api.Online.Model.Usage.AccountCurrentCost accountCurrentCost,
 			Period usagePeriod)
 		{
 			return new AccountUsageSummaryItem
