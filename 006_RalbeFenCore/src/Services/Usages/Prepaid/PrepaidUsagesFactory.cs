@@ -56,8 +56,8 @@ namespace RalbeFen.Core.Services.Usages.Prepaid
         UsageMinutesSummaryViewModel CreatePrepaidMinutesSummary(Product product, UsageHistory usageHistory)
         {
             var result = Mvx.IoCProvider.IoCConstruct<UsageMinutesSummaryViewModel>();
-            // Unlike the single-item path, this sum reads TotalUsage.Amount with no null fallback.
-            var duration = TimeSpan.FromSeconds(usageHistory.Records.Where(x => UsageSummaryTypeMapping.FromPrepaidUsageType(x.Type, true) == UsageSummaryType.Phone).Sum(x => x.TotalUsage.Amount));
+            // Like the single-item path, a record without TotalUsage counts as 1 in this sum.
+            var duration = TimeSpan.FromSeconds(usageHistory.Records.Where(x => UsageSummaryTypeMapping.FromPrepaidUsageType(x.Type, true) == UsageSummaryType.Phone).Sum(x => x.TotalUsage?.Amount ?? 1));
             result.Prepare(new UsageMinutesSummaryViewArgs()
             {
                 Hours = (int)duration.TotalHours,
