@@ -112,9 +112,9 @@ namespace RalbeFen.Core.Services.Vases.Factories
 
             yield return new VasDetailsDescriptionItem(Wording.PAGE_VAS_DETAILS_DESCRIPTION, oneTimePackageItem.Description, true);
 
-            // Users who are not logged in get a plain activate button with no command set.
-            // Everyone else gets a login or registration label picked by the quick login factory.
-            if (_userService.ActiveUser.LoginType == RalbeFen.Utils.Enums.LoginType.NotLogged)
+            // Logged-in users get a plain activate button with no command set.
+            // Users who are not logged in get a login or registration label picked by the quick login factory.
+            if (_userService.ActiveUser.LoginType != RalbeFen.Utils.Enums.LoginType.NotLogged)
             {
                 yield return new VasDetailsButtonItem(Wording.PAGE_VAS_ONE_TIME_PACKAGE_BUTTON_ACTIVE);
             }
