@@ -32,7 +32,7 @@ public class ConsentsSource : IConsentsSource
         // The answers are fetched before the specs, and two requests go out in sequence, not in
         // parallel.
         var consentsResponse = await _connectionService.Request((apiClient, cancellationToken) => apiClient.Consent.GetConsents(_userRepository.ActiveUser.CustomerId, dataStrategy, cancellationToken), viewModel);
-        var userConsents = consentsResponse.Data;
+        var userConsents = consentsResponse?.Data;
         var consentSpecs = await GetSortedConsentSpecs(legalFormType, viewModel);
         return (consentSpecs, userConsents);
     }
@@ -104,7 +104,7 @@ public class ConsentsSource : IConsentsSource
     private async Task<IList<ConsentSpec>> GetSortedConsentSpecs(LegalFormType legalFormType, BaseViewModel actualViewModel)
     {
         var consentSpecs = (await _connectionService.Request((apiClient, cancellationToken) => apiClient.Consent.GetConsentSpecs(cancellationToken),
-            actualViewModel)).Data;
+            actualViewModel))?.Data ?? new List<ConsentSpec>();
 
         // These two specs are picked out before the category filter so they stay in the list even
         // if their category is filtered out, and they end up last.
