@@ -103,13 +103,26 @@ namespace RalbeFen.Core.Sources.Settings.Security
         }
 
         /// <summary>
-        /// Unlike the lookup above, this always sends the active user's own customer id, even for a
-        /// representative.
+        /// Like the lookup above, a representative sends the customer id of the first stored user
+        /// who lists this representative.
         /// </summary>
-        public Task ChangeSMSAuthorizationNumber(string msisdn, BaseViewModel actualViewModel)
+        public async Task ChangeSMSAuthorizationNumber(string msisdn, BaseViewModel actualViewModel)
         {
-            return _cs.Request(
-                (apiClient, cancellationToken) => apiClient.Customer.PostChangeSMSAuthorization(_userService.ActiveUser.CustomerId, msisdn, cancellationToken),
+            string customerId;
+
+            var activeUser = _userService.ActiveUser;
+            if (activeUser.IsRepresentative)
+            {
+                var users = await _userService.GetUsers();
+                customerId = users.FirstOrDefault(user => user.HasRepresentativeWithId(activeUser.Id))?.CustomerId;
+            }
+            else
+            {
+                customerId = activeUser.CustomerId;
+            }
+
+            await _cs.Request(
+                (apiClient, cancellationToken) => apiClient.Customer.PostChangeSMSAuthorization(customerId, msisdn, cancellationToken),
                 actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
         }
     }
