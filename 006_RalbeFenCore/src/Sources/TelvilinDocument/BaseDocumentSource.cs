@@ -34,15 +34,29 @@ public abstract class BaseDocumentSource : IDocumentSource
     public async Task<NbaContent> GetNbaContent(string slugName)
     {
         var jsonResponse = await _cacheService.GetCachedResponse<string>(slugName);
-        // The cache is skipped when it has no entry or its content parses to null; in either case
-        // the document is fetched again.
-        return (jsonResponse != null ? GetContent(jsonResponse) : null) ?? await TryGetNbaContent(slugName);
+        // The cache is skipped when it has no entry, or its content fails to parse or parses to null;
+        // in each case the document is fetched again.
+        NbaContent cachedContent = null;
+        if (jsonResponse != null)
+        {
+            try
+            {
+                cachedContent = GetContent(jsonResponse);
+            }
+            catch (Exception exception)
+            {
+                Log.Exception(this, exception, nameof(GetNbaContent));
+            }
+        }
+        return cachedContent ?? await TryGetNbaContent(slugName);
     }
 
     public async Task<RecommendationResponse> GetRecommendationResponse(string slugName)
     {
         var jsonResponse = await _cacheService.GetCachedResponse<string>(slugName);
-        return (jsonResponse != null ? _jsonSerializer.Deserialize<RecommendationResponse>(jsonResponse) : null) ?? await TryGetRecommendationResponse(slugName);
+        // Cached content that fails to parse is skipped, like a missing entry, and fetched again.
+        _jsonSerializer.TryDeserialize(jsonResponse, out RecommendationResponse cachedResponse);
+        return cachedResponse ?? await TryGetRecommendationResponse(slugName);
     }
 
     /// <summary>
