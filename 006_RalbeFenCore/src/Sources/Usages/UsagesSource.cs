@@ -118,6 +118,10 @@ namespace RalbeFen.Core.Sources.Usages
             var result = await _cs.Request((apiClient, cancellationToken) => apiClient.Prepaid.GetStatus(msisdn, dataStrategy, cancellationToken), actualViewModel, shouldRefreshToken: true, statusForRefreshToken: HttpStatusCode.Unauthorized);
 
             var prepaidStatus = result.Data;
+            if (prepaidStatus == null)
+            {
+                return null;
+            }
 
             await SavePrepaidProduct(msisdn, prepaidStatus);
 
