@@ -31,13 +31,13 @@ public class UserPartySource : IUserPartySource
                 // Each call goes through the connection service with the current view model and
                 // the flag and Unauthorized status it passes on every party request.
                 var individualParty = await _connectionService.Request((apiClient, cancellationToken) => apiClient.Party.GetIndividualParty(customer.EngagedParty.Id, cancellationToken), actualViewModel, true, HttpStatusCode.Unauthorized);
-                // The response is dereferenced without a null check here, unlike
+                // The response is null-checked here, like
                 // GetRepresentative, which returns null when the result is null.
-                individual = individualParty.Data;
+                individual = individualParty?.Data;
                 break;
             case LegalFormType.ORGANIZATION:
                 var partyOrganization = await _connectionService.Request((apiClient, cancellationToken) => apiClient.Party.GetOrganizationParty(customer.EngagedParty.Id, cancellationToken), actualViewModel, true, HttpStatusCode.Unauthorized);
-                organization = partyOrganization.Data;
+                organization = partyOrganization?.Data;
                 break;
         }
 
