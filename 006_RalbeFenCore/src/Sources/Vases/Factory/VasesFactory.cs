@@ -936,7 +936,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
                 }
                 else
                 {
-                    CreateTechnicialGroup(operation, operation.ConfirmationMessage, result);
+                    CreateTechnicialGroup(operation, serviceParameters.UserDescription, result);
                 }
             }
             
@@ -1031,7 +1031,7 @@ namespace RalbeFen.Core.Sources.Vases.Factory
 
             foreach (var param in operation.Params)
             {
-                CreateTechnicialOperation(operation.Name, operation.Description, userDescription, operation.ConfirmationMessage, param, group.VasParameters);
+                CreateTechnicialOperation(operation.Name, operation.Description, operation.ConfirmationMessage, userDescription, param, group.VasParameters);
             }
             
             result.Add(group);
