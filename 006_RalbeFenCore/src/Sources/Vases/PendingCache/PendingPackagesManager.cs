@@ -199,8 +199,8 @@ namespace RalbeFen.Core.Sources.Vases.PendingCache
             var cachedPendingActivationPackages = validPendingRequests.SelectMany(request => request.PendingPackages).Where(package => package.PendingStatus == ServiceStatus.PendingActivation).ToList();
             var cachedPendingDeactivationPackages = validPendingRequests.SelectMany(request => request.PendingPackages).Where(package => package.PendingStatus == ServiceStatus.PendingDeactivation).ToList();
 
-            // First throws if neither list holds an item with a non-empty Msisdn.
-            var msisdn = activated.Concat(deactivated).First(item => !string.IsNullOrEmpty(item.Msisdn)).Msisdn;
+            // Msisdn is null if neither list holds an item with a non-empty Msisdn.
+            var msisdn = activated.Concat(deactivated).FirstOrDefault(item => !string.IsNullOrEmpty(item.Msisdn))?.Msisdn;
             // Packages already pending with the same target status in a surviving request are
             // skipped, so repeating a change adds no duplicate entry.
             var activatedPackages = activated.Where(item => !cachedPendingActivationPackages.Any(pendingPackage => pendingPackage.EqualsPackageItem(item))).Select(item => PreparePendingPackage(item, ServiceStatus.PendingActivation));
