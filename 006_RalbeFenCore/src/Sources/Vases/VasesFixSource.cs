@@ -260,7 +260,7 @@ namespace RalbeFen.Core.Sources.Vases
         /// </summary>
         private static DependentService GetDependentServiceForProduct(Product product, IEnumerable<ServiceWithAddons> servicesWithAddons)
         {
-            return servicesWithAddons.Where(x => x.IsMultiProduct).SelectMany(x => x.DependentServices)
+            return servicesWithAddons?.Where(x => x.IsMultiProduct).SelectMany(x => x.DependentServices)
                 .FirstOrDefault(z => z.ProductType.ToCoreProductType() == product.Type &&
                                      z.DesignationNumber == product.ProductId);
         }
