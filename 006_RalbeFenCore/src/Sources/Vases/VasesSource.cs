@@ -452,12 +452,12 @@ public class VasesSource : IVasesSource
 
         // For the "my" category only Active services are kept; an empty category keeps every
         // service. Ordering puts active items first, then pending ones, then the rest by title.
-        return services.Where(x =>
+        return services.Where(service => service != null)
+            .Where(x =>
                 category.Equals(Wording.PAGE_VASES_MY_CATEGORY)
                     ? x.Status == ServiceStatus.Active
                     : string.IsNullOrEmpty(category) ||
-                      x.Categories.Contains(category))
-            .Where(service => service != null)
+                      x.Categories != null && x.Categories.Contains(category))
             .Select(service => _vasesFactory.CreateVasItem(category, service))
             .OrderByDescending(vasItem => vasItem.IsActive)
             .ThenBy(vasItem => !vasItem.IsPending)
