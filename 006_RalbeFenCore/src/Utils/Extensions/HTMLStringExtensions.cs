@@ -62,7 +62,7 @@ namespace RalbeFen.Core.Utils.Extensions
             var change = text.Replace("\n", string.Empty);
             // After newlines are removed, trailing <br> tags and whitespace at the end are
             // stripped.
-            var result = Regex.Replace(change, @"((<\/?\s*br\s*\/?>)|(?=\s|(<.*>)*))*(?=(\s|(<.*>))*$)", string.Empty);
+            var result = Regex.Replace(change, @"((<\/?\s*br\s*\/?>)|\s)+(?=(\s|(<[^>]*>))*$)", string.Empty);
             return result;
         }
     }
