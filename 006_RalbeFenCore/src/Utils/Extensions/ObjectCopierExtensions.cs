@@ -29,7 +29,8 @@ namespace RalbeFen.Core.Utils.Extensions
 
 			var serializeSettings = new JsonSerializerSettings
 			{
-				NullValueHandling = NullValueHandling.Ignore
+				NullValueHandling = NullValueHandling.Ignore,
+				TypeNameHandling = TypeNameHandling.Auto
 			};
 			if (serializeJsonConverters != null)
 			{
