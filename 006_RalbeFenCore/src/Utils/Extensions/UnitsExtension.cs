@@ -42,9 +42,9 @@ namespace RalbeFen.Core.Utils.Extensions
                 ? TimeSpan.FromSeconds(self * 60)
                 : TimeSpan.FromSeconds(self);
 
-            // Days are not counted, so durations of 24 hours or more wrap, e.g. 1500 minutes gives
-            // "60".
-            return $"{time.Hours * 60 + time.Minutes}";
+            // Days are counted too, so durations of 24 hours or more do not wrap, e.g. 1500 minutes
+            // gives "1500".
+            return $"{(long)time.TotalMinutes}";
         }
 
         public static string GetPrettySecToHours(this long self, bool isShortFormat = false)
