@@ -29,11 +29,11 @@ namespace RalbeFen.Core.Utils.Extensions
             }
 
             // Splits on & or ;, and values that themselves contain '=' are joined back together. A
-            // repeated key keeps all its values, joined by commas. Empty pieces are dropped, so
-            // "a==b" reads as a=b.
+            // repeated key keeps all its values, joined by commas. Empty parameters are dropped, and
+            // only the first '=' separates key from value, so "a==b" reads as a with value "=b".
             return uri.Query.TrimStart('?')
                 .Split(new[] { '&', ';' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(parameter => parameter.Split(new[] { '=' }, StringSplitOptions.RemoveEmptyEntries))
+                .Select(parameter => parameter.Split(new[] { '=' }, 2))
                 .Where(s => s.Any())
                 .GroupBy(
                     parts => parts[0],
