@@ -10,7 +10,7 @@ namespace RalbeFen.Core.Utils.HttpClient
         /// The handler comes from the provider, so the handler's lifetime is managed there.
         /// </summary>
         public HttpClientAdapter(IHttpMessageHandlerProvider handlerProvider) :
-            base(handlerProvider.GetOrCreate())
+            base(handlerProvider.GetOrCreate(), false)
         {
         }
 
