@@ -24,7 +24,7 @@ namespace RalbeFen.Core.Utils.HttpClient
             }
 
             return GetPolicy(request)
-                .ExecuteAsync(() => executeFunc(request, cancellationToken));
+                .ExecuteAsync(ct => executeFunc(request, ct), cancellationToken);
         }
 
         private static AsyncRetryPolicy<HttpResponseMessage> GetPolicy(HttpRequestMessage httpRequestMessage)
