@@ -118,6 +118,13 @@ public class MoNavigationService : MvxNavigationService, IMoNavigationService
         , CancellationToken cancellationToken = default(CancellationToken))
     {
         ValidateArguments(request, viewModel);
+        if (_remoteConfigService.IsMaintenanceModeEnabled())
+        {
+            // Call the navigation service here to go to MaintenanceModeViewModel and return thru this stack
+            await base.Navigate(typeof(MaintenanceModeViewModel), presentationBundle, cancellationToken);
+            return default;
+        }
+
         var hasNavigated = false;
         var tcs = new TaskCompletionSource<object>();
 
@@ -184,6 +191,13 @@ public class MoNavigationService : MvxNavigationService, IMoNavigationService
     {
         // Unlike the overload above, this one also requires a non-null param.
         ValidateArguments(request, viewModel, param);
+        if (_remoteConfigService.IsMaintenanceModeEnabled())
+        {
+            // Call the navigation service here to go to MaintenanceModeViewModel and return thru this stack
+            await base.Navigate(typeof(MaintenanceModeViewModel), presentationBundle, cancellationToken);
+            return default;
+        }
+
         var hasNavigated = false;
 
         if (cancellationToken != CancellationToken.None)
