@@ -35,8 +35,8 @@ namespace RalbeFen.Core.ViewModel.ChangeAccount.Items
         private void FillDataFromNonTelcoBillingAccountArgs(NonTelcoBillingAccountArgs args)
         {
             Product product = args.Product;
-            // ?. covers a null list but not an empty one, where First throws.
-            InnerProduct firstInnerProduct = product.InnerProducts?.First();
+            // ?. covers a null list and FirstOrDefault an empty one.
+            InnerProduct firstInnerProduct = product.InnerProducts?.FirstOrDefault();
             BillingAccount billingAccount = args.BillingAccount;
             
             Type = product.Type;
