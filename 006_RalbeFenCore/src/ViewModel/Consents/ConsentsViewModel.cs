@@ -317,7 +317,7 @@ namespace RalbeFen.Core.ViewModel.Consents
                 _consentsChange.Clear();
                 this.SaveCommand.RaiseCanExecuteChanged();
                 
-                await _consentsService.GetConsentsData(this, _isFromOffers);
+                await this.LoadConsents();
                 await _consentsService.SendAnalyticsAboutCyrovikAndPartnerConsents(this);
                 
                 if (_isFromOffers)
