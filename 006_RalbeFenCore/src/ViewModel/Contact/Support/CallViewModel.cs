@@ -169,7 +169,7 @@ namespace RalbeFen.Core.ViewModel.Contact.Support
         {
             // No call is made until the mobile config has loaded, because the script arguments and
             // token come from it.
-            if (MobileConfig == null)
+            if (MobileConfig == null || _supportTopic == null)
             {
                 return;
             }
