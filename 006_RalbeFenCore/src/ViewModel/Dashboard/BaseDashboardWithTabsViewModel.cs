@@ -74,7 +74,10 @@ namespace RalbeFen.Core.ViewModel.Dashboard
                 if (_dashboardSearchItems == value) return;
 
                 if (SetProperty(ref _dashboardSearchItems, value))
+                {
                     _dashboardSearchItems?.Config(UpdateDashboardItemsWhenIsSearchActiveChanged);
+                    UpdateDashboardItems();
+                }
             }
         }
 
