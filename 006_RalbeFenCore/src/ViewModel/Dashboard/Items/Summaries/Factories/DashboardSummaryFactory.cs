@@ -42,7 +42,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Summaries.Factories
 		    var viewModel = Mvx.IoCProvider.IoCConstruct<SummaryUpArrowViewModel>();
 		    viewModel.ClickCommand = PreparePaymentCommand(viewModel, parentAnalyticName);
 		    viewModel.CardTitle = Wording.PAGE_DASHBOARD_INVOICES_OVERPAYMENT;
-		    viewModel.CardSubtitlePartA = Wording.PAGE_INVOICEINFO_NOINVOICES_DAYSTONEXT + " ";
+		    viewModel.CardSubtitlePartA = string.Format(Wording.PAGE_INVOICEINFO_NOINVOICES_DAYSTONEXT, string.Empty) + " ";
 		    viewModel.CardSubtitlePartB = StringHelpers.GetDaysString(daysToNextInvoice);
 		    viewModel.Currency = Wording.CURRENCY_UNIT;
 		    viewModel.AmountString = string.Format(Wording.CURRENCY_FORMAT_STRING, overpaymentAmount);
