@@ -93,9 +93,9 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items.Tabs
         {
             _messenger = messenger;
             _notAcceptedContractService = notAcceptedContractService;
-            // The subscription token is kept so ViewDestroy can drop it; the handler runs on a
-            // thread-pool thread, not the UI thread.
-            _token = messenger.SubscribeOnThreadPoolThread<RefreshMessage>(OnMessageReceived);
+            // The subscription token is kept so ViewDestroy can drop it; the handler runs on the
+            // UI thread.
+            _token = messenger.SubscribeOnMainThread<RefreshMessage>(OnMessageReceived);
         }
 
         private void OnMessageReceived(RefreshMessage refreshMessage)
