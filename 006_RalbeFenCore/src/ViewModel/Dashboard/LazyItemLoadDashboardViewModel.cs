@@ -96,7 +96,12 @@ public abstract partial class LazyItemLoadDashboardViewModel : BaseViewModel
         {
             // Snapshotted with ToList because completing runs remove entries from the dictionary
             // while this cancels.
-            _lazyLoadingCancellationTokens.Select(pair => pair.Key).ToList().ForEach(tokenSource => tokenSource.Cancel());
+            List<CancellationTokenSource> tokenSources;
+            lock (_lazyLoadingCancellationTokens)
+            {
+                tokenSources = _lazyLoadingCancellationTokens.Select(pair => pair.Key).ToList();
+            }
+            tokenSources.ForEach(tokenSource => tokenSource.Cancel());
         }
         catch(Exception exception)
         {
@@ -108,12 +113,15 @@ public abstract partial class LazyItemLoadDashboardViewModel : BaseViewModel
     private void DisposeAndRemoveCancellationTokenIfExists(CancellationTokenSource cancellationTokenSource)
     {
         // Guards against disposing a source twice when more than one exit path reaches here.
-        if (!_lazyLoadingCancellationTokens.ContainsKey(cancellationTokenSource))
+        lock (_lazyLoadingCancellationTokens)
         {
-            return;
-        }
+            if (!_lazyLoadingCancellationTokens.ContainsKey(cancellationTokenSource))
+            {
+                return;
+            }
 
-        _lazyLoadingCancellationTokens.Remove(cancellationTokenSource);
+            _lazyLoadingCancellationTokens.Remove(cancellationTokenSource);
+        }
         cancellationTokenSource.Dispose();
     }
 
@@ -121,7 +129,12 @@ public abstract partial class LazyItemLoadDashboardViewModel : BaseViewModel
     {
         // Copied before filtering so entries removed by finishing runs do not disturb the
         // enumeration.
-        _lazyLoadingCancellationTokens.ToList()
+        List<KeyValuePair<CancellationTokenSource, IDashboardLazyLoadingItemViewModel>> snapshot;
+        lock (_lazyLoadingCancellationTokens)
+        {
+            snapshot = _lazyLoadingCancellationTokens.ToList();
+        }
+        snapshot
             .Where(pair => pair.Value == itemViewModel)
             .Select(keyValuePair => keyValuePair.Key)
             .ToList()
@@ -143,7 +156,10 @@ public abstract partial class LazyItemLoadDashboardViewModel : BaseViewModel
     {
         var cancellationTokenSource = new CancellationTokenSource();
 
-        _lazyLoadingCancellationTokens.Add(cancellationTokenSource, itemViewModel);
+        lock (_lazyLoadingCancellationTokens)
+        {
+            _lazyLoadingCancellationTokens.Add(cancellationTokenSource, itemViewModel);
+        }
 
         _taskAdapter.Run(() => LoadLazyLoadingItemWithDelayIfNotCancelled(itemViewModel, cancellationTokenSource));
     }
