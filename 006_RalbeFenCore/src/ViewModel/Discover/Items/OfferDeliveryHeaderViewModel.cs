@@ -140,8 +140,11 @@ namespace RalbeFen.Core.ViewModel.Discover.Items
 
             }
 
-            // Last() throws when the factory returns no addresses.
-            offerDeliveryItemViewModels.Last().IsLastItem = true;
+            // Only a non-empty list has a last item to mark.
+            if (offerDeliveryItemViewModels.Count > 0)
+            {
+                offerDeliveryItemViewModels.Last().IsLastItem = true;
+            }
 
             // With a single address it is selected automatically and marked as the only one, so
             // the section is valid without a tap.
