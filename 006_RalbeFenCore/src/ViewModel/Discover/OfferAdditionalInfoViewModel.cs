@@ -64,7 +64,8 @@ public class OfferAdditionalInfoViewModel : BaseViewModel<Guid>, IPagedViewModel
             var headerItemViewModels = _fillableOfferItemsFactory.Create(
                 offerViewModel.Offer.Config.AdditionalInfo?.HeaderItems, offerViewModel.Offer);
             HeaderItemViewModels = new MvxObservableCollection<IOfferItemViewModel>(headerItemViewModels);
-            Pages = new MvxObservableCollection<BasePageViewModel>(CreatePages(offerViewModel.Offer));
+            var pages = CreatePages(offerViewModel.Offer);
+            Pages = pages is null ? null : new MvxObservableCollection<BasePageViewModel>(pages);
         }
     }
 
