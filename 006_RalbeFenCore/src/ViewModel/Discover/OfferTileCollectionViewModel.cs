@@ -52,6 +52,11 @@ namespace RalbeFen.Core.ViewModel.Discover
         public void TrackAnalyticsOnVisible()
         {
             // Becoming visible counts as the first tile appearing.
+            if (OfferTileCollection?.Count == 0)
+            {
+                return;
+            }
+
             TrackOfferTileAppearCommand.Execute(0);
         }
 
