@@ -44,7 +44,7 @@ namespace RalbeFen.Core.ViewModel.Discover.Processors
             };
 
             IEnumerable<string> GetCollectionValue(string key) =>
-                _collectionContentEnricher.GetCollectionContentOrNull<string>(nbaContent, key);
+                _collectionContentEnricher.GetCollectionContentOrNull<string>(nbaContent, key) ?? Enumerable.Empty<string>();
 
             string GetValue(string value, bool isZeroStringNullValue = false) =>
                 _textProcessor.GetText(nbaContent, value).MapNullAndEmptyValues(isZeroStringNullValue);
