@@ -138,9 +138,13 @@ public class DocumentsSortViewModel : BaseViewModel<DocumentsSortOptionArgs, Doc
 	private DocumentsSortOptionViewModel SelectedSortOption
 	{
 		get => _selectedSortOption;
-		// Changing the option rebuilds the orders list with its own default, so the order the user
-		// had chosen is dropped from the list.
-		set => SetProperty(ref _selectedSortOption, value, () => SortOrders = new MvxObservableCollection<DocumentsSortOrderViewModel>(CreateOrders(SelectedSortOption!.SortOption).ToList()));
+		// Changing the option rebuilds the orders list with its own default, so the selected order
+		// is reset to that default.
+		set => SetProperty(ref _selectedSortOption, value, () =>
+		{
+			SortOrders = new MvxObservableCollection<DocumentsSortOrderViewModel>(CreateOrders(SelectedSortOption!.SortOption).ToList());
+			SelectedSortOrder = SortOrders.FirstOrDefault(order => order.IsSelected);
+		});
 	}
 
 	private DocumentsSortOrderViewModel SelectedSortOrder
