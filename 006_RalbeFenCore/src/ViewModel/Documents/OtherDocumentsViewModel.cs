@@ -53,9 +53,9 @@ namespace RalbeFen.Core.ViewModel.Documents
                     await NavigationService.Navigate<DocumentsSortViewModel, DocumentsSortOptionArgs,
                         DocumentsSortOptionArgs>(_currentSortOptionArgs);
 
-                // The sort screen's result replaces the current choice as it is, so whatever it
-                // returns becomes the option used to re-sort.
-                _currentSortOptionArgs = result;
+                // The sort screen's result replaces the current choice; when it returns none, the
+                // current choice is kept for the re-sort.
+                _currentSortOptionArgs = result ?? _currentSortOptionArgs;
                 CreateSortedList();
             });
         }
