@@ -180,8 +180,8 @@ public class FerbExchangeViewModel : BaseViewModel<FerbArgs>
         // IsNumeric runs first so that Convert.ToInt32 is reached only for numeric text; zero and
         // negative counts are rejected.
         return value.IsNumeric()
-               && Convert.ToInt32(value) > 0
-               && value.Length <= STRING_MAX_LENGTH;
+               && value.Length <= STRING_MAX_LENGTH
+               && Convert.ToInt32(value) > 0;
     }
 
     private async Task RefreshData()
