@@ -230,9 +230,12 @@ namespace RalbeFen.Core.ViewModel.Lock
                 _lockScreenService.PinHash = parameter.PinHash;
             }
 
-            // Each lock screen starts with fresh attempt counters, so errors from an earlier
-            // screen don't bring sign-out closer.
-            _lockScreenService.ResetCounters();
+            // Setup screens start with fresh attempt counters. The unlock screen keeps them, so
+            // wrong PINs typed since the last unlock still count toward sign-out.
+            if (CurrentScreen != ScreenType.Normal)
+            {
+                _lockScreenService.ResetCounters();
+            }
         }
 
         public override void ViewAppearing()
@@ -390,7 +393,7 @@ namespace RalbeFen.Core.ViewModel.Lock
             {
                 await NavigationService.Close(this);
             }
-            else
+            else if (!isAlreadyHandled)
             {
                 await GoToFingerprint();
             }
@@ -503,6 +506,8 @@ namespace RalbeFen.Core.ViewModel.Lock
         private async Task CorrectValidation()
         {
             _analyticsService.TrackButtonClick("pinUnlockLockScreen", AnalyticsViewName);
+            // A successful unlock starts the attempt counters afresh.
+            _lockScreenService.ResetCounters();
 
             // Without a next screen, the result tells the caller whether a new PIN was just
             // confirmed (the RepeatPin screen). Action still runs afterwards.
@@ -575,8 +580,8 @@ namespace RalbeFen.Core.ViewModel.Lock
                 { 
                     Title = Wording.PAGE_PIN_HELP_TITLE,
                     Message = _platformUtils.DeviceType == DeviceType.iOS
-                        ? Wording.PAGE_PIN_HELP_CONTENT_AND
-                        : Wording.PAGE_PIN_HELP_CONTENT_IOS,
+                        ? Wording.PAGE_PIN_HELP_CONTENT_IOS
+                        : Wording.PAGE_PIN_HELP_CONTENT_AND,
                 });
             });
             NumpadCommand = new MvxCommand<int>(AddOrRemoveDigit);
