@@ -168,7 +168,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.ContactDetails
                 StreetCorrespondenceAddress = correspondenceAddress.StreetName;
                 BuildingNumberCorrespondenceAddress = correspondenceAddress.StreetNumber;
                 LocalNumberCorrespondenceAddress = correspondenceAddress.InternalAddress;
-                ZipCodeCorrespondenceAddress = string.Format(ZIP_CODE_FORMAT, int.Parse(correspondenceAddress.Postcode));
+                ZipCodeCorrespondenceAddress = string.Format(ZIP_CODE_FORMAT, int.Parse(correspondenceAddress.Postcode.Replace("-", string.Empty)));
                 CityCorrespondenceAddress = correspondenceAddress.Locality;
                 
                 // Fills the item now so it matches the loaded fields before any edit.
