@@ -80,7 +80,7 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Payments
                 AlertResult confirmAlertResult = await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(confirmationAlertArgs);
                 // Only the first button, Remove, deletes the card; the second button and the close
                 // button do nothing.
-                if (confirmAlertResult.IsFirstButtonClicked)
+                if (confirmAlertResult?.IsFirstButtonClicked == true)
                 {
                     await HandleFuncAndErrors(TryDeletePayment, () => IsProgressVisible = false, shouldHandleForbiddenApiException: false);
                 }
