@@ -192,9 +192,9 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings.Payments
         {
             if (IsEmailEInvoicePresentationMedia(mediaType))
             {
-                // Copies the shown address as the confirmed one; Email must already hold the
-                // pending address at this point.
-                AppSettings.InvoiceSettingsEmail = Email;
+                // Copies the pending address as the confirmed one before the pending values are
+                // cleared.
+                AppSettings.InvoiceSettingsEmail = AppSettings.NewInvoiceSettingsEmail;
             }
             AppSettings.NewInvoiceSettingsEmail = string.Empty;
             AppSettings.NewInvoiceSettingsMediaType = PresentationMedia.Unknown;
