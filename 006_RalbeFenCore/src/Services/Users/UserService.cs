@@ -264,9 +264,8 @@ namespace RalbeFen.Core.Services.Users
 
         private static UserToLogoutViewModel ToUserToLogoutViewModel(User user, string userSessionId = null, string userPhoneModel = null)
         {
-            // A missing first or last name leaves that initial out. An empty name string throws on
-            // [0].
-            var initials = $"{user.FirstName?[0]}{user.LastName?[0]}";
+            // A missing or empty first or last name leaves that initial out.
+            var initials = $"{new string(user.FirstName?.Take(1).ToArray())}{new string(user.LastName?.Take(1).ToArray())}";
             var fullName = user.FirstName + " " + user.LastName;
             // Uses the phone model as the subtitle when one is given, and otherwise the email.
             return new UserToLogoutViewModel(user.Id, userPhoneModel ?? user.Email, fullName, initials, userSessionId, user.IsRepresentative);

@@ -84,8 +84,8 @@ namespace RalbeFen.Core.ViewModel.Menu.Settings
 		private void InitializeFields()
 		{
 			// Initials from the first letter of each name, e.g. "Anna" and "Nowak" give "AN"; a
-			// missing name contributes nothing, but an empty name string throws.
-			ShortName = $"{_userService.ActiveUser?.FirstName?[0]}{_userService.ActiveUser?.LastName?[0]}";
+			// missing or empty name contributes nothing.
+			ShortName = $"{new string(_userService.ActiveUser?.FirstName?.Take(1).ToArray())}{new string(_userService.ActiveUser?.LastName?.Take(1).ToArray())}";
 			FullName = _userService.ActiveUser?.FirstName + " " + _userService.ActiveUser?.LastName;
 			Email = _userService.ActiveUser?.Email!;
 		}
