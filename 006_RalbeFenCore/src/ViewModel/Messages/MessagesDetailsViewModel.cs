@@ -1,5 +1,6 @@
 using RalbeFen.Core.Services.Deeplink;
 using RalbeFen.Utils.Interfaces;
+using System;
 using MvvmCross;
 using MvvmCross.Commands;
 using RalbeFen.Core.Resources;
@@ -49,8 +50,15 @@ namespace RalbeFen.Core.ViewModel.Messages
             // removes the notification currently shown before closing.
             DeleteCommand = new MvxCommand(async () =>
             {
-                await _notificationService.RemoveNotification(NotificationItem);
-                await Close();
+                try
+                {
+                    await _notificationService.RemoveNotification(NotificationItem);
+                    await Close();
+                }
+                catch (Exception)
+                {
+                    // The message stays open when it cannot be removed.
+                }
             });
             // Opening a message clears system notifications.
             _notificationService.RemoveSystemNotifications();
