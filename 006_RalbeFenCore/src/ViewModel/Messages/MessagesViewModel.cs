@@ -92,10 +92,9 @@ public class MessagesViewModel : BaseViewModel
 		_notificationService = notificationService;
 		_pushPermissionService = pushPermissionService;
 		Title = Wording.PAGE_MESSAGES_TITLE;
-		// Handlers run on a thread-pool thread, not the UI thread, so they mutate MessageItems off
-		// the main thread.
-		_tokenNewNotification = _messenger.SubscribeOnThreadPoolThread<NewNotificationMessage>(NewNotificationAction);
-		_tokenRemoveNotification = _messenger.SubscribeOnThreadPoolThread<RemoveNotificationMessage>(RemoveNotificationAction);
+		// Handlers run on the UI thread, so they mutate MessageItems on the main thread.
+		_tokenNewNotification = _messenger.SubscribeOnMainThread<NewNotificationMessage>(NewNotificationAction);
+		_tokenRemoveNotification = _messenger.SubscribeOnMainThread<RemoveNotificationMessage>(RemoveNotificationAction);
 		InitializeCommands();
 		InitializeWordings();
 	}
