@@ -24,8 +24,8 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
 						.HandleFuncAndErrors(async () =>
 						{
 							viewModel.IsProgressVisible = true;
-							// Only the page's progress is reset in the completion callback; the
-							// invoice row keeps its own flag.
+							// Both the page's progress and the invoice row's own flag are reset
+							// in the completion callback.
 							inv.IsProgressVisible = true;
 							analyticsService.TrackButtonClick(
 								"downloadPdf",
@@ -39,6 +39,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
 						}, () =>
 						{
 							viewModel.IsProgressVisible = false;
+							inv.IsProgressVisible = false;
 						}, Wording.PAGE_INVOICES_ALERT_TITLE, errorMessage: Wording.PAGE_INVOICES_ALERT_TEXT);
 				});
 		}
