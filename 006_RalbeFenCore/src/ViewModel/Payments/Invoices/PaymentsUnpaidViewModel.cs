@@ -164,9 +164,9 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
             // add each selected invoice twice.
             _token ??= _messenger.Subscribe<InvoiceSelectedMessage>(OnInvoiceSelected);
 
-            // Refresh runs on a thread-pool thread and reacts only to messages aimed at this page
+            // Refresh runs on the main thread and reacts only to messages aimed at this page
             // type.
-            _refreshMessageToken ??= _messenger.SubscribeOnThreadPoolThread<RefreshMessage>(async (message) =>
+            _refreshMessageToken ??= _messenger.SubscribeOnMainThread<RefreshMessage>(async (message) =>
             {
                 if (message.ViewModelToRefreshType == GetType())
                 {
@@ -210,10 +210,6 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
             EmptyStateItem = null;
             var overrun = new InvoiceOverrun();
 
-            // Cleared before selection is rebuilt; otherwise a reload would keep old view models
-            // and double the total.
-            SelectedInvoices.Clear();
-
             var invoiceInfo = await _invoicesService.GetInvoiceInfo(this);
 
             // The overrun is fetched only when unpaid documents exist; otherwise an empty
@@ -222,6 +218,10 @@ namespace RalbeFen.Core.ViewModel.Payments.Invoices
             {
                 overrun = await _invoicesService.TryGetOverrun(this);
             }
+
+            // Cleared before selection is rebuilt; otherwise a reload would keep old view models
+            // and double the total.
+            SelectedInvoices.Clear();
 
             var invoiceViewModels = _paymentsUnpaidFactory.CreateOrderedInvoicesFromDocuments(invoiceInfo.UnpaidDocuments);
 
