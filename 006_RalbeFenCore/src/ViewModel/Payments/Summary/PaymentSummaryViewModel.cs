@@ -152,14 +152,15 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
 
             ChangePaymentMethodCommand = new MvxAsyncCommand(async () =>
             {
-                // Navigation may return null if the picker closes without a choice; the setter
-                // then keeps the previous selection.
+                // Navigation may return null if the picker closes without a choice; the previous
+                // selection is then kept.
                 var newMethod =
                     await NavigationService
                         .Navigate<ChangePaymentMethodViewModel, List<PaymentMethodViewModel>
                             , PaymentMethodViewModel>(PresentedPaymentMethods);
 
-                SelectedPaymentMethodViewModel = newMethod;
+                if (newMethod != null)
+                    SelectedPaymentMethodViewModel = newMethod;
 
                 // The email is reloaded after a change, since it can decide whether paying is
                 // possible.
