@@ -179,7 +179,7 @@ namespace RalbeFen.Core.ViewModel.Recharges
                     await NavigationService.Navigate<RechargeChangePaymentMethodViewModel,
                         RechargeChangePaymentMethodArgs, RechargePaymentMethodViewModel>(args);
 
-                SelectedPaymentMethod = selectedPaymentMethod;
+                SelectedPaymentMethod = selectedPaymentMethod ?? SelectedPaymentMethod;
             });
 
             // The same command toggles between editing and saved. An empty number keeps the field
