@@ -126,6 +126,11 @@ namespace RalbeFen.Core.ViewModel.Recharges
             piggyPaymentMethod.Description = piggyValue;
             
             PaymentMethods.Add(piggyPaymentMethod);
+            if (SelectedPaymentMethod == null && _initiallySelectedPaymentMethod?.RechargePaymentMethodType == RechargePaymentMethodType.Piggy)
+            {
+                SelectedPaymentMethod = piggyPaymentMethod;
+                piggyPaymentMethod.IsSelected = true;
+            }
         }
 
         public override void ViewDisappearing()
@@ -178,9 +183,10 @@ namespace RalbeFen.Core.ViewModel.Recharges
             _initiallySelectedPaymentMethod = parameter.SelectedMethod;
             _rechargeValue = parameter.RechargeValue;
             // Only Transfer exists when Prepare runs, because Piggy is added later in Initialize.
-            // A passed-in Piggy method would find no match, and First would throw.
-            SelectedPaymentMethod = PaymentMethods.First(p => p.RechargePaymentMethodType == parameter.SelectedMethod.RechargePaymentMethodType);
-            SelectedPaymentMethod.IsSelected = true;
+            // A passed-in Piggy method finds no match here and is selected once Piggy is added.
+            SelectedPaymentMethod = PaymentMethods.FirstOrDefault(p => p.RechargePaymentMethodType == parameter.SelectedMethod.RechargePaymentMethodType);
+            if (SelectedPaymentMethod != null)
+                SelectedPaymentMethod.IsSelected = true;
         }
     }
 }
