@@ -192,7 +192,7 @@ public class RegistrationLinkAccountViewModel : BaseViewModel<RegistrationBasicA
 
         // Only the return button brings the blocked alert back. Other ways of leaving the reminder
         // do not.
-        if (result.IsReturnButtonClicked)
+        if (result?.IsReturnButtonClicked ?? false)
             await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(_alertArgsBlocked);
     }
 
