@@ -83,7 +83,7 @@ public abstract class SearchProductViewModel<TItemType, TProductItemViewModel, T
     /// </summary>
     private async Task LoadAllProducts()
     {
-        if (SearchItems.Any())
+        if (SearchItems.Count > 1)
         {
             ShowSearchItems();
             return;
@@ -92,6 +92,7 @@ public abstract class SearchProductViewModel<TItemType, TProductItemViewModel, T
         // The header goes in before the await so it is present at index 0 while products load;
         // ClearSearchItems relies on that position.
         var searchHeader = CreateSearchHeaderItem();
+        SearchItems.Clear();
         SearchItems.Add(searchHeader);
 
         // Products are fetched once and cached for the life of the view model; later searches
