@@ -169,9 +169,9 @@ public class VasDetailsParamRadioButtonsItem : MvxNotifyPropertyChanged, IVasDet
         // IsChanged is relative to the value at construction, not to the previous value.
         IsChanged = !_tmpValue.Equals(value);
 
-        // Non-technical services write to the original service parameter; technical ones write to
-        // the parameter itself.
-        if (isTechnicial == false)
+        // Non-technical services write to the original service parameter when there is one; all
+        // others write to the parameter itself.
+        if (isTechnicial == false && Parameter.OriginalServiceParameter != null)
         {
             Parameter.OriginalServiceParameter.Value = value;
         }
