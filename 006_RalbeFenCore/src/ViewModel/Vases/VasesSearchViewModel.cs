@@ -156,10 +156,10 @@ namespace RalbeFen.Core.ViewModel.Vases
             }
 
             // i tracks the position in toReturn, which is shifted by every inserted header. It
-            // starts at 1 because either a header or the first item already sits at index 0.
+            // starts at 1 when a header sits at index 0, and at 0 otherwise.
             // Example with types A,A,B: [hA,a1,a2,b1]; i reaches 3 at b1 and the B header is
             // inserted there.
-            var i = 1;
+            var i = type != VasCategoryType.Others ? 1 : 0;
             foreach (var vas in sortedByTypeVasesList)
             {
                 if (vas.CurrentType != type)
