@@ -152,7 +152,7 @@ public class CodeTextInput : EditText
         {
             public bool OnKey(View v, Keycode keyCode, KeyEvent e)
             {
-                if (keyCode == Keycode.Del)
+                if (keyCode == Keycode.Del && e.Action == KeyEventActions.Down)
                 {
                     Deleting?.Invoke(this, EventArgs.Empty);
                 }
