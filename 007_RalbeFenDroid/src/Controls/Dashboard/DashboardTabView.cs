@@ -30,6 +30,12 @@ namespace RalbeFen.Droid.Controls.Dashboard
                 if (value == null || ReferenceEquals(value, _dataContext))
                     return;
 
+                if (_dataContext != null)
+                {
+                    _dataContext.PropertyChanged -= DataContextOnPropertyChanged;
+                    TabSelected -= OnTabSelected;
+                }
+
                 _dataContext = value;
 
                 // Subscribing must come before UpdateControl so later Tabs or SelectedIndex
@@ -62,7 +68,7 @@ namespace RalbeFen.Droid.Controls.Dashboard
 
             // SelectedTabIndex is read from the model, and the check against TabCount keeps
             // GetTabAt from getting an index the rebuilt strip does not have yet.
-            if (e.PropertyName == nameof(TabsBaseViewModel.SelectedIndex) && SelectedTabIndex < TabCount)
+            if (e.PropertyName == nameof(TabsBaseViewModel.SelectedIndex) && SelectedTabIndex >= 0 && SelectedTabIndex < TabCount)
                 GetTabAt(SelectedTabIndex).Select();
         }
 
