@@ -30,6 +30,8 @@ namespace RalbeFen.Droid.Controls.Dashboard
         public TmpDashboardView(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
+            _errorTextView = new TextView(context);
+            AddView(_errorTextView);
         }
 
         protected override void Dispose(bool disposing)
