@@ -62,9 +62,9 @@ namespace RalbeFen.Droid.Controls
             if (e.Action != MotionEventActions.Up)
                 return base.OnTouchEvent(e);
 
-            // Compares screen X with the view's right edge minus the drawable width; this needs a
+            // Compares the view-relative X with the view's width minus the drawable width; this needs a
             // right drawable, or the index returns null.
-            if (!(e.RawX >= Right - GetCompoundDrawables()[DRAWABLE_RIGHT].Bounds.Width()))
+            if (!(e.GetX() >= Width - GetCompoundDrawables()[DRAWABLE_RIGHT].Bounds.Width()))
                 return base.OnTouchEvent(e);
 
             // The tap is consumed even when no command is set.
