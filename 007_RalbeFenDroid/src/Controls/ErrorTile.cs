@@ -159,6 +159,11 @@ public class ErrorTile : CardView
 
         // For an unknown name the id is 0, and in that case the current image is kept.
         int resourceId = Context.Resources.GetIdentifier(DrawableName, "drawable", Context.PackageName);
+        if (resourceId == 0)
+        {
+            return;
+        }
+
         Drawable? drawable = ResourcesCompat.GetDrawable(Context.Resources, resourceId, Context.Theme);
         if (drawable == null)
         {
