@@ -54,14 +54,15 @@ namespace RalbeFen.Droid.Controls.Layouts
 
         public bool IsErrorVisible
         {
-            // Turning the error off only hides the error block; content and empty states stay
-            // hidden until EmptyStateVisibility changes again.
+            // Turning the error off hides the error block and restores content and empty states
+            // from the current EmptyStateVisibility.
             set
             {
                 _errorLayout.Visibility = value ? ViewStates.Visible : ViewStates.Gone;
                 
                 if (!value)
                 {
+                    SetTabPageContentVisibility(_emptyStateVisibility);
                     return;
                 }
 
