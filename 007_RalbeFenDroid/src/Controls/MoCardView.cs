@@ -87,11 +87,11 @@ public class MoCardView : CardView
         typedArray.Recycle();
     }
 
-    protected override void OnDraw(Canvas? canvas)
+    protected override void DispatchDraw(Canvas? canvas)
     {
-        base.OnDraw(canvas);
+        base.DispatchDraw(canvas);
 
-        // Drawn after the base pass so the outline sits over the card content.
+        // Drawn after the children so the outline sits over the card content.
         if (IsOutlined)
             DrawOutlineBorder(canvas);
     }

@@ -136,6 +136,7 @@ public class View : Java.Lang.Object
 	protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
 	protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
 	protected virtual void OnDraw(Android.Graphics.Canvas canvas) { }
+	protected virtual void DispatchDraw(Android.Graphics.Canvas canvas) { }
 	public virtual bool OnTouchEvent(MotionEvent? e) => false;
 
 	// The host attaches a view when its screen is shown and detaches it when the screen goes.
