@@ -71,7 +71,8 @@ namespace RalbeFen.Droid.Controls.MoRecyclerView
             // command several times per layout pass.
             for (var i = 0; i < ChildCount; i++)
             {
-                OnFullyVisibleItemChanged?.Execute(i);
+                var position = GetChildAdapterPosition(GetChildAt(i));
+                if (position != NoPosition) OnFullyVisibleItemChanged?.Execute(position);
             }
         }
 
@@ -85,6 +86,15 @@ namespace RalbeFen.Droid.Controls.MoRecyclerView
             {
                 GetChildAt(i)?.ClearAnimation();
             }
+        }
+
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+
+            var command = _onFullyVisibleItemChanged;
+            _onFullyVisibleItemChanged = null;
+            OnFullyVisibleItemChanged = command;
         }
 
         protected override void OnDetachedFromWindow()
