@@ -58,7 +58,23 @@ namespace RalbeFen.Droid.Controls.MoRecyclerView
 
             // Reports the first item after each measure, so the initial position is sent before
             // any scroll happens.
+            if (_scrolledByUser)
+            {
+                return;
+            }
+
             OnFullyVisibleItemChanged?.Execute(0);
+        }
+
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+
+            if (_onRecyclerScrolledVisibleItemsListener != null || _onFullyVisibleItemChanged == null) return;
+
+            var command = _onFullyVisibleItemChanged;
+            _onFullyVisibleItemChanged = null;
+            OnFullyVisibleItemChanged = command;
         }
 
         protected override void OnDetachedFromWindow()
