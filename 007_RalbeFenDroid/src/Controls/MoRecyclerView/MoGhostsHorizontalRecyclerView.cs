@@ -98,6 +98,14 @@ namespace RalbeFen.Droid.Controls.MoRecyclerView
         {
             base.OnAttachedToWindow();
 
+            if (_onFullyVisibleItemChanged != null && _onRecyclerScrolledVisibleItemsListener == null)
+            {
+                _onRecyclerScrolledVisibleItemsListener = new OnRecyclerScrolledVisibleItemsListener(
+                    index => OnFullyVisibleItemChanged?.Execute(index),
+                    () => _scrolledByUser = true);
+                AddOnScrollListener(_onRecyclerScrolledVisibleItemsListener);
+            }
+
             // after attaching to window we can start animation if configured
             SetAutoAnimationIfConfigured();
         }
@@ -135,7 +143,7 @@ namespace RalbeFen.Droid.Controls.MoRecyclerView
         /// <summary>
         /// System.Timers raises Elapsed on a pool thread, not on the UI thread.
         /// </summary>
-        private void TimerOnElapsed(object sender, ElapsedEventArgs e) => StartSwipeAnimation();
+        private void TimerOnElapsed(object sender, ElapsedEventArgs e) => Post(StartSwipeAnimation);
 
         private void StartSwipeAnimation()
         {
