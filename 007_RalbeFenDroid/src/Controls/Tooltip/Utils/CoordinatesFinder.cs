@@ -156,7 +156,7 @@ namespace RalbeFen.Droid.Controls.Tooltip.Utils
 
         /// <summary>
         /// If the tip would start left of the padded root edge, it is pinned there and narrowed to
-        /// the distance from that edge to the anchor's right edge.
+        /// the distance from that edge to the anchor's left edge.
         /// </summary>
         private static void AdjustLeftToOutOfBounds(TextView tipView, ViewGroup rootViewGroup, Point point, Coordinates anchorViewCoordinates, Coordinates rootCoordinates)
         {
@@ -165,7 +165,7 @@ namespace RalbeFen.Droid.Controls.Tooltip.Utils
 
             if (point.X < rootLeft)
             {
-                int availableSpace = anchorViewCoordinates.Right - rootLeft;
+                int availableSpace = anchorViewCoordinates.Left - rootLeft;
                 point.X = rootLeft;
 
                 tipViewLayoutParams.Width = availableSpace;
