@@ -70,7 +70,11 @@ namespace RalbeFen.Droid.Implementation
                 var displayNameColumn = contactCursor.GetColumnIndex(ContactsContract.ContactNameColumns.DisplayName);
                 var photoColumn = contactCursor.GetColumnIndex(ContactsContract.PhoneLookup.InterfaceConsts.PhotoThumbnailUri);
 
-                if (!contactCursor.MoveToFirst()) return null;
+                if (!contactCursor.MoveToFirst())
+                {
+                    contactCursor.Close();
+                    return null;
+                }
                 var displayName = contactCursor.GetString(displayNameColumn);
                 var photoUri = contactCursor.GetString(photoColumn);
 
@@ -126,7 +130,11 @@ namespace RalbeFen.Droid.Implementation
             {
                 View = MvvmCross.Mvx.IoCProvider.Resolve<MvvmCross.Platforms.Android.IMvxAndroidCurrentTopActivity>().Activity as Views.BaseView;
 
-                if (View == null) return;
+                if (View == null)
+                {
+                    _taskCompletionSource.TrySetResult(null);
+                    return;
+                }
 
                 View.ActivityResult += OnActivityResult;
                 var intent = new Intent(Intent.ActionPick, Uri.Parse("content://contacts"));
