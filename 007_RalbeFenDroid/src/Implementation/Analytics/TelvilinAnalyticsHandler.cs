@@ -72,17 +72,18 @@ namespace RalbeFen.Droid.Implementation.Analytics
         public void TrackApiException(Dictionary<string, string> customKeys, string analyticsViewName, Dictionary<string, string> parameters = null)
         {
             parameters ??= new Dictionary<string, string>();
+            customKeys = new Dictionary<string, string>(customKeys);
 
             foreach (var (key, value) in parameters)
             {
-                // Parameters are merged into the caller's customKeys dictionary. A key that
-                // already exists there throws ArgumentException.
-                customKeys.Add(key, value);
+                // Parameters are merged into a copy of the caller's customKeys dictionary. A key
+                // that already exists there is overwritten.
+                customKeys[key] = value;
             }
 
             if (!string.IsNullOrEmpty(analyticsViewName))
             {
-                customKeys.Add("screenName", analyticsViewName);
+                customKeys["screenName"] = analyticsViewName;
             }
 
             var builder = new TrackerParams.Builder();
