@@ -21,12 +21,12 @@ namespace RalbeFen.Droid.Presenters.Attributes
         }
 
         /// <summary>
-        /// Int32.MinValue marks the drawable and content id as not given, matching the base
-        /// attribute's defaults.
+        /// Int32.MinValue marks the drawable id as not given; the content id defaults to
+        /// android.R.id.content, matching the base attribute's default.
         /// </summary>
         public MvxBottomNavigationViewPresentationAttribute(int bottomNavigationResourceId, string title,
             int drawableItemId = global::System.Int32.MinValue, Type activityHostViewModelType = null,
-            int fragmentContentId = global::System.Int32.MinValue, bool addToBackStack = false,
+            int fragmentContentId = global::Android.Resource.Id.Content, bool addToBackStack = false,
             Type fragmentHostViewType = null, bool isCacheableFragment = false, string tag = null)
                 : base(activityHostViewModelType: activityHostViewModelType, fragmentContentId: fragmentContentId,
                         addToBackStack: addToBackStack, fragmentHostViewType: fragmentHostViewType, isCacheableFragment: isCacheableFragment, tag: tag)
