@@ -429,7 +429,7 @@ namespace RalbeFen.Droid.Presenters
                 return null;
 
             Fragment fragment = GetFragmentByViewType(bottomNavigationAttribute.FragmentHostViewType);
-            MvxBottomNavigationView bottomNavigationView = fragment.View.FindViewById<MvxBottomNavigationView>(bottomNavigationAttribute.BottomNavigationResourceId);
+            MvxBottomNavigationView bottomNavigationView = fragment?.View?.FindViewById<MvxBottomNavigationView>(bottomNavigationAttribute.BottomNavigationResourceId);
             return bottomNavigationView;
         }
 
