@@ -365,7 +365,7 @@ namespace RalbeFen.Droid.Services
             }
             
             var pendingIntent = PendingIntent.GetActivity(ApplicationContext, 0, intent, 
-                PendingIntentFlags.Immutable);
+                PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
 
             // Normal priority uses the default channel and any other priority uses the high one.
             // The ids must match the channels created in SendNotification.
