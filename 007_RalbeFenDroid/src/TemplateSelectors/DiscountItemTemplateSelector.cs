@@ -21,9 +21,9 @@ namespace RalbeFen.Droid.TemplateSelectors
         {
             return forItemObject switch
             {
-                IDescriptionItem _ => Resource.Layout.Item_DiscountInformationService,
+                IDescriptionItem _ => Resource.Layout.Item_DiscountDescriptionService,
                 IHeaderItem _ => Resource.Layout.Item_IncidentHistorySubItem,
-                _ => Resource.Layout.Item_DiscountDescriptionService
+                _ => Resource.Layout.Item_DiscountInformationService
             };
         }
 
