@@ -1,4 +1,5 @@
 using System;
+using Android.Runtime;
 using Android.Views;
 using Android.Views.Animations;
 
@@ -13,7 +14,11 @@ namespace RalbeFen.Droid.Utils.Extensions
         public static void ExpandView(this View view, Action animationEndAction, long? customAnimationDuration = null)
         {
             // Variable called measuredHeight takes real view's height - cause it's 0 before measuring it.
-            view.Measure(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+            // A parent not laid out yet (just made visible) has no width: then the width is left open.
+            var parentWidth = view.Parent.JavaCast<View>().Width;
+            var widthSpec = View.MeasureSpec.MakeMeasureSpec(parentWidth, parentWidth > 0 ? MeasureSpecMode.Exactly : MeasureSpecMode.Unspecified);
+            var heightSpec = View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
+            view.Measure(widthSpec, heightSpec);
             var measuredHeight = view.MeasuredHeight;
 
             // Sets new height to 0 so the view will be collapsed, then starts anim - extending it.
