@@ -18,7 +18,14 @@ namespace RalbeFen.Droid.Utils.WebViewUtils
         [Export, JavascriptInterface]
         public async void OpenDocument(string message)
         {
-            await _webViewPdfDownloadService.PreviewDocument(message);
+            try
+            {
+                await _webViewPdfDownloadService.PreviewDocument(message);
+            }
+            catch (System.Exception ex)
+            {
+                Log.Error(this, ex.ToString(), nameof(OpenDocument));
+            }
         }
 
         [Export, JavascriptInterface]
