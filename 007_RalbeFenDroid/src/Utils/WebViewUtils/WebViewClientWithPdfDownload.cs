@@ -145,6 +145,8 @@ namespace RalbeFen.Droid.Utils.WebViewUtils
         private void OpenPdfDocument(WebView view, string url, IWebResourceRequest webResourceRequest)
         {
             Log.Debug(this, "", "OpenPdfDocument");
+            var script = WebViewPdfDownloadService.ReadScript("downloadPdf").GetAwaiter().GetResult();
+            var js = GetJavascript(script, url, webResourceRequest.RequestHeaders);
             // This is marshalled to the main thread because EvaluateJavascript must run on the UI
             // thread.
             Mvx.IoCProvider.Resolve<IMvxMainThreadAsyncDispatcher>().ExecuteOnMainThreadAsync(() =>
@@ -158,11 +160,8 @@ namespace RalbeFen.Droid.Utils.WebViewUtils
                     "function openDocument(message) { TelvoNexBridge.OpenDocument(message); }",
                     null);
 
-                var script = WebViewPdfDownloadService.ReadScript("downloadPdf").GetAwaiter().GetResult();
-                var js = GetJavascript(script, url, webResourceRequest.RequestHeaders);
-
                 view.EvaluateJavascript(js, null);
-            }, true).GetAwaiter().GetResult();
+            }, true);
         }
     }
 }
