@@ -238,6 +238,9 @@ namespace RalbeFen.Droid.Views.Contact.Support.Chat
 
             if (_loadRequestInteraction != null)
                 _loadRequestInteraction.Requested -= OnLoadRequestInteractionRequested;
+
+            if (_initializeTask != null)
+                _initializeTask.PropertyChanged -= InitializeTaskPropertyChanged;
         }
 
         private void DestroyWebView()
