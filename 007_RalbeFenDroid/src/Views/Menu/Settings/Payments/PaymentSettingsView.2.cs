@@ -13,6 +13,7 @@ using Google.Android.Material.Tabs;
 using AndroidX.Fragment.App;
 using MvvmCross.Droid.Support.V4;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Views.Fragments;
 using AndroidX.ViewPager.Widget;
 using Java.Lang;
 
@@ -45,7 +46,7 @@ namespace RalbeFen.Droid.Views.Menu.Settings.Payments
             // Pages must hold at least one entry, and the first must be a CardSettingsViewModel,
             // or the cast throws.
             var fragments = new AndroidX.Fragment.App.Fragment[] { new CardSettingsFragment() { ViewModel = (CardSettingsViewModel)this.ViewModel.Pages[0] } };
-            var title = ((MvvmCross.Droid.Support.V4.MvxFragment)fragments[0]).ViewModel.Title;
+            var title = ((CardSettingsFragment)fragments[0]).ViewModel.Title;
 
             var titleFragments = CharSequence.ArrayFromStringArray(new string[] { title });
 
@@ -65,7 +66,7 @@ namespace RalbeFen.Droid.Views.Menu.Settings.Payments
     }
 
     [Register("CardSettingsFragment")]
-    public class CardSettingsFragment : MvxFragment<CardSettingsViewModel>
+    public class CardSettingsFragment : MvvmCross.Platforms.Android.Views.Fragments.MvxFragment<CardSettingsViewModel>
     {
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
