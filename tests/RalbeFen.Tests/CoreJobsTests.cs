@@ -1,6 +1,9 @@
 using MvvmCross;
 using MvvmCross.Plugin.Messenger;
+using RalbeFen.Api.Online.Cache;
+using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Resources;
+using RalbeFen.Core.Services.ProductDetails;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.Contact;
@@ -16,6 +19,7 @@ using RalbeFen.Core.ViewModel.Menu;
 using RalbeFen.Core.ViewModel.Registration;
 using RalbeFen.Core.ViewModel.Regulations;
 using RalbeFen.Core.ViewModel.Vases;
+using RalbeFen.Core.ViewModel._base;
 using RalbeFen.Core.Enums;
 using Xunit;
 
@@ -67,6 +71,20 @@ public class CoreJobsTests
 
         Assert.Single(refreshed);
         Assert.IsNotType<FerbExchangeViewModel>(app.ScreenViewModel);
+    }
+
+    [Fact]
+    public void Job22_ThePromotionalPocketGetsAPromotionalCardBesideTheTransferPeriodOne()
+    {
+        var app = new PhoneWithApp();
+        app.DemoLoginToMainScreen(account: 3);
+        List<ProductDetail> details = null;
+
+        app.Finger(async () => details = await Mvx.IoCProvider.Resolve<IPrepaidDetailsService>()
+            .GetPrepaidDetails(DataStrategy.NewIfNotCached, (BaseViewModel)app.InnerViewModel));
+
+        Assert.Equal(PrepaidBalanceType.PromotionalCash, details.Single(d => d.Name == "Konto promocyjne").PrepaidBalanceType);
+        Assert.Single(details, d => d.PrepaidBalanceType == PrepaidBalanceType.Ferb);
     }
 
     [Fact]
