@@ -9,10 +9,12 @@ using RalbeFen.Core.Model.Deeplink;
 using RalbeFen.Core.Model.Usages;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Sources.Usages.Mappers;
+using RalbeFen.Core.Utils.Extensions;
 using RalbeFen.Core.Utils.Helpers;
 using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.Extension;
 using RalbeFen.Core.ViewModel.Vases;
+using System.Web;
 using Xunit;
 
 namespace RalbeFen.Tests;
@@ -69,6 +71,23 @@ public class RulesTests
 
         Assert.Equal(new[] { "gprs" }, shown.Where(b => UsageHelpers.IsInternet(b.UsageType)).Select(b => b.Id));
         Assert.Equal(4, Assert.Single(shown.Single(b => b.Id == "roaming").AdditionalBuckets).RemainingValue);
+    }
+
+    [Fact]
+    public void MinutesBucket_ShowsAllItsMinutes_AlsoForADayOrMore()
+    {
+        Assert.Equal("1500", 1500L.GetPrettyMinutesSizeByStartUnit("M"));
+        Assert.Equal("1500", 90000L.GetPrettyMinutesSizeByStartUnit());
+    }
+
+    [Fact]
+    public void LinkParameters_AreAddedWithoutCuttingAPaddedTokenOfTheLink()
+    {
+        var link = "https://www.telco.example/offer?token=QUJDRA==".AddParametersToLinkIfNotSet(new Dictionary<string, string> { { "source", "app" } });
+
+        var query = HttpUtility.ParseQueryString(new Uri(link).Query);
+        Assert.Equal("QUJDRA==", query["token"]);
+        Assert.Equal("app", query["source"]);
     }
 
     [Fact]
