@@ -88,6 +88,21 @@ public class CoreJobsTests
     }
 
     [Fact]
+    public void Job22_FerbExchange_ALongNumberTypedIsRefusedLikeAnyOtherOverThreeDigits()
+    {
+        var app = new PhoneWithApp();
+        app.DemoLoginToMainScreen(account: 3);
+        var balance = ((PrepaidDashboardViewModel)app.InnerViewModel).Items.OfType<PrepaidBalanceItemViewModel>().Single();
+        app.Tap("SecondaryButtonCommand", balance);
+        var ferb = Assert.IsType<FerbExchangeViewModel>(app.ScreenViewModel);
+
+        ferb.DaysToConvert = "12345678901";
+
+        Assert.Equal(string.Empty, ferb.DaysToConvert);
+        Assert.False(ferb.ExchangeCommand.CanExecute(null));
+    }
+
+    [Fact]
     public void Job5_Registration_AGoodNumberInTheDemoReachesTheSmsCode()
     {
         var app = new PhoneWithApp();

@@ -24,6 +24,7 @@ using RalbeFen.Core.ViewModel.Diagnostics;
 using RalbeFen.Core.ViewModel.Discover;
 using RalbeFen.Core.ViewModel.Discover.Items;
 using RalbeFen.Core.ViewModel.Discover.Offers;
+using RalbeFen.Core.ViewModel.Documents;
 using RalbeFen.Core.ViewModel.Documents.Items;
 using RalbeFen.Core.ViewModel.Extension;
 using RalbeFen.Core.ViewModel.InternalWeb;
@@ -142,6 +143,28 @@ public class OnlineTests : IAsyncLifetime
         Assert.Equal(3, care.Count);
         var contract = Run(app, () => documents.GetContractDocumentsListItems("PR-2", main)).OfType<SignedDocumentItem>().ToList();
         Assert.Equal(new[] { "DS2025060100108", "DS2025060100107" }, contract.Select(d => d.Barcode).Order().Reverse());
+    }
+
+    [Fact]
+    public void Job15_Online_LeavingTheSortOptionsWithBackKeepsTheDocumentsInTheirOrder()
+    {
+        var app = new PhoneWithApp();
+        var main = app.DemoLoginToMainScreen(password: "Online123");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(MenuViewModel)));
+        app.Tap("SettingsCommand", app.InnerViewModel);
+        app.Tap("DocumentsCommand", app.InnerViewModel);
+        app.Tap("Command", ((DocumentsSettingsViewModel)app.ScreenViewModel).DocumentsItemsList[1]);
+        var documents = Assert.IsType<OtherDocumentsViewModel>(app.ScreenViewModel);
+        var shown = documents.Items.ToList();
+        Task sorting = null;
+        app.Finger(() => { sorting = documents.ShowSortOptionsCommand.ExecuteAsync(); return Task.CompletedTask; });
+        Assert.IsType<DocumentsSortViewModel>(app.ScreenViewModel);
+
+        app.Back();
+
+        Assert.Same(documents, app.ScreenViewModel);
+        sorting.GetAwaiter().GetResult();
+        Assert.Equal(shown, documents.Items);
     }
 
     [Fact]
