@@ -10,6 +10,7 @@ using RalbeFen.Core.ViewModel.Menu.Settings;
 using RalbeFen.Core.ViewModel.Menu.Settings.ContactDetails;
 using RalbeFen.Core.ViewModel.Payments.Blik;
 using RalbeFen.Core.ViewModel.Payments.Invoices;
+using RalbeFen.Core.ViewModel.Payments.Invoices.Items;
 using RalbeFen.Core.ViewModel.Payments.Summary;
 using RalbeFen.Core.ViewModel.Payments.Summary.Items;
 using RalbeFen.Core.ViewModel.Usage;
@@ -82,6 +83,20 @@ public class DemoJobsTests
             app.Finger(() => Task.Delay(500));   // the app polls the payment's status
 
         Assert.Equal(Wording.PAGE_PAYMENT_SUCCESS_TITLE, Assert.IsType<AlertViewModel>(app.ScreenViewModel).AlertTitle);
+    }
+
+    [Fact]
+    public void Job8_Payments_AnInvoicesDownloadEndsItsRowsSpinner()
+    {
+        var app = new PhoneWithApp();
+        var unpaid = MenuTab<PaymentsUnpaidViewModel>(app, "PaymentsCommand");
+        var invoice = unpaid.UnpaidInvoicesWithGroups.OfType<InvoiceViewModel>().First();
+        app.Tap("DownloadInvoiceCommand", invoice);
+        Assert.Equal(Wording.DEMO_MODE_TITLE, Assert.IsType<AlertViewModel>(app.ScreenViewModel).AlertTitle);
+        app.Tap("FirstButtonCommand");
+
+        Assert.False(unpaid.IsProgressVisible);
+        Assert.False(invoice.IsProgressVisible);
     }
 
     [Fact]
