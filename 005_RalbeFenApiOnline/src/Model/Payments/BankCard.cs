@@ -8,6 +8,6 @@ namespace RalbeFen.Api.Online.Model.Payments
     public class BankCard : IPaymentOption
     {
         [JsonProperty("oneClick")]
-        public bool UseOnClick { get; set; }
+        public bool UseOneClick { get; set; }
     }
 }

@@ -99,7 +99,7 @@ namespace RalbeFen.Core.Sources.Payment.Factory
                 case Model.Payment.PaymentMethod.PaymentMethodType.BankCard:
                     paymentMethod.Details = new BankCardRequest
                     {
-                        UseOnClick = paymentDetails.UseOneClick
+                        UseOneClick = paymentDetails.UseOneClick
                     };
                     break;
                 case Model.Payment.PaymentMethod.PaymentMethodType.PayByLink:
@@ -108,7 +108,7 @@ namespace RalbeFen.Core.Sources.Payment.Factory
                 case Model.Payment.PaymentMethod.PaymentMethodType.BankCardOneClick:
                     paymentMethod.Details = new BankCardRequest
                     {
-                        UseOnClick = paymentDetails.UseOneClick
+                        UseOneClick = paymentDetails.UseOneClick
                     };
                     break;
                 // BLIK sends the authorization code typed by the user, while BLIK one-click sends
