@@ -431,7 +431,7 @@ namespace RalbeFen.Api.Online.Core
         }
 
         private HttpRequestMessage CreateRequestMessage(
-            Uri method,
+            Uri uri,
             HttpMethod httpMethod,
             Dictionary<string, string> additionalHeaders,
             HttpContent httpContent,
@@ -439,7 +439,7 @@ namespace RalbeFen.Api.Online.Core
         {
             var message = new HttpRequestMessage
             {
-                RequestUri = method,
+                RequestUri = uri,
                 Method = httpMethod,
                 Content = httpContent
             };
