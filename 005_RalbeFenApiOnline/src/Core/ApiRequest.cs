@@ -372,8 +372,7 @@ namespace RalbeFen.Api.Online.Core
             if (typeof(T) == typeof(MemoryStream))
             {
                 Stream stream = await ApiRequestHelpers.HandleStreamContent(uri, response, timerValue, apiRequestName, request);
-                var apiBaseMemStreamModel = new ApiBaseModel<T> { Data = (T)Convert.ChangeType(stream, typeof(T)), CacheKey = cacheKey };
-                return apiBaseMemStreamModel;
+                return new ApiBaseModel<T> { Data = (T)Convert.ChangeType(stream, typeof(T)), CacheKey = cacheKey };
             }
             else
             {                
