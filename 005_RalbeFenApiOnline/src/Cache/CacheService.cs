@@ -46,9 +46,9 @@ namespace RalbeFen.Api.Online.Cache
             await _cacheStorage.SaveData(cacheKey, result, cacheLifeTimeMinutes);
         }
 
-        public CacheConfig GetCacheConfigFromRemoteConfig(string urlName, CacheConfig noCache)
+        public CacheConfig GetCacheConfigFromRemoteConfig(string urlName, CacheConfig currentCacheConfig)
         {
-            return _manageRemoteCacheService.GetCacheConfigFromRemoteConfig(urlName, noCache);
+            return _manageRemoteCacheService.GetCacheConfigFromRemoteConfig(urlName, currentCacheConfig);
         }
 
         public Task RemoveData<T>(string key)

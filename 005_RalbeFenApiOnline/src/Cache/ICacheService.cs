@@ -18,9 +18,9 @@ namespace RalbeFen.Api.Online.Cache
         Task SaveResultToCache<T>(string cacheKey, T result, int cacheLifeTimeMinutes);
 
         /// <summary>
-        /// noCache is the configuration passed in and used with the remote settings for urlName.
+        /// currentCacheConfig is the configuration passed in and used with the remote settings for urlName.
         /// </summary>
-        CacheConfig GetCacheConfigFromRemoteConfig(string urlName, CacheConfig noCache);
+        CacheConfig GetCacheConfigFromRemoteConfig(string urlName, CacheConfig currentCacheConfig);
 
         Task RemoveData<T>(string key);
     }
