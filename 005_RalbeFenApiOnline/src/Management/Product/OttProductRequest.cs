@@ -25,7 +25,7 @@ public class OttProductRequest : IOttProductRequest
 
     public Task<ApiBaseModel<OttProduct>> GetOttProductInfo(string productId, string customerId, string channelName, Cache.DataStrategy dataStrategy, CancellationToken token)
     {
-        var addons = new Dictionary<string, string>
+        var queryParams = new Dictionary<string, string>
         {
             {"productId",  productId},
             {"customerId", customerId },
@@ -34,7 +34,7 @@ public class OttProductRequest : IOttProductRequest
 
         // Product id, customer id and channel go as query arguments, with the caller's cache
         // strategy.
-        return _apiRequest.GetAsync<OttProduct>("productManagement/v1/ottProducts", token, "GET_OTT_PRODUCTS_INFO_URL", addons, null, new Cache.CacheConfig(dataStrategy), true, true, false);
+        return _apiRequest.GetAsync<OttProduct>("productManagement/v1/ottProducts", token, "GET_OTT_PRODUCTS_INFO_URL", queryParams, null, new Cache.CacheConfig(dataStrategy), true, true, false);
     }
 
     public async Task<Unit> ManageOttProduct(ManageOttProductRequest data, CancellationToken token)
