@@ -58,7 +58,7 @@ namespace RalbeFen.Api.Online.Management.Addresses
             // The postcode is split around position 2, e.g. "12-345" gives "12" and "345", so the
             // character at index 2 is dropped. A postcode shorter than 3 characters throws, and a
             // null one throws too.
-            Dictionary<string, string> innerAdd = new()
+            Dictionary<string, string> addressData = new()
             {
                 { "city", address.Locality },
                 { "street", address.StreetName },
@@ -75,7 +75,7 @@ namespace RalbeFen.Api.Online.Management.Addresses
             Dictionary<string, object> urlParams = new()
             {
                 { "dispositionChannel", "APP_MOBILE" },
-                { "address", innerAdd }
+                { "address", addressData }
             };
 
             return _apiRequest.PutJsonAsync<IList<string>>(
