@@ -26,10 +26,10 @@ namespace RalbeFen.Demo.Utils
             // reported as not available in the demo, and the cause is dropped.
             try
             {
-                var sFilePathKey = "RalbeFen.Demo.Data." + memberName;
+                var resourceName = "RalbeFen.Demo.Data." + memberName;
 
                 var assembly = typeof(JsonService).GetTypeInfo().Assembly;
-                using (var stream = assembly.GetManifestResourceStream(sFilePathKey))
+                using (var stream = assembly.GetManifestResourceStream(resourceName))
                 using (var reader = new StreamReader(stream))
                 {
                     var json = await reader.ReadToEndAsync();
