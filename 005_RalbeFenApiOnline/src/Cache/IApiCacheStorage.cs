@@ -9,6 +9,6 @@ namespace RalbeFen.Api.Online.Cache;
 public interface IApiCacheStorage
 {
     Task<ApiBaseModel<T>> GetData<T>(string key,bool isMaintenanceModeLight);
-    Task SaveData<T>(string key, T data, int cacheLifeTimeMinutes = 15);
+    Task SaveData<T>(string key, T data, int cacheLifeTimeMinutes = CacheConfig.DEFAULT_CACHE_LIFETIME_MINUTES);
     Task RemoveData<T>(string key);
 }

@@ -70,7 +70,7 @@ namespace RalbeFen.Api.Online.Management.Account
                      string.Format("customerManagement/v1/customer/{0}/servicesWithCredentials", crmId),
                      token,
                      "CUSTOMER_SERVICES_WITH_CREDENTIALS_URL",
-                     null, null, new CacheConfig(DataStrategy.NewIfNotCached, 7 * 24 * 60));
+                     null, null, new CacheConfig(DataStrategy.NewIfNotCached, CacheConfig.ONE_WEEK_AS_MINUTES));
         }
 
         /// <summary>

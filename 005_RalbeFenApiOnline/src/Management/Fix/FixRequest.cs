@@ -38,7 +38,7 @@ namespace RalbeFen.Api.Online.Management.Fix
                 $"customerManagement/v1/fix/customer/{crmId}/accountIdFilter/{accountId}/isForMagnumServicesSummary/{isForMagnum}/findCustomerServicesWithAllAddons",
                 token,
                 "SERVICES_WITH_ALL_ADDONS_URL",
-                cacheConfig: new CacheConfig(dataStrategy, 10080),
+                cacheConfig: new CacheConfig(dataStrategy, CacheConfig.ONE_WEEK_AS_MINUTES),
                 useTFormatDate: false);
 
         public Task<ApiBaseModel<ManageFixServiceResponse>> ManageFixService(FixServiceRequest manageService, CancellationToken token) =>
