@@ -498,8 +498,6 @@ namespace RalbeFen.Api.Online.Management.Auth
 
         public Task<ApiBaseModel<IdentityTokenResponse>> GetIdentityTokenV2WithMsisdn(string encryptedMsisdn, CancellationToken token)
         {
-            bool requiresAccessToken = true;
-
             return _apiRequest.PostJsonAsync<IdentityTokenResponse>(
                 "app/oauth/v2/identityToken/",
                 new object(),
@@ -508,7 +506,7 @@ namespace RalbeFen.Api.Online.Management.Auth
                 null,
                 null,
                 new CacheConfig(DataStrategy.NoCache),
-                requiresAccessToken,
+                true,
                 true,
                 true);
         }
