@@ -84,7 +84,7 @@ namespace RalbeFen.Core.Services.PrepaidDashboard.Factories
             var primaryButtonText = Wording.TOP_UP_CAMELCASE;
 
             // A quick login tops up on the quick recharge screen, the one its payment returns to
-            // (PaymentPoolingViewModel.PopToRootAfterSuccess).
+            // (PaymentPollingViewModel.PopToRootAfterSuccess).
             var primaryButtonCommand = new AnalyticsAsyncCommand(
                 async () => await (_userService.ActiveUser.LoginType == LoginType.LOGIN_PASSWORD
                     ? _navigationService.Navigate<RechargeViewModel>()

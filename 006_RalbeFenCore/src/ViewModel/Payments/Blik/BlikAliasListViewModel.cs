@@ -77,7 +77,7 @@ public class BlikAliasListViewModel : BaseChoosePaymentMethodViewModel<BlikAlias
         var paymentResponse = await _paymentService.MakePayment(PaymentDetails, this);
         // Progress is cleared before navigating. On failure, the error handler hides it instead.
         IsProgressVisible = false;
-        await NavigationService.Navigate<BlikConfirmationViewModel, PaymentPoolingArgs>(
-            new PaymentPoolingArgs(paymentResponse, false, PaymentDetails.PaymentProducts));
+        await NavigationService.Navigate<BlikConfirmationViewModel, PaymentPollingArgs>(
+            new PaymentPollingArgs(paymentResponse, false, PaymentDetails.PaymentProducts));
     }
 }

@@ -125,7 +125,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Blik
             IsProgressVisible = false;
 
             await NavigationService.Navigate<BlikConfirmationViewModel,
-                    PaymentPoolingArgs>(new PaymentPoolingArgs(paymentResponse,
+                    PaymentPollingArgs>(new PaymentPollingArgs(paymentResponse,
                             false, _paymentDetails.PaymentProducts));
         }
 

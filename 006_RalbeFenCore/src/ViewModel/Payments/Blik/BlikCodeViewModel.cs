@@ -203,8 +203,8 @@ namespace RalbeFen.Core.ViewModel.Payments.Blik
                 BlikAMKey = _paymentDetails.BlikAMKey
             };
             var response = await _paymentService.MakePayment(paymentDetails, this);
-            await NavigationService.Navigate<BlikConfirmationViewModel, PaymentPoolingArgs>(
-                new PaymentPoolingArgs(response, false, _paymentDetails.PaymentProducts));
+            await NavigationService.Navigate<BlikConfirmationViewModel, PaymentPollingArgs>(
+                new PaymentPollingArgs(response, false, _paymentDetails.PaymentProducts));
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
     /// Waiting screen shown while a payment is confirmed outside the app; status polling is handed
     /// to a child view model built with this one as its parent, as on the payment web page.
     /// </summary>
-    public abstract class PaymentConfirmationViewModel : BaseViewModel<PaymentPoolingArgs>
+    public abstract class PaymentConfirmationViewModel : BaseViewModel<PaymentPollingArgs>
     {
         private string _alertTitle;
         private RichText _alertMessage;
@@ -27,27 +27,27 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
             protected set => SetProperty(ref _alertMessage, value);
         }
 
-        public PaymentPoolingViewModel PaymentPoolingViewModel { get; }
+        public PaymentPollingViewModel PaymentPollingViewModel { get; }
 
         public IMvxAsyncCommand CloseButtonCommand { get; }
 
         protected PaymentConfirmationViewModel()
         {
-            PaymentPoolingViewModel = Mvx.IoCProvider.IoCConstruct<PaymentPoolingViewModel>();
-            PaymentPoolingViewModel.ParentViewModel = this;
+            PaymentPollingViewModel = Mvx.IoCProvider.IoCConstruct<PaymentPollingViewModel>();
+            PaymentPollingViewModel.ParentViewModel = this;
             // Closing goes through the poller's command, so it asks for confirmation first.
-            CloseButtonCommand = PaymentPoolingViewModel.CloseButtonCommand;
+            CloseButtonCommand = PaymentPollingViewModel.CloseButtonCommand;
         }
 
-        public override void Prepare(PaymentPoolingArgs parameter)
+        public override void Prepare(PaymentPollingArgs parameter)
         {
-            PaymentPoolingViewModel.Prepare(parameter);
+            PaymentPollingViewModel.Prepare(parameter);
         }
 
         public override void ViewDestroy(bool viewFinishing = true)
         {
             base.ViewDestroy(viewFinishing);
-            PaymentPoolingViewModel.ViewDestroy(viewFinishing);
+            PaymentPollingViewModel.ViewDestroy(viewFinishing);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
     /// Hosts the payment web page and hands status polling to a child view model built with this
     /// one as its parent.
     /// </summary>
-    public class PaymentWebViewModel : BaseViewModel<PaymentPoolingArgs>
+    public class PaymentWebViewModel : BaseViewModel<PaymentPollingArgs>
     {
         public override string AnalyticsViewName { get; set; } = "PaymentWebView";
         
@@ -22,21 +22,21 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
             private set => SetProperty(ref _transactionLink, value);
         }
 
-        public PaymentPoolingViewModel PaymentPoolingViewModel { get; }
+        public PaymentPollingViewModel PaymentPollingViewModel { get; }
 
         public IMvxAsyncCommand CloseCommand { get; private set; }
 
         public PaymentWebViewModel()
         {
-            PaymentPoolingViewModel = Mvx.IoCProvider.IoCConstruct<PaymentPoolingViewModel>();
-            PaymentPoolingViewModel.ParentViewModel = this;
+            PaymentPollingViewModel = Mvx.IoCProvider.IoCConstruct<PaymentPollingViewModel>();
+            PaymentPollingViewModel.ParentViewModel = this;
 
             InitializeCommands();
         }
 
-        public override void Prepare(PaymentPoolingArgs parameter)
+        public override void Prepare(PaymentPollingArgs parameter)
         {
-            PaymentPoolingViewModel.Prepare(parameter);
+            PaymentPollingViewModel.Prepare(parameter);
             // The page loads the transaction link from the payment response.
             TransactionLink = parameter.Response.TransactionLink;
         }
@@ -47,13 +47,13 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
         public override void ViewDestroy(bool viewFinishing = true)
         {
             base.ViewDestroy(viewFinishing);
-            PaymentPoolingViewModel.ViewDestroy(viewFinishing);
+            PaymentPollingViewModel.ViewDestroy(viewFinishing);
         }
 
         private void InitializeCommands()
         {
             // Closing goes through the poller's command, so it handles the close.
-            CloseCommand = PaymentPoolingViewModel.CloseButtonCommand;
+            CloseCommand = PaymentPollingViewModel.CloseButtonCommand;
         }
     }
 }

@@ -34,16 +34,16 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary.PaymentStrategies
 				// choice.
 				case PaymentStatusType.Redirect3D when !string.IsNullOrEmpty(response.TransactionLink):
 					await _navigationService
-						.Navigate<PaymentWebViewModel, PaymentPoolingArgs>(
-							new PaymentPoolingArgs(response, paymentDetails.UseOneClick, paymentDetails.PaymentProducts));
+						.Navigate<PaymentWebViewModel, PaymentPollingArgs>(
+							new PaymentPollingArgs(response, paymentDetails.UseOneClick, paymentDetails.PaymentProducts));
 					break;
 				// A 3D redirect without a link falls through to the confirmation screen, like an
 				// unfinished payment, and never asks to save the card.
 				case PaymentStatusType.Redirect3D:
 				case PaymentStatusType.PaymentNotCompleated:
 					await _navigationService
-						.Navigate<CardConfirmationViewModel, PaymentPoolingArgs>(
-							new PaymentPoolingArgs(response, false, paymentDetails.PaymentProducts));
+						.Navigate<CardConfirmationViewModel, PaymentPollingArgs>(
+							new PaymentPollingArgs(response, false, paymentDetails.PaymentProducts));
 					break;
 				// Any other status throws; a missing link is reported first so that message takes
 				// precedence over the status one.

@@ -93,8 +93,8 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary.PaymentStrategies
 			else
 			{
 				await _navigationService
-					.Navigate<BlikConfirmationViewModel, PaymentPoolingArgs>(
-						new PaymentPoolingArgs(response, false, paymentDetails.PaymentProducts));
+					.Navigate<BlikConfirmationViewModel, PaymentPollingArgs>(
+						new PaymentPollingArgs(response, false, paymentDetails.PaymentProducts));
 			}
 		}
 

@@ -32,8 +32,8 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary.PaymentStrategies
 			if (!string.IsNullOrEmpty(response.TransactionLink))
 			{
 				await _navigationService
-					.Navigate<PaymentWebViewModel, PaymentPoolingArgs>(
-						new PaymentPoolingArgs(response, paymentDetails.UseOneClick, paymentDetails.PaymentProducts));
+					.Navigate<PaymentWebViewModel, PaymentPollingArgs>(
+						new PaymentPollingArgs(response, paymentDetails.UseOneClick, paymentDetails.PaymentProducts));
 			}
 			else
 			{

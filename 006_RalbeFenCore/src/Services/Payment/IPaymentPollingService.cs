@@ -7,12 +7,12 @@ using RalbeFen.Core.ViewModel._base;
 
 namespace RalbeFen.Core.Services.Payment;
 
-public interface IPaymentPoolingService
+public interface IPaymentPollingService
 {
     /// <summary>
     /// Polls payment status until a final response or until the timeout token cancels.
     /// </summary>
-    Task<PaymentResponse> StartPaymentStatusPooling(
+    Task<PaymentResponse> StartPaymentStatusPolling(
         string paymentId,
         IEnumerable<IPaymentProduct> paymentProducts,
         CancellationToken timeoutToken, BaseViewModel actualViewModel);

@@ -26,35 +26,35 @@ using MvvmCross.Plugin.Messenger;
 
 namespace RalbeFen.Core.ViewModel.Payments.Summary
 {
-    public class PaymentPoolingViewModel : BaseChildViewModel<PaymentPoolingArgs>
+    public class PaymentPollingViewModel : BaseChildViewModel<PaymentPollingArgs>
     {
         private readonly CancellationTokenSource _timeoutCancellationToken;
-        private readonly TimeSpan _statusPoolingTimeout = TimeSpan.FromMinutes(15);
+        private readonly TimeSpan _statusPollingTimeout = TimeSpan.FromMinutes(15);
 
         private readonly IMvxMessenger _messenger;
         private readonly IUserService _userService;
-        private readonly IPaymentPoolingService _paymentPoolingService;
+        private readonly IPaymentPollingService _paymentPollingService;
         private readonly IPaymentConfirmationEmailService _confirmationEmailService;
         private readonly IDialogService _dialogService;
 
-        private PaymentPoolingArgs _paymentPoolingArgs;
+        private PaymentPollingArgs _paymentPollingArgs;
         private CancellationTokenSource _alertCancellationToken;
 
-        public Task StatusPoolingTask { get; private set; }
+        public Task StatusPollingTask { get; private set; }
         public string PaymentId { get; set; }
         public CancellationTokenSource CancellationToken { get; } = new();
         public BaseViewModel ParentViewModel { get; set; }
 
         public IMvxAsyncCommand CloseButtonCommand { get; private set; }
 
-        public PaymentPoolingViewModel(IMvxMessenger messenger,
-                                       IPaymentPoolingService paymentPoolingService,
+        public PaymentPollingViewModel(IMvxMessenger messenger,
+                                       IPaymentPollingService paymentPollingService,
                                        IUserService userService,
                                        IPaymentConfirmationEmailService confirmationEmailService,
                                        IDialogService dialogService)
         {
             _messenger = messenger;
-            _paymentPoolingService = paymentPoolingService;
+            _paymentPollingService = paymentPollingService;
             _userService = userService;
             _confirmationEmailService = confirmationEmailService;
             _dialogService = dialogService;
@@ -62,15 +62,15 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
             // The timeout starts counting when the view model is constructed, not when polling
             // starts in Prepare. The fifteen-minute window therefore includes any delay between
             // construction and Prepare.
-            _timeoutCancellationToken = new CancellationTokenSource(_statusPoolingTimeout);
+            _timeoutCancellationToken = new CancellationTokenSource(_statusPollingTimeout);
 
             InitializeCommands();
         }
 
-        public override void Prepare(PaymentPoolingArgs parameter)
+        public override void Prepare(PaymentPollingArgs parameter)
         {
             PaymentId = parameter.Response.Id;
-            StatusPoolingTask = RunGetPoolingResultTask(parameter);
+            StatusPollingTask = RunGetPollingResultTask(parameter);
         }
 
         public override void ViewDestroy(bool viewFinishing = true)
@@ -132,43 +132,43 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
             }
         }
 
-        private Task RunGetPoolingResultTask(PaymentPoolingArgs parameter)
+        private Task RunGetPollingResultTask(PaymentPollingArgs parameter)
         {
             // The token only stops the delegate if it is cancelled before the task starts. After
             // that, the running poll observes only the timeout token passed to the service.
-            return Task.Run(async () => await GetPoolingResult(parameter), CancellationToken.Token);
+            return Task.Run(async () => await GetPollingResult(parameter), CancellationToken.Token);
         }
 
-        private async Task GetPoolingResult(PaymentPoolingArgs paymentPoolingArgs)
+        private async Task GetPollingResult(PaymentPollingArgs paymentPollingArgs)
         {
             try
             {
                 // Stored here because the alert callbacks, LinkAction and OkButtonAction, read it
                 // later, after this method has returned.
-                _paymentPoolingArgs = paymentPoolingArgs;
-                await TryGetPoolingResult(paymentPoolingArgs);
+                _paymentPollingArgs = paymentPollingArgs;
+                await TryGetPollingResult(paymentPollingArgs);
             }
             catch (Exception e)
             {
-                Log.Exception(this, e, nameof(GetPoolingResult));
+                Log.Exception(this, e, nameof(GetPollingResult));
                 AnalyticsService.TrackException(e, ParentViewModel.AnalyticsViewName);
                 
-                // Retry calls GetPoolingResult again with the same args. It reuses PaymentId and
+                // Retry calls GetPollingResult again with the same args. It reuses PaymentId and
                 // the same timeout source, so a retry does not get a fresh fifteen minutes. If the
                 // timer has already expired, the retry polls with a cancelled token.
                 await GoToErrorPage(
                     Wording.PAGE_PAYMENT_ERROR_SUBTITLE,
-                    () => GetPoolingResult(paymentPoolingArgs),
+                    () => GetPollingResult(paymentPollingArgs),
                     Wording.PAGE_PAYMENT_ERROR_TITLE,
                     "",
                     () => ParentViewModel.ExecuteOrRememberFunction(() => NavigationService.Close(ParentViewModel)));
             }
         }
 
-        private async Task TryGetPoolingResult(PaymentPoolingArgs parameter)
+        private async Task TryGetPollingResult(PaymentPollingArgs parameter)
         {
-            var response = await _paymentPoolingService.
-                StartPaymentStatusPooling(PaymentId, parameter.PaymentProducts, _timeoutCancellationToken.Token, this);
+            var response = await _paymentPollingService.
+                StartPaymentStatusPolling(PaymentId, parameter.PaymentProducts, _timeoutCancellationToken.Token, this);
 
             // Return silently only when all three conditions hold: the service reported Timeout,
             // the timeout source has fired or been cancelled, and the user confirmed closing. A
@@ -190,7 +190,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
             await ParentViewModel.ExecuteOrRememberFunction(() => HandleResponseStatus(response, parameter));
         }
 
-        private async Task HandleResponseStatus(PaymentResponse response, PaymentPoolingArgs parameter)
+        private async Task HandleResponseStatus(PaymentResponse response, PaymentPollingArgs parameter)
         {
             // A close-confirmation dialog may still be open when the result arrives. Cancelling
             // its token dismisses it, and ConfirmClose then returns false, so the close command
@@ -263,12 +263,12 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
         {
             // Document payments take precedence over recharge. If neither flag is set, no pop or
             // refresh happens, and the user goes straight to payment settings.
-            if (_paymentPoolingArgs.HasFinancialDocument)
+            if (_paymentPollingArgs.HasFinancialDocument)
             {
                 await NavigationService.ChangePresentation(new PopToRootHint<PaymentsViewModel>());
                 PublishRefreshForDocument();
             }
-            else if (_paymentPoolingArgs.HasRecharge)
+            else if (_paymentPollingArgs.HasRecharge)
             {
                 await PopToRootAfterSuccess();
                 PublishRefreshForRecharge();
@@ -281,12 +281,12 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
 
         private async Task OkButtonAction()
         {
-            if (_paymentPoolingArgs.HasFinancialDocument)
+            if (_paymentPollingArgs.HasFinancialDocument)
             {
                 await NavigationService.ChangePresentation(new PopToRootHint<PaymentsViewModel>());
                 PublishRefreshForDocument();
             }
-            else if (_paymentPoolingArgs.HasRecharge)
+            else if (_paymentPollingArgs.HasRecharge)
             {
                 await PopToRootAfterSuccess();
                 PublishRefreshForRecharge();

@@ -12,14 +12,14 @@ using RalbeFen.Utils.Interfaces;
 
 namespace RalbeFen.Core.Services.Payment
 {
-    public class PaymentPoolingService : IPaymentPoolingService
+    public class PaymentPollingService : IPaymentPollingService
     {
         private readonly IPaymentStatusService _statusService;
         private readonly IPendingDocumentsManager _pendingDocumentsManager;
         private readonly ITaskAdapter _taskAdapter;
         private readonly ITransactionManager _transactionManager;
 
-        public PaymentPoolingService(IPaymentStatusService statusService, IPendingDocumentsManager pendingDocumentsManager,
+        public PaymentPollingService(IPaymentStatusService statusService, IPendingDocumentsManager pendingDocumentsManager,
             ITaskAdapter taskAdapter, ITransactionManager transactionManager)
         {
             _statusService = statusService;
@@ -32,7 +32,7 @@ namespace RalbeFen.Core.Services.Payment
         /// Polls the payment status every 5 seconds until it succeeds, is declined, or the token is
         /// cancelled; the transaction is saved first so a result can still be found later.
         /// </summary>
-        public async Task<PaymentResponse> StartPaymentStatusPooling(string paymentId, IEnumerable<IPaymentProduct> paymentProducts, CancellationToken timeoutToken, BaseViewModel actualViewModel)
+        public async Task<PaymentResponse> StartPaymentStatusPolling(string paymentId, IEnumerable<IPaymentProduct> paymentProducts, CancellationToken timeoutToken, BaseViewModel actualViewModel)
         {
             if (string.IsNullOrEmpty(paymentId))
             {

@@ -11,7 +11,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary.Args
 	/// <summary>
 	/// Arguments for the confirmation or polling screens after a payment request.
 	/// </summary>
-	public class PaymentPoolingArgs : BaseAlertArgs
+	public class PaymentPollingArgs : BaseAlertArgs
 	{
 		public bool ShouldSaveForOneClick { get; }
 
@@ -26,7 +26,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary.Args
 
 		public bool HasFinancialDocument => PaymentProducts.Any(p => p is FinancialDocument);
 
-		public PaymentPoolingArgs(
+		public PaymentPollingArgs(
 			PaymentResponse response,
 			bool shouldSaveForOneClick,
 			IEnumerable<IPaymentProduct> paymentProducts)
