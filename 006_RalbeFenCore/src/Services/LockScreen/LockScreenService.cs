@@ -101,7 +101,7 @@ namespace RalbeFen.Core.Services.LockScreen
 							return new LockValidationResult(Wording.PAGE_PIN_WRONG_PIN_LAST);
 						}
 
-						if (_pinCounter < 3)
+						if (_pinCounter < MAX_PIN_TRIES)
 						{
 							return new LockValidationResult(Wording.PAGE_PIN_WRONG_PIN);
 						}
