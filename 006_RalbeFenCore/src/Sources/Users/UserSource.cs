@@ -12,6 +12,7 @@ using RalbeFen.Api.Online.Model;
 using RalbeFen.Api.Online.Model.Contract;
 using RalbeFen.Api.Online.Model.Customers;
 using RalbeFen.Api.Online.Model.Party;
+using RalbeFen.Core.Constants;
 using RalbeFen.Core.Enums;
 using RalbeFen.Core.Exceptions;
 using RalbeFen.Core.Exceptions.AppExceptions;
@@ -547,7 +548,7 @@ namespace RalbeFen.Core.Sources.Users
 
             // Products are cached for 900 seconds, which is 15 minutes, since the last refresh. A
             // refresh at 10:00 serves cached products until 10:15.
-            if (DateTime.Now < ActiveUser.ActiveBillingAccount.TimeStamp.AddSeconds(900))
+            if (DateTime.Now < ActiveUser.ActiveBillingAccount.TimeStamp.AddSeconds(MagicNumbers._15MinutesTimestampTimeCount))
             {
                 return ActiveUser.ActiveBillingAccount.Products.ToList();
             }
