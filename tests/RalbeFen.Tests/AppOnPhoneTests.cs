@@ -23,7 +23,7 @@ using Xunit.Sdk;
 
 namespace RalbeFen.Tests;
 
-/// <summary>The app's jobs are steps of one session on one phone, so they run in the order of their names.</summary>
+/// <summary>The steps of one session on one phone (AppOnPhoneTests) run in the order of their names.</summary>
 public class ByName : ITestCaseOrderer
 {
     public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase =>
@@ -152,13 +152,13 @@ public class AppOnPhoneTests
     public AppOnPhoneTests(PhoneWithApp app) => _app = app;
 
     [Fact]
-    public void Job1_Start_ShowsTheLoginTypeSelection()
+    public void Session1_Start_ShowsTheLoginTypeSelection()
     {
         Assert.IsType<LoginTypeSelectViewModel>(_app.ScreenViewModel);
     }
 
     [Fact]
-    public void Job2a_Login_RefusesAnEmptyFieldAndAWrongDemoPassword()
+    public void Session2_Login_RefusesAnEmptyFieldAndAWrongDemoPassword()
     {
         var select = Assert.IsType<LoginTypeSelectViewModel>(_app.ScreenViewModel);
         _app.Finger(() => { select.LoginTypeSelectCommand.Execute(LoginType.LOGIN_PASSWORD); return Task.CompletedTask; });
@@ -175,7 +175,7 @@ public class AppOnPhoneTests
     }
 
     [Fact]
-    public void Job2b_DemoLogin_SwitchesToTheDemoEnvironmentAndAnswersFromDemoData()
+    public void Session3_DemoLogin_SwitchesToTheDemoEnvironmentAndAnswersFromDemoData()
     {
         var login = _app.Login;
         login.Login = "demo@example.com";
@@ -193,7 +193,7 @@ public class AppOnPhoneTests
     }
 
     [Fact]
-    public void Job6_AfterTheDemoLogin_TheMainScreenShowsTheChosenAccountsDashboard()
+    public void Session4_AfterTheDemoLogin_TheMainScreenShowsTheChosenAccountsDashboard()
     {
         _app.Tap("SkipCommand");              // no PIN
         _app.Tap("SecondButtonCommand");      // confirm

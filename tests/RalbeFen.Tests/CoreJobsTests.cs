@@ -25,11 +25,11 @@ using Xunit;
 
 namespace RalbeFen.Tests;
 
-/// <summary>Jobs 13, 22, 5, 20 and 17 and the quick menu, each on a freshly installed app.</summary>
+/// <summary>Contact, licences and the FERB exchange, registration, diagnostics, a dashboard link and the quick menu, each on a freshly installed app.</summary>
 public class CoreJobsTests
 {
     [Fact]
-    public void Job13_Contact_AProductOpensItsContactMethods()
+    public void Contact_AProductOpensItsContactMethods()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen();
@@ -43,7 +43,7 @@ public class CoreJobsTests
     }
 
     [Fact]
-    public void Job22_LicencesHaveContent_AndFerbExchangeConvertsOnYesAndRefreshesOnOk()
+    public void LicencesHaveContent_AndFerbExchangeConvertsOnYesAndRefreshesOnOk()
     {
         var app = new PhoneWithApp();
         app.Tap("RegulationCommand");
@@ -74,7 +74,7 @@ public class CoreJobsTests
     }
 
     [Fact]
-    public void Job22_ThePromotionalPocketGetsAPromotionalCardBesideTheTransferPeriodOne()
+    public void ThePromotionalPocketGetsAPromotionalCardBesideTheTransferPeriodOne()
     {
         var app = new PhoneWithApp();
         app.DemoLoginToMainScreen(account: 3);
@@ -88,7 +88,7 @@ public class CoreJobsTests
     }
 
     [Fact]
-    public void Job22_FerbExchange_ALongNumberTypedIsRefusedLikeAnyOtherOverThreeDigits()
+    public void FerbExchange_ALongNumberTypedIsRefusedLikeAnyOtherOverThreeDigits()
     {
         var app = new PhoneWithApp();
         app.DemoLoginToMainScreen(account: 3);
@@ -103,7 +103,7 @@ public class CoreJobsTests
     }
 
     [Fact]
-    public void Job5_Registration_AGoodNumberInTheDemoReachesTheSmsCode()
+    public void Registration_AGoodNumberInTheDemoReachesTheSmsCode()
     {
         var app = new PhoneWithApp();
         app.Finger(() => { ((LoginTypeSelectViewModel)app.ScreenViewModel).LoginTypeSelectCommand.Execute(LoginType.AUTO); return Task.CompletedTask; });
@@ -123,7 +123,7 @@ public class CoreJobsTests
     }
 
     [Fact]
-    public void Job20_Diagnostics_TheSpeedTestOnWiFiAsksToTurnItOff()
+    public void Diagnostics_TheSpeedTestOnWiFiAsksToTurnItOff()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen();
@@ -151,7 +151,7 @@ public class CoreJobsTests
     }
 
     [Fact]
-    public void Job17_ADashboardDetailLinkOpensTheDashboardOfThatProduct()
+    public void ADashboardDetailLinkOpensTheDashboardOfThatProduct()
     {
         var app = new PhoneWithApp();
         app.DemoLoginToMainScreen();

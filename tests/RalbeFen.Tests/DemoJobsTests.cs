@@ -23,7 +23,7 @@ using Xunit;
 
 namespace RalbeFen.Tests;
 
-/// <summary>Jobs 7, 8, 10, 12 and 14 in demo mode, each on a freshly installed app.</summary>
+/// <summary>Usage, payments, services, consents and contact details in demo mode, each on a freshly installed app.</summary>
 public class DemoJobsTests
 {
     private static T MenuTab<T>(PhoneWithApp app, string command, int account = 1)
@@ -35,7 +35,7 @@ public class DemoJobsTests
     }
 
     [Fact]
-    public void Job7_Usage_SummariesAndMinutesDetailsComeFromTheDemoUsage()
+    public void Usage_SummariesAndMinutesDetailsComeFromTheDemoUsage()
     {
         var app = new PhoneWithApp();
         var account = MenuTab<AccountUsageViewModel>(app, "UsageCommand");
@@ -52,7 +52,7 @@ public class DemoJobsTests
     }
 
     [Fact]
-    public void Job7_PrepaidUsage_CardsShowTheDemoHistorysCostAndMessages()
+    public void PrepaidUsage_CardsShowTheDemoHistorysCostAndMessages()
     {
         var app = new PhoneWithApp();
         var usage = MenuTab<UsageViewModel>(app, "UsageCommand", 3);
@@ -62,7 +62,7 @@ public class DemoJobsTests
     }
 
     [Fact]
-    public void Job8_Payments_TheSummaryAddsTheCommissionAndABlikPaymentSucceeds()
+    public void Payments_TheSummaryAddsTheCommissionAndABlikPaymentSucceeds()
     {
         var app = new PhoneWithApp();
         app.Tap("PayOnlineCommand", MenuTab<PaymentsUnpaidViewModel>(app, "PaymentsCommand"));
@@ -86,7 +86,7 @@ public class DemoJobsTests
     }
 
     [Fact]
-    public void Job8_Payments_AnInvoicesDownloadEndsItsRowsSpinner()
+    public void Payments_AnInvoicesDownloadEndsItsRowsSpinner()
     {
         var app = new PhoneWithApp();
         var unpaid = MenuTab<PaymentsUnpaidViewModel>(app, "PaymentsCommand");
@@ -100,7 +100,7 @@ public class DemoJobsTests
     }
 
     [Fact]
-    public void Job10_Vases_ANormalServiceShowsItsParameterAndSavesAChange()
+    public void Vases_ANormalServiceShowsItsParameterAndSavesAChange()
     {
         var app = new PhoneWithApp();
         var products = MenuTab<ChangeProductViewModel>(app, "ServicesCommand");
@@ -121,7 +121,7 @@ public class DemoJobsTests
     }
 
     [Fact]
-    public void Job12_Consents_ANewConsentLeadsToTheOldOneItReplaces()
+    public void Consents_ANewConsentLeadsToTheOldOneItReplaces()
     {
         var app = new PhoneWithApp();
         app.Tap("AssentsCommand", MenuTab<SettingsViewModel>(app, "SettingsCommand"));
@@ -137,7 +137,7 @@ public class DemoJobsTests
     }
 
     [Fact]
-    public void Job14_ContactDetails_AWrongEmailIsRefusedAndAGoodOneSaved()
+    public void ContactDetails_AWrongEmailIsRefusedAndAGoodOneSaved()
     {
         var app = new PhoneWithApp();
         app.Tap("ContactDetailsCommand", MenuTab<SettingsViewModel>(app, "SettingsCommand"));

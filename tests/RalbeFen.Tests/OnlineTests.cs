@@ -75,7 +75,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Job23_Online_TokenReadsAndRefreshAgainstTheServer()
+    public async Task Online_TokenReadsAndRefreshAgainstTheServer()
     {
         // The app's IoC gives the client; the client's calls need no main looper.
         var context = SynchronizationContext.Current;
@@ -102,7 +102,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job3_Online_ALimitedSessionPaysAnInvoiceAfterTheSmsCode()
+    public void Online_ALimitedSessionPaysAnInvoiceAfterTheSmsCode()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen(password: "Online123");
@@ -124,7 +124,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job4_Online_APostpaidQuickLoginOpensTheQuickProductDashboard()
+    public void Online_APostpaidQuickLoginOpensTheQuickProductDashboard()
     {
         var app = new PhoneWithApp();
         app.QuickLoginToQuickMainScreen("510600600");
@@ -133,7 +133,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job15_Online_DocumentsListedForTheCustomerAndTheChosenProduct()
+    public void Online_DocumentsListedForTheCustomerAndTheChosenProduct()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen(password: "Online123");
@@ -146,7 +146,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job15_Online_LeavingTheSortOptionsWithBackKeepsTheDocumentsInTheirOrder()
+    public void Online_LeavingTheSortOptionsWithBackKeepsTheDocumentsInTheirOrder()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen(password: "Online123");
@@ -168,7 +168,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job8_Online_PaymentHistoryShown()
+    public void Online_PaymentHistoryShown()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen(password: "Online123");
@@ -180,7 +180,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job11_Online_DiscoverListsTheSdkOffersInItsTabsAndAnOffersCallMeBackRegisters()
+    public void Online_DiscoverListsTheSdkOffersInItsTabsAndAnOffersCallMeBackRegisters()
     {
         var log = new ServerLog();
         _server.Services.GetRequiredService<ILoggerFactory>().AddProvider(log);
@@ -230,7 +230,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job22_Online_TheDashboardRefreshedAfterAnExtensionShowsItsCharge()
+    public void Online_TheDashboardRefreshedAfterAnExtensionShowsItsCharge()
     {
         var app = new PhoneWithApp();
         app.DemoLoginToMainScreen(account: 6, password: "Online123");   // 510 800 801, 18.00
@@ -244,7 +244,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job4_Online_AQuickPrepaidLoginsDiscoverListsAnOffer()
+    public void Online_AQuickPrepaidLoginsDiscoverListsAnOffer()
     {
         var app = new PhoneWithApp();
         var main = app.QuickLoginToQuickMainScreen("510800800");
@@ -255,7 +255,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job10_Online_ACompanyLinesPackageIsOrderedFromItsDetails()
+    public void Online_ACompanyLinesPackageIsOrderedFromItsDetails()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen(password: "Online123", email: "firma@example.com");
@@ -269,7 +269,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job20_Online_TheFixDiagnosticsWebPageLoadsWithTheWebIdentity()
+    public void Online_TheFixDiagnosticsWebPageLoadsWithTheWebIdentity()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen(password: "Online123");
@@ -290,7 +290,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job21_Online_TheShopsPdfLinkOpensTheDocumentThroughTheAppsBridge()
+    public void Online_TheShopsPdfLinkOpensTheDocumentThroughTheAppsBridge()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen(password: "Online123");
@@ -313,7 +313,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job13_Chat_TheLoaderShownAgainOnAppearingIsTheOneThatCloses()
+    public void Chat_TheLoaderShownAgainOnAppearingIsTheOneThatCloses()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen();
@@ -332,7 +332,7 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
-    public void Job13_CallMeBack_TheCallPagesConfigLetsTheServerRegisterTheCallBack()
+    public void CallMeBack_TheCallPagesConfigLetsTheServerRegisterTheCallBack()
     {
         var log = new ServerLog();
         _server.Services.GetRequiredService<ILoggerFactory>().AddProvider(log);

@@ -17,7 +17,7 @@ namespace RalbeFen.Tests;
 public class PhoneEventsTests
 {
     [Fact]
-    public void Job18_Alerts_RequiredUpdateAndMaintenanceFromRemoteConfig_NoNetworkRefusesTheAccountAndTheOnlineLogin()
+    public void Alerts_RequiredUpdateAndMaintenanceFromRemoteConfig_NoNetworkRefusesTheAccountAndTheOnlineLogin()
     {
         var app = new PhoneWithApp();
         try
@@ -73,7 +73,7 @@ public class PhoneEventsTests
     }
 
     [Fact]
-    public void Job17_Deeplinks_ALinkFromOutsideOpensItsScreen()
+    public void Deeplinks_ALinkFromOutsideOpensItsScreen()
     {
         var app = new PhoneWithApp();
         app.DemoLoginToMainScreen();
@@ -84,7 +84,7 @@ public class PhoneEventsTests
     }
 
     [Fact]
-    public void Job16_Messages_APushArrivesAndTheMessagesListShowsIt()
+    public void Messages_APushArrivesAndTheMessagesListShowsIt()
     {
         var app = new PhoneWithApp();
         app.DemoLoginToMainScreen();

@@ -35,7 +35,7 @@ public class ViewJobsTests
     }
 
     [Fact]
-    public void Job3_SmsCode_OpensTheCodeScreenAndLogsInToTheQuickMainScreen()
+    public void SmsCode_OpensTheCodeScreenAndLogsInToTheQuickMainScreen()
     {
         var app = new PhoneWithApp();
         var select = (LoginTypeSelectViewModel)app.ScreenViewModel;
@@ -51,7 +51,7 @@ public class ViewJobsTests
     }
 
     [Fact]
-    public void Job4_QuickMainScreen_TopsUpTheLoggedInNumber()
+    public void QuickMainScreen_TopsUpTheLoggedInNumber()
     {
         var app = new PhoneWithApp();
         app.QuickLoginToQuickMainScreen();
@@ -69,7 +69,7 @@ public class ViewJobsTests
     }
 
     [Fact]
-    public void Job9_RechargeHistoryTab_ShowsTheDemoTopUps()
+    public void RechargeHistoryTab_ShowsTheDemoTopUps()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen();
@@ -87,7 +87,7 @@ public class ViewJobsTests
     }
 
     [Fact]
-    public void Job19_NewPin_AsksForItAgainAndRefusesAMismatch()
+    public void NewPin_AsksForItAgainAndRefusesAMismatch()
     {
         var app = new PhoneWithApp();
         app.Tap("GoButtonCommand");
@@ -102,7 +102,7 @@ public class ViewJobsTests
     }
 
     [Fact]
-    public void Job21_ShopTab_LoadsTheShopPageWithTheCustomersHeaderAndThePdfBridge()
+    public void ShopTab_LoadsTheShopPageWithTheCustomersHeaderAndThePdfBridge()
     {
         var app = new PhoneWithApp();
         var main = app.DemoLoginToMainScreen();
