@@ -35,7 +35,7 @@ namespace RalbeFen.Droid.Controls
         {
             // Extending rotates from 0 to 180 degrees and collapsing from 180 to 360, so the arrow
             // keeps turning in the same direction. The pivot is the view centre.
-            var animation = new RotateAnimation(_isExtended ? 0 : 180, (float)(_isExtended ? 180 : 360), Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f)
+            var animation = new RotateAnimation(_isExtended ? 0 : 180, _isExtended ? 180 : 360, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f)
             {
                 Duration = 500,
                 Interpolator = new LinearInterpolator(),

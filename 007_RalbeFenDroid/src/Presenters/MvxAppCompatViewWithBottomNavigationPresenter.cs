@@ -158,27 +158,27 @@ namespace RalbeFen.Droid.Presenters
                         // plain content container. The first container present in the activity
                         // decides.
                         if (att is MvxTabLayoutPresentationAttribute mvxTabLayoutPresentationAttribute
-                            && ((Android.App.Activity)CurrentActivity).FindViewById(mvxTabLayoutPresentationAttribute.TabLayoutResourceId) != null)
+                            && CurrentActivity.FindViewById(mvxTabLayoutPresentationAttribute.TabLayoutResourceId) != null)
                         {
                             baseAttribute = att;
                             break;
                         }
 
                         if (att is MvxViewPagerFragmentPresentationAttribute mvxViewPagerFragmentPresentationAttribute
-                            && ((Android.App.Activity)CurrentActivity).FindViewById(mvxViewPagerFragmentPresentationAttribute.ViewPagerResourceId) != null)
+                            && CurrentActivity.FindViewById(mvxViewPagerFragmentPresentationAttribute.ViewPagerResourceId) != null)
                         {
                             baseAttribute = att;
                             break;
                         }
 
                         if (att is MvxBottomNavigationViewPresentationAttribute mvxBottomNavigationViewPresentationAttribute
-                            && ((Android.App.Activity)CurrentActivity).FindViewById(mvxBottomNavigationViewPresentationAttribute.BottomNavigationResourceId) != null)
+                            && CurrentActivity.FindViewById(mvxBottomNavigationViewPresentationAttribute.BottomNavigationResourceId) != null)
                         {
                             baseAttribute = att;
                             break;
                         }
 
-                        if (((Android.App.Activity)CurrentActivity).FindViewById(att.FragmentContentId) != null)
+                        if (CurrentActivity.FindViewById(att.FragmentContentId) != null)
                         {
                             baseAttribute = att;
                             break;
@@ -415,7 +415,7 @@ namespace RalbeFen.Droid.Presenters
             {
                 if (bottomNavigationAttribute?.ActivityHostViewModelType != null)
                 {
-                    bottomNavigationView = ((Android.App.Activity)CurrentActivity)?.FindViewById<MvxBottomNavigationView>(bottomNavigationAttribute.BottomNavigationResourceId);
+                    bottomNavigationView = CurrentActivity?.FindViewById<MvxBottomNavigationView>(bottomNavigationAttribute.BottomNavigationResourceId);
                 }
             }
 
@@ -439,7 +439,7 @@ namespace RalbeFen.Droid.Presenters
             // animation.
             var task = base.CloseActivity(viewModel, attribute);
             {
-                ((Android.App.Activity)CurrentActivity)?.OverridePendingTransition(
+                CurrentActivity?.OverridePendingTransition(
                     attribute.OnFinishEnterAnimation,
                     attribute.OnFinishExitAnimation);
             }
@@ -454,7 +454,7 @@ namespace RalbeFen.Droid.Presenters
         {
             var task = base.ShowActivity(view, attribute, request);
             {
-                ((Android.App.Activity)CurrentActivity)?.OverridePendingTransition(
+                CurrentActivity?.OverridePendingTransition(
                     attribute.OnCreateEnterAnimation,
                     attribute.OnCreateExitAnimation);
             }
@@ -475,7 +475,7 @@ namespace RalbeFen.Droid.Presenters
             intent.SetFlags(ActivityFlags.ClearTask | ActivityFlags.NewTask);
             ShowIntent(intent, CreateActivityTransitionOptions(intent, attribute, request));
             {
-                ((Android.App.Activity)CurrentActivity)?.OverridePendingTransition(
+                CurrentActivity?.OverridePendingTransition(
                     attribute.OnCreateEnterAnimation,
                     attribute.OnCreateExitAnimation);
             }

@@ -205,7 +205,7 @@ namespace RalbeFen.Droid.Controls.Toolbar
             // then does nothing.
             _leftTextButton.Click += (e, o) => PreventMultiClickHelper.CreatePreventMultiClickCommand(ToolbarLeftCommand, _leftTextButton)?.Execute();
             _rightTextButton.Click += (e, o) => PreventMultiClickHelper.CreatePreventMultiClickCommand(ToolbarRightCommand, _rightTextButton)?.Execute();
-            _rightLinearWithImageView.Click += (e, o) => PreventMultiClickHelper.CreatePreventMultiClickCommand(ToolbarRightCommand, (View) _rightLinearWithImageView)?.Execute();
+            _rightLinearWithImageView.Click += (e, o) => PreventMultiClickHelper.CreatePreventMultiClickCommand(ToolbarRightCommand, _rightLinearWithImageView)?.Execute();
         }
 
         void UpdateShouldHideRightSidePanel(bool value)

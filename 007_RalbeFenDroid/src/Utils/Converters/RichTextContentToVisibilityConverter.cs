@@ -18,7 +18,7 @@ namespace RalbeFen.Droid.Utils.Converters
 		/// A null value or null spans count as empty, so a null RichText gives Gone.
 		/// </summary>
 		protected override ViewStates Convert(RichText value, Type targetType, object parameter, CultureInfo culture)
-			=> ((IEnumerable<RichTextSpan>)(value?.AdditionalTextSpans ?? new List<RichTextSpan>()))
+			=> (value?.AdditionalTextSpans ?? new List<RichTextSpan>())
 				.Append(value)
 				.All(textSpan => string.IsNullOrEmpty(textSpan?.Text)) == false
 					? ViewStates.Visible

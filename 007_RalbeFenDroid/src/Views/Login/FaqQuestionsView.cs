@@ -26,7 +26,7 @@ namespace RalbeFen.Droid.Views.Login
             {
                 // The setter dereferences _descriptionTextView, so the view must already be found
                 // when a value arrives.
-                _descriptionTextView.TextFormatted = HtmlCompat.FromHtml(value, (int)HtmlCompat.FromHtmlModeLegacy);
+                _descriptionTextView.TextFormatted = HtmlCompat.FromHtml(value, HtmlCompat.FromHtmlModeLegacy);
                 _descriptionTextView.MovementMethod = new LinkMovementMethod();
             }
         }

@@ -258,7 +258,7 @@ namespace RalbeFen.Droid.Views.Contact.Support.Chat
 
         private void ReceivedError()
         {
-            ((BaseChatViewModel)ViewModel).ShowError();
+            ViewModel.ShowError();
         }
 
         private void InitializeTaskPropertyChanged(object? sender, PropertyChangedEventArgs e)
