@@ -28,11 +28,9 @@ namespace RalbeFen.Droid.Implementation
         /// </summary>
         public CultureInfo GetCurrentCultureInfo()
         {
-            var netLanguage = "en";
-
             var androidLocale = Locale.Default;
             // Android writes locales with underscores, e.g. "en_GB"; .NET expects "en-GB".
-            netLanguage = AndroidToDotnetLanguage(androidLocale.ToString().Replace("_","-"));
+            var netLanguage = AndroidToDotnetLanguage(androidLocale.ToString().Replace("_","-"));
             
             try
                         {
@@ -42,9 +40,8 @@ namespace RalbeFen.Droid.Implementation
                         {
                                 // Retries with only the language part, e.g. "fr-XX" falls back to
                                 // "fr", with the application-specific mappings applied.
-                                var v2 = ToDotnetFallbackLanguage(new PlatformCulture(netLanguage));
-                                Log.Debug(this,netLanguage + " failed, trying " +  v2 + " (" + ex1.Message + ")");
-                                        var fallback = v2;
+                                var fallback = ToDotnetFallbackLanguage(new PlatformCulture(netLanguage));
+                                Log.Debug(this,netLanguage + " failed, trying " +  fallback + " (" + ex1.Message + ")");
 
                                         try
                                         {

@@ -66,7 +66,7 @@ namespace RalbeFen.Droid.Controls.Toolbar
             // Inflate attaches to this view, so clearing first prevents duplicate children if this
             // runs again.
             this.RemoveAllViews();
-            var v = View.Inflate(this.Context, Resource.Layout.change_account_button, this);
+            View.Inflate(this.Context, Resource.Layout.change_account_button, this);
 
             UpdateLayout();
         }

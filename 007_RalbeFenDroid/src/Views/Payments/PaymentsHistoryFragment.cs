@@ -15,14 +15,13 @@ namespace RalbeFen.Droid.Views.Payments
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             // The base view is discarded; the screen shown is the bound layout returned below.
-            var view = base.OnCreateView(inflater, container, savedInstanceState);
+            base.OnCreateView(inflater, container, savedInstanceState);
 
             // Must run before BindingInflate so the layout's bindings attach to this fragment's
             // view model.
             this.EnsureBindingContextIsSet();
 
-            var view2 = this.BindingInflate(Resource.Layout.fragment_payments_history_layout, null);
-            return view2;
+            return this.BindingInflate(Resource.Layout.fragment_payments_history_layout, null);
         }
     }
 }

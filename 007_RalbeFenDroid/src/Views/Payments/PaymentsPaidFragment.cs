@@ -14,15 +14,14 @@ namespace RalbeFen.Droid.Views.Payments
     {
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = base.OnCreateView(inflater, container, savedInstanceState);
+            base.OnCreateView(inflater, container, savedInstanceState);
 
             // Set first so bindings in the inflated layout resolve against PaymentsPaidViewModel.
             this.EnsureBindingContextIsSet();
 
             // A null root leaves the view unattached here; the fragment host adds the returned
             // view.
-            var view2 = this.BindingInflate(Resource.Layout.fragment_payments_paid, null);
-            return view2;
+            return this.BindingInflate(Resource.Layout.fragment_payments_paid, null);
         }
     }
 }

@@ -14,14 +14,13 @@ namespace RalbeFen.Droid.Views.Payments
     {
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = base.OnCreateView(inflater, container, savedInstanceState);
+            base.OnCreateView(inflater, container, savedInstanceState);
 
             // Must precede BindingInflate, or the unpaid layout's bindings have no view model.
             this.EnsureBindingContextIsSet();
 
             // Only this bound view is returned; the base view above goes unused.
-            var view2 = this.BindingInflate(Resource.Layout.fragment_payments_unpaid, null);
-            return view2;
+            return this.BindingInflate(Resource.Layout.fragment_payments_unpaid, null);
         }
     }
 }

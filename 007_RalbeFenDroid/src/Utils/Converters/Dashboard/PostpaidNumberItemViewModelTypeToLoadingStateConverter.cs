@@ -17,8 +17,8 @@ namespace RalbeFen.Droid.Utils.Converters.Dashboard
         {
             LoadingState loadingState = value switch
             {
-                PostpaidNumberLoadingViewModel pvm => LoadingState.Loading,
-                PostpaidNumberErrorViewModel errorViewModel => LoadingState.Error,
+                PostpaidNumberLoadingViewModel => LoadingState.Loading,
+                PostpaidNumberErrorViewModel => LoadingState.Error,
                 _ => LoadingState.None,
             };
 
