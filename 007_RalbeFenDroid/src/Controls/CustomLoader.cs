@@ -24,7 +24,7 @@ public class CustomLoader
             return;
         }
 
-        _dialog = new Android.App.Dialog(context, 2131886402);
+        _dialog = new Android.App.Dialog(context, Resource.Style.Dialog_FullScreen);
         _dialog.SetContentView(view);
         _dialog.SetCancelable(cancelable);
         _dialog.Window?.SetBackgroundDrawable(new ColorDrawable(Color.Transparent));

@@ -216,7 +216,7 @@ namespace RalbeFen.Droid.Controls.Dashboard
             {
                 // Closing translates the card back from its current Left to the collapsed margin.
                 var actualDistanceFromRight = _discountCardView.Left;
-                var margin = Context.GetDimensionPixelSizeOrDefault(2131165670);
+                var margin = Context.GetDimensionPixelSizeOrDefault(Resource.Dimension.margin_minus_292);
                 _discountCardView?
                     .Animate()?
                     .TranslationX(margin - actualDistanceFromRight)?
@@ -237,7 +237,7 @@ namespace RalbeFen.Droid.Controls.Dashboard
             var actualWidth = _discountCardView.Width;
             // Swiping is allowed only in the opened state.
             _canSwipeExecute = _isExpanded;
-            var dimen = _isExpanded ? Context.GetDimensionPixelSizeOrDefault(2131165669) : Context.GetDimensionPixelSizeOrDefault(2131165670);
+            var dimen = _isExpanded ? Context.GetDimensionPixelSizeOrDefault(Resource.Dimension.margin_minus_24) : Context.GetDimensionPixelSizeOrDefault(Resource.Dimension.margin_minus_292);
             if (_discountCardView.LayoutParameters is LinearLayout.LayoutParams paramsLp)
             {
                 paramsLp.LeftMargin = dimen;

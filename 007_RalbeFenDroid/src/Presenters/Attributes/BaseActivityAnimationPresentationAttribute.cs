@@ -13,8 +13,8 @@ namespace RalbeFen.Droid.Presenters.Attributes
 		/// Fixed exit and enter resource ids, shared by every derived attribute; only the
 		/// create-enter and finish-exit animations can be overridden.
 		/// </summary>
-		public int OnCreateExitAnimation { get; } = 2130771981;
-		public int OnFinishEnterAnimation { get; } = 2130771980;
+		public int OnCreateExitAnimation { get; } = Resource.Animation.activity_fade_out;
+		public int OnFinishEnterAnimation { get; } = Resource.Animation.activity_fade_in;
 
 		protected BaseActivityAnimationPresentationAttribute()
 		{

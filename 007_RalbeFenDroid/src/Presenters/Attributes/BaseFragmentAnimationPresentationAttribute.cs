@@ -11,8 +11,8 @@ namespace RalbeFen.Droid.Presenters.Attributes
 			// so back pops them with the paired animations.
 			FragmentContentId = Id.Content;
 			AddToBackStack = true;
-			ExitAnimation = 2130771981;
-			PopEnterAnimation = 2130771980;
+			ExitAnimation = Resource.Animation.activity_fade_out;
+			PopEnterAnimation = Resource.Animation.activity_fade_in;
 		}
 	}
 }

@@ -8,8 +8,8 @@ namespace RalbeFen.Droid.Presenters.Attributes
     /// </summary>
     public class BottomAnimationPresentationAttribute : BaseActivityAnimationPresentationAttribute
     {
-        public override int OnCreateEnterAnimation { get; set; } = 2130771983;
+        public override int OnCreateEnterAnimation { get; set; } = Resource.Animation.activity_slide_in_bottom;
 
-        public override int OnFinishExitAnimation { get; set; } = 2130771985;
+        public override int OnFinishExitAnimation { get; set; } = Resource.Animation.activity_slide_out_bottom;
     }
 }
