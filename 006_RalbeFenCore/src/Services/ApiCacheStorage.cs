@@ -75,7 +75,7 @@ public class ApiCacheStorage : IApiCacheStorage
         await _dataBase.Remove(recordsForKey);
     }
 
-    public async Task SaveData<T>(string key, T data, int cacheLifeTimeMinutes = 15)
+    public async Task SaveData<T>(string key, T data, int cacheLifeTimeMinutes = CacheConfig.DEFAULT_CACHE_LIFETIME_MINUTES)
     {
         var allRecords = await _dataBase.ReadTable<ApiCachedData>();
         var newestRecord = allRecords.FirstOrDefault(o => o.UniqueKeyPerReq == key);
