@@ -1,4 +1,4 @@
-// Stands in for the operator's API servers: the routes that the online client (005) calls, with the
+// Stands in for the operator's API servers: the routes that the online client (RalbeFen.Api.Online) calls, with the
 // paths, verbs and bodies its request classes use. The customers' data is the demo data (the same
 // customer as demo mode) plus the server's own files in Data/ (another customer, an organisation); what the user changes is kept in
 // memory for the server's run. Reads and writes need a valid bearer token unless the client calls

@@ -23,7 +23,7 @@ using Xunit;
 
 namespace RalbeFen.Tests;
 
-/// <summary>Jobs that rest on 007's views, each on a freshly installed app.</summary>
+/// <summary>Jobs that rest on RalbeFen.Droid's views, each on a freshly installed app.</summary>
 public class ViewJobsTests
 {
     /// <summary>Taps the digits on the PIN screen on top; returns the PIN screen then on top, if any.</summary>
