@@ -123,7 +123,7 @@ namespace RalbeFen.Core.Services.RemoteAction.Factories
             // wording. A type with no default wording throws ArgumentException
             // even if the remote config has its own texts.
             var (title, description) = ghost.Config.GhostConfig == null
-                ? ((string)null, (string)null)
+                ? (null, null)
                 : GetUserTypeBasedDefaultTitleAndDescription(ghost.Config.GhostConfig.GhostType);
             return new DashboardGhostArgs<TGhostConfig>(parentAnalyticsName)
             {
