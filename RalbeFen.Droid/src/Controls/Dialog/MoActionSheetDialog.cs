@@ -15,8 +15,7 @@ namespace RalbeFen.Droid.Controls.Dialog
         public override void OnCancel(IDialogInterface dialog)
         {
             base.OnCancel(dialog);
-            // Cancel action can run more than once here, from OnCancel, Dismiss and the dialog's
-            // CancelEvent.
+            // Cancel action can run more than once here, from OnCancel and Dismiss.
             Cancel();
         }
 
@@ -31,11 +30,6 @@ namespace RalbeFen.Droid.Controls.Dialog
         protected override void SetDialogOptions(Android.App.Dialog dialog)
         {
             dialog.Window?.SetSoftInputMode(Android.Views.SoftInput.StateVisible);
-
-            dialog.CancelEvent += (_, _) =>
-            {
-                Config?.Cancel?.Action?.Invoke();
-            };
 
             bool hasCancel = Config.Cancel != null;
             dialog.SetCancelable(hasCancel);
