@@ -6,12 +6,14 @@ using Microsoft.Maui.Networking;
 using MvvmCross.Commands;
 using MvvmCross.Converters;
 using RalbeFen.Core.Enums;
+using RalbeFen.Core.Model.Dialog;
 using RalbeFen.Core.Model.Menu;
 using RalbeFen.Core.Model.Validation;
 using RalbeFen.Core.ViewModel.Dashboard;
 using RalbeFen.Core.ViewModel.Dashboard.Items.Tabs.TabItems;
 using RalbeFen.Core.ViewModel.Main;
 using RalbeFen.Droid;
+using RalbeFen.Droid.Controls.Dialog;
 using RalbeFen.Droid.Controls.ThreeStatesRadioView;
 using RalbeFen.Droid.Implementation;
 using RalbeFen.Droid.TemplateSelectors;
@@ -80,6 +82,27 @@ public class DroidRulesTests
         Assert.Equal(2, told.Count);
         Assert.Equal([ConnectionProfile.Cellular], told[0].ConnectionProfiles);
         Assert.Equal(NetworkAccess.None, told[1].NetworkAccess);
+    }
+
+    [Fact]
+    public void ActionSheet_RunsItsCancelActionOnceAndOnlyWhenCancelled()
+    {
+        var app = new PhoneWithApp();
+        var cancels = 0;
+        var config = new ActionSheetConfig { Cancel = new ActionSheetOption { Text = "Cancel", Action = () => cancels++ } };
+        config.Add("Favourite", () => { });
+        Android.App.Dialog Show()
+        {
+            app.Finger(() => { new MoActionSheetDialog { Config = config }.Show(((AndroidX.AppCompat.App.AppCompatActivity)app.Phone.Top).SupportFragmentManager, "MoDialog"); return Task.CompletedTask; });
+            return Android.App.Dialog.Showing.Last();
+        }
+
+        Show().Cancel();                                        // a tap outside the sheet
+        Assert.Equal(1, cancels);
+        ((AndroidX.AppCompat.App.AlertDialog)Show()).ClickItem(0);
+        Assert.Equal(1, cancels);
+        Show().DispatchKey(Keycode.Back, new KeyEvent(KeyEventActions.Down, Keycode.Back));
+        Assert.Equal(2, cancels);
     }
 
     [Fact]

@@ -15,15 +15,12 @@ namespace RalbeFen.Droid.Controls.Dialog
         public override void OnCancel(IDialogInterface dialog)
         {
             base.OnCancel(dialog);
-            // Cancel action can run more than once here, from OnCancel and Dismiss.
             Cancel();
         }
 
-        public override void Dismiss()
+        protected override void InvokeAction()
         {
-            base.Dismiss();
-            // Dismiss is also called after an option is picked, so the cancel action runs after
-            // every selection as well.
+            // Back counts as the cancel option.
             Cancel();
         }
 
