@@ -152,7 +152,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items
                     accountCurrentCostViewModel = await _dashboardSummaryService.GetSummaryViewModelForAccountCurrentCosts(this);
             }, ex =>
             {
-                CanFakeRefreshInvoices = RefreshHelper.CanFakeRefresh(ex);
+                CanFakeRefreshAccountCurrentCosts = RefreshHelper.CanFakeRefresh(ex);
                 // The error tile's retry reloads the whole summary, not just this tile.
                 accountCurrentCostViewModel = _dashboardSummaryService.GetSummaryErrorViewModel(Initialize);
             });
