@@ -170,7 +170,7 @@ namespace RalbeFen.Core.ViewModel.Dashboard.Items
                 summaryItemViewModels.Add(invoiceViewModel);
             }, ex =>
             {
-                CanFakeRefreshAccountCurrentCosts = RefreshHelper.CanFakeRefresh(ex);
+                CanFakeRefreshInvoices = RefreshHelper.CanFakeRefresh(ex);
                 // A failure still yields one error tile, so the invoice list is never empty.
                 summaryItemViewModels.Add(_dashboardSummaryService.GetSummaryErrorViewModel(Initialize));
             });
