@@ -26,8 +26,7 @@ public class DiscountSource : IDiscountSource
 
     /// <summary>
     /// Fetches the customer's discount and stores on the active user whether one exists. A response
-    /// with Status Unavailable throws after that state is saved. A null DiscountOutput does not
-    /// match the pattern, so it falls through as a discount.
+    /// with no DiscountOutput or with Status NoDiscount throws after that state is saved.
     /// </summary>
     public async Task<DiscountInfo> GetAvailableDiscount(string customerId, BaseViewModel actualViewModel)
     {
@@ -37,7 +36,7 @@ public class DiscountSource : IDiscountSource
 
         // The history flag is saved before throwing, so callers catching the exception still see
         // WithDiscountHistory set to false.
-        if (discountResponse.Data.DiscountOutput is { Status: DiscountStatus.NoDiscount })
+        if (discountResponse.Data.DiscountOutput is null or { Status: DiscountStatus.NoDiscount })
         {
             await ChangeUserDiscountHistory(false);
 
