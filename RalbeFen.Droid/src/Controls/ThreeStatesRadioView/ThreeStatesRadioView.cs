@@ -48,7 +48,7 @@ namespace RalbeFen.Droid.Controls.ThreeStatesRadioView
 
             SetBackground(typedArray.GetDrawable(1));
             
-            SetGravity((GravityFlags)typedArray.GetInt(0, (int)GravityFlags.Center));
+            SetGravity(GravityFlags.Center);
 
             SetImageState();
         }
