@@ -26,10 +26,10 @@ namespace RalbeFen.Core.Services.Settings.Security.MobileTv
         }
 
         /// <summary>
-        /// By default the cached data is used, and the web service is called only on a cache miss.
-        /// Pass another strategy to force a refresh after registering.
+        /// By default the web service is asked, as IMobileTvService says; pass NewIfNotCached to
+        /// use the cached data and call the web service only on a cache miss.
         /// </summary>
-        public Task<IEnumerable<IMobileTvItem>> GetItems(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NewIfNotCached)
+        public Task<IEnumerable<IMobileTvItem>> GetItems(BaseViewModel actualViewModel, DataStrategy dataStrategy = DataStrategy.NoCache)
         {
             var user = _userRepository.ActiveUser;
             return _source.GetMobileTvItems(user.CustomerId, user.ActiveBillingAccount.MobileAccountId,

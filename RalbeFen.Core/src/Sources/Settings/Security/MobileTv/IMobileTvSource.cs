@@ -12,10 +12,10 @@ namespace RalbeFen.Core.Sources.Settings.Security.MobileTv
     public interface IMobileTvSource
     {
         /// <summary>
-        /// Defaults to cache first.
+        /// Defaults to NoCache, as MobileTvSource does.
         /// </summary>
         Task<IEnumerable<IMobileTvItem>> GetMobileTvItems(string customerId, string accountId, BaseViewModel actualViewModel,
-            DataStrategy dataStrategy = DataStrategy.NewIfNotCached);
+            DataStrategy dataStrategy = DataStrategy.NoCache);
 
         /// <summary>
         /// Takes the view model first, unlike most calls here.
