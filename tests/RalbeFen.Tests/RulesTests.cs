@@ -36,6 +36,7 @@ public class RulesTests
         Assert.Equal("service_details", link.Host);
         Assert.Equal(typeof(VasDetailsViewModel), link.TargetViewModel);
         Assert.Equal("61931", link.Parameters["vasId"]);
+        Assert.Equal("recharges", DeeplinkProtocol.FromUrl("https://www.mobileapp.example/appmo/recharges").Host);
 
         Assert.Null(DeeplinkProtocol.FromUrl("service_details"));
         Assert.Null(DeeplinkProtocol.FromUrl("https://elsewhere.example/x"));

@@ -95,7 +95,7 @@ public class DeeplinkProtocol : IDeeplinkProtocol
 
 
     /// <summary>
-    /// Tries the known-prefix universal-link path first, then the appmo host form, then the custom
+    /// Tries the known-prefix universal-link path first, then the appmo host-plus-path form, then the custom
     /// scheme; any other URL gives an empty string.
     /// </summary>
     private static string GetHost(Uri uri)
@@ -107,9 +107,9 @@ public class DeeplinkProtocol : IDeeplinkProtocol
             return uri.AbsolutePath.Replace(universalLinksKey, string.Empty);
         }
 
-        if (uri.Host.Contains("www.mobileapp.example/appmo"))
+        if ((uri.Host + uri.AbsolutePath).StartsWith("www.mobileapp.example/appmo/"))
         {
-            return uri.AbsolutePath;
+            return uri.AbsolutePath.Substring("/appmo".Length);
         }
 
         if (uri.Scheme == "pl.dravarix")
