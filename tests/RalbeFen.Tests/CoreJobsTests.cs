@@ -3,6 +3,8 @@ using MvvmCross.Plugin.Messenger;
 using RalbeFen.Api.Online.Cache;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Resources;
+using RalbeFen.Core.Services.Contacts;
+using RalbeFen.Core.Services.OfferContact;
 using RalbeFen.Core.Services.ProductDetails;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel.Alerts;
@@ -40,6 +42,16 @@ public class CoreJobsTests
 
         var methods = Assert.IsType<ContactMethodsViewModel>(app.ScreenViewModel);
         Assert.True(methods.CallCommand.CanExecute(null));
+    }
+
+    [Fact]
+    public void Contact_APrepaidAccountsCallsCarryItsNumber()
+    {
+        var app = new PhoneWithApp();
+        app.DemoLoginToMainScreen(account: 3);   // 510 800 800, account code 3.3030303
+
+        Assert.Contains("\"msisdn\":\"510800800\"", Mvx.IoCProvider.Resolve<IClick2CallService>().GetArgumentsForMobileConfigForOffer());
+        Assert.Equal("510800800", Mvx.IoCProvider.Resolve<IOfferContactService>().GetProductInfoItemsForOffers().Single().Product.BusinessId);
     }
 
     [Fact]

@@ -134,12 +134,12 @@ namespace RalbeFen.Core.Services.Contacts
             // without a null check.
             var account = _userService.ActiveUser.ActiveBillingAccount;
 
-            // Prepaid accounts carry no product to pick, so one is built from the account code;
+            // Prepaid accounts carry no product to pick, so one is built from the account's number;
             // otherwise the first product is used, or null when the list is empty.
             var defaultProduct = account.IsPrepaid ? new Product
             {
                 Type = CoreProductType.Prepaid,
-                BusinessId = account.Code,
+                BusinessId = account.Msisdn,
                 Name = account.Name
             } : account.Products.FirstOrDefault();
 

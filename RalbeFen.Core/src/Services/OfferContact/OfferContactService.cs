@@ -34,7 +34,7 @@ namespace RalbeFen.Core.Services.OfferContact
                 products.Add(new Product
                 {
                     Type = CoreProductType.Prepaid,
-                    BusinessId = user.ActiveBillingAccount.Code,
+                    BusinessId = user.ActiveBillingAccount.Msisdn,
                     Name = user.ActiveBillingAccount.Name
                 });
             }
