@@ -4,8 +4,10 @@ using RalbeFen.Api.Online.Cache;
 using RalbeFen.Core.Model.Dashboard;
 using RalbeFen.Core.Resources;
 using RalbeFen.Core.Services.Contacts;
+using RalbeFen.Core.Services.Encryption;
 using RalbeFen.Core.Services.OfferContact;
 using RalbeFen.Core.Services.ProductDetails;
+using RalbeFen.Core.Utils.Interfaces;
 using RalbeFen.Core.Utils.Messages;
 using RalbeFen.Core.ViewModel.Alerts;
 using RalbeFen.Core.ViewModel.Contact;
@@ -132,6 +134,20 @@ public class CoreJobsTests
         app.Tap("NextCommand");
 
         Assert.IsType<RegistrationSmsVerificationViewModel>(app.ScreenViewModel);
+    }
+
+    [Fact]
+    public void Crypto_TheFirstUsesAtOnceStoreOneSalt()
+    {
+        var app = new PhoneWithApp();
+        var crypto = Mvx.IoCProvider.Resolve<RalbeFen.Utils.Interfaces.ICryptoService>();
+
+
+        app.Finger(() => Task.WhenAll(crypto.Encrypt("a"), crypto.Decrypt("b")));
+
+        List<CryptoObject> salts = null;
+        app.Finger(async () => salts = await Mvx.IoCProvider.Resolve<IDataBase>().ReadTable<CryptoObject>());
+        Assert.Single(salts);
     }
 
     [Fact]

@@ -33,6 +33,7 @@ namespace RalbeFen.Core.Services.Encryption
         /// written, decides the salt from then on.
         /// </summary>
         private byte[] _salt;
+        private readonly SemaphoreSlim _saltLock = new SemaphoreSlim(1, 1);
         private byte[] _derivedKey;
         private byte[] _demoDerivedKey;
 
@@ -332,22 +333,33 @@ namespace RalbeFen.Core.Services.Encryption
         /// <summary>
         /// Despite the name, a new salt is created only when the table is empty; otherwise the
         /// first stored row is reused. A non-empty AppSettings.Salt is used in place of a random
-        /// salt.
+        /// salt. Calls run one at a time, and a call waiting for another finds its salt loaded.
         /// </summary>
         private async Task GenerateSalt()
         {
-            var crypto = await _dataBase.ReadTable<CryptoObject>() ?? throw new ArgumentNullException("crypto");
+            await _saltLock.WaitAsync();
+            try
+            {
+                if (_salt != null)
+                    return;
 
-            if (!crypto.Any())
-            {
-                _salt = string.IsNullOrEmpty(AppSettings.Salt) ? GenerateRandom(32) : Convert.FromBase64String(AppSettings.Salt);
-                await _dataBase.SaveNewInTable(new CryptoObject() { Salt = Convert.ToBase64String(_salt) });
+                var crypto = await _dataBase.ReadTable<CryptoObject>() ?? throw new ArgumentNullException("crypto");
+
+                if (!crypto.Any())
+                {
+                    _salt = string.IsNullOrEmpty(AppSettings.Salt) ? GenerateRandom(32) : Convert.FromBase64String(AppSettings.Salt);
+                    await _dataBase.SaveNewInTable(new CryptoObject() { Salt = Convert.ToBase64String(_salt) });
+                }
+                else
+                {
+                    var cryptoObject = crypto.First();
+                    string storedSalt = cryptoObject.Salt;
+                    _salt = Convert.FromBase64String(storedSalt);
+                }
             }
-            else
+            finally
             {
-                var cryptoObject = crypto.First();
-                string storedSalt = cryptoObject.Salt;
-                _salt = Convert.FromBase64String(storedSalt);
+                _saltLock.Release();
             }
         }
 
