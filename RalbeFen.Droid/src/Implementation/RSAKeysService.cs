@@ -13,20 +13,15 @@ namespace RalbeFen.Droid.Implementation
     /// </summary>
     public class RSAKeysService : IRSAKeysService
     {
-        /// <summary>
-        /// SetKeys names no alias: the pair is stored under the one alias its callers decrypt with.
-        /// </summary>
-        private const string DEFAULT_ALIAS = "BaseIdMOKey";
-
         private readonly Dictionary<string, RSA> _keys = new Dictionary<string, RSA>();
 
-        public void SetKeys(string publicKey, string privateKey)
+        public void SetKeys(string publicKey, string privateKey, string alias)
         {
             var rsa = RSA.Create();
             rsa.ImportPkcs8PrivateKey(Convert.FromBase64String(privateKey), out _);
 
-            RemoveKeys(DEFAULT_ALIAS);
-            _keys[DEFAULT_ALIAS] = rsa;
+            RemoveKeys(alias);
+            _keys[alias] = rsa;
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace RalbeFen.Utils.Interfaces;
 /// </summary>
 public interface IRSAKeysService
 {
-    void SetKeys(string publicKey, string privateKey);
+    void SetKeys(string publicKey, string privateKey, string alias);
     (string PublicKey, string PrivateKey) GetPublicKeyAsBase64(string alias);
     void RemoveKeys(string alias);
     string Encrypt(string data, string alias);

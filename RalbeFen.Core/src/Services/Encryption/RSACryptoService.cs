@@ -60,7 +60,7 @@ namespace RalbeFen.Core.Services.Encryption
                 string decryptedPublicKey = await _cryptoService.Decrypt(AppSettings.EncryptedPubK);
                 string decryptedPrivateKey = await _cryptoService.Decrypt(AppSettings.EncryptedPrivK);
 
-                _rsaKeys.SetKeys(decryptedPublicKey, decryptedPrivateKey);
+                _rsaKeys.SetKeys(decryptedPublicKey, decryptedPrivateKey, BASE_ID_MO_KEY_IDENTIFIER);
 
                 return _rsaKeys.Decrypt(message, BASE_ID_MO_KEY_IDENTIFIER);
             }
