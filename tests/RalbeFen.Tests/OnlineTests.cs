@@ -209,7 +209,8 @@ public class OnlineTests : IAsyncLifetime
         Assert.Contains(offers, offer => offer.Title == "Pakiet 20 GB");
         Assert.Contains(offers, offer => offer.Title.StartsWith("Muzyka"));
 
-        // A tap on the second tab selects it and shows its page.
+        // A link to a tab that Discover lacks leaves the selection as it is; a tap on the second tab selects it and shows its page.
+        app.Link("pl.dravarix://discover?tabId=999");
         var tabs = (MoTabLayout)app.Phone.Top.FindViewById(Resource.Id.tabs_layout);
         app.Finger(() => { tabs.SelectTab(tabs.GetTabAt(1)); return Task.CompletedTask; });
         var internetTab = Assert.IsType<DiscoverTabViewModel>(app.InnerViewModel);

@@ -234,9 +234,9 @@ namespace RalbeFen.Core.ViewModel.Discover
             // Only tabs types has a Tab property
             var page = Pages.FirstOrDefault(page => ((DiscoverTabViewModel)page).Tab.Id == tabId);
 
-            // An unknown id gives index -1, which SelectedIndex then ignores because no offers tab
-            // exists there.
+            // An unknown id matches no page and leaves the selection as it is.
             var requestedIndex = Pages.IndexOf(page);
+            if (requestedIndex < 0) return;
             SelectedIndex = requestedIndex;
         }
 
