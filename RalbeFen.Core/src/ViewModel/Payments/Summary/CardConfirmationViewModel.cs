@@ -12,7 +12,7 @@ namespace RalbeFen.Core.ViewModel.Payments.Summary
         {
             AlertTitle = Wording.PAGE_CARD_CONFIRMATION_TITLE;
             // The message text is a plain rich text with no style ranges applied.
-            AlertMessage = new RichText(Wording.PAGE_BLIK_CONFIRMATION_MESSAGE, Array.Empty<Enums.TextStyleType>());
+            AlertMessage = new RichText(Wording.PAGE_CARD_CONFIRMATION_MESSAGE, Array.Empty<Enums.TextStyleType>());
         }
     }
 }
