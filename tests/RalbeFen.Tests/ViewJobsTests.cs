@@ -116,4 +116,17 @@ public class ViewJobsTests
         Assert.Contains("\"customerId\":\"1000123\"", web.Headers[WebViewService.X_OPL_PROCESS_DATA_HEADER]);
         Assert.IsType<PdfDownloadInterface>(web.JavascriptInterfaces[WebViewClientWithPdfDownload.JS_BRIDGE_NAME]);
     }
+
+    [Fact]
+    public void QuickShopTab_LoadsTheShopPage()
+    {
+        var app = new PhoneWithApp();
+        var main = app.QuickLoginToQuickMainScreen();
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(QuickShopViewModel)));
+        app.Tap("FirstButtonCommand"); // the demo alert
+
+        var shop = ((FragmentActivity)app.Phone.Top).SupportFragmentManager.Fragments.LastOrDefault(f => f.IsVisible);
+        Assert.IsType<QuickShopViewModel>(((IMvxView)shop).ViewModel);
+        Assert.Equal("https://www.telco.example/shop", ((WebView)shop.View.FindViewById(Resource.Id.webview)).Url);
+    }
 }

@@ -68,9 +68,9 @@ public class QuickShopViewModel : ShopViewModel
             await ExecuteOrRememberFunction(GoToDemoAlert);
         }
 
-        // Calls the web view setup of BaseWebViewModel directly; this class's own Initialize does
-        // nothing.
-        await base.Initialize();
+        // The web view setup of BaseWebViewModel; ShopViewModel's own Initialize does nothing.
+        await InitializeWebPage();
+        IsShopWebViewVisible = true;
 
     }
 }

@@ -83,6 +83,11 @@ public class ShopViewModel : BaseWebViewModel, IManualInitializationViewModel
         TrackViewAppearedAnalytics();
     }
 
+    /// <summary>
+    /// The web view setup of BaseWebViewModel, which Initialize here skips.
+    /// </summary>
+    protected Task InitializeWebPage() => base.Initialize();
+
     public virtual async Task StartInitialization()
     {
         await HandleFuncAndErrors(async () =>
