@@ -162,7 +162,7 @@ namespace RalbeFen.Core.Services.RemoteAction.Factories
         }
 
         /// <summary>
-        /// Wording for individual customers. TvProduct has a case only here.
+        /// Wording for individual customers.
         /// </summary>
         private static (string title, string description) GetTitleAndDescriptionForIndividualUser(GhostType ghostType)
         {
@@ -216,8 +216,7 @@ namespace RalbeFen.Core.Services.RemoteAction.Factories
         }
 
         /// <summary>
-        /// Wording for business customers. TvProduct has no case here, so a TV ghost for a business
-        /// user throws.
+        /// Wording for business customers. TvProduct has no business wording and takes the TV one.
         /// </summary>
         private static (string title, string description) GetTitleAndDescriptionForBusinessUser(GhostType ghostType)
         {
@@ -263,6 +262,8 @@ namespace RalbeFen.Core.Services.RemoteAction.Factories
                     return (Wording.GHOST_DEFAULT_TITLE_FIX_INTERNET_PHONE_B2B, Wording.GHOST_DEFAULT_DESCRIPTION_FIX_INTERNET_PHONE_B2B);
                 case GhostType.StationaryPhone:
                     return (Wording.GHOST_DEFAULT_TITLE_FIX_INTERNET_PHONE_B2B, Wording.GHOST_DEFAULT_DESCRIPTION_FIX_INTERNET_PHONE_B2B);
+                case GhostType.TvProduct:
+                    return (Wording.GHOST_DEFAULT_TITLE_TV_PRODUCT_B2C, Wording.GHOST_DEFAULT_DESCRIPTION_TV_PRODUCT_B2C);
                 case GhostType.Mobile:
                     return (Wording.GHOST_DEFAULT_TITLE_MOBILE_B2B, Wording.GHOST_DEFAULT_DESCRIPTION_MOBILE_B2B);
                 default:
