@@ -256,6 +256,18 @@ public class OnlineTests : IAsyncLifetime
     }
 
     [Fact]
+    public void Online_AQuickUsersRegistrationOfANumberWithALoginOffersTheLoginOnItsLoginButton()
+    {
+        var app = new PhoneWithApp();
+        var main = app.QuickLoginToQuickMainScreen("510500500");
+        app.Finger(() => main.NavigateCommand.ExecuteAsync(typeof(QuickMenuViewModel)));
+        app.Tap("Command", ((QuickMenuViewModel)app.InnerViewModel).MenuItems[0]);
+        Assert.Equal(Wording.ACCOUNT_EXISTS_ALERT_TITLE, Assert.IsType<AlertViewModel>(app.ScreenViewModel).AlertTitle);
+        app.Tap("FirstButtonCommand");
+        Assert.IsType<RalbeFen.Core.ViewModel.Login.LoginViewModel>(app.ScreenViewModel);
+    }
+
+    [Fact]
     public void Online_ACompanyLinesPackageIsOrderedFromItsDetails()
     {
         var app = new PhoneWithApp();

@@ -154,7 +154,7 @@ namespace RalbeFen.Core.ViewModel.Registration
                         var alertArgs = new AlertArgs(Wording.ACCOUNT_EXISTS_ALERT_DESCRIPTION, Core.Enums.AlertIcon.Info,
                             Wording.ACCOUNT_EXISTS_ALERT_TITLE, Wording.ACCOUNT_EXISTS_ALERT_LOGIN_TEXT,
                             Wording.PAGE_REMINDPASSWORD_TITLE,
-                            isFirstButtonVisible: true, isSecondButtonVisible: true, firstButtonAction: () => NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(new RemindPasswordArgs(string.Empty, false)), secondButtonAction: () => GoToLoginView());
+                            isFirstButtonVisible: true, isSecondButtonVisible: true, secondButtonAction: () => NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(new RemindPasswordArgs(string.Empty, false)), firstButtonAction: () => GoToLoginView());
                         await NavigationService.Navigate<AlertViewModel, AlertArgs, AlertResult>(alertArgs);
                         break;
                     case LargeB2BUserException:

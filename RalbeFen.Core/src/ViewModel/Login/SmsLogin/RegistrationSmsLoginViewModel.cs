@@ -143,8 +143,8 @@ namespace RalbeFen.Core.ViewModel.Login.SmsLogin
                     return HandleWrongSimUser();
 
                 case AccountAlreadyRegisteredException:
-                    // Existing account: first button opens password reminder, cancel goes back to
-                    // login.
+                    // Existing account: the first button goes to login, the second opens the
+                    // password reminder.
                     var alertArgs = new AlertArgs(
                         Wording.ACCOUNT_EXISTS_ALERT_DESCRIPTION,
                         AlertIcon.Info,
@@ -152,9 +152,9 @@ namespace RalbeFen.Core.ViewModel.Login.SmsLogin
                         Wording.ACCOUNT_EXISTS_ALERT_LOGIN_TEXT,
                         Wording.PAGE_REMINDPASSWORD_TITLE,
                         isCloseButtonVisible: true,
-                        firstButtonAction: () => NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(new RemindPasswordArgs(string.Empty, false)),
+                        secondButtonAction: () => NavigationService.Navigate<RemindPasswordViewModel, RemindPasswordArgs>(new RemindPasswordArgs(string.Empty, false)),
                         isSecondButtonVisible: true,
-                        secondButtonAction: () => NavigationService.Navigate<LoginViewModel, LoginArgs, LoginResult>(new LoginArgs(false, false))
+                        firstButtonAction: () => NavigationService.Navigate<LoginViewModel, LoginArgs, LoginResult>(new LoginArgs(false, false))
                     );
 
                     return NavigationService.Navigate<Alerts.AlertViewModel, AlertArgs, AlertResult>(alertArgs);
