@@ -142,7 +142,6 @@ public class CoreJobsTests
         var app = new PhoneWithApp();
         var crypto = Mvx.IoCProvider.Resolve<RalbeFen.Utils.Interfaces.ICryptoService>();
 
-
         app.Finger(() => Task.WhenAll(crypto.Encrypt("a"), crypto.Decrypt("b")));
 
         List<CryptoObject> salts = null;
