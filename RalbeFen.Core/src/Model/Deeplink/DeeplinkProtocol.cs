@@ -95,8 +95,8 @@ public class DeeplinkProtocol : IDeeplinkProtocol
 
 
     /// <summary>
-    /// Tries the known-prefix universal-link path first, then the appmo host-plus-path form, then the custom
-    /// scheme; any other URL gives an empty string.
+    /// Tries the known-prefix universal-link path first, then the appmo host-plus-path form, then
+    /// the custom scheme; any other URL gives an empty string.
     /// </summary>
     private static string GetHost(Uri uri)
     {
